@@ -1,0 +1,22 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class Product_ZuZhuangPrint : FunClass
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        ChkBraveroLogin();
+        if (!IsPostBack)
+        {
+            GetInfo();
+        }
+    }
+    protected void GetInfo()
+    {
+    }
+}

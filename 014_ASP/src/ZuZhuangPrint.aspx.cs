@@ -1,0 +1,10 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class Product_ZuZhuangPrint : System.Web.UI.Page
+{
+}

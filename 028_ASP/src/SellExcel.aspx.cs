@@ -1,0 +1,22 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+
+public class Shop_SellPrint : FunClass
+{
+    protected HtmlForm form1;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+    }
+
+    protected void ImageButton1_Click1(object sender, ImageClickEventArgs e)
+    {
+        Response.Clear();
+        Response.Buffer = true;
+        Response.Charset = "gb2312";
+        Response.ContentType = "application/ms-word";
+        Response.AddHeader("content-disposition", "inline; filename = " + HttpUtility.UrlEncode("销售订单", System.Text.Encoding.UTF8) + ".doc");
+    }
+}

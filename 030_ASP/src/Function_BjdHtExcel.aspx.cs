@@ -1,0 +1,23 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class Function_BjdHtExcel : FunClass
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        ChkBraveroLogin();
+
+        if (!IsPostBack)
+        {
+            GetInfo();
+        }
+    }
+    protected void GetInfo()
+    {
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+public partial class Wap_Home : FunClass
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["ShopClientID"] == null)
+        {
+            Session["ShopClientID"] = DemoID;
+            Response.Cookies["ShopClientID"].Value = DemoID;
+            Response.Cookies["ShopClientID"].Expires = System.DateTime.Now.AddHours(30);
+            SysShopInit();
+        }
+        ChkWapLogin();
+        if (!IsPostBack)
+        {
+            if (Session["网站名称"] == null)
+            {
+                DataRow dr = RunDataRow("Select 网站名称 From 销售设置 Where ID=1");
+                Session["网站名称"] = dr["网站名称"].ToString();
+            }
+        }
+    }
+    public string GetPrice(string Price, string HyPrice1, string HyPrice2, string HyPrice3, string HyPrice4, string HyPrice5, string HyPrice6)
+    {
+        if (Session["ShopClientID"] == null)
+        {
+            return Price;
+        }
+        if (Session["会员等级ID"] == null)
+        {
+            return Price;
+        }
+        switch (Session["会员等级ID"].ToString())
+        {
+            default:
+                return Price;
+            case "1":
+                return HyPrice1;
+            case "2":
+                return HyPrice2;
+            case "3":
+                return HyPrice3;
+            case "4":
+                return HyPrice4;
+            case "5":
+                return HyPrice5;
+            case "6":
+                return HyPrice6;
+
+        }
+    }
+
+    protected void lbSo_Click(object sender, EventArgs e)
+    {
+        if (Request.Form["search_goods"].Length > 2)
+        {
+            Response.Redirect("ProductCart.aspx?keyword=" + Server.UrlEncode(Request.Form["search_goods"]));
+        }
+        else
+        {
+            ScriptManager.RegisterStartupScript(this, GetType(), "ok", "initAlert({title:'提示',content:'搜索条件不能为空，请填写商品关健词、条码等。',buttons:[{text:'确 定'}]});", true);
+        }
+    }
+}
