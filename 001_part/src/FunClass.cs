@@ -1151,7 +1151,7 @@ using System.Web.UI.WebControls;
     /// </summary>   
     /// <param name="str">原文</param>   
     /// <param name="code">位数</param>   
-    public string ComputeMd5(string str, int code)
+    public string md5(string str, int code)
     {
         string strEncrypt = "";
         str = str.Trim();
@@ -1248,7 +1248,7 @@ using System.Web.UI.WebControls;
         string strNumber = GetDiskVolumeSerialNumber() + getCpu();
         string option = strNumber.Substring(0, 24);
 
-        return ComputeMd5(option, 16).ToUpper();
+        return md5(option, 16).ToUpper();
     }
 
     protected void UpAuthorized_code()

@@ -8,7 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using ThoughtWorks.QRCode.Codec;
 using System.IO;
 using ThoughtWorks.QRCode;
-public class Demo : FunClass
+public partial class _Default : FunClass
 {
     protected TextBox TextBox1;
     protected Button Button1;

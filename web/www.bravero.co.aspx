@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="www_bravero_co.aspx.cs" Inherits="www_bravero_co" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="www_bravero_co.aspx.cs" Inherits="www_bravero_co" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="_UpData.aspx.cs" Inherits="_UpData" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="_UpData.aspx.cs" Inherits="_UpData" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

@@ -1,4 +1,4 @@
-<?xml version="1.0" encoding="utf-8"?><%@ Page Language="C#" AutoEventWireup="true" CodeFile="HyReg.aspx.cs" Inherits="HyReg" EnableEventValidation="false" ViewStateEncryptionMode="Never" ValidateRequest="true" %>
+<?xml version="1.0" encoding="utf-8"?><%@ Page Language="C#" AutoEventWireup="true" CodeBehind="HyReg.aspx.cs" Inherits="HyReg" EnableEventValidation="false" ViewStateEncryptionMode="Never" ValidateRequest="true" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

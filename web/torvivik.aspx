@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="Home.aspx.cs" Inherits="torvivik" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" CodeBehind="Home.aspx.cs" Inherits="torvivik" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

@@ -9,6 +9,7 @@
 
 <body bgcolor="#EFEFEF" leftmargin="0" topmargin="0" marginwidth="0" marginheight="0" >
 <form id="form1" runat="server">
+<asp:Panel ID="Panel1" runat="server"><asp:TextBox ID="TextBox1" runat="server" TextMode="MultiLine"></asp:TextBox><asp:Button ID="Button1" runat="server" Text="确定" OnClick="Button1_Click" /></asp:Panel>
   <div align="center">
     <table width="950" height="600" border="0" cellpadding="0" cellspacing="0" bordercolor="#8EB2DA"
 	            id="__01">

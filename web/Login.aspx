@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="Login.aspx.cs" Inherits="_Login" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" CodeBehind="Login.aspx.cs" Inherits="_Login" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">

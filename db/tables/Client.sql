@@ -1,0 +1,20 @@
+CREATE TABLE [Client] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  用户名 TEXT DEFAULT '',
+  密码 TEXT DEFAULT '',
+  公司 TEXT DEFAULT '',
+  姓名 TEXT DEFAULT '',
+  手机 TEXT DEFAULT '',
+  地址 TEXT DEFAULT '',
+  邮编 TEXT DEFAULT '',
+  经手人 TEXT DEFAULT '',
+  会员等级 TEXT DEFAULT '',
+  会员积分 REAL DEFAULT 0,
+  累计消费 REAL DEFAULT 0,
+  预存款 REAL DEFAULT 0,
+  状态 TEXT DEFAULT '0',
+  仓库 TEXT DEFAULT '',
+  默认物流 TEXT DEFAULT '',
+  登陆次数 INTEGER DEFAULT 0,
+  上次登陆 DATETIME
+);
