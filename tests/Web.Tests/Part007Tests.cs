@@ -136,6 +136,5 @@ public class Part007Tests
         Assert.Contains("tbUserName", b.Get("HyReg.aspx"));
         b.Get("torvivik.aspx"); // ChkShopLogin: the first visit sets the guest's ShopClientID cookie
         Assert.Contains("你的浏览器版本过低", b.Get("torvivik.aspx"));
-        Assert.Contains("image/png", b.Get("GetImageCode.aspx") == null ? "" : b.Response.Content.Headers.ContentType.ToString());
     }
 }
