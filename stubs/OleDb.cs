@@ -104,44 +104,9 @@ namespace System.Data.OleDb
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return ExecuteReader(behavior); }
     }
 
-    public sealed class OleDbDataReader : DbDataReader
+    public sealed class OleDbDataReader : JetDataReader
     {
-        readonly JetReaderCore core;
-        internal OleDbDataReader(JetReaderCore core) { this.core = core; }
-
-        public override bool Read() { return core.Read(); }
-        public override bool NextResult() { return core.NextResult(); }
-        public override void Close() { core.Close(); }
-        public override int Depth { get { return 0; } }
-        public override int FieldCount { get { return core.FieldCount; } }
-        public override bool HasRows { get { return core.HasRows; } }
-        public override bool IsClosed { get { return core.IsClosed; } }
-        public override int RecordsAffected { get { return core.RecordsAffected; } }
-        public override object this[int ordinal] { get { return core.GetValue(ordinal); } }
-        public override object this[string name] { get { return core.GetValue(core.GetOrdinal(name)); } }
-        public override string GetName(int ordinal) { return core.GetName(ordinal); }
-        public override int GetOrdinal(string name) { return core.GetOrdinal(name); }
-        public override Type GetFieldType(int ordinal) { return core.GetFieldType(ordinal); }
-        public override string GetDataTypeName(int ordinal) { return core.GetDataTypeName(ordinal); }
-        public override object GetValue(int ordinal) { return core.GetValue(ordinal); }
-        public override int GetValues(object[] values) { return core.GetValues(values); }
-        public override bool IsDBNull(int ordinal) { return core.GetValue(ordinal) == DBNull.Value; }
-        public override bool GetBoolean(int ordinal) { return Convert.ToBoolean(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override byte GetByte(int ordinal) { return Convert.ToByte(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override char GetChar(int ordinal) { return Convert.ToChar(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override DateTime GetDateTime(int ordinal) { return Convert.ToDateTime(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override decimal GetDecimal(int ordinal) { return Convert.ToDecimal(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override double GetDouble(int ordinal) { return Convert.ToDouble(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override float GetFloat(int ordinal) { return Convert.ToSingle(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override Guid GetGuid(int ordinal) { object v = core.GetValue(ordinal); return v is Guid ? (Guid)v : new Guid(Convert.ToString(v, CultureInfo.InvariantCulture)); }
-        public override short GetInt16(int ordinal) { return Convert.ToInt16(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override int GetInt32(int ordinal) { return Convert.ToInt32(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override long GetInt64(int ordinal) { return Convert.ToInt64(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override string GetString(int ordinal) { return Convert.ToString(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) { return core.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length); }
-        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) { return core.GetChars(ordinal, dataOffset, buffer, bufferOffset, length); }
-        public override DataTable GetSchemaTable() { return core.GetSchemaTable(); }
-        public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
+        internal OleDbDataReader(JetReaderCore core) : base(core) { }
     }
 
     public sealed class OleDbDataAdapter : DbDataAdapter
@@ -209,18 +174,64 @@ namespace System.Data.OleDb
         public override void ResetDbType() { DbType = DbType.Object; }
     }
 
-    public sealed class OleDbParameterCollection : DbParameterCollection
+    public sealed class OleDbParameterCollection : JetParameterCollection<OleDbParameter>
     {
-        internal readonly List<DbParameter> List = new List<DbParameter>();
-
-        public OleDbParameter Add(OleDbParameter value) { List.Add(value); return value; }
         public OleDbParameter Add(string name, OleDbType dataType) { return Add(new OleDbParameter(name, dataType)); }
         public OleDbParameter Add(string name, OleDbType dataType, int size) { return Add(new OleDbParameter(name, dataType, size)); }
         public OleDbParameter AddWithValue(string name, object value) { return Add(new OleDbParameter(name, value)); }
-        public new OleDbParameter this[int index] { get { return (OleDbParameter)List[index]; } set { List[index] = value; } }
-        public new OleDbParameter this[string name] { get { return (OleDbParameter)List[JetEngine.IndexOfParameter(List, name, true)]; } set { List[JetEngine.IndexOfParameter(List, name, true)] = value; } }
+    }
 
-        public override int Add(object value) { List.Add((OleDbParameter)value); return List.Count - 1; }
+    // The data reader of both stand-ins, over results read in full.
+    public abstract class JetDataReader : DbDataReader
+    {
+        readonly JetReaderCore core;
+        internal JetDataReader(JetReaderCore core) { this.core = core; }
+
+        public override bool Read() { return core.Read(); }
+        public override bool NextResult() { return core.NextResult(); }
+        public override void Close() { core.Close(); }
+        public override int Depth { get { return 0; } }
+        public override int FieldCount { get { return core.FieldCount; } }
+        public override bool HasRows { get { return core.HasRows; } }
+        public override bool IsClosed { get { return core.IsClosed; } }
+        public override int RecordsAffected { get { return core.RecordsAffected; } }
+        public override object this[int ordinal] { get { return core.GetValue(ordinal); } }
+        public override object this[string name] { get { return core.GetValue(core.GetOrdinal(name)); } }
+        public override string GetName(int ordinal) { return core.GetName(ordinal); }
+        public override int GetOrdinal(string name) { return core.GetOrdinal(name); }
+        public override Type GetFieldType(int ordinal) { return core.GetFieldType(ordinal); }
+        public override string GetDataTypeName(int ordinal) { return core.GetDataTypeName(ordinal); }
+        public override object GetValue(int ordinal) { return core.GetValue(ordinal); }
+        public override int GetValues(object[] values) { return core.GetValues(values); }
+        public override bool IsDBNull(int ordinal) { return core.GetValue(ordinal) == DBNull.Value; }
+        public override bool GetBoolean(int ordinal) { return Convert.ToBoolean(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override byte GetByte(int ordinal) { return Convert.ToByte(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override char GetChar(int ordinal) { return Convert.ToChar(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override DateTime GetDateTime(int ordinal) { return Convert.ToDateTime(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override decimal GetDecimal(int ordinal) { return Convert.ToDecimal(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override double GetDouble(int ordinal) { return Convert.ToDouble(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override float GetFloat(int ordinal) { return Convert.ToSingle(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override Guid GetGuid(int ordinal) { object v = core.GetValue(ordinal); return v is Guid ? (Guid)v : new Guid(Convert.ToString(v, CultureInfo.InvariantCulture)); }
+        public override short GetInt16(int ordinal) { return Convert.ToInt16(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override int GetInt32(int ordinal) { return Convert.ToInt32(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override long GetInt64(int ordinal) { return Convert.ToInt64(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override string GetString(int ordinal) { return Convert.ToString(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) { return core.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length); }
+        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) { return core.GetChars(ordinal, dataOffset, buffer, bufferOffset, length); }
+        public override DataTable GetSchemaTable() { return core.GetSchemaTable(); }
+        public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
+    }
+
+    // The parameters of both stand-ins' commands.
+    public abstract class JetParameterCollection<TParam> : DbParameterCollection where TParam : DbParameter
+    {
+        internal readonly List<DbParameter> List = new List<DbParameter>();
+
+        public TParam Add(TParam value) { List.Add(value); return value; }
+        public new TParam this[int index] { get { return (TParam)List[index]; } set { List[index] = value; } }
+        public new TParam this[string name] { get { return (TParam)List[JetEngine.IndexOfParameter(List, name, true)]; } set { List[JetEngine.IndexOfParameter(List, name, true)] = value; } }
+
+        public override int Add(object value) { List.Add((TParam)value); return List.Count - 1; }
         public override void AddRange(Array values) { foreach (object v in values) Add(v); }
         public override void Clear() { List.Clear(); }
         public override bool Contains(object value) { return List.Contains(value as DbParameter); }
@@ -230,7 +241,7 @@ namespace System.Data.OleDb
         public override IEnumerator GetEnumerator() { return List.GetEnumerator(); }
         public override int IndexOf(object value) { return List.IndexOf(value as DbParameter); }
         public override int IndexOf(string parameterName) { return JetEngine.IndexOfParameter(List, parameterName, false); }
-        public override void Insert(int index, object value) { List.Insert(index, (OleDbParameter)value); }
+        public override void Insert(int index, object value) { List.Insert(index, (TParam)value); }
         public override bool IsFixedSize { get { return false; } }
         public override bool IsReadOnly { get { return false; } }
         public override bool IsSynchronized { get { return false; } }
@@ -240,8 +251,8 @@ namespace System.Data.OleDb
         public override object SyncRoot { get { return ((ICollection)List).SyncRoot; } }
         protected override DbParameter GetParameter(int index) { return List[index]; }
         protected override DbParameter GetParameter(string parameterName) { return List[JetEngine.IndexOfParameter(List, parameterName, true)]; }
-        protected override void SetParameter(int index, DbParameter value) { List[index] = (OleDbParameter)value; }
-        protected override void SetParameter(string parameterName, DbParameter value) { List[JetEngine.IndexOfParameter(List, parameterName, true)] = (OleDbParameter)value; }
+        protected override void SetParameter(int index, DbParameter value) { List[index] = (TParam)value; }
+        protected override void SetParameter(string parameterName, DbParameter value) { List[JetEngine.IndexOfParameter(List, parameterName, true)] = (TParam)value; }
     }
 
     // ---------------------------------------------------------------------------------------

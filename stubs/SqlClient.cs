@@ -118,44 +118,9 @@ namespace System.Data.SqlClient
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return ExecuteReader(behavior); }
     }
 
-    public sealed class SqlDataReader : DbDataReader
+    public sealed class SqlDataReader : JetDataReader
     {
-        readonly JetReaderCore core;
-        internal SqlDataReader(JetReaderCore core) { this.core = core; }
-
-        public override bool Read() { return core.Read(); }
-        public override bool NextResult() { return core.NextResult(); }
-        public override void Close() { core.Close(); }
-        public override int Depth { get { return 0; } }
-        public override int FieldCount { get { return core.FieldCount; } }
-        public override bool HasRows { get { return core.HasRows; } }
-        public override bool IsClosed { get { return core.IsClosed; } }
-        public override int RecordsAffected { get { return core.RecordsAffected; } }
-        public override object this[int ordinal] { get { return core.GetValue(ordinal); } }
-        public override object this[string name] { get { return core.GetValue(core.GetOrdinal(name)); } }
-        public override string GetName(int ordinal) { return core.GetName(ordinal); }
-        public override int GetOrdinal(string name) { return core.GetOrdinal(name); }
-        public override Type GetFieldType(int ordinal) { return core.GetFieldType(ordinal); }
-        public override string GetDataTypeName(int ordinal) { return core.GetDataTypeName(ordinal); }
-        public override object GetValue(int ordinal) { return core.GetValue(ordinal); }
-        public override int GetValues(object[] values) { return core.GetValues(values); }
-        public override bool IsDBNull(int ordinal) { return core.GetValue(ordinal) == DBNull.Value; }
-        public override bool GetBoolean(int ordinal) { return Convert.ToBoolean(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override byte GetByte(int ordinal) { return Convert.ToByte(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override char GetChar(int ordinal) { return Convert.ToChar(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override DateTime GetDateTime(int ordinal) { return Convert.ToDateTime(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override decimal GetDecimal(int ordinal) { return Convert.ToDecimal(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override double GetDouble(int ordinal) { return Convert.ToDouble(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override float GetFloat(int ordinal) { return Convert.ToSingle(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override Guid GetGuid(int ordinal) { object v = core.GetValue(ordinal); return v is Guid ? (Guid)v : new Guid(Convert.ToString(v, CultureInfo.InvariantCulture)); }
-        public override short GetInt16(int ordinal) { return Convert.ToInt16(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override int GetInt32(int ordinal) { return Convert.ToInt32(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override long GetInt64(int ordinal) { return Convert.ToInt64(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override string GetString(int ordinal) { return Convert.ToString(core.GetValue(ordinal), CultureInfo.InvariantCulture); }
-        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) { return core.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length); }
-        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) { return core.GetChars(ordinal, dataOffset, buffer, bufferOffset, length); }
-        public override DataTable GetSchemaTable() { return core.GetSchemaTable(); }
-        public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
+        internal SqlDataReader(JetReaderCore core) : base(core) { }
     }
 
     public sealed class SqlDataAdapter : DbDataAdapter
@@ -223,39 +188,11 @@ namespace System.Data.SqlClient
         public override void ResetDbType() { DbType = DbType.Object; }
     }
 
-    public sealed class SqlParameterCollection : DbParameterCollection
+    public sealed class SqlParameterCollection : JetParameterCollection<SqlParameter>
     {
-        internal readonly List<DbParameter> List = new List<DbParameter>();
-
-        public SqlParameter Add(SqlParameter value) { List.Add(value); return value; }
         public SqlParameter Add(string parameterName, SqlDbType sqlDbType) { return Add(new SqlParameter(parameterName, sqlDbType)); }
         public SqlParameter Add(string parameterName, SqlDbType sqlDbType, int size) { return Add(new SqlParameter(parameterName, sqlDbType, size)); }
         public SqlParameter AddWithValue(string parameterName, object value) { return Add(new SqlParameter(parameterName, value)); }
         public void AddRange(SqlParameter[] values) { foreach (SqlParameter p in values) Add(p); }
-        public new SqlParameter this[int index] { get { return (SqlParameter)List[index]; } set { List[index] = value; } }
-        public new SqlParameter this[string name] { get { return (SqlParameter)List[JetEngine.IndexOfParameter(List, name, true)]; } set { List[JetEngine.IndexOfParameter(List, name, true)] = value; } }
-
-        public override int Add(object value) { List.Add((SqlParameter)value); return List.Count - 1; }
-        public override void AddRange(Array values) { foreach (object v in values) Add(v); }
-        public override void Clear() { List.Clear(); }
-        public override bool Contains(object value) { return List.Contains(value as DbParameter); }
-        public override bool Contains(string value) { return IndexOf(value) >= 0; }
-        public override void CopyTo(Array array, int index) { ((ICollection)List).CopyTo(array, index); }
-        public override int Count { get { return List.Count; } }
-        public override IEnumerator GetEnumerator() { return List.GetEnumerator(); }
-        public override int IndexOf(object value) { return List.IndexOf(value as DbParameter); }
-        public override int IndexOf(string parameterName) { return JetEngine.IndexOfParameter(List, parameterName, false); }
-        public override void Insert(int index, object value) { List.Insert(index, (SqlParameter)value); }
-        public override bool IsFixedSize { get { return false; } }
-        public override bool IsReadOnly { get { return false; } }
-        public override bool IsSynchronized { get { return false; } }
-        public override void Remove(object value) { List.Remove(value as DbParameter); }
-        public override void RemoveAt(int index) { List.RemoveAt(index); }
-        public override void RemoveAt(string parameterName) { List.RemoveAt(JetEngine.IndexOfParameter(List, parameterName, true)); }
-        public override object SyncRoot { get { return ((ICollection)List).SyncRoot; } }
-        protected override DbParameter GetParameter(int index) { return List[index]; }
-        protected override DbParameter GetParameter(string parameterName) { return List[JetEngine.IndexOfParameter(List, parameterName, true)]; }
-        protected override void SetParameter(int index, DbParameter value) { List[index] = (SqlParameter)value; }
-        protected override void SetParameter(string parameterName, DbParameter value) { List[JetEngine.IndexOfParameter(List, parameterName, true)] = (SqlParameter)value; }
     }
 }
