@@ -1,4 +1,4 @@
-<%@ Control Language="C#" Inherits="ascx_PageNavigator" %>
+<%@ Control Language="C#" Inherits="usercontrol_PageNavigator" ClassName="PageNavigatorControl" %>
 <asp:Label ID="lblTop" runat="server"></asp:Label>
 <asp:Label ID="lbTotalCount" runat="server"></asp:Label>
 <asp:LinkButton ID="btnFirstPage" runat="server" OnClick="btnFirstPage_Click">首页</asp:LinkButton>

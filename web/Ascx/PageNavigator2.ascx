@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="PageNavigator2.ascx.cs" Inherits="usercontrol_PageNavigator2" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="PageNavigator2.ascx.cs" Inherits="usercontrol_PageNavigator2" ClassName="PageNavigator2Control" %>
 <table border="0" cellpadding="3" cellspacing="0">
 	<tr>
 	<td>
