@@ -1,0 +1,8 @@
+// Controls of the page that its class uses and does not declare (from its markup or compiled page).
+public partial class Shop_News
+{
+    protected global::System.Web.UI.WebControls.Button Button4;
+    protected global::System.Web.UI.WebControls.GridView GvData;
+    protected usercontrol_PageNavigator MyPage;
+    protected global::System.Web.UI.WebControls.RadioButtonList RadioButtonList1;
+}

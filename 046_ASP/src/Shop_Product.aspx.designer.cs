@@ -1,0 +1,31 @@
+// Controls of the page that its class uses and does not declare (from its markup or compiled page).
+public partial class Shop_Product
+{
+    protected global::Wuqi.Webdiyer.AspNetPager AspNetPager;
+    protected global::System.Web.UI.WebControls.Repeater OrderList;
+    protected global::System.Web.UI.WebControls.DataList dListPp;
+    protected global::System.Web.UI.WebControls.DataList ddlNews;
+    protected global::System.Web.UI.WebControls.Label lbCommCount;
+    protected global::System.Web.UI.WebControls.Label lbDir;
+    protected global::System.Web.UI.WebControls.Label lbErr;
+    protected global::System.Web.UI.WebControls.Label lbError;
+    protected global::System.Web.UI.WebControls.Label lbMoneyOK;
+    protected global::System.Web.UI.WebControls.LinkButton lbOrderBy1;
+    protected global::System.Web.UI.WebControls.LinkButton lbOrderBy2;
+    protected global::System.Web.UI.WebControls.LinkButton lbOrderBy3;
+    protected global::System.Web.UI.WebControls.LinkButton lbPrice;
+    protected global::System.Web.UI.WebControls.LinkButton lbPrice1;
+    protected global::System.Web.UI.WebControls.LinkButton lbPrice2;
+    protected global::System.Web.UI.WebControls.LinkButton lbPrice3;
+    protected global::System.Web.UI.WebControls.LinkButton lbPrice4;
+    protected global::System.Web.UI.WebControls.LinkButton lbPrice5;
+    protected global::System.Web.UI.WebControls.LinkButton lbPrice6;
+    protected global::System.Web.UI.WebControls.LinkButton lbPrice7;
+    protected global::System.Web.UI.WebControls.LinkButton lbPrice8;
+    protected global::System.Web.UI.WebControls.Label lbSnCount;
+    protected global::System.Web.UI.WebControls.LinkButton lbTitle;
+    protected global::System.Web.UI.WebControls.LinkButton lbType1;
+    protected global::System.Web.UI.WebControls.LinkButton lbType2;
+    protected global::System.Web.UI.WebControls.LinkButton lbType3;
+    protected global::System.Web.UI.WebControls.LinkButton lbType4;
+}
