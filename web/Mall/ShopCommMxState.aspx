@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ShopCommMxState.aspx.cs" Inherits="Shop_ShopCommMxState" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ShopCommMxState.aspx.cs" Inherits="Shop_ShopCommMxState" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="~/Mall/Top.ascx" TagName="Top" TagPrefix="uc1" %>
 <%@ Register Src="~/Mall/End.ascx" TagName="End" TagPrefix="uc2" %>
 <%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="webdiyer" %>

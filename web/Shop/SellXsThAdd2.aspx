@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" ViewStateEncryptionMode="Never" CodeFile="SellXsThAdd2.aspx.cs" Inherits="Shop_SellXsThAdd2" %>
+<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" ViewStateEncryptionMode="Never" CodeBehind="SellXsThAdd2.aspx.cs" Inherits="Shop_SellXsThAdd2" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="SellExcel.aspx.cs" Inherits="Shop_SellPrint" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SellExcel.aspx.cs" Inherits="Shop_SellPrint" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Import Namespace="System.Data" %>
 
 <html>

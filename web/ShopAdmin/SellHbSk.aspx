@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false"  CodeFile="SellHbSk.aspx.cs" Inherits="ShopAdmin_SellHbSk"
+<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false"  CodeBehind="SellHbSk.aspx.cs" Inherits="ShopAdmin_SellHbSk"
     ValidateRequest="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="../Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 
@@ -103,7 +103,7 @@
                     <asp:TemplateField HeaderText="查看">
                         <ItemTemplate> 
                     <asp:HyperLink ID="HyperLink4" runat="server" Text="打印订单" 
-                                  NavigateUrl='<%# "javascript:openwin2(\'../Shop/OrderPrint.aspx?OrderNo=" + Eval("订单号") + "\',\'850\',\'520\')"%>' 
+                                  NavigateUrl='<%# "javascript:openwin2(\x27../Shop/OrderPrint.aspx?OrderNo=" + Eval("订单号") + "\x27,\x27850\x27,\x27520\x27)"%>' 
                                   ImageUrl="../www.bravero.co/01/icon_print.gif" align=absmiddle></asp:HyperLink>
                   </ItemTemplate>
                         <ItemStyle HorizontalAlign="Center" Width="30px" />
@@ -112,7 +112,7 @@
                         <ItemTemplate> 
                     <asp:CheckBox ID="chkSelect" runat="server" AutoPostBack="True" 
                                  CssClass='<%# Eval("订单号") %>' ValidationGroup='<%# Eval("订单金额") %>' 
-                                 ToolTip='<%# FunClass.StrToFloat(Eval("订单金额").ToString())-FunClass.StrToFloat(Eval("已收款").ToString())%>' 
+                                 ToolTip='<%# FunClass.StrToFloat(Eval("订单金额").ToString(), 0)-FunClass.StrToFloat(Eval("已收款").ToString(), 0)%>' 
                                  oncheckedchanged="chkSelect_CheckedChanged" />
                   </ItemTemplate>
                         <ItemStyle Width="30px" HorizontalAlign="Center" />
@@ -167,7 +167,7 @@
                     <asp:TemplateField HeaderText="查看">
                         <ItemTemplate> 
                     <asp:HyperLink ID="HyperLink5" runat="server" Text="打印订单" 
-                                  NavigateUrl='<%# "javascript:openwin2(\'SellXsThPrint.aspx?OrderNo=" + Eval("订单号") + "\',\'850\',\'520\')"%>' 
+                                  NavigateUrl='<%# "javascript:openwin2(\x27SellXsThPrint.aspx?OrderNo=" + Eval("订单号") + "\x27,\x27850\x27,\x27520\x27)"%>' 
                                   ImageUrl="../www.bravero.co/01/icon_print.gif" align=absmiddle></asp:HyperLink>
                   </ItemTemplate>
                         <ItemStyle HorizontalAlign="Center" Width="30px" />
@@ -176,7 +176,7 @@
                         <ItemTemplate> 
                     <asp:CheckBox ID="chkSelect0" runat="server" AutoPostBack="True" 
                                  CssClass='<%# Eval("订单号") %>' ValidationGroup='<%# Eval("订单金额") %>' 
-                                 ToolTip='<%# FunClass.StrToFloat(Eval("订单金额").ToString())-FunClass.StrToFloat(Eval("已退款").ToString())%>' 
+                                 ToolTip='<%# FunClass.StrToFloat(Eval("订单金额").ToString(), 0)-FunClass.StrToFloat(Eval("已退款").ToString(), 0)%>' 
                                  oncheckedchanged="chkSelect0_CheckedChanged" />
                   </ItemTemplate>
                         <ItemStyle Width="30px" HorizontalAlign="Center" />
