@@ -55,4 +55,22 @@ public class Part039Tests
         Assert.Contains(message, b.Html);
         Assert.Equal(0.0, site.Scalar("SELECT 已收款 FROM S_订购单 WHERE 客户名称=$1", "拒收客户" + message));
     }
+
+    [Fact]
+    public void OnlinePaymentIsSetUpAndSwitchedOn()
+    {
+        var b = Staff(site);
+        Assert.Contains("停用", b.Get("ShopAdmin/alipay.aspx"));
+        b.Post("ShopAdmin/alipay.aspx", new() { ["__EVENTTARGET"] = "lbSetup1" });
+        Assert.Contains("财付通", b.Html);
+        b.Post("ShopAdmin/alipay.aspx", new() { ["tbPID"] = "2088", ["tbKey"] = "", ["__EVENTTARGET"] = "ibSave" });
+        Assert.Contains("安全校验码不能为空", b.Html);
+        b.Post("ShopAdmin/alipay.aspx", new() { ["tbPID"] = "2088", ["tbKey"] = "key-1", ["__EVENTTARGET"] = "ibSave" });
+        Assert.Contains("设置完成", b.Html);
+        Assert.Equal("key-1", site.Scalar("SELECT 校验码 FROM 在线支付 WHERE 支付方式='财付通'"));
+        b.Post("ShopAdmin/alipay.aspx", new() { ["__EVENTTARGET"] = "lbState1" });
+        Assert.Equal("启用", site.Scalar("SELECT 状态 FROM 在线支付 WHERE 支付方式='财付通'"));
+        b.Post("ShopAdmin/alipay.aspx", new() { ["__EVENTTARGET"] = "lbState1" });
+        Assert.Equal("停用", site.Scalar("SELECT 状态 FROM 在线支付 WHERE 支付方式='财付通'"));
+    }
 }

@@ -1,0 +1,59 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part045Tests
+{
+    readonly SiteFixture site;
+    public Part045Tests(SiteFixture site) { this.site = site; }
+
+    static Browser Staff(SiteFixture site)
+    {
+        var b = new Browser(site);
+        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        return b;
+    }
+
+    static void ListOrders(Browser b, string client)
+    {
+        b.Get("ShopAdmin/OrderHbDd.aspx");
+        b.Post("ShopAdmin/OrderHbDd.aspx", new() { ["tbCo"] = client, ["tbBeginDate"] = "2026-01-01", ["tbEndDate"] = "2030-12-31", ["__EVENTTARGET"] = "LinkButton1" });
+    }
+
+    [Fact]
+    public void MergingOrdersMakesOneOrderOfTheirLines()
+    {
+        site.Exec("INSERT INTO Client (公司, 用户名, 姓名, 手机, 地址) VALUES ('合并订单客户', 'hbdd', '老丙', '139', '丙路1号')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 规格, 计量单位, 仓库, 成本价格, 销售价格) VALUES ('HBDD-P', '螺丝', 'M3', '个', '总仓', 1, 2)");
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态, 订单金额) VALUES ('HBDD-1', '2026-06-01 10:00:00', '合并订单客户', '待处理', 20), ('HBDD-2', '2026-06-02 10:00:00', '合并订单客户', '已审核', 10), ('HBDD-3', '2026-06-02 10:00:00', '合并订单客户', '已发货', 8)");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 仓库, 数量, 销售价, 合计) VALUES ('HBDD-1', 'HBDD-P', '总仓', 10, 2, 20), ('HBDD-2', 'HBDD-P', '总仓', 5, 2, 10)");
+        var b = Staff(site);
+        ListOrders(b, "合并订单客户");
+        Assert.Contains("HBDD-2", b.Html);
+        Assert.DoesNotContain("HBDD-3", b.Html); // shipped orders are not offered
+        b.Post("ShopAdmin/OrderHbDd.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["GvData$ctl03$chkSelect"] = "on", ["Button1"] = "合并" });
+        Assert.Contains("订单合并完成", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号 IN ('HBDD-1', 'HBDD-2')"));
+        var merged = (string)site.Scalar("SELECT 订单号 FROM S_订购单 WHERE 客户名称='合并订单客户' AND 订单号 LIKE 'DH-%'");
+        Assert.Equal(15.0, site.Scalar("SELECT 数量 FROM S_订购单 WHERE 订单号=$1", merged));
+        Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", merged));
+        Assert.Equal("老丙", site.Scalar("SELECT 联系人 FROM S_订购单 WHERE 订单号=$1", merged));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_明细 WHERE 订单号=$1", merged)); // the two lines of one product joined
+    }
+
+    [Fact]
+    public void MergingNeedsAKnownClientAndTwoOrders()
+    {
+        site.Exec("INSERT INTO Client (公司, 用户名) VALUES ('单单客户', 'dd1')");
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态) VALUES ('DD1-1', '2026-06-01 10:00:00', '单单客户', '待处理'), ('NC-1', '2026-06-01 10:00:00', '无档客户', '待处理'), ('NC-2', '2026-06-01 10:00:00', '无档客户', '待处理')");
+        var b = Staff(site);
+        ListOrders(b, "单单客户");
+        b.Post("ShopAdmin/OrderHbDd.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["Button1"] = "合并" });
+        Assert.Contains("至少要选择2个订单合并", b.Html);
+        ListOrders(b, "无档客户");
+        b.Post("ShopAdmin/OrderHbDd.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["GvData$ctl03$chkSelect"] = "on", ["Button1"] = "合并" });
+        Assert.Contains("此客户在客户资料中不存在", b.Html);
+        Assert.Equal(3L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号 IN ('DD1-1', 'NC-1', 'NC-2')"));
+    }
+}
