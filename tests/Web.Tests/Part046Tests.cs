@@ -1,0 +1,64 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part046Tests
+{
+    readonly SiteFixture site;
+    public Part046Tests(SiteFixture site) { this.site = site; }
+
+    // The shop's guest (DemoID): the first visit sets its ShopClientID cookie, the next one goes through.
+    static Browser Guest(SiteFixture site, string path)
+    {
+        var b = new Browser(site);
+        b.Get(path);
+        b.Get(path);
+        return b;
+    }
+
+    int AddGoods(string name, double minQty, double maxQty)
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 库存数, 起订量, 限购数量, 排序) VALUES ($1, $1, '个', '总仓', 2, 100, $2, $3, 1000)", name, minQty, maxQty);
+        return (int)(long)site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号=$1", name);
+    }
+
+    [Fact]
+    public void GoodsListAddsToTheGuestsCart()
+    {
+        var id = AddGoods("列表商品", 0, 0);
+        var b = Guest(site, "Mall/Product2.aspx");
+        Assert.Contains("列表商品", b.Html);
+        b.Post("Mall/Product2.aspx", new() { ["OrderList$ctl00$tbSn"] = "3", ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
+        Assert.Contains("已加入购物车", b.Html);
+        Assert.Equal(3.0, site.Scalar("SELECT 数量 FROM 购物车 WHERE 客户ID=1 AND 产品ID=$1", id));
+        Assert.Equal(6.0, site.Scalar("SELECT 合计金额 FROM 购物车 WHERE 客户ID=1 AND 产品ID=$1", id));
+        // a quantity of 0 takes the goods out of the cart again
+        b.Post("Mall/Product2.aspx", new() { ["OrderList$ctl00$tbSn"] = "0", ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 产品ID=$1", id));
+    }
+
+    [Theory]
+    [InlineData(5, 0, "3", "最低起订量")]
+    [InlineData(0, 2, "3", "最大限购")]
+    public void CartRefusesQuantitiesOutsideTheGoodsLimits(double minQty, double maxQty, string qty, string message)
+    {
+        var id = AddGoods("限量商品" + message, minQty, maxQty);
+        var b = Guest(site, "Mall/Product2.aspx");
+        Assert.Contains("限量商品" + message, b.Html);
+        b.Post("Mall/Product2.aspx", new() { ["OrderList$ctl00$tbSn"] = qty, ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
+        Assert.Contains(message, b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 产品ID=$1", id));
+    }
+
+    [Fact]
+    public void ExpressTrackingShowsTheOrdersCarrierAndNumber()
+    {
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态, 订单金额, 快递公司, 快递单号) VALUES ('KD-46', '2026-06-01 10:00:00', '散客', '已发货', 88.5, '顺丰', 'SF46')");
+        var b = Guest(site, "Mall/OrderKuaiDi.aspx?OrderNo=KD-46");
+        Assert.Contains("顺丰", b.Html);
+        Assert.Contains("SF46", b.Html);
+        Assert.Contains("88.50", b.Html);
+        Assert.Contains("订单号不存在", b.Get("Mall/OrderKuaiDi.aspx?OrderNo=KD-NONE"));
+    }
+}
