@@ -20,7 +20,7 @@ public class Shop_GetSellCommTh : FunClass, System.Web.SessionState.IRequiresSes
     protected System.Web.UI.WebControls.GridView GvData;
     protected System.Web.UI.WebControls.Button Button4;
     protected System.Web.UI.WebControls.Label lbError;
-    protected ASP.ascx_pagenavigator2_ascx MyPage;
+    protected usercontrol_PageNavigator2 MyPage;
 
     #endregion
 

@@ -18,5 +18,6 @@ CREATE TABLE [S_订购单] (
   快递公司 TEXT DEFAULT '',
   快递单号 TEXT DEFAULT '',
   State INTEGER DEFAULT 0,
-  收货状态 TEXT DEFAULT ''
+  收货状态 TEXT DEFAULT '',
+  订货方备注 TEXT DEFAULT ''
 );

@@ -14,5 +14,6 @@ CREATE TABLE [S_订购单_明细] (
   成本价 REAL DEFAULT 0,
   客户 TEXT DEFAULT '',
   状态 TEXT DEFAULT '',
-  已发货 REAL DEFAULT 0
+  已发货 REAL DEFAULT 0,
+  库存状态 TEXT DEFAULT ''
 );

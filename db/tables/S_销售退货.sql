@@ -11,5 +11,6 @@ CREATE TABLE [S_销售退货] (
   仓库 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
   审核通过 BOOLEAN DEFAULT 0,
-  银行帐号 TEXT DEFAULT ''
+  银行帐号 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0
 );
