@@ -73,4 +73,25 @@ public class Part039Tests
         b.Post("ShopAdmin/alipay.aspx", new() { ["__EVENTTARGET"] = "lbState1" });
         Assert.Equal("停用", site.Scalar("SELECT 状态 FROM 在线支付 WHERE 支付方式='财付通'"));
     }
+
+    [Fact]
+    public void PointsDetailIsSearchedByClientAndExported()
+    {
+        site.Exec("INSERT INTO 积分明细 (日期, 客户名称, 积分, 类别) VALUES ('2099-03-01 10:00:00', '积分客户甲', 120, '消费'), ('2099-03-02 10:00:00', '积分客户乙', 80, '推荐')");
+        var b = Staff(site);
+        Assert.Contains("积分客户乙", b.Get("ShopAdmin/JiFenMx.aspx"));
+        b.Post("ShopAdmin/JiFenMx.aspx", new() { ["tbCo"] = "客户甲", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("积分客户甲", b.Html);
+        Assert.DoesNotContain("积分客户乙", b.Html);
+        // the export answers with an Excel sheet (named gb2312, written in the site's UTF-8)
+        var form = new Dictionary<string, string> { ["tbCo"] = "客户甲", ["__EVENTTARGET"] = "LinkButton7", ["__EVENTARGUMENT"] = "" };
+        foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(b.Html, "<input type=\"hidden\" name=\"([^\"]*)\"[^>]*value=\"([^\"]*)\""))
+            form.TryAdd(m.Groups[1].Value, System.Net.WebUtility.HtmlDecode(m.Groups[2].Value));
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        var response = http.PostAsync(site.Url("ShopAdmin/JiFenMx.aspx"), new FormUrlEncodedContent(form)).Result;
+        Assert.Equal("application/vnd.ms-excel", response.Content.Headers.ContentType.MediaType);
+        var sheet = System.Text.Encoding.UTF8.GetString(response.Content.ReadAsByteArrayAsync().Result);
+        Assert.Contains("积分客户甲", sheet);
+        Assert.DoesNotContain("积分客户乙", sheet);
+    }
 }

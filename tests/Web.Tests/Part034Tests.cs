@@ -1,0 +1,67 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part034Tests
+{
+    readonly SiteFixture site;
+    public Part034Tests(SiteFixture site) { this.site = site; }
+
+    static Browser Staff(SiteFixture site)
+    {
+        var b = new Browser(site);
+        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        return b;
+    }
+
+    // The grid row (its naming container, e.g. "GvData$ctl03") that shows the text.
+    static string Row(string html, string text)
+    {
+        foreach (var tr in html.Split("<tr"))
+            if (tr.Contains(text))
+                return System.Text.RegularExpressions.Regex.Match(tr, "name=\"(GvData\\$ctl\\d+)\\$").Groups[1].Value;
+        throw new Xunit.Sdk.XunitException("no row shows " + text);
+    }
+
+    [Fact]
+    public void GiftExchangeApprovalTakesTheGiftFromStockAndRevokingPutsItBack()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('JF-GIFT', '积分礼品', '积分仓', 3)");
+        site.Exec("INSERT INTO 积分兑换 (日期, 客户名称, 商品编号, 商品名称, 数量, 积分, 仓库, State) VALUES ('2099-01-02 10:00:00', '兑换客户', 'JF-GIFT', '积分礼品', 2, 200, '积分仓', 0)");
+        var id = site.Scalar("SELECT ID FROM 积分兑换 WHERE 客户名称='兑换客户'");
+        var b = Staff(site);
+        var row = Row(b.Get("ShopAdmin/JiFen.aspx"), "兑换客户");
+        b.Post("ShopAdmin/JiFen.aspx", new() { [row + "$buttState.x"] = "1", [row + "$buttState.y"] = "1" });
+        Assert.Contains("操作完成", b.Html);
+        Assert.Equal(1L, site.Scalar("SELECT State FROM 积分兑换 WHERE ID=$1", id));
+        Assert.Equal(1.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='JF-GIFT'"));
+        b.Post("ShopAdmin/JiFen.aspx", new() { [row + "$buttState.x"] = "1", [row + "$buttState.y"] = "1" });
+        Assert.Equal(0L, site.Scalar("SELECT State FROM 积分兑换 WHERE ID=$1", id));
+        Assert.Equal(3.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='JF-GIFT'"));
+    }
+
+    [Theory]
+    [InlineData("JF-LOW", 1.0, "库存数不足")]
+    [InlineData("JF-NONE", null, "兑换礼品不存在")]
+    public void GiftExchangeIsNotApprovedWithoutEnoughStock(string goods, double? stock, string message)
+    {
+        if (stock != null) site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ($1, '缺货礼品', '积分仓', $2)", goods, stock);
+        site.Exec("INSERT INTO 积分兑换 (日期, 客户名称, 商品编号, 商品名称, 数量, 积分, 仓库, State) VALUES ('2099-01-03 10:00:00', $1, $1, '缺货礼品', 5, 500, '积分仓', 0)", goods);
+        var b = Staff(site);
+        var row = Row(b.Get("ShopAdmin/JiFen.aspx"), goods);
+        b.Post("ShopAdmin/JiFen.aspx", new() { [row + "$buttState.x"] = "1", [row + "$buttState.y"] = "1" });
+        Assert.Contains(message, b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT State FROM 积分兑换 WHERE 客户名称=$1", goods));
+        if (stock != null) Assert.Equal(stock, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号=$1", goods));
+    }
+
+    [Fact]
+    public void FeedbackIsListedNewestFirst()
+    {
+        site.Exec("INSERT INTO 留言反馈 (客户名称, 日期, 留言内容) VALUES ('留言甲', '2099-02-01 09:00:00', '何时发货'), ('留言乙', '2099-02-02 09:00:00', '要发票')");
+        var html = Staff(site).Get("ShopAdmin/Book.aspx");
+        Assert.Contains("何时发货", html);
+        Assert.True(html.IndexOf("要发票") < html.IndexOf("何时发货"));
+    }
+}
