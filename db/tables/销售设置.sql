@@ -6,8 +6,8 @@ CREATE TABLE [销售设置] (
   积分设置 TEXT DEFAULT '',
   商品积分 BOOLEAN DEFAULT 0,
   推荐消费积分 REAL DEFAULT 0,
-  库存显示 BOOLEAN DEFAULT 1,
-  积分兑换 BOOLEAN DEFAULT 0,
+  库存显示 TEXT DEFAULT '1',
+  积分兑换 TEXT DEFAULT '',
   最大积分 REAL DEFAULT 0,
   直接减库存 BOOLEAN DEFAULT 0,
   图片显示 BOOLEAN DEFAULT 1,
@@ -15,7 +15,7 @@ CREATE TABLE [销售设置] (
   每页数量 INTEGER DEFAULT 20,
   在线客服 TEXT DEFAULT '',
   排列方式 TEXT DEFAULT '',
-  目录显示 BOOLEAN DEFAULT 1,
+  目录显示 TEXT DEFAULT '1',
   会员注册 BOOLEAN DEFAULT 1,
   Key1 TEXT DEFAULT '',
   Key2 TEXT DEFAULT '',
@@ -30,5 +30,10 @@ CREATE TABLE [销售设置] (
   Price5 TEXT DEFAULT '',
   Price6 TEXT DEFAULT '',
   底部内容 TEXT DEFAULT '',
-  默认风格 TEXT DEFAULT 'Skin/ns'
+  默认风格 TEXT DEFAULT 'Skin/ns',
+  会员审核 BOOLEAN DEFAULT 0,
+  推荐积分 REAL DEFAULT 0,
+  签到积分 REAL DEFAULT 0,
+  起始时间 TEXT DEFAULT '',
+  结束时间 TEXT DEFAULT ''
 );
