@@ -7,7 +7,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 
-public partial class Shop_QueHuoAdd : System.Web.UI.Page
+public partial class Shop_HuanHuoAdd : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {

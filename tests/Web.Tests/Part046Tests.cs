@@ -17,6 +17,17 @@ public class Part046Tests
         return b;
     }
 
+    // Mall pages register the Mall header and footer (Mall/Top.ascx, Mall/End.ascx) of part 011. Until
+    // that part is in the build, the test gives the site copy empty ones.
+    static void MallControls(SiteFixture site)
+    {
+        foreach (var name in new[] { "Top", "End" })
+        {
+            var path = Path.Combine(site.Site, "Mall", name + ".ascx");
+            if (!File.Exists(path)) File.WriteAllText(path, "<%@ Control Language=\"C#\" ClassName=\"Mall" + name + "Placeholder\" %>");
+        }
+    }
+
     int AddGoods(string name, double minQty, double maxQty)
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 库存数, 起订量, 限购数量, 排序) VALUES ($1, $1, '个', '总仓', 2, 100, $2, $3, 1000)", name, minQty, maxQty);
@@ -60,5 +71,34 @@ public class Part046Tests
         Assert.Contains("SF46", b.Html);
         Assert.Contains("88.50", b.Html);
         Assert.Contains("订单号不存在", b.Get("Mall/OrderKuaiDi.aspx?OrderNo=KD-NONE"));
+    }
+
+    [Fact]
+    public void ProductPageListsGoodsAndKeepsTheGuestFromOrdering()
+    {
+        MallControls(site);
+        var id = AddGoods("目录商品", 0, 0);
+        var b = Guest(site, "Mall/Product.aspx");
+        Assert.Contains("目录商品", b.Html);
+        b.Post("Mall/Product.aspx", new() { ["OrderList$ctl00$tbSn"] = "2", ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
+        Assert.Contains("未登陆，不允许订购产品", b.Html);
+        b.Post("Mall/Product.aspx", new() { ["OrderList$ctl00$tbSn"] = "2", ["ibPlDg.x"] = "1", ["ibPlDg.y"] = "1" });
+        Assert.Contains("未登陆，不允许订购产品", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 产品ID=$1", id));
+    }
+
+    [Fact]
+    public void ShortageOrderIsSavedWithItsLines()
+    {
+        MallControls(site);
+        var b = Guest(site, "Mall/QueHuoAdd.aspx");
+        b.Post("Mall/QueHuoAdd.aspx", new() { ["Button1"] = "提交" });
+        Assert.Contains("至少填写一种预定商品", b.Html);
+        b.Post("Mall/QueHuoAdd.aspx", new() { ["产品名称1"] = "缺货轴承", ["数量1"] = "5", ["单位1"] = "套", ["单价1"] = "12", ["到货时间1"] = "2026-12-20", ["产品名称2"] = "缺货垫片", ["数量2"] = "", ["Button1"] = "提交" });
+        Assert.Contains("提交成功", b.Html);
+        var no = (string)site.Scalar("SELECT 订单号 FROM 预定物资_明细 WHERE 物资名称='缺货轴承'");
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 预定物资_明细 WHERE 订单号=$1", no)); // a line without a quantity is skipped
+        Assert.Equal("待处理", site.Scalar("SELECT 状态 FROM 预定物资 WHERE 订单号=$1", no));
+        Assert.Equal("散客", site.Scalar("SELECT 客户名称 FROM 预定物资 WHERE 订单号=$1", no));
     }
 }

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="QueHuoAdd.aspx.cs" Inherits="Shop_QueHuoAdd" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="QueHuoAdd.aspx.cs" Inherits="Shop_HuanHuoAdd" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <%@ Register Src="Top.ascx" TagName="Top" TagPrefix="uc1" %>
 

@@ -1,0 +1,38 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part036Tests
+{
+    readonly SiteFixture site;
+    public Part036Tests(SiteFixture site) { this.site = site; }
+
+    // Mall pages register the Mall header and footer (Mall/Top.ascx, Mall/End.ascx) of part 011. Until
+    // that part is in the build, the test gives the site copy empty ones.
+    static void MallControls(SiteFixture site)
+    {
+        foreach (var name in new[] { "Top", "End" })
+        {
+            var path = Path.Combine(site.Site, "Mall", name + ".ascx");
+            if (!File.Exists(path)) File.WriteAllText(path, "<%@ Control Language=\"C#\" ClassName=\"Mall" + name + "Placeholder\" %>");
+        }
+    }
+
+    [Fact]
+    public void OrderedGoodsAreListedWithTotalsAndSearched()
+    {
+        MallControls(site);
+        var day = DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd 00:00:00");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 日期, 客户, 商品编号, 商品名称, 数量, 销售价, 折扣, 合计) VALUES ('MX-1', $1, '散客', 'MX-A', '明细扳手', 2, 5, 1, 10), ('MX-1', $1, '散客', 'MX-B', '明细钳子', 1, 7, 1, 7), ('MX-2', $1, '别家', 'MX-C', '别家的锤', 1, 9, 1, 9)", day);
+        var b = new Browser(site);
+        b.Get("Mall/ShopCommMxState.aspx");
+        var html = b.Get("Mall/ShopCommMxState.aspx");
+        Assert.Contains("明细扳手", html);
+        Assert.Contains("明细钳子", html);
+        Assert.DoesNotContain("别家的锤", html); // only the client's own orders
+        b.Post("Mall/ShopCommMxState.aspx", new() { ["tbKey"] = "扳手", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("明细扳手", b.Html);
+        Assert.DoesNotContain("明细钳子", b.Html);
+    }
+}
