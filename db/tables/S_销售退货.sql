@@ -12,5 +12,6 @@ CREATE TABLE [S_销售退货] (
   备注 TEXT DEFAULT '',
   审核通过 BOOLEAN DEFAULT 0,
   银行帐号 TEXT DEFAULT '',
-  State INTEGER DEFAULT 0
+  State INTEGER DEFAULT 0,
+  退货单号 TEXT DEFAULT ''
 );

@@ -75,4 +75,40 @@ public class Part033Tests
         Assert.Contains("25.00", sheet);
         Assert.Contains("圆通", sheet);
     }
+
+    [Fact]
+    public void PaymentRecordIsEditedUntilConfirmed()
+    {
+        site.Exec("INSERT INTO A_银行 (银行, 金额, State) VALUES ('付款修改银行', 0, 1)");
+        site.Exec("INSERT INTO M_收付款 (流水账号, 订单号, 金额, 日期, 状态, 银行) VALUES ('FK-1', 'FK-DD', 50, '2026-06-01 00:00:00', '待确认', ''), ('FK-2', 'FK-DD', 60, '2026-06-01 00:00:00', '已确认', '付款修改银行')");
+        var b = Guest(site, "Shop/OrderFkEdit.aspx?OrderNo=FK-1");
+        Assert.Contains("FK-DD", b.Html);
+        b.Post("Shop/OrderFkEdit.aspx?OrderNo=FK-1", new() { ["tbDate"] = "2026-06-02", ["ddlBank"] = "", ["Button1"] = "保存" });
+        Assert.Contains("未选择付款到银行帐号", b.Html);
+        b.Post("Shop/OrderFkEdit.aspx?OrderNo=FK-1", new() { ["tbDate"] = "2026-06-02", ["ddlBank"] = "付款修改银行", ["cbFp"] = "on", ["tbFph"] = "FP-1", ["Button1"] = "保存" });
+        Assert.Contains("window.returnValue = 1", b.Html);
+        Assert.Equal("付款修改银行|FP-1|是|2026-06-02", site.Scalar("SELECT 银行 || '|' || 发票号 || '|' || 发票类型 || '|' || substr(日期, 1, 10) FROM M_收付款 WHERE 流水账号='FK-1'"));
+        Assert.Contains("已确认付款记录，不允许修改", b.Get("Shop/OrderFkEdit.aspx?OrderNo=FK-2"));
+    }
+
+    [Fact]
+    public void ReturnIsEditedWithinTheOrderedQuantityUntilApproved()
+    {
+        site.Exec("INSERT INTO S_销售退货 (订单号, 退货单号, 日期, 状态) VALUES ('XTE-1', 'XTE-DD', '2026-06-01 00:00:00', '待审核'), ('XTE-2', 'XTE-DD', '2026-06-01 00:00:00', '审核通过')");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 数量) VALUES ('XTE-DD', 'XTE-P', 4)");
+        site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 数量, 价格, 合计) VALUES ('XTE-1', 'XTE-P', '退货件', 1, 2, 2)");
+        var b = Guest(site, "Shop/SellXsThEdit.aspx?OrderNo=XTE-1");
+        Assert.Contains("退货件", b.Html);
+        var edit = new Dictionary<string, string> { ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" };
+        b.Post("Shop/SellXsThEdit.aspx?OrderNo=XTE-1", new(edit) { ["OrderList$ctl00$tbThsn"] = "9" });
+        Assert.Contains("退货数量不能大于订货数量", b.Html);
+        b.Post("Shop/SellXsThEdit.aspx?OrderNo=XTE-1", new(edit) { ["OrderList$ctl00$tbThsn"] = "0" });
+        Assert.Contains("退货数量不能小于0", b.Html);
+        b.Post("Shop/SellXsThEdit.aspx?OrderNo=XTE-1", new(edit) { ["OrderList$ctl00$tbThsn"] = "3" });
+        Assert.Equal(6.0, site.Scalar("SELECT 合计 FROM S_销售退货_明细 WHERE 订单号='XTE-1'"));
+        b.Post("Shop/SellXsThEdit.aspx?OrderNo=XTE-1", new() { ["tbDate"] = "2026-06-05", ["tbMemo"] = "改过", ["Button1"] = "保存" });
+        Assert.Contains("parent.CloseReflesh()", b.Html);
+        Assert.Equal("3.0|6.0|改过", site.Scalar("SELECT 数量 || '|' || 订单金额 || '|' || 备注 FROM S_销售退货 WHERE 订单号='XTE-1'"));
+        Assert.Contains("已审核订单不允许修改", b.Get("Shop/SellXsThEdit.aspx?OrderNo=XTE-2"));
+    }
 }

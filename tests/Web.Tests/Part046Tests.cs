@@ -101,4 +101,20 @@ public class Part046Tests
         Assert.Equal("待处理", site.Scalar("SELECT 状态 FROM 预定物资 WHERE 订单号=$1", no));
         Assert.Equal("散客", site.Scalar("SELECT 客户名称 FROM 预定物资 WHERE 订单号=$1", no));
     }
+
+    [Fact]
+    public void GroupBuyIsOfferedWhileOpenAndNotToTheGuest()
+    {
+        site.Exec("INSERT INTO F_团购 (商品编号, 仓库, 有效期, 已团数量, 成团数量, 起订量, 限购数量, 会员价格1) VALUES ('TG-P', '总仓', '2099-01-01 00:00:00', 0, 10, 2, 5, 1.5), ('TG-P', '总仓', '2020-01-01 00:00:00', 0, 10, 2, 5, 1.5), ('TG-P', '总仓', '2099-01-01 00:00:00', 10, 10, 2, 5, 1.5)");
+        var open = site.Scalar("SELECT MIN(ID) FROM F_团购 WHERE 商品编号='TG-P'");
+        var b = Guest(site, "Mall/TuanGouShow.aspx?ID=" + open);
+        Assert.Matches("id=\"ibBuy\" src=\"Images/tg06.gif\"", b.Html);
+        Assert.Contains("未登陆，不允许团购产品", b.Html);
+        Assert.Contains("aspNetDisabled\" src=\"Images/tg09.gif", b.Get("Mall/TuanGouShow.aspx?ID=" + ((long)open + 1))); // expired
+        Assert.Contains("aspNetDisabled\" src=\"Images/tg09.gif", b.Get("Mall/TuanGouShow.aspx?ID=" + ((long)open + 2))); // full
+        b.Get("Mall/TuanGouShow.aspx?ID=" + open);
+        b.Post("Mall/TuanGouShow.aspx?ID=" + open, new() { ["tbSn"] = "3", ["ibBuy.x"] = "1", ["ibBuy.y"] = "1" });
+        Assert.Contains("未登陆，不允许订购产品", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 团购='1'"));
+    }
 }
