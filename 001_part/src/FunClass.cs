@@ -29,6 +29,13 @@ using System.Web.UI.WebControls;
 
     public string Keys = "CHANGEME";//系统主密钥
 
+    // The compiled pages read the static text of their markup from the string resource of the assembly they
+    // were compiled into; Web.dll carries none, so that text stays empty and their controls are all built.
+    protected new object ReadStringResource() { return null; }
+    protected new void SetStringResourcePointer(object stringResourcePointer, int maxResourceOffset) { }
+    protected new void WriteUTF8ResourceString(HtmlTextWriter output, int offset, int size, bool fAsciiOnly) { }
+    protected new LiteralControl CreateResourceBasedLiteralControl(int offset, int size, bool fAsciiOnly) { return new LiteralControl(); }
+
     string _CoTitle;
 
     //检查用户登陆

@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 /// </summary>
 public partial class usercontrol_PageNavigator : ascx_PageNavigator
 {
-    public enum Display { Default, ShowArrow, PageNumber, None, Numbers, TwoBar, SimplyNumber }
+    public enum Display { Default, ShowArrow, PageNumber, None, Numbers, TwoBar, SimplyNumber, Digital, Total, NextLast, Show, Full, Btn_Label_Txt_List, Footing, BottomWithTotaling, Normal }
 
     public string DataId { get; set; }
     public int PageSize { get; set; }
@@ -61,7 +61,8 @@ public partial class usercontrol_PageNavigator : ascx_PageNavigator
     protected override void OnLoad(EventArgs e)
     {
         base.OnLoad(e);
-        if (IsPostBack && paging == null && Query != null)
+        // a paging button was clicked: the grid is bound again to page on (other postbacks keep what was posted)
+        if (IsPostBack && paging == null && Query != null && (Request.Form["__EVENTTARGET"] ?? "").StartsWith(UniqueID + IdSeparator))
         {
             SetCurPage(FunClass.StrToInt(ViewState["CurPage"], 1));
             BindQuery(Query);
