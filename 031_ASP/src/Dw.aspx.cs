@@ -13,7 +13,7 @@ public class System_Dw  : FunClass, System.Web.SessionState.IRequiresSessionStat
     protected TextBox tbJndw;
     protected Button btnAdd;
     protected Button btnCancel;
-    protected ASP.ascx_pagenavigator2_ascx MyPage;
+    protected usercontrol_PageNavigator2 MyPage;
     protected HiddenField hdID;
     protected HtmlForm form1;
 

@@ -26,11 +26,11 @@ public class System_Hydj : FunClass, System.Web.SessionState.IRequiresSessionSta
             return ((System.Web.Profile.DefaultProfile)(this.Context.Profile));
         }
     }
-    protected ASP.global_asax ApplicationInstance
+    protected Global ApplicationInstance
     {
         get
         {
-            return ((ASP.global_asax)(this.Context.ApplicationInstance));
+            return ((Global)(this.Context.ApplicationInstance));
         }
     }
     #endregion

@@ -16,9 +16,9 @@ public class Client_GetClient : FunClass, System.Web.SessionState.IRequiresSessi
         }
     }
     
-    protected ASP.global_asax ApplicationInstance {
+    protected Global ApplicationInstance {
         get {
-            return ((ASP.global_asax)(this.Context.ApplicationInstance));
+            return ((Global)(this.Context.ApplicationInstance));
         }
     }
     

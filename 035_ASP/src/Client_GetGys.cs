@@ -16,7 +16,7 @@ public class Client_GetGys : FunClass, System.Web.SessionState.IRequiresSessionS
     protected LinkButton LinkButton2;
     protected GridView GvData;
     protected Label lbError;
-    protected ASP.ascx_pagenavigator2_ascx MyPage;
+    protected usercontrol_PageNavigator2 MyPage;
     protected UpdatePanel UpdatePanel1;
     protected HtmlForm form1;
     public StringBuilder MyClientTree = new StringBuilder("");    

@@ -160,7 +160,7 @@ public partial class Money_FenXiDuiZhang : FunClass
         Session["FenXiDuiZhang"] = strUnionAll;
     }
 
-    protected override string GetCaiGouUnionAllSql()
+    protected string GetCaiGouUnionAllSql()
     {
         StringBuilder sbTotalPage = new StringBuilder();
         StringBuilder sb = new StringBuilder();

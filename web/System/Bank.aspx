@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="~/CSharp/s_system_bank.cs" Inherits="System_Bank" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="~/CSharp/s_system_bank.cs" Inherits="System_Bank" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">

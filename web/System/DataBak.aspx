@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="System_DataBak.aspx.cs" Inherits="System_DataBak" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="System_DataBak.aspx.cs" Inherits="System_DataBak" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

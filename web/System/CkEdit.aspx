@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="CkEdit.aspx.cs" Inherits="System_CkEdit"
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CkEdit.aspx.cs" Inherits="System_CkEdit"
     EnableSessionState="True" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

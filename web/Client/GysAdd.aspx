@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="GysAdd.aspx.cs" Inherits="Client_GysAdd" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GysAdd.aspx.cs" Inherits="Client_GysAdd" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Hydj.aspx.cs" Inherits="System_Hydj" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Hydj.aspx.cs" Inherits="System_Hydj" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
