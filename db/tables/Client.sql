@@ -16,5 +16,17 @@ CREATE TABLE [Client] (
   仓库 TEXT DEFAULT '',
   默认物流 TEXT DEFAULT '',
   登陆次数 INTEGER DEFAULT 0,
-  上次登陆 DATETIME
+  上次登陆 DATETIME,
+  QQ TEXT DEFAULT '',
+  传真 TEXT DEFAULT '',
+  分组 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  拼音 TEXT DEFAULT '',
+  推荐人 TEXT DEFAULT '',
+  旺旺 TEXT DEFAULT '',
+  电话 TEXT DEFAULT '',
+  网址 TEXT DEFAULT '',
+  邮件 TEXT DEFAULT '',
+  部门 TEXT DEFAULT '',
+  录入日期 DATETIME
 );

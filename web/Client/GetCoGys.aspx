@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetCoGys.aspx.cs" Inherits="Client_GetCoGys" EnableEventValidation="false" %>
+<%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
+<html><head runat="server"><title>选择供应商</title></head>
+<body>
+<form id="form1" runat="server">
+<asp:TreeView ID="tvTree" runat="server" OnSelectedNodeChanged="tvTree_SelectedNodeChanged" />
+<asp:DropDownList ID="DropDownList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownList1_SelectedIndexChanged" />
+<asp:TextBox ID="tbSo" runat="server" />
+<asp:LinkButton ID="LinkButton2" runat="server" Text="LinkButton2" OnClick="LinkButton2_Click" />
+<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" OnDataBound="GvData_DataBound" />
+<asp:Label ID="lbError" runat="server" />
+<uc1:PageNavigator2 ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
+</form>
+</body>
+</html>
