@@ -1,0 +1,17 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetClient.aspx.cs" Inherits="Client_GetClient" EnableEventValidation="false" %>
+<%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
+<html><head runat="server"><title>选择客户</title></head>
+<body>
+<form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
+<asp:TreeView ID="tvTree" runat="server" OnSelectedNodeChanged="tvTree_SelectedNodeChanged" />
+<asp:DropDownList ID="DropDownList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownList1_SelectedIndexChanged" />
+<asp:TextBox ID="tbSo" runat="server" />
+<asp:LinkButton ID="LinkButton2" runat="server" Text="LinkButton2" OnClick="LinkButton2_Click" />
+<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" OnDataBound="GvData_DataBound" />
+<asp:Label ID="lbError" runat="server" />
+<uc1:PageNavigator2 ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
+<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+</form>
+</body>
+</html>

@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Bm.aspx.cs" Inherits="System_Bm" EnableEventValidation="false" %>
+<%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
+<html><head runat="server"><title>部门</title></head>
+<body>
+<form id="form1" runat="server">
+<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" />
+<asp:TextBox ID="tbJndw" runat="server" />
+<asp:Button ID="btnAdd" runat="server" Text="btnAdd" OnClick="btnAdd_Click" />
+<asp:Button ID="btnCancel" runat="server" Text="btnCancel" OnClick="btnCancel_Click" />
+<uc1:PageNavigator2 ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
+<asp:HiddenField ID="hdID" runat="server" />
+<asp:HiddenField ID="hdBmName" runat="server" />
+</form>
+</body>
+</html>
