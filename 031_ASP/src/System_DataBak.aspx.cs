@@ -41,7 +41,7 @@ public partial class System_DataBak : FunClass
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        string strPath = Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.bravero.co_Data#.mdb";
+        string strPath = Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.vendor.example_Data#.mdb";
         string strPathBak = Request.PhysicalApplicationPath.ToString() + @"\www.bravero.co_DataBak\#DataBak_" + System.DateTime.Now.ToString("yyyy-MM-dd HH=mm") + ".mdb";
         System.IO.File.Copy(strPath, strPathBak, true);
         MsgBox("备份成功！");
@@ -54,7 +54,7 @@ public partial class System_DataBak : FunClass
             MsgBox("未选择备份记录！");
             return;
         }
-        string strPath = Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.bravero.co_Data#.mdb";
+        string strPath = Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.vendor.example_Data#.mdb";
         string strPathBak = Request.PhysicalApplicationPath.ToString() + @"\www.bravero.co_DataBak\" + lbFielName.SelectedValue.Replace(":", "=").Replace(" 备份数据", "") + ".mdb";
         System.IO.File.Copy(strPathBak, strPath, true);
         MsgBox("数据还原成功！");
@@ -73,7 +73,7 @@ public partial class System_DataBak : FunClass
     }
     protected void Button4_Click(object sender, EventArgs e)
     {
-        string strPath = Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.bravero.co_Data#.mdb";
+        string strPath = Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.vendor.example_Data#.mdb";
         string strPathBak = Request.PhysicalApplicationPath.ToString() + @"\App_Data\" + "DataBak.db";
         System.IO.File.Copy(strPath, strPathBak, true);
         string filename = "DataBak.db";
