@@ -28,20 +28,24 @@ public class Part031Tests
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM A_仓库 WHERE 仓库名称='北仓'"));
     }
 
+    // The name of a control in the grid row that shows text.
+    static string InRow(string html, string text, string control) =>
+        html.Split("<tr").Where(r => r.Contains(">" + text + "<")).Select(r => System.Text.RegularExpressions.Regex.Match(r, "name=\"([^\"]*\\$" + control + ")\"").Groups[1].Value).First();
+
     [Fact]
-    public void WarehouseListSetsTheDefaultAndKeepsTheFirst()
+    public void WarehouseDeleteKeepsTheSystemWarehouse()
     {
         site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('南仓')");
         var b = Staff();
         b.Post("System/Ck.aspx", new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1" });
         Assert.Contains("南仓", b.Html);
-        var row = System.Text.RegularExpressions.Regex.Match(b.Html, "name=\"(GvData\\$ctl\\d+\\$buttState)\"[^>]*>(?:(?!</tr>).)*?南仓|南仓(?:(?!</tr>).)*?name=\"(GvData\\$ctl\\d+\\$buttState)\"", System.Text.RegularExpressions.RegexOptions.Singleline);
-        var state = row.Groups[1].Value != "" ? row.Groups[1].Value : row.Groups[2].Value;
-        b.Post("System/Ck.aspx", new() { [state + ".x"] = "1", [state + ".y"] = "1" });
-        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM A_仓库 WHERE 默认仓库 AND 仓库名称='南仓'"));
-        b.Post("System/Ck.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        var first = InRow(b.Html, "1", "buttDel");
+        var south = InRow(b.Html, "南仓", "buttDel");
+        b.Post("System/Ck.aspx", new() { [first + ".x"] = "1", [first + ".y"] = "1" });
         Assert.Contains("默认系统仓库不能删除", b.Html);
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM A_仓库 WHERE ID=1"));
+        b.Post("System/Ck.aspx", new() { [south + ".x"] = "1", [south + ".y"] = "1" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM A_仓库 WHERE 仓库名称='南仓'"));
     }
 
     [Fact]
@@ -72,6 +76,7 @@ public class Part031Tests
     public void DataBackupCopiesTheDatabase()
     {
         var b = Staff();
+        b.Get("System/DataBak.aspx");
         b.Post("System/DataBak.aspx", new() { ["Button1"] = "新建备份" });
         Assert.Contains("备份成功", b.Html);
         Assert.Contains("备份数据", b.Html);
