@@ -51,7 +51,7 @@
                     <asp:TemplateField HeaderText="查看">
                         <ItemTemplate> 
       <asp:HyperLink ID="HyperLink2" runat="server" Text="编辑" ImageUrl="../www.bravero.co/01/modify.gif" align="absmiddle"
-          NavigateUrl="<%# "javascript:openwin2('Edit.aspx?ID=" + Eval("ID") + "','680','580')" %>"></asp:HyperLink>
+          NavigateUrl='<%# "javascript:openwin2(\x27Edit.aspx?ID=" + Eval("ID") + "\x27,\x27680\x27,\x27580\x27)" %>'></asp:HyperLink>
     </ItemTemplate>
                         <ItemStyle HorizontalAlign="Center" Width="34px" />
                     </asp:TemplateField>

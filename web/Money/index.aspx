@@ -166,7 +166,7 @@
               <asp:TemplateField HeaderText="编辑">
                 <ItemTemplate> 
         <asp:HyperLink ID="HyperLink2" runat="server" 
-                        NavigateUrl='<%# "javascript:openwin('OrderEdit.aspx?OrderNo="+Eval("流水账号")+"','680','468')" %>' 
+                        NavigateUrl='<%# "javascript:openwin(\x27OrderEdit.aspx?OrderNo="+Eval("流水账号")+"\x27,\x27680\x27,\x27468\x27)" %>' 
                         Text="编辑" ImageUrl="../www.site.example/01/modify.gif" align="absmiddle"></asp:HyperLink>
       </ItemTemplate>
                   <ItemStyle Width="30px" HorizontalAlign="Center" />
