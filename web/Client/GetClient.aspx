@@ -8,7 +8,14 @@
 <asp:DropDownList ID="DropDownList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownList1_SelectedIndexChanged" />
 <asp:TextBox ID="tbSo" runat="server" />
 <asp:LinkButton ID="LinkButton2" runat="server" Text="LinkButton2" OnClick="LinkButton2_Click" />
-<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" OnDataBound="GvData_DataBound" />
+<asp:GridView ID="GvData" runat="server" AutoGenerateColumns="False" OnRowDataBound="GvData_RowDataBound" OnDataBound="GvData_DataBound">
+<Columns>
+<asp:BoundField DataField="公司" HeaderText="公司" />
+<asp:BoundField DataField="姓名" HeaderText="姓名" />
+<asp:BoundField DataField="手机" HeaderText="手机" />
+<asp:TemplateField HeaderText="地址"><ItemTemplate><asp:Label ID="lbAddr" runat="server" Text='<%# Eval("地址") %>' ToolTip='<%# Eval("地址") %>' /></ItemTemplate></asp:TemplateField>
+</Columns>
+</asp:GridView>
 <asp:Label ID="lbError" runat="server" />
 <uc1:PageNavigator2 ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
 <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

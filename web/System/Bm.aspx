@@ -3,7 +3,13 @@
 <html><head runat="server"><title>部门</title></head>
 <body>
 <form id="form1" runat="server">
-<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" />
+<asp:GridView ID="GvData" runat="server" AutoGenerateColumns="False" OnRowDataBound="GvData_RowDataBound">
+<Columns>
+<asp:BoundField DataField="部门" HeaderText="部门" />
+<asp:TemplateField HeaderText="编辑"><ItemTemplate><asp:ImageButton ID="buttEdit" runat="server" CommandName='<%# Eval("ID") %>' CommandArgument='<%# Eval("部门") %>' OnClick="buttEdit_Click" /></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="删除"><ItemTemplate><asp:ImageButton ID="buttDel" runat="server" CommandName='<%# Eval("ID") %>' CommandArgument='<%# Eval("部门") %>' OnClick="buttDel_Click" /></ItemTemplate></asp:TemplateField>
+</Columns>
+</asp:GridView>
 <asp:TextBox ID="tbJndw" runat="server" />
 <asp:Button ID="btnAdd" runat="server" Text="btnAdd" OnClick="btnAdd_Click" />
 <asp:Button ID="btnCancel" runat="server" Text="btnCancel" OnClick="btnCancel_Click" />
