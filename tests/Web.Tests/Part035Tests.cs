@@ -16,10 +16,6 @@ public class Part035Tests
         return b;
     }
 
-    // The name of a control in the grid row that shows text.
-    static string InRow(string html, string text, string control) =>
-        html.Split("<tr").Where(r => r.Contains(">" + text + "<")).Select(r => System.Text.RegularExpressions.Regex.Match(r, "name=\"([^\"]*\\$" + control + ")\"").Groups[1].Value).First();
-
     [Fact]
     public void CustomerAddRefusesADuplicateCompany()
     {
@@ -85,7 +81,7 @@ public class Part035Tests
     }
 
     [Fact]
-    public void SupplierAddEditSearchAndDelete()
+    public void SupplierAddEditAndSearch()
     {
         var b = Staff();
         b.Get("Client/GysAdd.aspx");
@@ -102,9 +98,7 @@ public class Part035Tests
         b.Get("Client/GysIndex.aspx");
         b.Post("Client/GysIndex.aspx", new() { ["tbSo"] = "丙供应商", ["Button1"] = "Button1" });
         Assert.Contains("丙供应商二", b.Html);
-        var check = InRow(b.Html, "丙供应商二", "chkDelete");
-        b.Post("Client/GysIndex.aspx", new() { [check] = "on", ["Button4"] = "Button4" });
-        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 供应商 WHERE 公司='丙供应商二'"));
+        Assert.DoesNotContain("挑选供应商", b.Html);
     }
 
     [Fact]

@@ -11,9 +11,14 @@
 <asp:LinkButton ID="ibUpdata" runat="server" Text="ibUpdata" OnClick="ibUpdata_Click" />
 <asp:GridView ID="GvData" runat="server" AutoGenerateColumns="False" AllowSorting="true" OnRowDataBound="GvData_RowDataBound" OnSorting="GvData_Sorting">
 <Columns>
+<asp:TemplateField HeaderText="序号"><ItemTemplate><%# Container.DataItemIndex + 1 %></ItemTemplate></asp:TemplateField>
 <asp:BoundField DataField="公司" HeaderText="公司名称" SortExpression="公司" />
 <asp:BoundField DataField="姓名" HeaderText="姓名" SortExpression="姓名" />
-<asp:BoundField DataField="手机" HeaderText="手机" />
+<asp:BoundField DataField="电话" HeaderText="电话" SortExpression="电话" />
+<asp:BoundField DataField="地址" HeaderText="地址" />
+<asp:BoundField DataField="备注" HeaderText="备注" />
+<asp:BoundField DataField="登陆次数" HeaderText="登陆数" SortExpression="登陆次数" />
+<asp:BoundField DataField="上次登陆" HeaderText="最近登陆" SortExpression="上次登陆" />
 <asp:TemplateField HeaderText="状态"><ItemTemplate><asp:LinkButton ID="lbState" runat="server" CommandName='<%# Eval("状态") %>' CommandArgument='<%# Eval("ID") %>' OnClick="lbState_Click" /></ItemTemplate></asp:TemplateField>
 <asp:TemplateField HeaderText="选择"><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" CssClass='<%# Eval("ID") %>' /></ItemTemplate></asp:TemplateField>
 </Columns>
