@@ -107,23 +107,24 @@ using System.Data.SqlClient;
             }
             if (ddlType.Items[2].Selected == true && dateValid)
             {
-                // Detail rows are deleted before their header rows, because the subquery finds
-                // order numbers in the header table.
+                // Detail rows, payments and states are deleted before their header rows, because
+                // the subquery finds order numbers in the header table.
                 RunSql("Delete From S_订购单_明细 Where 订单号 in (Select 订单号 From S_订购单 Where 销售日期<=#" + date + "#)");
+                RunSql("Delete From M_收付款 Where 订单号 in (Select 订单号 From S_订购单 Where 销售日期<=#" + date + "#)");
+                RunSql("Delete From S_订购单_状态 Where 订单号 in (Select 订单号 From S_订购单 Where 销售日期<=#" + date + "#)");
                 RunSql("Delete From S_订购单 Where 销售日期<=#" + date + "#");
                 RunSql("Delete From S_销售退货_明细 Where 订单号 in (Select 订单号 From S_销售退货 Where 日期<=#" + date + "#)");
                 RunSql("Delete From S_销售退货 Where 日期<=#" + date + "#");
-                RunSql("Delete From M_收付款 Where 订单号 in (Select 订单号 From S_订购单 Where 销售日期<=#" + date + "#)");
-                RunSql("Delete From S_订购单_状态 Where 订单号 in (Select 订单号 From S_订购单 Where 销售日期<=#" + date + "#)");
             }
             if (ddlType.Items[3].Selected == true && dateValid)
             {
-                // Purchase details are removed before their purchase headers for the same reason.
+                // Purchase details and payments are removed before their purchase headers for the
+                // same reason.
                 RunSql("Delete From S_进货单_明细 Where 进货单号 in (Select 进货单号 From S_进货单 Where 进货日期<=#" + date + "#)");
+                RunSql("Delete From M_收付款 Where 订单号 in (Select 进货单号 From S_进货单 Where 进货日期<=#" + date + "#)");
                 RunSql("Delete From S_进货单 Where 进货日期<=#" + date + "#");
                 RunSql("Delete From S_进货退货_明细 Where 订单号 in (Select 订单号 From S_进货退货 Where 日期<=#" + date + "#)");
                 RunSql("Delete From S_进货退货 Where 日期<=#" + date + "#");
-                RunSql("Delete From M_收付款 Where 订单号 in (Select 进货单号 From S_进货单 Where 进货日期<=#" + date + "#)");
             }
             if (ddlType.Items[4].Selected == true && dateValid)
             {

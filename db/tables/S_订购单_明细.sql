@@ -3,5 +3,7 @@ CREATE TABLE [S_订购单_明细] (
   订单号 TEXT DEFAULT '',
   日期 DATETIME,
   数量 REAL DEFAULT 0,
-  合计 REAL DEFAULT 0
+  合计 REAL DEFAULT 0,
+  客户 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT ''
 );

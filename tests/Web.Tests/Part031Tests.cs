@@ -8,10 +8,10 @@ public class Part031Tests
     readonly SiteFixture site;
     public Part031Tests(SiteFixture site) { this.site = site; }
 
-    Browser Staff()
+    Browser Staff(string user = "管理员")
     {
         var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        b.Post("Login.aspx", new() { ["tbUserName"] = user, ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
         b.Html = "";
         return b;
     }
@@ -81,5 +81,61 @@ public class Part031Tests
         Assert.Contains("备份成功", b.Html);
         Assert.Contains("备份数据", b.Html);
         Assert.NotEmpty(Directory.GetFiles(Path.Combine(site.Site, "www.bravero.co_DataBak")));
+    }
+
+    [Fact]
+    public void DepartmentAddAndRenameCarriesToStaff()
+    {
+        var b = Staff();
+        b.Get("System/Bm.aspx");
+        b.Post("System/Bm.aspx", new() { ["tbJndw"] = "销售部", ["btnAdd"] = " 添加 " });
+        Assert.Contains("销售部", b.Html);
+        var id = site.Scalar("SELECT ID FROM A_部门 WHERE 部门='销售部'");
+        site.Exec("INSERT INTO A_人事 (姓名, 部门) VALUES ('销售员甲', '销售部')");
+        var edit = InRow(b.Html, "销售部", "buttEdit");
+        b.Post("System/Bm.aspx", new() { [edit + ".x"] = "1", [edit + ".y"] = "1" });
+        Assert.Contains("value=\"销售部\"", b.Html);
+        b.Post("System/Bm.aspx", new() { ["tbJndw"] = "营销部", ["btnAdd"] = " 修改 " });
+        Assert.Equal("营销部", site.Scalar("SELECT 部门 FROM A_部门 WHERE ID=$1", id));
+        Assert.Equal("营销部", site.Scalar("SELECT 部门 FROM A_人事 WHERE 姓名='销售员甲'"));
+    }
+
+    [Fact]
+    public void UnitAdd()
+    {
+        var b = Staff();
+        b.Post("System/Dw.aspx", new() { ["tbJndw"] = "箱", ["btnAdd"] = " 添加 " });
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM A_计量单位 WHERE 计量单位='箱'"));
+        Assert.Contains("箱", b.Html);
+    }
+
+    [Fact]
+    public void SupplierGroupTree()
+    {
+        var b = Staff();
+        b.Get("System/GysTree.aspx");
+        b.Post("System/GysTree.aspx", new() { ["tbTree1Name"] = "", ["Button1"] = "Button1" });
+        Assert.Contains("根目录名称不能为空", b.Html);
+        b.Post("System/GysTree.aspx", new() { ["tbTree1Name"] = "原料供应", ["tbTree1Order"] = "1", ["Button1"] = "Button1" });
+        var code = (string)site.Scalar("SELECT 编号 FROM A_供应商分组 WHERE 类别名称='原料供应'");
+        Assert.Equal(2, code.Length);
+        Assert.Contains("原料供应", b.Html);
+    }
+
+    [Fact]
+    public void YearCloseRemovesOldPaymentsOnlyForTheSuperAdmin()
+    {
+        site.Exec("INSERT INTO M_收付款 (流水账号, 日期, 金额) VALUES ('OLD-1', '1999-05-01 00:00:00', 1), ('NEW-1', '2026-05-01 00:00:00', 1)");
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期) VALUES ('OLD-ORDER', '1999-06-01 00:00:00')");
+        site.Exec("INSERT INTO M_收付款 (流水账号, 订单号, 日期, 金额) VALUES ('PAY-OLD-ORDER', 'OLD-ORDER', '2026-01-01 00:00:00', 1)");
+        site.Exec("INSERT INTO A_人事 (姓名, 密码) VALUES ('普通员工', 'e10adc3949ba59abbe56e057f20f883e')");
+        Assert.Contains("只有超级管理才有权限操作", Staff("普通员工").Get("System/DataClose.aspx"));
+        var b = Staff();
+        b.Get("System/DataClose.aspx");
+        b.Post("System/DataClose.aspx", new() { ["ddlType$2"] = "销售订单", ["ddlType$4"] = "财务记录", ["tbDate"] = "2000-01-01", ["Button1"] = "Button1" });
+        Assert.Contains("数据清空完成", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 流水账号 IN ('OLD-1', 'PAY-OLD-ORDER')"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号='OLD-ORDER'"));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 流水账号='NEW-1'"));
     }
 }

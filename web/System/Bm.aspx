@@ -11,8 +11,8 @@
 </Columns>
 </asp:GridView>
 <asp:TextBox ID="tbJndw" runat="server" />
-<asp:Button ID="btnAdd" runat="server" Text="btnAdd" OnClick="btnAdd_Click" />
-<asp:Button ID="btnCancel" runat="server" Text="btnCancel" OnClick="btnCancel_Click" />
+<asp:Button ID="btnAdd" runat="server" Text=" 添加 " OnClick="btnAdd_Click" />
+<asp:Button ID="btnCancel" runat="server" Text=" 取消 " OnClick="btnCancel_Click" />
 <uc1:PageNavigator2 ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
 <asp:HiddenField ID="hdID" runat="server" />
 <asp:HiddenField ID="hdBmName" runat="server" />
