@@ -2,6 +2,7 @@
 <html><head runat="server"><title>客户分类</title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:TreeView ID="tvTree" runat="server" OnSelectedNodeChanged="tvTree_SelectedNodeChanged" />
 <asp:TextBox ID="tbEditName" runat="server" />
 <asp:TextBox ID="tbEditOrder" runat="server" />
