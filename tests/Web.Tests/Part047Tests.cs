@@ -1,0 +1,48 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part047Tests
+{
+    readonly SiteFixture site;
+    public Part047Tests(SiteFixture site) { this.site = site; }
+
+    Browser Staff()
+    {
+        var b = new Browser(site);
+        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        b.Html = "";
+        return b;
+    }
+
+    [Fact]
+    public void CustomerStatementTotalsSalesAndReceipts()
+    {
+        site.Exec("INSERT INTO S_销售单 (销售单号, 客户名称, 销售日期, 订单金额, State) VALUES ('DZ-1', '对帐公司', '2026-03-01 00:00:00', 1500, '1'), ('DZ-2', '对帐公司', '2026-03-02 00:00:00', 99, '0')");
+        site.Exec("INSERT INTO M_收付款 (流水账号, 客户名称, 日期, 金额, 收付方式, 经手人) VALUES ('DZ-P1', '对帐公司', '2026-03-05 00:00:00', 1200.5, '销售收款', '管理员'), ('DZ-P2', '对帐公司', '2026-04-05 00:00:00', 7, '销售收款', '管理员')");
+        var b = Staff();
+        b.Get("Money/FenXiDuiZhangYj.aspx");
+        b.Post("Money/FenXiDuiZhangYj.aspx", new() { ["tbCo"] = "", ["tbBeginDate"] = "2026-03-01", ["tbEndDate"] = "2026-03-31", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("未选择客户", b.Html);
+        b.Post("Money/FenXiDuiZhangYj.aspx", new() { ["tbCo"] = "对帐公司", ["tbBeginDate"] = "2026-03-01", ["tbEndDate"] = "2026-03-31", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("DZ-P1", b.Html);
+        Assert.DoesNotContain("DZ-P2", b.Html);
+        Assert.Contains(">1500.00<", b.Html);
+        Assert.Contains(">1200.50<", b.Html);
+        Assert.Contains(">299.50<", b.Html);
+        Assert.Contains("FenXiDuiZhangYjExcel.aspx?BegDate=2026-03-01&amp;EndDate=2026-03-31&amp;Ck=&amp;CoName=对帐公司", b.Html);
+    }
+
+    [Fact]
+    public void SupplierPayableDetailListsDoneOrders()
+    {
+        site.Exec("INSERT INTO S_进货单 (进货单号, 供应商, 进货日期, 订单金额, State) VALUES ('JH-1', '应付供应商', '2026-05-03 00:00:00', 300, '1'), ('JH-2', '应付供应商', '2026-05-04 00:00:00', 40, '0'), ('JH-3', '应付供应商', '2026-07-01 00:00:00', 50, '1')");
+        var b = Staff();
+        var html = b.Get("Money/YFuKuanMx.aspx?Co=应付供应商&BeginDate=2026-05-01&EndDate=2026-05-31");
+        Assert.Contains("JH-1", html);
+        Assert.DoesNotContain("JH-2", html);
+        Assert.DoesNotContain("JH-3", html);
+        Assert.Contains("2026-05-01 至 2026-05-31", html);
+    }
+}
