@@ -45,4 +45,24 @@ public class Part047Tests
         Assert.DoesNotContain("JH-3", html);
         Assert.Contains("2026-05-01 至 2026-05-31", html);
     }
+
+    [Fact]
+    public void IncomeAndSpendingChartsByDayAndMonth()
+    {
+        var year = DateTime.Now.Year - 3;
+        site.Exec("INSERT INTO M_收付款 (流水账号, 类别, 收付方式, 日期, 金额) VALUES ('CH-1', '收入', '销售收款', $1, 2500), ('CH-2', '收入', '内部转入', $1, 9000), ('CH-3', '支出', '房租', $2, 1000)",
+            year + "-03-03 00:00:00", year + "-03-04 00:00:00");
+        var b = Staff();
+        b.Get("Money/ChartFenXiRi.aspx");
+        Assert.Contains("<table id=\"chart3\"", b.Html);
+        b.Post("Money/ChartFenXiRi.aspx", new() { ["ddlYear"] = year.ToString(), ["ddlMonth"] = "3", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains(year + "年3月份日收/支分析图表", b.Html);
+        Assert.Contains("<td title=\"3号\">2500</td>", b.Html);
+        Assert.Contains("<td title=\"4号\">1000</td>", b.Html);
+        Assert.Contains("<td title=\"31号\">", b.Html);
+        b.Get("Money/ChartFenXiYue.aspx");
+        b.Post("Money/ChartFenXiYue.aspx", new() { ["ddlYear"] = year.ToString(), ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("<td title=\"3月\">2.50</td>", b.Html);
+        Assert.Contains("<td title=\"3月\">1.00</td>", b.Html);
+    }
 }
