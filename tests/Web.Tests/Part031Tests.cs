@@ -138,4 +138,52 @@ public class Part031Tests
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号='OLD-ORDER'"));
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 流水账号='NEW-1'"));
     }
+
+    // Posts the page's form back as multipart, with a file in the field upflie.
+    static string PostFile(SiteFixture site, Browser b, string path, string button, string fileName, byte[] data)
+    {
+        var form = new MultipartFormDataContent();
+        foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(b.Html, "<input[^>]*type=\"hidden\"[^>]*>"))
+        {
+            var name = System.Text.RegularExpressions.Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value;
+            var value = System.Text.RegularExpressions.Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value;
+            if (name != "") form.Add(new StringContent(System.Net.WebUtility.HtmlDecode(value)), name);
+        }
+        form.Add(new StringContent(button), button);
+        form.Add(new ByteArrayContent(data), "upflie", fileName);
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        return b.Html = http.PostAsync(site.Url(path), form).Result.Content.ReadAsStringAsync().Result;
+    }
+
+    [Fact]
+    public void LogoUploadChecksTypeAndSize()
+    {
+        var b = Staff();
+        b.Post("System/Config.aspx", new());
+        Assert.Contains("上传Logo图片格式错误", PostFile(site, b, "System/Config.aspx", "Button2", "logo.txt", new byte[10]));
+        Assert.Contains("超过30KB", PostFile(site, b, "System/Config.aspx", "Button2", "logo.gif", new byte[40 * 1024]));
+        Assert.Contains("上传成功", PostFile(site, b, "System/Config.aspx", "Button2", "logo.gif", new byte[] { 71, 73, 70, 56, 57, 97 }));
+        Assert.Equal("UploadFiles/Logo.gif", site.Scalar("SELECT Logo FROM A_企业信息 WHERE ID=1"));
+        Assert.True(File.Exists(Path.Combine(site.Site, "UploadFiles", "Logo.gif")));
+        b.Post("System/Config.aspx", new() { ["Button3"] = "Button3" });
+        Assert.Contains("已删除自定义Logo", b.Html);
+        Assert.Equal("", site.Scalar("SELECT Logo FROM A_企业信息 WHERE ID=1"));
+        Assert.False(File.Exists(Path.Combine(site.Site, "UploadFiles", "Logo.gif")));
+    }
+
+    [Fact]
+    public void WarehouseEditRenamesAcrossCustomers()
+    {
+        site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('东仓')");
+        site.Exec("INSERT INTO Client (公司, 仓库) VALUES ('东仓客户', '东仓')");
+        var id = site.Scalar("SELECT ID FROM A_仓库 WHERE 仓库名称='东仓'");
+        var b = Staff();
+        b.Get("System/CkEdit.aspx?ID=" + id);
+        Assert.Contains("value=\"东仓\"", b.Html);
+        b.Post("System/CkEdit.aspx?ID=" + id, new() { ["仓库名称"] = "总仓", ["Button1"] = " 保 存 " });
+        Assert.Contains("仓库名称不能有重复", b.Html);
+        b.Post("System/CkEdit.aspx?ID=" + id, new() { ["仓库名称"] = "东二仓", ["仓库地址"] = "东路2号", ["Button1"] = " 保 存 " });
+        Assert.Equal("东路2号", site.Scalar("SELECT 仓库地址 FROM A_仓库 WHERE ID=$1", id));
+        Assert.Equal("东二仓", site.Scalar("SELECT 仓库 FROM Client WHERE 公司='东仓客户'"));
+    }
 }
