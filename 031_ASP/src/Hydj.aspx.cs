@@ -26,11 +26,11 @@ public class System_Hydj : FunClass, System.Web.SessionState.IRequiresSessionSta
             return ((System.Web.Profile.DefaultProfile)(this.Context.Profile));
         }
     }
-    protected Global ApplicationInstance
+    protected ASP.global_asax ApplicationInstance
     {
         get
         {
-            return ((Global)(this.Context.ApplicationInstance));
+            return ((ASP.global_asax)(this.Context.ApplicationInstance));
         }
     }
     #endregion

@@ -79,9 +79,9 @@ public class System_Config : FunClass, System.Web.SessionState.IRequiresSessionS
         }
     }
 
-    protected Global ApplicationInstance
+    protected ASP.global_asax ApplicationInstance
     {
-        get { return (Global)this.Context.ApplicationInstance; }
+        get { return (ASP.global_asax)this.Context.ApplicationInstance; }
     }
 
     protected System.Web.Profile.DefaultProfile Profile

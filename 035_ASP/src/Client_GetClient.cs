@@ -16,9 +16,9 @@ public class Client_GetClient : FunClass, System.Web.SessionState.IRequiresSessi
         }
     }
     
-    protected Global ApplicationInstance {
+    protected ASP.global_asax ApplicationInstance {
         get {
-            return ((Global)(this.Context.ApplicationInstance));
+            return ((ASP.global_asax)(this.Context.ApplicationInstance));
         }
     }
     
