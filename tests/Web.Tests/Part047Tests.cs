@@ -65,4 +65,25 @@ public class Part047Tests
         Assert.Contains("<td title=\"3月\">2.50</td>", b.Html);
         Assert.Contains("<td title=\"3月\">1.00</td>", b.Html);
     }
+
+    [Fact]
+    public void PurchaseStatementPageOpensOnTheLastThirtyDays()
+    {
+        // its purchases are in the program's SQL Server database (the SqlClient stand-in's
+        // App_Data/default.sqlite), made from db/sqlserver
+        var file = Path.Combine(site.Site, "App_Data", "default.sqlite");
+        using (var c = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + file + ";Pooling=False"))
+        {
+            c.Open();
+            foreach (var f in Directory.GetFiles(Path.Combine(SiteFixture.Root, "db", "sqlserver"), "*.sql"))
+            {
+                using var cmd = c.CreateCommand();
+                cmd.CommandText = File.ReadAllText(f).Replace("CREATE TABLE [", "CREATE TABLE IF NOT EXISTS [");
+                cmd.ExecuteNonQuery();
+            }
+        }
+        var html = Staff().Get("Money/BuyDuiZhang.aspx");
+        Assert.Contains("value=\"" + DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd") + "\"", html);
+        Assert.Contains("value=\"" + DateTime.Now.ToString("yyyy-MM-dd") + "\"", html);
+    }
 }
