@@ -1,6 +1,8 @@
 CREATE TABLE [S_销售退货_明细] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   订单号 TEXT DEFAULT '',
+  客户 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT '',
   商品编号 TEXT DEFAULT '',
   商品名称 TEXT DEFAULT '',
   规格 TEXT DEFAULT '',
@@ -8,6 +10,5 @@ CREATE TABLE [S_销售退货_明细] (
   数量 REAL DEFAULT 0,
   价格 REAL DEFAULT 0,
   合计 REAL DEFAULT 0,
-  仓库 TEXT DEFAULT '',
   成本价 REAL DEFAULT 0
 );
