@@ -57,12 +57,20 @@ public class Part034Tests
     }
 
     [Fact]
-    public void FeedbackIsListedNewestFirst()
+    public void FeedbackIsRepliedToAndDeleted()
     {
         site.Exec("INSERT INTO 留言反馈 (客户名称, 日期, 留言内容) VALUES ('留言甲', '2099-02-01 09:00:00', '何时发货'), ('留言乙', '2099-02-02 09:00:00', '要发票')");
-        var html = Staff(site).Get("ShopAdmin/Book.aspx");
-        Assert.Contains("何时发货", html);
-        Assert.True(html.IndexOf("要发票") < html.IndexOf("何时发货"));
+        var b = Staff(site);
+        var html = b.Get("ShopAdmin/Book.aspx");
+        Assert.True(html.IndexOf("要发票") < html.IndexOf("何时发货")); // newest first
+        var row = Row(html, "何时发货");
+        b.Post("ShopAdmin/Book.aspx", new() { [row + "$tbText"] = "明天发货", [row + "$ibSave.x"] = "1", [row + "$ibSave.y"] = "1" });
+        Assert.Contains("回复成功", b.Html);
+        Assert.Equal("明天发货", site.Scalar("SELECT 回复 FROM 留言反馈 WHERE 客户名称='留言甲'"));
+        row = Row(b.Html, "要发票");
+        b.Post("ShopAdmin/Book.aspx", new() { [row + "$chkDelete"] = "on", ["Button4"] = " 删 除 " });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 留言反馈 WHERE 客户名称='留言乙'"));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 留言反馈 WHERE 客户名称='留言甲'"));
     }
 
     [Fact]
