@@ -111,4 +111,23 @@ public class Part033Tests
         Assert.Equal("3.0|6.0|改过", site.Scalar("SELECT 数量 || '|' || 订单金额 || '|' || 备注 FROM S_销售退货 WHERE 订单号='XTE-1'"));
         Assert.Contains("已审核订单不允许修改", b.Get("Shop/SellXsThEdit.aspx?OrderNo=XTE-2"));
     }
+
+    [Fact]
+    public void QuickOrderKeepsToTheGoodsLimits()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 库存数, 起订量, 限购数量) VALUES ('ZR-1', '快订件', '个', '总仓', 4, 100, 2, 10)");
+        var id = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='ZR-1'");
+        var page = "Shop/PicShowZr.aspx?ID=" + id;
+        var b = Guest(site, page);
+        Assert.Contains("value=\"2\" name=\"tbSn\"", b.Html); // the minimum order quantity is offered
+        var buy = new Dictionary<string, string> { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" };
+        b.Post(page, new(buy) { ["tbSn"] = "1" });
+        Assert.Contains("该商品最低起订量2个", b.Html);
+        b.Post(page, new(buy) { ["tbSn"] = "11" });
+        Assert.Contains("该商品最大限购10个", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 产品ID=$1", id));
+        b.Post(page, new(buy) { ["tbSn"] = "3" });
+        Assert.Contains("产品已加入购物车", b.Html);
+        Assert.Equal(12.0, site.Scalar("SELECT 合计金额 FROM 购物车 WHERE 客户ID=1 AND 产品ID=$1", id));
+    }
 }
