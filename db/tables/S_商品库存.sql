@@ -43,5 +43,6 @@ CREATE TABLE [S_商品库存] (
   抢购 BOOLEAN DEFAULT 0,
   秒杀 BOOLEAN DEFAULT 0,
   量采 BOOLEAN DEFAULT 0,
-  详细介绍 TEXT DEFAULT ''
+  详细介绍 TEXT DEFAULT '',
+  备注 TEXT DEFAULT ''
 );

@@ -35,4 +35,20 @@ public class Part036Tests
         Assert.Contains("明细扳手", b.Html);
         Assert.DoesNotContain("明细钳子", b.Html);
     }
+
+    [Fact]
+    public void BulkPurchaseViewShowsTheQuantityTiersAndHidesPricesFromTheGuest()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 品牌, 计量单位, 仓库, 销售价格) VALUES ('LC-P', '量采螺栓', '量采牌', '箱', '总仓', 4)");
+        site.Exec("INSERT INTO F_量采 (商品编号, 数量1, 价格1, 数量2, 价格2, 数量3, 价格3, 数量4, 价格4) VALUES ('LC-P', 10, 3.5, 50, 3.2, 100, 3, 500, 2.8)");
+        var page = $"Mall/LiangCaiShow.aspx?ID={site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='LC-P'")}&LcID={site.Scalar("SELECT MAX(ID) FROM F_量采")}";
+        var b = new Browser(site);
+        b.Get(page);
+        var html = b.Get(page);
+        Assert.Contains("量采螺栓", html);
+        Assert.Contains("量采牌", html);
+        Assert.Contains("500", html);
+        Assert.Contains("登陆后查看", html);
+        Assert.DoesNotContain("3.50", html);
+    }
 }

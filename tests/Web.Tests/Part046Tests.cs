@@ -117,4 +117,16 @@ public class Part046Tests
         Assert.Contains("未登陆，不允许订购产品", b.Html);
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 团购='1'"));
     }
+
+    [Fact]
+    public void CartListShowsTheGuestsGoodsAndTotal()
+    {
+        var id = AddGoods("购物车列表件", 0, 0);
+        var b = Guest(site, "Mall/Product2.aspx");
+        b.Post("Mall/Product2.aspx", new() { ["OrderList$ctl00$tbSn"] = "4", ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
+        var html = b.Get("Mall/CartList.aspx");
+        Assert.Contains("购物车列表件", html);
+        Assert.Contains("8.00", html);
+        site.Exec("DELETE FROM 购物车 WHERE 产品ID=$1", id);
+    }
 }

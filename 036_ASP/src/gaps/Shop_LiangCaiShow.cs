@@ -1,5 +1,6 @@
 // Gap: the page logic behind the compiled page mall_liangcaishow_aspx (Mall/LiangCaiShow.aspx). No part
-// holds its source; written from its caller, with only the members the compiled page calls.
+// holds its source; written from its caller, with only the members the compiled page calls, and the
+// Page_Load that every Mall page starts with (the compiled page reads the shop session it sets up).
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -24,6 +25,11 @@ public class Shop_LiangCaiShow : FunClass, System.Web.SessionState.IRequiresSess
     protected ASP.mall_top_ascx Top1;
     protected string CommTitle;
     protected string CommTree;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        ChkShopLogin();
+    }
 
     protected void buttDel_Click(object sender, EventArgs e) { }
     protected void ibCartEdit_Click(object sender, EventArgs e) { }
