@@ -129,4 +129,12 @@ public class Part046Tests
         Assert.Contains("8.00", html);
         site.Exec("DELETE FROM 购物车 WHERE 产品ID=$1", id);
     }
+
+    [Fact]
+    public void RepairOrdersAreForMembersOnly()
+    {
+        var b = Guest(site, "Mall/Product2.aspx");
+        b.Get("Mall/Fxd.aspx");
+        Assert.EndsWith("/Mall/Login.aspx", b.Location);
+    }
 }
