@@ -1128,6 +1128,7 @@ namespace System.Data.OleDb
         //   @@IDENTITY, SCOPE_IDENTITY()  -> last_insert_rowid()
         //   DateDiff(day, ...)            -> DateDiff('d', ...)              (bare interval names)
         //   N'text', dbo.T, WITH (NOLOCK) -> 'text', T, (nothing)            (T-SQL)
+        //   convert(varchar(10), x, 23)   -> tsql_convert('varchar(10)', x, 23)  (T-SQL)
         internal static string Rewrite(string sql, SqlDialect dialect)
         {
             List<Tok> t = Tokenize(sql, dialect);
@@ -1160,6 +1161,18 @@ namespace System.Data.OleDb
                         int arg = NextSig(t, next);
                         if (arg >= 0 && t[arg].K == T.Word && Intervals.ContainsKey(t[arg].S) && Is(t, NextSig(t, arg), ","))
                         { t[arg].K = T.Str; t[arg].S = Quote(Intervals[t[arg].S]); }
+                    }
+                    else if (!jet && call && k.S.Equals("convert", StringComparison.OrdinalIgnoreCase) && !Is(t, prev, "."))
+                    {
+                        // convert(varchar(10), x, 23) -> tsql_convert('varchar(10)', x, 23)
+                        int ty = NextSig(t, next), end = ty;
+                        if (ty < 0 || t[ty].K != T.Word) continue;
+                        string type = t[ty].S;
+                        int n = NextSig(t, NextSig(t, ty));
+                        if (Is(t, NextSig(t, ty), "(") && n >= 0 && t[n].K == T.Number && Is(t, NextSig(t, n), ")")) { type += "(" + t[n].S + ")"; end = NextSig(t, n); }
+                        for (int j = ty; j <= end; j++) t[j].S = "";
+                        t[ty].K = T.Str; t[ty].S = Quote(type);
+                        k.S = "tsql_convert";
                     }
                     else if (jet && !call && k.S.Equals("Mod", StringComparison.OrdinalIgnoreCase) && prev >= 0 && (t[prev].K == T.Word || t[prev].K == T.Number || t[prev].K == T.Bracket || Is(t, prev, ")"))) k.S = "%";
                     else if (jet && k.S.Equals("DISTINCTROW", StringComparison.OrdinalIgnoreCase)) k.S = "DISTINCT";
@@ -1263,7 +1276,7 @@ namespace System.Data.OleDb
             typeof(FnIsNull1), typeof(FnIsNull2), typeof(FnNz1), typeof(FnNz2), typeof(FnFormat1), typeof(FnFormat2), typeof(FnNow), typeof(FnGetDate),
             typeof(FnDate), typeof(FnTime), typeof(FnDateDiff), typeof(FnDateAdd), typeof(FnDatePart), typeof(FnYear), typeof(FnMonth), typeof(FnDay),
             typeof(FnHour), typeof(FnMinute), typeof(FnSecond), typeof(FnWeekday), typeof(FnVal), typeof(FnCStr), typeof(FnCInt), typeof(FnCLng),
-            typeof(FnCDbl), typeof(FnCDate), typeof(FnCBool), typeof(FnLCase), typeof(FnUCase), typeof(FnInt), typeof(FnFix) };
+            typeof(FnCDbl), typeof(FnCDate), typeof(FnCBool), typeof(FnLCase), typeof(FnUCase), typeof(FnInt), typeof(FnFix), typeof(FnConvert) };
 
         internal static void Register()
         {
@@ -1284,6 +1297,25 @@ namespace System.Data.OleDb
             if (Null(v)) return null;
             object d = JetSql.Coerce(v, ColKind.Date);
             return d is DateTime ? (DateTime?)d : null;
+        }
+
+        // T-SQL convert(type, x[, style]): to text (dates in style 23 as yyyy-MM-dd, else yyyy-MM-dd HH:mm:ss,
+        // cut to the length given), to a whole or decimal number, or to a date.
+        internal static object TsqlConvert(object type, object v, object style)
+        {
+            if (Null(v)) return DBNull.Value;
+            Match m = Regex.Match(Str(type).ToLowerInvariant(), @"^(\w+)(?:\((\d+)\))?$");
+            string name = m.Groups[1].Value;
+            if (name.EndsWith("char") || name == "text")
+            {
+                DateTime? d = v is string && !Null(style) ? Date(v) : null;
+                string s = d.HasValue ? d.Value.ToString(Int(style) == 23 ? "yyyy-MM-dd" : JetSql.DateFormat, CultureInfo.InvariantCulture) : Str(v);
+                int len = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : s.Length;
+                return s.Length > len ? s.Substring(0, len) : s;
+            }
+            if (name.EndsWith("int")) return Int(v);
+            if (name.StartsWith("date")) return DateOut(Date(v));
+            return Number(v);
         }
 
         internal static object DateOut(DateTime? d) { return d.HasValue ? (object)JetSql.FormatDate(d.Value) : DBNull.Value; }
@@ -1563,6 +1595,8 @@ namespace System.Data.OleDb
     internal sealed class FnFormat2 : JetScalar { protected override object Call(object[] a) { return JetFn.Format(a[0], a[1]); } }
     [SqliteFunction(Name = "now", Arguments = 0, FuncType = FunctionType.Scalar)]
     internal sealed class FnNow : JetScalar { protected override object Call(object[] a) { return JetSql.FormatDate(DateTime.Now); } }
+    [SqliteFunction(Name = "tsql_convert", Arguments = -1, FuncType = FunctionType.Scalar)]
+    internal sealed class FnConvert : JetScalar { protected override object Call(object[] a) { return JetFn.TsqlConvert(a[0], a[1], a.Length > 2 ? a[2] : null); } }
     [SqliteFunction(Name = "getdate", Arguments = 0, FuncType = FunctionType.Scalar)]
     internal sealed class FnGetDate : JetScalar { protected override object Call(object[] a) { return JetSql.FormatDate(DateTime.Now); } }
     [SqliteFunction(Name = "date", Arguments = 0, FuncType = FunctionType.Scalar)]
