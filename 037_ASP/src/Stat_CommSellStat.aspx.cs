@@ -9,7 +9,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.OleDb;
 using System.Text.RegularExpressions;
 
-public partial class Stat_CommSellStat : FunClass
+public partial class Stat_CommBuyStat : FunClass
 {  
     protected void Page_Load(object sender, EventArgs e)
     {
