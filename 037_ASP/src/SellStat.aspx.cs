@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using System.Web.UI.WebControls;
 
-public partial class Stat_SellStat : FunClass
+public partial class Stat_BuyStat : FunClass
 {
     protected void Page_Load(object sender, EventArgs e)
     {

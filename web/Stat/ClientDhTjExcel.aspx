@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="ClientDhTjExcel.aspx.cs" Inherits="Stat_ClientDhTjExcel" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" CodeBehind="ClientDhTjExcel.aspx.cs" Inherits="Stat_ClientDhTjExcel" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Import Namespace="System.Data" %>
 <%@ Import Namespace="System.Data.OleDb" %>   
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

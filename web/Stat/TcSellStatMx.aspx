@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="TcSellStatMx.aspx.cs" Inherits="Stat_TcSellStatMx" EnableEventValidation="false"%>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="TcSellStatMx.aspx.cs" Inherits="Stat_TcSellStatMx" EnableEventValidation="false"%>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

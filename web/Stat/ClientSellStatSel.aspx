@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ClientSellStatSel.aspx.cs" Inherits="Stat_ClientSellStatSel" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ClientSellStatSel.aspx.cs" Inherits="Stat_ClientSellStatSel" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <html>
 <head runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="CommSellThStat.aspx.cs" EnableEventValidation="false" ViewStateEncryptionMode="Never" Inherits="Stat_CommSellThStat" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CommSellThStat.aspx.cs" EnableEventValidation="false" ViewStateEncryptionMode="Never" Inherits="Stat_CommSellThStat" %>
 
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc3" %>
 

@@ -1,0 +1,9 @@
+// The controls of Stat_FgsSellStat (designer file: the fields its markup or compiled page binds).
+
+public partial class Stat_FgsSellStat
+{
+    protected global::System.Web.UI.WebControls.GridView GvData;
+    protected global::System.Web.UI.WebControls.TextBox tbBeginDate;
+    protected global::System.Web.UI.WebControls.TextBox tbEndDate;
+    protected global::System.Web.UI.WebControls.TextBox tbTc;
+}
