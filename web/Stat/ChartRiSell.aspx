@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Stat_ChartRiSell" EnableEventValidation="false" %>
+<%@ Register Assembly="Web" Namespace="System.Web.UI.DataVisualization.Charting" TagPrefix="asp" %>
+<html>
+<head runat="server"><title></title></head>
+<body>
+<form id="form1" runat="server">
+<asp:DropDownList ID="ddlMonth" runat="server" />
+<asp:DropDownList ID="ddlYear" runat="server" />
+<asp:Chart ID="chart3" runat="server"><ChartAreas><asp:ChartArea Name="ChartArea1" /></ChartAreas></asp:Chart>
+<asp:LinkButton ID="LinkButton2" runat="server" OnClick="LinkButton2_Click">LinkButton2</asp:LinkButton>
+<asp:LinkButton ID="LinkButton12" runat="server" OnClick="LinkButton12_Click">LinkButton12</asp:LinkButton>
+<asp:LinkButton ID="LinkButton11" runat="server" OnClick="LinkButton11_Click">LinkButton11</asp:LinkButton>
+<asp:LinkButton ID="LinkButton13" runat="server" OnClick="LinkButton13_Click">LinkButton13</asp:LinkButton>
+</form>
+</body>
+</html>

@@ -1,0 +1,21 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Stat_PpSellStat" EnableEventValidation="false" %>
+<%@ Register Src="../Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
+<html>
+<head runat="server"><title></title></head>
+<body>
+<form id="form1" runat="server">
+<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" />
+<uc1:PageNavigator ID="MyPage" runat="server" />
+<asp:DropDownList ID="ddlCk" runat="server" />
+<asp:DropDownList ID="ddlUser" runat="server" />
+<asp:Label ID="lbCountJh" runat="server" />
+<asp:Label ID="lbCountLr" runat="server" />
+<asp:Label ID="lbOrderSn" runat="server" />
+<asp:TextBox ID="tbBeginDate" runat="server" />
+<asp:TextBox ID="tbCo" runat="server" />
+<asp:TextBox ID="tbEndDate" runat="server" />
+<asp:LinkButton ID="LinkButton2" runat="server" OnClick="LinkButton2_Click">LinkButton2</asp:LinkButton>
+<asp:LinkButton ID="LinkButton7" runat="server" OnClick="LinkButton7_Click">LinkButton7</asp:LinkButton>
+</form>
+</body>
+</html>
