@@ -10,7 +10,7 @@ using System.Web.UI.HtmlControls;
 
 using System.Data.OleDb;
 
-public class Stat_ClientDhTj : FunClass
+public partial class Stat_ClientDhTj : FunClass
 {
     protected TextBox tbBeginDate;
     protected TextBox tbEndDate;

@@ -7,7 +7,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public class Stat_ClientSellFl : FunClass
+public partial class Stat_ClientSellFl : FunClass
 {
     protected TextBox tbBeginDate;
     protected TextBox tbEndDate;

@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 /// of the orders (S_订购单_明细) in the chosen states, dates, warehouse, supplier and client, with
 /// their count and total; the Excel button exports them.
 /// </summary>
-public class Stat_DhdPhStat : FunClass
+public partial class Stat_DhdPhStat : FunClass
 {
     protected Label lbOrderSn;
     protected Label lbCountXs;

@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 /// orders (S_销售单) of the dates, client and handler chosen, with their count, sales, cost and profit;
 /// the Excel button exports them. (037's SellStat.aspx.cs is the purchase page, Stat_BuyStat.)
 /// </summary>
-public class Stat_SellStat : FunClass
+public partial class Stat_SellStat : FunClass
 {
     protected Label lbOrderSn;
     protected Label lbCountXs;
