@@ -1180,6 +1180,7 @@ namespace System.Data.OleDb
                     if ((p >= 0 && t[p].K == T.Str) || (n >= 0 && t[n].K == T.Str)) t[i].S = "||";
                 }
             RewriteTop(t);
+            if (jet) RewriteAliases(t);
             StringBuilder sb = new StringBuilder(sql.Length + 16);
             foreach (Tok k in t) sb.Append(k.S);
             return sb.ToString();
@@ -1214,6 +1215,45 @@ namespace System.Data.OleDb
                 }
                 while (end > 0 && (t[end - 1].K == T.Space || t[end - 1].K == T.Comment || t[end - 1].S.Length == 0)) end--;
                 t.Insert(end, new Tok(T.Word, " LIMIT " + count));
+            }
+        }
+
+        // Jet lets a select item name an alias given earlier in the same list (Sum(a) As x, x/2 As y);
+        // SQLite does not: such a name is replaced by the earlier item's expression, in parentheses.
+        static void RewriteAliases(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!IsWord(t, i, "SELECT")) continue;
+                var aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                int depth = 0, start = i + 1;
+                for (int k = i + 1; k <= t.Count; k++)
+                {
+                    bool end = k == t.Count || (depth == 0 && (IsWord(t, k, "FROM") || (t[k].K == T.Punct && (t[k].S == ")" || t[k].S == ";"))));
+                    if (!end && t[k].K == T.Punct && t[k].S == "(") depth++;
+                    else if (!end && t[k].K == T.Punct && t[k].S == ")") depth--;
+                    if (!end && !(depth == 0 && t[k].K == T.Punct && t[k].S == ",")) continue;
+                    // the item t[start..k): replace earlier aliases in it, then note its own
+                    int last = PrevSig(t, k), asAt = PrevSig(t, last);
+                    bool named = last > start && IsWord(t, asAt, "AS") && (t[last].K == T.Word || t[last].K == T.Bracket);
+                    for (int m = start; m < (named ? asAt : k); m++)
+                        if (t[m].K == T.Word && aliases.ContainsKey(t[m].S) && !Is(t, NextSig(t, m), "(") && !Is(t, PrevSig(t, m), "."))
+                            t[m].S = "(" + aliases[t[m].S] + ")";
+                    if (named)
+                    {
+                        string name = t[last].K == T.Bracket ? t[last].S.Trim('[', ']') : t[last].S;
+                        var expr = new StringBuilder();
+                        bool self = false;
+                        for (int m = start; m < asAt; m++)
+                        {
+                            expr.Append(t[m].S);
+                            if ((t[m].K == T.Word || t[m].K == T.Bracket) && string.Equals(t[m].S.Trim('[', ']'), name, StringComparison.OrdinalIgnoreCase)) self = true;
+                        }
+                        if (!self && expr.ToString().Trim().Length > 0) aliases[name] = expr.ToString().Trim();
+                    }
+                    if (end) break;
+                    start = k + 1;
+                }
             }
         }
 
