@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 /// </summary>
 public partial class usercontrol_PageNavigator : ascx_PageNavigator
 {
-    public enum Display { Default, ShowArrow, PageNumber, None, Numbers, TwoBar, SimplyNumber, Show, Full, Total }
+    public enum Display { Default, ShowArrow, PageNumber, None, Numbers, TwoBar, SimplyNumber, Show, Full, Total, Btn_Label_Txt_List }
 
     public string DataId { get; set; }
     public int PageSize { get; set; }

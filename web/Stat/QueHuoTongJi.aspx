@@ -95,7 +95,7 @@
                       <asp:TemplateField HeaderText="查看">
                           <ItemTemplate>
                               <asp:HyperLink ID="HyperLink4" runat="server" Text="打印订单" 
-                                  NavigateUrl='<%# "javascript:openwin2(\'../Shop/OrderPrint.aspx?OrderNo=" + Eval("订单号") + "\',\'850\',\'520\')" %>' 
+                                  NavigateUrl='<%# "javascript:openwin2(\u0027../Shop/OrderPrint.aspx?OrderNo=" + Eval("订单号") + "\u0027,\u0027850\u0027,\u0027520\u0027)" %>' 
                                   ImageUrl="../www.bravero.co/01/icon_print.gif" align="absmiddle"></asp:HyperLink>
                               </ItemTemplate>
                                 <ItemStyle HorizontalAlign="Center" Width="30px" />
@@ -105,7 +105,7 @@
                               <ItemTemplate>
                                   <asp:HyperLink ID="HyperLink2" runat="server" ToolTip="编辑" 
                                       ImageUrl="../www.bravero.co/01/modify.gif" align="absmiddle" 
-                                      NavigateUrl='<%# "javascript:openwin(\'../Shop/SellEdit.aspx?OrderNo="+Eval("订单号")+"\',\'723\',\'538\')" %>'></asp:HyperLink>
+                                      NavigateUrl='<%# "javascript:openwin(\u0027../Shop/SellEdit.aspx?OrderNo="+Eval("订单号")+"\u0027,\u0027723\u0027,\u0027538\u0027)" %>'></asp:HyperLink>
                               </ItemTemplate>
                           </asp:TemplateField>
                       </Columns>

@@ -46,7 +46,7 @@
             <asp:TemplateField HeaderText="序号">
             <ItemStyle Width="30px" HorizontalAlign="Center" />
             <ItemTemplate>
-                        <asp:Label ID="Label1" runat="server"><% #Convert.ToString(Container.DataItemIndex + 1)%></asp:Label>
+                        <asp:Label ID="Label1" runat="server"><%#Convert.ToString(Container.DataItemIndex + 1)%></asp:Label>
                     </ItemTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="客户名称" HeaderText="客户名称">
