@@ -72,11 +72,12 @@ namespace System.Web.UI.DataVisualization.Charting
 
     public class DataPointCollection : List<DataPoint>
     {
-        // As the real control: a string X becomes the point's axis label; Y values are converted to double.
+        // A string X becomes the point's axis label; Y values are converted to double (an empty
+        // value, as a sum over no rows gives, is an empty point drawn as 0).
         public int AddXY(object xValue, params object[] yValue)
         {
             var p = new DataPoint { AxisLabel = Convert.ToString(xValue, CultureInfo.InvariantCulture) };
-            p.YValues = (yValue ?? new object[0]).Select(y => Convert.ToDouble(y, CultureInfo.InvariantCulture)).ToArray();
+            p.YValues = (yValue ?? new object[0]).Select(y => y == null || y is DBNull || (y is string && ((string)y).Trim() == "") ? 0 : Convert.ToDouble(y, CultureInfo.InvariantCulture)).ToArray();
             Add(p);
             return Count - 1;
         }

@@ -16,7 +16,7 @@ public class Stat_TreeSellStat : FunClass
     protected LinkButton LinkButton2;
     protected LinkButton LinkButton7;
     protected GridView GvData;
-    protected ASP.ascx_pagenavigator_ascx MyPage;
+    protected usercontrol_PageNavigator MyPage;
     protected HtmlForm form1;
 
     protected DefaultProfile Profile

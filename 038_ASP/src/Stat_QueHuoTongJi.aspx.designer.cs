@@ -81,7 +81,7 @@ public partial class Stat_QueHuoTongJi {
     /// 自动生成的字段。
     /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
     /// </remarks>
-    protected global::ASP.ascx_pagenavigator_ascx MyPage;
+    protected global::usercontrol_PageNavigator MyPage;
     
     /// <summary>
     /// form1 控件。
