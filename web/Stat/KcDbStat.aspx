@@ -11,7 +11,7 @@
 <asp:Label ID="lbMoney" runat="server" />
 <asp:TextBox ID="tbBeginDate" runat="server" />
 <asp:TextBox ID="tbEndDate" runat="server" />
-<asp:DropDownList ID="xType" runat="server" />
+<asp:DropDownList ID="xType" runat="server"><asp:ListItem>调出</asp:ListItem><asp:ListItem>调入</asp:ListItem></asp:DropDownList>
 <uc1:PageNavigator ID="MyPage" runat="server" />
 <asp:LinkButton ID="LinkButton2" runat="server" OnClick="LinkButton2_Click">LinkButton2</asp:LinkButton>
 <asp:DropDownList ID="ddlFgs" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlFgs_SelectedIndexChanged" />
