@@ -64,6 +64,7 @@ public partial class usercontrol_PageNavigator : ascx_PageNavigator
         if (IsPostBack && paging == null && Query != null)
         {
             SetCurPage(FunClass.StrToInt(ViewState["CurPage"], 1));
+            if (ViewState["DataId"] != null) DataId = (string)ViewState["DataId"];
             BindQuery(Query);
         }
     }
@@ -72,5 +73,6 @@ public partial class usercontrol_PageNavigator : ascx_PageNavigator
     {
         base.OnPreRender(e);
         ViewState["CurPage"] = CurPage;
+        ViewState["DataId"] = DataId;
     }
 }
