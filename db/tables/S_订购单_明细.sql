@@ -12,5 +12,6 @@ CREATE TABLE [S_订购单_明细] (
   仓库 TEXT DEFAULT '',
   供应商 TEXT DEFAULT '',
   库存状态 TEXT DEFAULT '',
-  状态 TEXT DEFAULT ''
+  状态 TEXT DEFAULT '',
+  销售价 REAL DEFAULT 0
 );

@@ -7,5 +7,6 @@ CREATE TABLE [S_销售退货] (
   订单金额 REAL DEFAULT 0,
   运费 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
-  State INTEGER DEFAULT 1
+  State INTEGER DEFAULT 1,
+  仓库 TEXT DEFAULT ''
 );

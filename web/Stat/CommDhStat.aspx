@@ -5,7 +5,7 @@
 <body>
 <form id="form1" runat="server">
 <uc1:PageNavigator ID="MyPage" runat="server" />
-<asp:CheckBoxList ID="cbState" runat="server" />
+<asp:CheckBoxList ID="cbState" runat="server"><asp:ListItem Selected="True">待处理</asp:ListItem><asp:ListItem Selected="True">已审核</asp:ListItem><asp:ListItem Selected="True">配货中</asp:ListItem><asp:ListItem Selected="True">已发货</asp:ListItem><asp:ListItem Selected="True">待付款</asp:ListItem><asp:ListItem Selected="True">已付款</asp:ListItem><asp:ListItem Selected="True">已完成</asp:ListItem></asp:CheckBoxList>
 <asp:DropDownList ID="ddlCk" runat="server" />
 <asp:DropDownList ID="ddlGys" runat="server" />
 <asp:Label ID="lbCountXs" runat="server" />
