@@ -9,5 +9,7 @@ CREATE TABLE [S_订购单] (
   客户名称 TEXT DEFAULT '',
   状态 TEXT DEFAULT '',
   仓库 TEXT DEFAULT '',
-  经手人 TEXT DEFAULT ''
+  经手人 TEXT DEFAULT '',
+  订单数量 REAL DEFAULT 0,
+  部门 INTEGER DEFAULT 0
 );

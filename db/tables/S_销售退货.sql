@@ -8,5 +8,8 @@ CREATE TABLE [S_销售退货] (
   运费 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
   State INTEGER DEFAULT 1,
-  仓库 TEXT DEFAULT ''
+  仓库 TEXT DEFAULT '',
+  订单数量 REAL DEFAULT 0,
+  订单成本 REAL DEFAULT 0,
+  部门 INTEGER DEFAULT 0
 );

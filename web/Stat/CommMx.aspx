@@ -9,7 +9,7 @@
 <asp:DropDownList ID="ddlCk" runat="server" />
 <asp:TextBox ID="tbCommMc" runat="server" />
 <asp:ImageButton ID="ImageButton3" runat="server" />
-<asp:DropDownList ID="ddlType" runat="server" />
+<asp:DropDownList ID="ddlType" runat="server"><asp:ListItem>销售</asp:ListItem><asp:ListItem>进货</asp:ListItem></asp:DropDownList>
 <asp:LinkButton ID="LinkButton2" runat="server" OnClick="LinkButton2_Click" />
 <asp:LinkButton ID="LinkButton7" runat="server" OnClick="LinkButton7_Click" />
 <asp:LinkButton ID="LinkButton11" runat="server" />
