@@ -1183,7 +1183,21 @@ namespace System.Data.OleDb
             if (jet) RewriteAliases(t);
             StringBuilder sb = new StringBuilder(sql.Length + 16);
             foreach (Tok k in t) sb.Append(k.S);
-            return sb.ToString();
+            return jet ? RewriteUpdateJoin(sb.ToString()) : sb.ToString();
+        }
+
+        // Jet's UPDATE a AS x INNER JOIN b AS y ON c SET x.f = y.g [WHERE w] is SQLite's
+        // UPDATE a AS x SET f = y.g FROM b AS y WHERE (c) [AND (w)].
+        static readonly Regex UpdateJoin = new Regex(@"^\s*UPDATE\s+(?<t1>\S+)\s+(?:AS\s+)?(?<a1>\w+)\s+INNER\s+JOIN\s+(?<t2>\S+)\s+(?:AS\s+)?(?<a2>\w+)\s+ON\s+(?<on>.+?)\s+SET\s+(?<set>.+?)(?:\s+WHERE\s+(?<w>.+?))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        static string RewriteUpdateJoin(string sql)
+        {
+            Match m = UpdateJoin.Match(sql);
+            if (!m.Success) return sql;
+            string a1 = m.Groups["a1"].Value;
+            string set = Regex.Replace(m.Groups["set"].Value, @"(^|,)\s*" + Regex.Escape(a1) + @"\.", "$1 ", RegexOptions.IgnoreCase);
+            string where = "(" + m.Groups["on"].Value + ")" + (m.Groups["w"].Success ? " AND (" + m.Groups["w"].Value + ")" : "");
+            return "UPDATE " + m.Groups["t1"].Value + " AS " + a1 + " SET " + set.Trim() + " FROM " + m.Groups["t2"].Value + " AS " + m.Groups["a2"].Value + " WHERE " + where;
         }
 
         static void RewriteTop(List<Tok> t)
