@@ -10,10 +10,10 @@ public class Part009Tests
 
     static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd 00:00:00");
 
-    Browser Staff()
+    Browser Staff(string user = "管理员")
     {
         var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        b.Post("Login.aspx", new() { ["tbUserName"] = user, ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
         return b;
     }
 
@@ -47,5 +47,17 @@ public class Part009Tests
         Assert.Contains("P009乙", html);
         Assert.Matches("P009甲</td><td[^>]*>张三</td><td[^>]*>1</td><td[^>]*>4</td><td[^>]*>80.00</td>", html); // the pending order is not counted
         Assert.Contains("<span id=\"lbMoney\">80.00</span>", html);
+    }
+
+    [Fact]
+    public void StaffSeeOnlyTheirOwnSalesAndNeedTheRight()
+    {
+        site.Exec("INSERT INTO A_人事 (姓名, 密码, 查看所有记录) VALUES ('P009员', 'e10adc3949ba59abbe56e057f20f883e', 0), ('P009无权', 'e10adc3949ba59abbe56e057f20f883e', 1)");
+        site.Exec("UPDATE A_人事 SET 产品销售统计=0 WHERE 姓名='P009无权'");
+        site.Exec("INSERT INTO S_销售单_明细 (日期, 客户, 品牌, 数量, 合计, 成本价, 经手人, 换货, State) VALUES ($1,'P009员客','P009自牌',1,10,1,'P009员',0,1), ($1,'P009员客','P009他牌',1,10,1,'管理员',0,1)", Today);
+        var html = Staff("P009员").Get("Stat/PpSellStat.aspx");
+        Assert.Contains("P009自牌", html);
+        Assert.DoesNotContain("P009他牌", html);
+        Assert.Contains("没有使用权限", Staff("P009无权").Get("Stat/PpSellStat.aspx"));
     }
 }

@@ -63,12 +63,16 @@ public class Part037Tests
         Assert.Contains("P037表甲", html);
         Assert.Contains("P037乙", html);
         Assert.DoesNotContain("待处理", html);
-        // the selection page: a warehouse first, then the clients and goods of its orders
+        // the selection page fills the order lines' client, state and date from their orders, then asks a warehouse first
+        site.Exec("INSERT INTO S_订购单 (订单号, 客户名称, 销售日期, 状态) VALUES ('P037-D3','P037表丙','2021-02-05 00:00:00','已审核')");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 商品名称, 单位, 数量, 仓库) VALUES ('P037-D3','P037-2','P037乙','个',2,'总仓')");
         b.Get("Stat/ClientSellStatSel.aspx");
+        Assert.Equal("P037表丙|已审核", site.Scalar("SELECT 客户 || '|' || 状态 FROM S_订购单_明细 WHERE 订单号='P037-D3'"));
         b.Post("Stat/ClientSellStatSel.aspx", new() { ["tbBeginDate"] = "2021-02-01", ["tbEndDate"] = "2021-02-28", ["ddlCk"] = "", ["__EVENTTARGET"] = "lbSearch" });
         Assert.Contains("未选择查询仓库！", b.Html);
         b.Post("Stat/ClientSellStatSel.aspx", new() { ["tbBeginDate"] = "2021-02-01", ["tbEndDate"] = "2021-02-28", ["ddlCk"] = "总仓", ["__EVENTTARGET"] = "lbSearch" });
         Assert.Contains("value=\"P037表甲\"", b.Html);
+        Assert.Contains("value=\"P037表丙\"", b.Html);
         Assert.Contains("value=\"P037-2|P037乙|个\"", b.Html);
     }
 
