@@ -1193,9 +1193,24 @@ namespace System.Data.OleDb
                     if ((p >= 0 && t[p].K == T.Str) || (n >= 0 && t[n].K == T.Str)) t[i].S = "||";
                 }
             RewriteTop(t);
+            if (jet) RewriteAliases(t);
             StringBuilder sb = new StringBuilder(sql.Length + 16);
             foreach (Tok k in t) sb.Append(k.S);
-            return sb.ToString();
+            return jet ? RewriteUpdateJoin(sb.ToString()) : sb.ToString();
+        }
+
+        // Jet's UPDATE a AS x INNER JOIN b AS y ON c SET x.f = y.g [WHERE w] is SQLite's
+        // UPDATE a AS x SET f = y.g FROM b AS y WHERE (c) [AND (w)].
+        static readonly Regex UpdateJoin = new Regex(@"^\s*UPDATE\s+(?<t1>\S+)\s+(?:AS\s+)?(?<a1>\w+)\s+INNER\s+JOIN\s+(?<t2>\S+)\s+(?:AS\s+)?(?<a2>\w+)\s+ON\s+(?<on>.+?)\s+SET\s+(?<set>.+?)(?:\s+WHERE\s+(?<w>.+?))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        static string RewriteUpdateJoin(string sql)
+        {
+            Match m = UpdateJoin.Match(sql);
+            if (!m.Success) return sql;
+            string a1 = m.Groups["a1"].Value;
+            string set = Regex.Replace(m.Groups["set"].Value, @"(^|,)\s*" + Regex.Escape(a1) + @"\.", "$1 ", RegexOptions.IgnoreCase);
+            string where = "(" + m.Groups["on"].Value + ")" + (m.Groups["w"].Success ? " AND (" + m.Groups["w"].Value + ")" : "");
+            return "UPDATE " + m.Groups["t1"].Value + " AS " + a1 + " SET " + set.Trim() + " FROM " + m.Groups["t2"].Value + " AS " + m.Groups["a2"].Value + " WHERE " + where;
         }
 
         static void RewriteTop(List<Tok> t)
@@ -1227,6 +1242,45 @@ namespace System.Data.OleDb
                 }
                 while (end > 0 && (t[end - 1].K == T.Space || t[end - 1].K == T.Comment || t[end - 1].S.Length == 0)) end--;
                 t.Insert(end, new Tok(T.Word, " LIMIT " + count));
+            }
+        }
+
+        // Jet lets a select item name an alias given earlier in the same list (Sum(a) As x, x/2 As y);
+        // SQLite does not: such a name is replaced by the earlier item's expression, in parentheses.
+        static void RewriteAliases(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!IsWord(t, i, "SELECT")) continue;
+                var aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                int depth = 0, start = i + 1;
+                for (int k = i + 1; k <= t.Count; k++)
+                {
+                    bool end = k == t.Count || (depth == 0 && (IsWord(t, k, "FROM") || (t[k].K == T.Punct && (t[k].S == ")" || t[k].S == ";"))));
+                    if (!end && t[k].K == T.Punct && t[k].S == "(") depth++;
+                    else if (!end && t[k].K == T.Punct && t[k].S == ")") depth--;
+                    if (!end && !(depth == 0 && t[k].K == T.Punct && t[k].S == ",")) continue;
+                    // the item t[start..k): replace earlier aliases in it, then note its own
+                    int last = PrevSig(t, k), asAt = PrevSig(t, last);
+                    bool named = last > start && IsWord(t, asAt, "AS") && (t[last].K == T.Word || t[last].K == T.Bracket);
+                    for (int m = start; m < (named ? asAt : k); m++)
+                        if (t[m].K == T.Word && aliases.ContainsKey(t[m].S) && !Is(t, NextSig(t, m), "(") && !Is(t, PrevSig(t, m), "."))
+                            t[m].S = "(" + aliases[t[m].S] + ")";
+                    if (named)
+                    {
+                        string name = t[last].K == T.Bracket ? t[last].S.Trim('[', ']') : t[last].S;
+                        var expr = new StringBuilder();
+                        bool self = false;
+                        for (int m = start; m < asAt; m++)
+                        {
+                            expr.Append(t[m].S);
+                            if ((t[m].K == T.Word || t[m].K == T.Bracket) && string.Equals(t[m].S.Trim('[', ']'), name, StringComparison.OrdinalIgnoreCase)) self = true;
+                        }
+                        if (!self && expr.ToString().Trim().Length > 0) aliases[name] = expr.ToString().Trim();
+                    }
+                    if (end) break;
+                    start = k + 1;
+                }
             }
         }
 

@@ -65,6 +65,7 @@ public partial class usercontrol_PageNavigator : ascx_PageNavigator
         if (IsPostBack && paging == null && Query != null && (Request.Form["__EVENTTARGET"] ?? "").StartsWith(UniqueID + IdSeparator))
         {
             SetCurPage(FunClass.StrToInt(ViewState["CurPage"], 1));
+            if (ViewState["DataId"] != null) DataId = (string)ViewState["DataId"];
             BindQuery(Query);
         }
     }
@@ -73,5 +74,6 @@ public partial class usercontrol_PageNavigator : ascx_PageNavigator
     {
         base.OnPreRender(e);
         ViewState["CurPage"] = CurPage;
+        ViewState["DataId"] = DataId;
     }
 }

@@ -12,5 +12,6 @@ CREATE TABLE [M_收付款] (
   银行 TEXT DEFAULT '',
   经手人 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
-  状态 TEXT DEFAULT ''
+  状态 TEXT DEFAULT '',
+  State INTEGER DEFAULT 1
 );

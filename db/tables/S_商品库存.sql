@@ -12,5 +12,13 @@ CREATE TABLE [S_商品库存] (
   图4大 TEXT DEFAULT '',
   图5小 TEXT DEFAULT '',
   图5大 TEXT DEFAULT '',
-  供应商 TEXT DEFAULT ''
+  供应商 TEXT DEFAULT '',
+  商品编号 TEXT DEFAULT '',
+  商品名称 TEXT DEFAULT '',
+  规格 TEXT DEFAULT '',
+  单位 TEXT DEFAULT '',
+  商品类别 TEXT DEFAULT '',
+  品牌 TEXT DEFAULT '',
+  数量 REAL DEFAULT 0,
+  成本价 REAL DEFAULT 0
 );

@@ -7,5 +7,9 @@ CREATE TABLE [S_订购单] (
   运费 REAL DEFAULT 0,
   优惠金额 REAL DEFAULT 0,
   客户名称 TEXT DEFAULT '',
-  仓库 TEXT DEFAULT ''
+  仓库 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '',
+  经手人 TEXT DEFAULT '',
+  订单数量 REAL DEFAULT 0,
+  部门 INTEGER DEFAULT 0
 );

@@ -15,5 +15,9 @@ CREATE TABLE [S_销售单] (
   备注 TEXT DEFAULT '',
   仓库 TEXT DEFAULT '',
   已收款 REAL DEFAULT 0,
-  State TEXT DEFAULT ''
+  State TEXT DEFAULT '',
+  订单金额2 REAL DEFAULT 0,
+  其它费用 REAL DEFAULT 0,
+  成本 REAL DEFAULT 0,
+  利润 REAL DEFAULT 0
 );

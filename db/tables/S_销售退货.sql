@@ -3,5 +3,13 @@ CREATE TABLE [S_销售退货] (
   订单号 TEXT DEFAULT '',
   客户名称 TEXT DEFAULT '',
   日期 DATETIME,
-  仓库 TEXT DEFAULT ''
+  仓库 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
+  订单金额 REAL DEFAULT 0,
+  运费 REAL DEFAULT 0,
+  经手人 TEXT DEFAULT '',
+  State INTEGER DEFAULT 1,
+  订单数量 REAL DEFAULT 0,
+  订单成本 REAL DEFAULT 0,
+  部门 INTEGER DEFAULT 0
 );
