@@ -18,6 +18,10 @@ SMSDB="$SITE/App_Data/app_db.sqlite"
 if [ ! -f "$SMSDB" ]; then
   cat "$ROOT"/db/sms/*.sql | sqlite3 "$SMSDB"
 fi
+SQLDB="$SITE/App_Data/default.sqlite"
+if [ ! -f "$SQLDB" ]; then
+  cat "$ROOT"/db/sqlserver/*.sql | sqlite3 "$SQLDB"
+fi
 
 cat > "$RUN/nginx.conf" <<CONF
 user root;

@@ -17,7 +17,7 @@ using Microsoft.Win32;
 using System.Text.RegularExpressions;
 using System.Resources;
 using System.Web.UI.WebControls;
- public class FunClass : System.Web.UI.Page   
+ public class FunClass : System.Web.UI.Page, IRequiresSessionState   
 {
     public bool SysTrue = Convert.ToBoolean(ConfigurationManager.AppSettings["SysTrue"]); //系统开关
     public bool Authorized = Convert.ToBoolean(ConfigurationManager.AppSettings["Authorized"]);   //程序授权标记
@@ -31,6 +31,7 @@ using System.Web.UI.WebControls;
 
     // The compiled pages read the static text of their markup from the string resource of the assembly they
     // were compiled into; Web.dll carries none, so that text stays empty and their controls are all built.
+    // (FunClass asks for the session: the compiled pages, served as handlers, read it.)
     protected new object ReadStringResource() { return null; }
     protected new void SetStringResourcePointer(object stringResourcePointer, int maxResourceOffset) { }
     protected new void WriteUTF8ResourceString(HtmlTextWriter output, int offset, int size, bool fAsciiOnly) { }
@@ -1094,6 +1095,12 @@ using System.Web.UI.WebControls;
             }
         }
         return intValue;
+    }
+
+    /// <summary>将对象转换为Float类型，缺省值0 (the form most pages call)</summary>
+    public static float StrToFloat(object strValue)
+    {
+        return StrToFloat(strValue, 0);
     }
 
     /// <summary> 

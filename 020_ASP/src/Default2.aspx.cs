@@ -85,32 +85,32 @@ public partial class Stat_JingYingFenXi : FunClass
         DataRow dr = RunDataRow("Select sum(数量),sum(订单金额),sum(已收款),sum(订单金额)-sum(已收款) As 应付款 From S_销售单 Where State=1 And (销售日期>=#" + sqlB + "# And 销售日期<=#" + sqlE + "#)");	
         // Quantity is shown without a fixed format, while amounts use "F2", two decimals. For
         // example, 1234.5 is shown as "1234.50".
-        销售数量.Text=FunClass.StrToFloat(dr[0].ToString(), 0).ToString();
-        销售金额.Text=FunClass.StrToFloat(dr[1].ToString(), 0).ToString("F2");
-        回款金额.Text=FunClass.StrToFloat(dr[2].ToString(), 0).ToString("F2");
-        应收款金额.Text=FunClass.StrToFloat(dr[3].ToString(), 0).ToString("F2");
+        销售数量.Text=FunClass.StrToFloat(dr[0].ToString()).ToString();
+        销售金额.Text=FunClass.StrToFloat(dr[1].ToString()).ToString("F2");
+        回款金额.Text=FunClass.StrToFloat(dr[2].ToString()).ToString("F2");
+        应收款金额.Text=FunClass.StrToFloat(dr[3].ToString()).ToString("F2");
 
         // This mirrors the sales query on purchase orders. The fourth column is order total minus
         // amount paid, the payables.
         dr = RunDataRow("Select sum(数量),sum(订单金额),sum(已付款),sum(订单金额)-sum(已付款) As 未付款 From S_进货单 Where State=1 And (进货日期>=#" + sqlB + "# And 进货日期<=#" + sqlE + "#)");	
-        采购数量.Text=FunClass.StrToFloat(dr[0].ToString(), 0).ToString();
-        采购金额.Text=FunClass.StrToFloat(dr[1].ToString(), 0).ToString("F2");
-        已付金额.Text=FunClass.StrToFloat(dr[2].ToString(), 0).ToString("F2");
-        应付款金额.Text=FunClass.StrToFloat(dr[3].ToString(), 0).ToString("F2");
+        采购数量.Text=FunClass.StrToFloat(dr[0].ToString()).ToString();
+        采购金额.Text=FunClass.StrToFloat(dr[1].ToString()).ToString("F2");
+        已付金额.Text=FunClass.StrToFloat(dr[2].ToString()).ToString("F2");
+        应付款金额.Text=FunClass.StrToFloat(dr[3].ToString()).ToString("F2");
 
         // Internal transfers in are left out, so moving money between own accounts is not counted
         // as income.
         dr = RunDataRow("Select Sum(金额) From M_收付款 Where 类别='收入' And 收付方式<>'内部转入' And (日期>=#" + sqlB + "# And 日期<=#" + sqlE + "#)");
-        本月收入金额.Text = FunClass.StrToFloat(dr[0].ToString(), 0).ToString("F2");
+        本月收入金额.Text = FunClass.StrToFloat(dr[0].ToString()).ToString("F2");
 
         // Internal transfers out are left out for the same reason on the spending side.
         dr = RunDataRow("Select Sum(金额) From M_收付款 Where 类别='支出' And 收付方式<>'内部转出' And (日期>=#" + sqlB + "# And 日期<=#" + sqlE + "#)");
-        本月支出金额.Text = FunClass.StrToFloat(dr[0].ToString(), 0).ToString("F2");
+        本月支出金额.Text = FunClass.StrToFloat(dr[0].ToString()).ToString("F2");
 
         // The balance sums every row of A_银行 with no date filter, so it is the current total, not
         // a monthly one.
         dr = RunDataRow("Select Sum(金额) From A_银行");
-        当前帐户余额.Text = FunClass.StrToFloat(dr[0].ToString(), 0).ToString("F2");
+        当前帐户余额.Text = FunClass.StrToFloat(dr[0].ToString()).ToString("F2");
 
         // Clearing first keeps the list at three years however often GetInfo runs. The text
         // carries the "年" suffix, while the value is the bare year used in the SQL and chart
@@ -391,40 +391,40 @@ public partial class Stat_JingYingFenXi : FunClass
 		DataRow dr;
 		sqlb="SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#"+ddlYyyy.SelectedValue+"-1-1# And 日期<=#"+ddlYyyy.SelectedValue+"-1-31#)";
 		dr=RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("1月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("1月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-2-1# And 日期<=#" + ddlYyyy.SelectedValue + "-2-28#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("2月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("2月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-3-1# And 日期<=#" + ddlYyyy.SelectedValue + "-3-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("3月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("3月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-4-1# And 日期<=#" + ddlYyyy.SelectedValue + "-4-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("4月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("4月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-5-1# And 日期<=#" + ddlYyyy.SelectedValue + "-5-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("5月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("5月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-6-1# And 日期<=#" + ddlYyyy.SelectedValue + "-6-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("6月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("6月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-7-1# And 日期<=#" + ddlYyyy.SelectedValue + "-7-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("7月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("7月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-8-1# And 日期<=#" + ddlYyyy.SelectedValue + "-8-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("8月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("8月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-9-1# And 日期<=#" + ddlYyyy.SelectedValue + "-9-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("9月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("9月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-10-1# And 日期<=#" + ddlYyyy.SelectedValue + "-10-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("10月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("10月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-11-1# And 日期<=#" + ddlYyyy.SelectedValue + "-11-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("11月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("11月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-12-1# And 日期<=#" + ddlYyyy.SelectedValue + "-12-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("12月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("12月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
     }
 
     /// <summary>
@@ -439,40 +439,40 @@ public partial class Stat_JingYingFenXi : FunClass
         DataRow dr;
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-1-1# And 日期<=#" + ddlYyyy.SelectedValue + "-1-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("1月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("1月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-2-1# And 日期<=#" + ddlYyyy.SelectedValue + "-2-28#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("2月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("2月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-3-1# And 日期<=#" + ddlYyyy.SelectedValue + "-3-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("3月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("3月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-4-1# And 日期<=#" + ddlYyyy.SelectedValue + "-4-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("4月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("4月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-5-1# And 日期<=#" + ddlYyyy.SelectedValue + "-5-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("5月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("5月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-6-1# And 日期<=#" + ddlYyyy.SelectedValue + "-6-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("6月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("6月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-7-1# And 日期<=#" + ddlYyyy.SelectedValue + "-7-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("7月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("7月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-8-1# And 日期<=#" + ddlYyyy.SelectedValue + "-8-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("8月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("8月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-9-1# And 日期<=#" + ddlYyyy.SelectedValue + "-9-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("9月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("9月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-10-1# And 日期<=#" + ddlYyyy.SelectedValue + "-10-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("10月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("10月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-11-1# And 日期<=#" + ddlYyyy.SelectedValue + "-11-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("11月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("11月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-12-1# And 日期<=#" + ddlYyyy.SelectedValue + "-12-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("12月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("12月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
     }
 
     /// <summary>
@@ -488,39 +488,39 @@ public partial class Stat_JingYingFenXi : FunClass
         DataRow dr;
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-1-1# And 日期<=#" + ddlYyyy.SelectedValue + "-1-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("1月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("1月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT(Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-2-1# And 日期<=#" + ddlYyyy.SelectedValue + "-2-28#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("2月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("2月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-3-1# And 日期<=#" + ddlYyyy.SelectedValue + "-3-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("3月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("3月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-4-1# And 日期<=#" + ddlYyyy.SelectedValue + "-4-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("4月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("4月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-5-1# And 日期<=#" + ddlYyyy.SelectedValue + "-5-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("5月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("5月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-6-1# And 日期<=#" + ddlYyyy.SelectedValue + "-6-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("6月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("6月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-7-1# And 日期<=#" + ddlYyyy.SelectedValue + "-7-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("7月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("7月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-8-1# And 日期<=#" + ddlYyyy.SelectedValue + "-8-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("8月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("8月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-9-1# And 日期<=#" + ddlYyyy.SelectedValue + "-9-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("9月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("9月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-10-1# And 日期<=#" + ddlYyyy.SelectedValue + "-10-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("10月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("10月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-11-1# And 日期<=#" + ddlYyyy.SelectedValue + "-11-30#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("11月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("11月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-12-1# And 日期<=#" + ddlYyyy.SelectedValue + "-12-31#)";
         dr = RunDataRow(sqlb);
-        Chart1.Series[0].Points.AddXY("12月", new object[] { FunClass.StrToFloat(dr[0].ToString(), 0).ToString("f2") });
+        Chart1.Series[0].Points.AddXY("12月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
     }
 }

@@ -95,8 +95,8 @@ public partial class Stat_CkMX : FunClass
 
                 foreach (DataRow dr in dt.Rows)
                 {
-                    JsCount = JsCount + StrToFloat(dr["数量"].ToString(), 0);
-                    JsMoney = JsMoney + StrToFloat(dr["合计"].ToString(), 0);
+                    JsCount = JsCount + StrToFloat(dr["数量"].ToString());
+                    JsMoney = JsMoney + StrToFloat(dr["合计"].ToString());
                 }
                 lbCount.Text = JsCount.ToString();
                 lbMoney.Text = JsMoney.ToString("c").Replace("¥", "");
@@ -124,8 +124,8 @@ public partial class Stat_CkMX : FunClass
 
                 foreach (DataRow dr in dt.Rows)
                 {
-                    JsCount = JsCount + StrToFloat(dr["数量"].ToString(), 0);
-                    JsMoney = JsMoney + StrToFloat(dr["合计"].ToString(), 0);
+                    JsCount = JsCount + StrToFloat(dr["数量"].ToString());
+                    JsMoney = JsMoney + StrToFloat(dr["合计"].ToString());
                 }
                 lbCount.Text = JsCount.ToString();
                 lbMoney.Text = JsMoney.ToString("c").Replace("¥", "");
@@ -153,8 +153,8 @@ public partial class Stat_CkMX : FunClass
 
                 foreach (DataRow dr in dt.Rows)
                 {
-                    JsCount = JsCount + StrToFloat(dr["数量"].ToString(), 0);
-                    JsMoney = JsMoney + StrToFloat(dr["合计"].ToString(), 0);
+                    JsCount = JsCount + StrToFloat(dr["数量"].ToString());
+                    JsMoney = JsMoney + StrToFloat(dr["合计"].ToString());
                 }
                 lbCount.Text = JsCount.ToString();
                 lbMoney.Text = JsMoney.ToString("c").Replace("¥", "");
@@ -181,8 +181,8 @@ public partial class Stat_CkMX : FunClass
 
                 foreach (DataRow dr in dt.Rows)
                 {
-                    JsCount = JsCount + StrToFloat(dr["数量"].ToString(), 0);
-                    JsMoney = JsMoney + StrToFloat(dr["合计"].ToString(), 0);
+                    JsCount = JsCount + StrToFloat(dr["数量"].ToString());
+                    JsMoney = JsMoney + StrToFloat(dr["合计"].ToString());
                 }
                 lbCount.Text = JsCount.ToString();
                 lbMoney.Text = JsMoney.ToString("c").Replace("¥", "");

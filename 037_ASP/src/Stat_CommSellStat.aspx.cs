@@ -74,8 +74,8 @@ public partial class Stat_CommBuyStat : FunClass
         DataTable dt = RunDataTable(myquery);
         foreach (DataRow dr in dt.Rows)
         {
-            tjsl += FunClass.StrToFloat(dr["合计数量"].ToString(), 0);
-            tjje += FunClass.StrToFloat(dr["进货总额"].ToString(), 0);
+            tjsl += FunClass.StrToFloat(dr["合计数量"].ToString());
+            tjje += FunClass.StrToFloat(dr["进货总额"].ToString());
         }
         this.lbOrderSn.Text = tjsl.ToString();
         this.lbCountJh.Text = tjje.ToString("F2").Replace("¥", "");

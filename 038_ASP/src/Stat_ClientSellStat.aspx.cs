@@ -129,16 +129,16 @@ public partial class Stat_ClientSellStat : FunClass
             prow["销售金额"] = salerow["销售额"];
             prow["成本金额"] = salerow["成本额"];
             prow["销售利润"] = salerow["利润"];
-            prow["退货金额"] = FunClass.StrToFloat(retrow["销售额"].ToString(), 0);
-            prow["退货成本"] = FunClass.StrToFloat(retrow["成本额"].ToString(), 0);
-            prow["退货利润"] = FunClass.StrToFloat(retrow["利润"].ToString(), 0);
-            prow["合计销售"] = FunClass.StrToFloat(prow["销售金额"].ToString(), 0) - FunClass.StrToFloat(prow["退货金额"].ToString(), 0);
-            prow["合计利润"] = FunClass.StrToFloat(prow["销售利润"].ToString(), 0) - FunClass.StrToFloat(prow["退货利润"].ToString(), 0);
-            if (FunClass.StrToFloat(prow["销售金额"], 0) > 0)
+            prow["退货金额"] = FunClass.StrToFloat(retrow["销售额"].ToString());
+            prow["退货成本"] = FunClass.StrToFloat(retrow["成本额"].ToString());
+            prow["退货利润"] = FunClass.StrToFloat(retrow["利润"].ToString());
+            prow["合计销售"] = FunClass.StrToFloat(prow["销售金额"].ToString()) - FunClass.StrToFloat(prow["退货金额"].ToString());
+            prow["合计利润"] = FunClass.StrToFloat(prow["销售利润"].ToString()) - FunClass.StrToFloat(prow["退货利润"].ToString());
+            if (FunClass.StrToFloat(prow["销售金额"]) > 0)
                 pdt.Rows.Add(prow);
 
-            xsSum += FunClass.StrToFloat(prow["合计销售"].ToString(), 0);
-            hjlrSum += FunClass.StrToFloat(prow["合计利润"].ToString(), 0);
+            xsSum += FunClass.StrToFloat(prow["合计销售"].ToString());
+            hjlrSum += FunClass.StrToFloat(prow["合计利润"].ToString());
         }
 
         //******************绑定****************************
@@ -196,15 +196,15 @@ public partial class Stat_ClientSellStat : FunClass
             prow["客户名称"] = dr["客户名称"];
             salerow = RunDataRow("Select Sum(合计) As 销售额,Sum(成本价 * 数量) As 成本额,(销售额-成本额) As 利润 From S_销售单_明细 Where 日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "# And State=1 And 客户='" + SqlText(dr["客户名称"]) + "'");
             retrow = RunDataRow("Select Sum(合计) As 销售额,Sum(成本价 * 数量) As 成本额,(销售额-成本额) As 利润 From S_销售退货_明细 Where 日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "# And State=1 And 客户='" + SqlText(dr["客户名称"]) + "'");
-            prow["销售金额"] = (FunClass.StrToFloat(salerow["销售额"].ToString(), 0)).ToString("F2");
-            prow["成本金额"] = (FunClass.StrToFloat(salerow["成本额"].ToString(), 0)).ToString("F2");
-            prow["销售利润"] = (FunClass.StrToFloat(salerow["利润"].ToString(), 0)).ToString("F2");
-            prow["退货金额"] = (FunClass.StrToFloat(retrow["销售额"].ToString(), 0)).ToString("F2");
-            prow["退货成本"] = (FunClass.StrToFloat(retrow["成本额"].ToString(), 0)).ToString("F2");
-            prow["退货利润"] = (FunClass.StrToFloat(retrow["利润"].ToString(), 0)).ToString("F2");
-            prow["合计销售"] = (FunClass.StrToFloat(prow["销售金额"].ToString(), 0) - FunClass.StrToFloat(prow["退货金额"].ToString(), 0)).ToString("F2");
-            prow["合计利润"] = (FunClass.StrToFloat(prow["销售利润"].ToString(), 0) - FunClass.StrToFloat(prow["退货利润"].ToString(), 0)).ToString("F2");
-            if (FunClass.StrToFloat(prow["销售金额"], 0) > 0)
+            prow["销售金额"] = (FunClass.StrToFloat(salerow["销售额"].ToString())).ToString("F2");
+            prow["成本金额"] = (FunClass.StrToFloat(salerow["成本额"].ToString())).ToString("F2");
+            prow["销售利润"] = (FunClass.StrToFloat(salerow["利润"].ToString())).ToString("F2");
+            prow["退货金额"] = (FunClass.StrToFloat(retrow["销售额"].ToString())).ToString("F2");
+            prow["退货成本"] = (FunClass.StrToFloat(retrow["成本额"].ToString())).ToString("F2");
+            prow["退货利润"] = (FunClass.StrToFloat(retrow["利润"].ToString())).ToString("F2");
+            prow["合计销售"] = (FunClass.StrToFloat(prow["销售金额"].ToString()) - FunClass.StrToFloat(prow["退货金额"].ToString())).ToString("F2");
+            prow["合计利润"] = (FunClass.StrToFloat(prow["销售利润"].ToString()) - FunClass.StrToFloat(prow["退货利润"].ToString())).ToString("F2");
+            if (FunClass.StrToFloat(prow["销售金额"]) > 0)
                 pdt.Rows.Add(prow);
         }
 

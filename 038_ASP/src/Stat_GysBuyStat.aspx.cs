@@ -55,8 +55,8 @@ public partial class Stat_GysBuyStat : FunClass
 
         foreach (DataRow dr in dt.Rows)
         {
-            shu += FunClass.StrToFloat(dr["合计数量"].ToString(), 0);
-            jine += FunClass.StrToFloat(dr["进货额"].ToString(), 0);
+            shu += FunClass.StrToFloat(dr["合计数量"].ToString());
+            jine += FunClass.StrToFloat(dr["进货额"].ToString());
         }
 
         lbCount.Text = shu.ToString();

@@ -54,16 +54,16 @@ public class Part047Tests
             year + "-03-03 00:00:00", year + "-03-04 00:00:00");
         var b = Staff();
         b.Get("Money/ChartFenXiRi.aspx");
-        Assert.Contains("<table id=\"chart3\"", b.Html);
+        Assert.Contains("<div id=\"chart3\"", b.Html);
         b.Post("Money/ChartFenXiRi.aspx", new() { ["ddlYear"] = year.ToString(), ["ddlMonth"] = "3", ["__EVENTTARGET"] = "LinkButton2" });
         Assert.Contains(year + "年3月份日收/支分析图表", b.Html);
-        Assert.Contains("<td title=\"3号\">2500</td>", b.Html);
-        Assert.Contains("<td title=\"4号\">1000</td>", b.Html);
-        Assert.Contains("<td title=\"31号\">", b.Html);
+        Assert.Contains("<title>3号: 2500</title>", b.Html);
+        Assert.Contains("<title>4号: 1000</title>", b.Html);
+        Assert.Contains("<title>31号: ", b.Html);
         b.Get("Money/ChartFenXiYue.aspx");
         b.Post("Money/ChartFenXiYue.aspx", new() { ["ddlYear"] = year.ToString(), ["__EVENTTARGET"] = "LinkButton2" });
-        Assert.Contains("<td title=\"3月\">2.50</td>", b.Html);
-        Assert.Contains("<td title=\"3月\">1.00</td>", b.Html);
+        Assert.Contains("<title>3月: 2.5</title>", b.Html);
+        Assert.Contains("<title>3月: 1</title>", b.Html);
     }
 
     [Fact]

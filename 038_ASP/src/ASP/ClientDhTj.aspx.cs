@@ -232,8 +232,8 @@ namespace ASP
                 foreach (DataRow r1 in t_公司.Rows)
                 {
                     DataRow r2 = this.RunDataRow("Select Sum(数量) From S_订购单_明细 Where 日期>=#" + SqlDate(Request["BeginDate"]) + "# And 日期<=#" + SqlDate(Request["EndDate"]) + "# And 客户='" + SqlText(r1["客户"]) + "' And 商品名称='" + SqlText(r["商品名称"]) + "'");
-                    writer.Write("\r\n        <td align=\"center\"> \r\n          " + global::FunClass.StrToFloat(r2[0].ToString(), 0) + "\r\n          ");
-                    TotalCount += global::FunClass.StrToFloat(r2[0].ToString(), 0);
+                    writer.Write("\r\n        <td align=\"center\"> \r\n          " + global::FunClass.StrToFloat(r2[0].ToString()) + "\r\n          ");
+                    TotalCount += global::FunClass.StrToFloat(r2[0].ToString());
                     writer.Write("\r\n        </td>\r\n        ");
                 }
                 writer.Write("\r\n        <td align=\"center\"><font color=\"#FF0000\"><strong> \r\n          " + TotalCount + "\r\n          </strong></font></td>\r\n      </tr>\r\n      ");
@@ -244,7 +244,7 @@ namespace ASP
             foreach (DataRow r1 in t_公司.Rows)
             {
                 DataRow r2 = this.RunDataRow("Select Sum(数量) From S_订购单_明细 Where 日期>=#" + SqlDate(Request["BeginDate"]) + "# And 日期<=#" + SqlDate(Request["EndDate"]) + "# And 客户='" + SqlText(r1["客户"]) + "'" + wh_状态);
-                writer.Write("\r\n        <td align=\"center\"><strong> \r\n          " + global::FunClass.StrToFloat(r2[0].ToString(), 0) + "\r\n          </strong></td>\r\n        ");
+                writer.Write("\r\n        <td align=\"center\"><strong> \r\n          " + global::FunClass.StrToFloat(r2[0].ToString()) + "\r\n          </strong></td>\r\n        ");
             }
             writer.Write("\r\n        <td align=\"center\"><font color=\"#FF0000\"><strong> \r\n          " + TotalCount2 + "\r\n          </strong></font></td>\r\n      </tr>\r\n    </table>\r\n    <p>&nbsp;</p>\r\n    <p>&nbsp;</p>\r\n  </div>\r\n    ");
         #endregion
