@@ -1128,6 +1128,7 @@ namespace System.Data.OleDb
         //   @@IDENTITY, SCOPE_IDENTITY()  -> last_insert_rowid()
         //   DateDiff(day, ...)            -> DateDiff('d', ...)              (bare interval names)
         //   N'text', dbo.T, WITH (NOLOCK) -> 'text', T, (nothing)            (T-SQL)
+        //   convert(varchar(10), x, 23)   -> tsql_convert('varchar(10)', x, 23)  (T-SQL)
         internal static string Rewrite(string sql, SqlDialect dialect)
         {
             List<Tok> t = Tokenize(sql, dialect);
@@ -1161,6 +1162,18 @@ namespace System.Data.OleDb
                         if (arg >= 0 && t[arg].K == T.Word && Intervals.ContainsKey(t[arg].S) && Is(t, NextSig(t, arg), ","))
                         { t[arg].K = T.Str; t[arg].S = Quote(Intervals[t[arg].S]); }
                     }
+                    else if (!jet && call && k.S.Equals("convert", StringComparison.OrdinalIgnoreCase) && !Is(t, prev, "."))
+                    {
+                        // convert(varchar(10), x, 23) -> tsql_convert('varchar(10)', x, 23)
+                        int ty = NextSig(t, next), end = ty;
+                        if (ty < 0 || t[ty].K != T.Word) continue;
+                        string type = t[ty].S;
+                        int n = NextSig(t, NextSig(t, ty));
+                        if (Is(t, NextSig(t, ty), "(") && n >= 0 && t[n].K == T.Number && Is(t, NextSig(t, n), ")")) { type += "(" + t[n].S + ")"; end = NextSig(t, n); }
+                        for (int j = ty; j <= end; j++) t[j].S = "";
+                        t[ty].K = T.Str; t[ty].S = Quote(type);
+                        k.S = "tsql_convert";
+                    }
                     else if (jet && !call && k.S.Equals("Mod", StringComparison.OrdinalIgnoreCase) && prev >= 0 && (t[prev].K == T.Word || t[prev].K == T.Number || t[prev].K == T.Bracket || Is(t, prev, ")"))) k.S = "%";
                     else if (jet && k.S.Equals("DISTINCTROW", StringComparison.OrdinalIgnoreCase)) k.S = "DISTINCT";
                     else if (!jet && k.S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].S == ".") { k.S = ""; t[i + 1].S = ""; }
@@ -1180,9 +1193,24 @@ namespace System.Data.OleDb
                     if ((p >= 0 && t[p].K == T.Str) || (n >= 0 && t[n].K == T.Str)) t[i].S = "||";
                 }
             RewriteTop(t);
+            if (jet) RewriteAliases(t);
             StringBuilder sb = new StringBuilder(sql.Length + 16);
             foreach (Tok k in t) sb.Append(k.S);
-            return sb.ToString();
+            return jet ? RewriteUpdateJoin(sb.ToString()) : sb.ToString();
+        }
+
+        // Jet's UPDATE a AS x INNER JOIN b AS y ON c SET x.f = y.g [WHERE w] is SQLite's
+        // UPDATE a AS x SET f = y.g FROM b AS y WHERE (c) [AND (w)].
+        static readonly Regex UpdateJoin = new Regex(@"^\s*UPDATE\s+(?<t1>\S+)\s+(?:AS\s+)?(?<a1>\w+)\s+INNER\s+JOIN\s+(?<t2>\S+)\s+(?:AS\s+)?(?<a2>\w+)\s+ON\s+(?<on>.+?)\s+SET\s+(?<set>.+?)(?:\s+WHERE\s+(?<w>.+?))?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        static string RewriteUpdateJoin(string sql)
+        {
+            Match m = UpdateJoin.Match(sql);
+            if (!m.Success) return sql;
+            string a1 = m.Groups["a1"].Value;
+            string set = Regex.Replace(m.Groups["set"].Value, @"(^|,)\s*" + Regex.Escape(a1) + @"\.", "$1 ", RegexOptions.IgnoreCase);
+            string where = "(" + m.Groups["on"].Value + ")" + (m.Groups["w"].Success ? " AND (" + m.Groups["w"].Value + ")" : "");
+            return "UPDATE " + m.Groups["t1"].Value + " AS " + a1 + " SET " + set.Trim() + " FROM " + m.Groups["t2"].Value + " AS " + m.Groups["a2"].Value + " WHERE " + where;
         }
 
         static void RewriteTop(List<Tok> t)
@@ -1214,6 +1242,45 @@ namespace System.Data.OleDb
                 }
                 while (end > 0 && (t[end - 1].K == T.Space || t[end - 1].K == T.Comment || t[end - 1].S.Length == 0)) end--;
                 t.Insert(end, new Tok(T.Word, " LIMIT " + count));
+            }
+        }
+
+        // Jet lets a select item name an alias given earlier in the same list (Sum(a) As x, x/2 As y);
+        // SQLite does not: such a name is replaced by the earlier item's expression, in parentheses.
+        static void RewriteAliases(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!IsWord(t, i, "SELECT")) continue;
+                var aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                int depth = 0, start = i + 1;
+                for (int k = i + 1; k <= t.Count; k++)
+                {
+                    bool end = k == t.Count || (depth == 0 && (IsWord(t, k, "FROM") || (t[k].K == T.Punct && (t[k].S == ")" || t[k].S == ";"))));
+                    if (!end && t[k].K == T.Punct && t[k].S == "(") depth++;
+                    else if (!end && t[k].K == T.Punct && t[k].S == ")") depth--;
+                    if (!end && !(depth == 0 && t[k].K == T.Punct && t[k].S == ",")) continue;
+                    // the item t[start..k): replace earlier aliases in it, then note its own
+                    int last = PrevSig(t, k), asAt = PrevSig(t, last);
+                    bool named = last > start && IsWord(t, asAt, "AS") && (t[last].K == T.Word || t[last].K == T.Bracket);
+                    for (int m = start; m < (named ? asAt : k); m++)
+                        if (t[m].K == T.Word && aliases.ContainsKey(t[m].S) && !Is(t, NextSig(t, m), "(") && !Is(t, PrevSig(t, m), "."))
+                            t[m].S = "(" + aliases[t[m].S] + ")";
+                    if (named)
+                    {
+                        string name = t[last].K == T.Bracket ? t[last].S.Trim('[', ']') : t[last].S;
+                        var expr = new StringBuilder();
+                        bool self = false;
+                        for (int m = start; m < asAt; m++)
+                        {
+                            expr.Append(t[m].S);
+                            if ((t[m].K == T.Word || t[m].K == T.Bracket) && string.Equals(t[m].S.Trim('[', ']'), name, StringComparison.OrdinalIgnoreCase)) self = true;
+                        }
+                        if (!self && expr.ToString().Trim().Length > 0) aliases[name] = expr.ToString().Trim();
+                    }
+                    if (end) break;
+                    start = k + 1;
+                }
             }
         }
 
@@ -1263,7 +1330,7 @@ namespace System.Data.OleDb
             typeof(FnIsNull1), typeof(FnIsNull2), typeof(FnNz1), typeof(FnNz2), typeof(FnFormat1), typeof(FnFormat2), typeof(FnNow), typeof(FnGetDate),
             typeof(FnDate), typeof(FnTime), typeof(FnDateDiff), typeof(FnDateAdd), typeof(FnDatePart), typeof(FnYear), typeof(FnMonth), typeof(FnDay),
             typeof(FnHour), typeof(FnMinute), typeof(FnSecond), typeof(FnWeekday), typeof(FnVal), typeof(FnCStr), typeof(FnCInt), typeof(FnCLng),
-            typeof(FnCDbl), typeof(FnCDate), typeof(FnCBool), typeof(FnLCase), typeof(FnUCase), typeof(FnInt), typeof(FnFix) };
+            typeof(FnCDbl), typeof(FnCDate), typeof(FnCBool), typeof(FnLCase), typeof(FnUCase), typeof(FnInt), typeof(FnFix), typeof(FnConvert) };
 
         internal static void Register()
         {
@@ -1284,6 +1351,25 @@ namespace System.Data.OleDb
             if (Null(v)) return null;
             object d = JetSql.Coerce(v, ColKind.Date);
             return d is DateTime ? (DateTime?)d : null;
+        }
+
+        // T-SQL convert(type, x[, style]): to text (dates in style 23 as yyyy-MM-dd, else yyyy-MM-dd HH:mm:ss,
+        // cut to the length given), to a whole or decimal number, or to a date.
+        internal static object TsqlConvert(object type, object v, object style)
+        {
+            if (Null(v)) return DBNull.Value;
+            Match m = Regex.Match(Str(type).ToLowerInvariant(), @"^(\w+)(?:\((\d+)\))?$");
+            string name = m.Groups[1].Value;
+            if (name.EndsWith("char") || name == "text")
+            {
+                DateTime? d = v is string && !Null(style) ? Date(v) : null;
+                string s = d.HasValue ? d.Value.ToString(Int(style) == 23 ? "yyyy-MM-dd" : JetSql.DateFormat, CultureInfo.InvariantCulture) : Str(v);
+                int len = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : s.Length;
+                return s.Length > len ? s.Substring(0, len) : s;
+            }
+            if (name.EndsWith("int")) return Int(v);
+            if (name.StartsWith("date")) return DateOut(Date(v));
+            return Number(v);
         }
 
         internal static object DateOut(DateTime? d) { return d.HasValue ? (object)JetSql.FormatDate(d.Value) : DBNull.Value; }
@@ -1563,6 +1649,8 @@ namespace System.Data.OleDb
     internal sealed class FnFormat2 : JetScalar { protected override object Call(object[] a) { return JetFn.Format(a[0], a[1]); } }
     [SqliteFunction(Name = "now", Arguments = 0, FuncType = FunctionType.Scalar)]
     internal sealed class FnNow : JetScalar { protected override object Call(object[] a) { return JetSql.FormatDate(DateTime.Now); } }
+    [SqliteFunction(Name = "tsql_convert", Arguments = -1, FuncType = FunctionType.Scalar)]
+    internal sealed class FnConvert : JetScalar { protected override object Call(object[] a) { return JetFn.TsqlConvert(a[0], a[1], a.Length > 2 ? a[2] : null); } }
     [SqliteFunction(Name = "getdate", Arguments = 0, FuncType = FunctionType.Scalar)]
     internal sealed class FnGetDate : JetScalar { protected override object Call(object[] a) { return JetSql.FormatDate(DateTime.Now); } }
     [SqliteFunction(Name = "date", Arguments = 0, FuncType = FunctionType.Scalar)]

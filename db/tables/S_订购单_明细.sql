@@ -10,10 +10,11 @@ CREATE TABLE [S_订购单_明细] (
   商品名称 TEXT DEFAULT '',
   规格 TEXT DEFAULT '',
   单位 TEXT DEFAULT '',
+  供应商 TEXT DEFAULT '',
+  库存状态 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '',
   销售价 REAL DEFAULT 0,
   折扣 REAL DEFAULT 0,
   成本价 REAL DEFAULT 0,
-  状态 TEXT DEFAULT '',
-  已发货 REAL DEFAULT 0,
-  库存状态 TEXT DEFAULT ''
+  已发货 REAL DEFAULT 0
 );

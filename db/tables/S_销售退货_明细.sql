@@ -3,12 +3,15 @@ CREATE TABLE [S_销售退货_明细] (
   订单号 TEXT DEFAULT '',
   客户 TEXT DEFAULT '',
   仓库 TEXT DEFAULT '',
+  日期 DATETIME,
   商品编号 TEXT DEFAULT '',
   商品名称 TEXT DEFAULT '',
   规格 TEXT DEFAULT '',
   单位 TEXT DEFAULT '',
   数量 REAL DEFAULT 0,
-  价格 REAL DEFAULT 0,
+  成本价 REAL DEFAULT 0,
   合计 REAL DEFAULT 0,
-  成本价 REAL DEFAULT 0
+  经手人 TEXT DEFAULT '',
+  State INTEGER DEFAULT 1,
+  价格 REAL DEFAULT 0
 );

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="TcSellStatMx.aspx.cs" Inherits="Stat_TcSellStatMx" EnableEventValidation="false"%>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="TcSellStatMx.aspx.cs" Inherits="Stat_TcSellStatMx" EnableEventValidation="false"%>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -46,7 +46,7 @@
             <asp:TemplateField HeaderText="序号">
             <ItemStyle Width="30px" HorizontalAlign="Center" />
             <ItemTemplate>
-                        <asp:Label ID="Label1" runat="server"><% #Convert.ToString(Container.DataItemIndex + 1)%></asp:Label>
+                        <asp:Label ID="Label1" runat="server"><%#Convert.ToString(Container.DataItemIndex + 1)%></asp:Label>
                     </ItemTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="客户名称" HeaderText="客户名称">
