@@ -265,16 +265,16 @@ public class Shop_GetSellCommTh : FunClass, System.Web.SessionState.IRequiresSes
                     switch (dr["会员ID"].ToString())
                     {
                         case "1":
-                            TP = StrToFloat(drTp["会员价格1"].ToString(), 0) == 0 ? drTp["销售价格"].ToString() : drTp["会员价格1"].ToString();
+                            TP = StrToFloat(drTp["会员价格1"].ToString()) == 0 ? drTp["销售价格"].ToString() : drTp["会员价格1"].ToString();
                             break;
                         case "2":
-                            TP = StrToFloat(drTp["会员价格2"].ToString(), 0) == 0 ? drTp["销售价格"].ToString() : drTp["会员价格2"].ToString();
+                            TP = StrToFloat(drTp["会员价格2"].ToString()) == 0 ? drTp["销售价格"].ToString() : drTp["会员价格2"].ToString();
                             break;
                         case "3":
-                            TP = StrToFloat(drTp["会员价格3"].ToString(), 0) == 0 ? drTp["销售价格"].ToString() : drTp["会员价格3"].ToString();
+                            TP = StrToFloat(drTp["会员价格3"].ToString()) == 0 ? drTp["销售价格"].ToString() : drTp["会员价格3"].ToString();
                             break;
                         case "4":
-                            TP = StrToFloat(drTp["会员价格4"].ToString(), 0) == 0 ? drTp["销售价格"].ToString() : drTp["会员价格4"].ToString();
+                            TP = StrToFloat(drTp["会员价格4"].ToString()) == 0 ? drTp["销售价格"].ToString() : drTp["会员价格4"].ToString();
                             break;
                         default:
                             TP = drTp["销售价格"].ToString();
@@ -284,7 +284,7 @@ public class Shop_GetSellCommTh : FunClass, System.Web.SessionState.IRequiresSes
                 }
                 else
                 {
-                    cpsaleprice = (StrToFloat(drTp["销售价格"].ToString(), 0) * StrToFloat(dr["折扣"].ToString(), 0)).ToString();
+                    cpsaleprice = (StrToFloat(drTp["销售价格"].ToString()) * StrToFloat(dr["折扣"].ToString())).ToString();
                 }
                 #endregion
             }
@@ -370,16 +370,16 @@ public class Shop_GetSellCommTh : FunClass, System.Web.SessionState.IRequiresSes
                                 switch (dr["会员ID"].ToString())
                                 {
                                     case "1":
-                                        TP = StrToFloat(cc["会员价格1"].ToString(), 0) == 0 ? cc["销售价格"].ToString() : cc["会员价格1"].ToString();
+                                        TP = StrToFloat(cc["会员价格1"].ToString()) == 0 ? cc["销售价格"].ToString() : cc["会员价格1"].ToString();
                                         break;
                                     case "2":
-                                        TP = StrToFloat(cc["会员价格2"].ToString(), 0) == 0 ? cc["销售价格"].ToString() : cc["会员价格2"].ToString();
+                                        TP = StrToFloat(cc["会员价格2"].ToString()) == 0 ? cc["销售价格"].ToString() : cc["会员价格2"].ToString();
                                         break;
                                     case "3":
-                                        TP = StrToFloat(cc["会员价格3"].ToString(), 0) == 0 ? cc["销售价格"].ToString() : cc["会员价格3"].ToString();
+                                        TP = StrToFloat(cc["会员价格3"].ToString()) == 0 ? cc["销售价格"].ToString() : cc["会员价格3"].ToString();
                                         break;
                                     case "4":
-                                        TP = StrToFloat(cc["会员价格4"].ToString(), 0) == 0 ? cc["销售价格"].ToString() : cc["会员价格4"].ToString();
+                                        TP = StrToFloat(cc["会员价格4"].ToString()) == 0 ? cc["销售价格"].ToString() : cc["会员价格4"].ToString();
                                         break;
                                     default:
                                         TP = cc["销售价格"].ToString();
@@ -389,7 +389,7 @@ public class Shop_GetSellCommTh : FunClass, System.Web.SessionState.IRequiresSes
                             }
                             else
                             {
-                                cpsaleprice = (StrToFloat(cc["销售价格"].ToString(), 0) * StrToFloat(dr["折扣"].ToString(), 0)).ToString();
+                                cpsaleprice = (StrToFloat(cc["销售价格"].ToString()) * StrToFloat(dr["折扣"].ToString())).ToString();
                             }
                             #endregion
                         }

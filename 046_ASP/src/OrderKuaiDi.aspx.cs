@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public partial class Shop_OrderKuaiDi : FunClass
+public class Shop_OrderKuaiDi : FunClass
 {
     protected ASP.mall_top_ascx Top1;
     protected Label lbOrderNo;

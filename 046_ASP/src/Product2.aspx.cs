@@ -230,7 +230,7 @@ public partial class Shop_Product2 : FunClass
 
     public string SetKcs(string MyKc)
     {
-        if (StrToFloat(MyKc, 0) <= 0)
+        if (StrToFloat(MyKc) <= 0)
             return "<font color='#FF0000'>缺货</font>";
         return MyKc;
     }
@@ -273,8 +273,8 @@ public partial class Shop_Product2 : FunClass
             lbError.Visible = objDataTable.Rows.Count == 0 ? true : false;
 
             DataRow MyRow = RunDataRow("Select Sum(数量),Sum(合计金额) From 购物车 Where 客户ID=" + Session["ShopClientID"]);
-            lbSnCount.Text = StrToFloat(MyRow[0].ToString(), 0).ToString();
-            lbMoneyOK.Text = StrToFloat(MyRow[1].ToString(), 0).ToString("c").Replace("¥", "");
+            lbSnCount.Text = StrToFloat(MyRow[0].ToString()).ToString();
+            lbMoneyOK.Text = StrToFloat(MyRow[1].ToString()).ToString("c").Replace("¥", "");
             lbCommCount.Text = objDataTable.Rows.Count.ToString();
         }
     }
@@ -409,7 +409,7 @@ public partial class Shop_Product2 : FunClass
             return Price;
         else
         {
-            if (StrToFloat(HyPrice, 0) > 0)
+            if (StrToFloat(HyPrice) > 0)
                 return HyPrice;
 
             if (StrToFloat(Session["销售折扣"], 1) == 1)
@@ -417,32 +417,32 @@ public partial class Shop_Product2 : FunClass
                 switch (Session["会员等级ID"].ToString())
                 {
                     case "1":
-                        if (StrToFloat(HyPrice1, 0) == 0)
+                        if (StrToFloat(HyPrice1) == 0)
                             return Price;
                         else
                             return HyPrice1;
                     case "2":
-                        if (StrToFloat(HyPrice2, 0) == 0)
+                        if (StrToFloat(HyPrice2) == 0)
                             return Price;
                         else
                             return HyPrice2;
                     case "3":
-                        if (StrToFloat(HyPrice3, 0) == 0)
+                        if (StrToFloat(HyPrice3) == 0)
                             return Price;
                         else
                             return HyPrice3;
                     case "4":
-                        if (StrToFloat(HyPrice4, 0) == 0)
+                        if (StrToFloat(HyPrice4) == 0)
                             return Price;
                         else
                             return HyPrice4;
                     case "5":
-                        if (StrToFloat(HyPrice5, 0) == 0)
+                        if (StrToFloat(HyPrice5) == 0)
                             return Price;
                         else
                             return HyPrice5;
                     case "6":
-                        if (StrToFloat(HyPrice6, 0) == 0)
+                        if (StrToFloat(HyPrice6) == 0)
                             return Price;
                         else
                             return HyPrice6;
@@ -451,7 +451,7 @@ public partial class Shop_Product2 : FunClass
                 }
             }
             else
-                return (StrToFloat(Price, 0) * StrToFloat(Session["销售折扣"].ToString(), 1)).ToString();
+                return (StrToFloat(Price) * StrToFloat(Session["销售折扣"].ToString(), 1)).ToString();
         }
     }
     #endregion
@@ -465,9 +465,9 @@ public partial class Shop_Product2 : FunClass
             int a = i * StrToInt(ddlCount.ToolTip);
             ddlCount.Items.Add(new ListItem(a.ToString() + ddlCount.DataTextField, a.ToString()));
         }
-        if (StrToFloat(ddlCount.ValidationGroup, 0) > 0)
+        if (StrToFloat(ddlCount.ValidationGroup) > 0)
         {
-            if (StrToFloat(ddlCount.ValidationGroup, 0) <= 10)
+            if (StrToFloat(ddlCount.ValidationGroup) <= 10)
                 ddlCount.SelectedValue = ddlCount.ValidationGroup;
             else
                 ddlCount.Items.Insert(0, new ListItem(ddlCount.ValidationGroup + ddlCount.DataTextField, ddlCount.ValidationGroup));
@@ -490,7 +490,7 @@ public partial class Shop_Product2 : FunClass
 
     public string GetCartSn(string MySn, string MyQdl)
     {
-        if (StrToFloat(MySn, 0) > 0)
+        if (StrToFloat(MySn) > 0)
             return MySn;
         else
             return StrToFloat(MyQdl, 1).ToString();
@@ -498,7 +498,7 @@ public partial class Shop_Product2 : FunClass
 
     public string GetColor(string MySn)
     {
-        if (StrToFloat(MySn, 0) > 0)
+        if (StrToFloat(MySn) > 0)
             return "#E80000";
         else
             return "#000000";
@@ -582,25 +582,25 @@ public partial class Shop_Product2 : FunClass
         Label lbPrice = OrderList.Items[MyIndex].Controls[0].FindControl("lbPrice") as Label;
         String MySn = txtSn.Text.Trim();
         float MyPrice = StrToFloat(lbPrice.Text, 0);
-        if (StrToFloat(MySn, 0) > 0)
+        if (StrToFloat(MySn) > 0)
         {
             DataRow myRow = RunDataRow("Select 库存数,限购数量,起订量,计量单位 From S_商品库存 Where ID=" + MyCommID);
 
-            if (StrToFloat(myRow["限购数量"], 0) > 0 && StrToFloat(MySn, 0) > StrToFloat(myRow["限购数量"], 0))
+            if (StrToFloat(myRow["限购数量"]) > 0 && StrToFloat(MySn) > StrToFloat(myRow["限购数量"]))
             {
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('该商品最大限购" + myRow["限购数量"] + myRow["计量单位"] + "，无法订购！');", true);
                 return;
             }
 
-            if (StrToFloat(MySn, 0) < StrToFloat(myRow["起订量"], 0))
+            if (StrToFloat(MySn) < StrToFloat(myRow["起订量"]))
             {
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('该商品最低起订量" + myRow["起订量"] + myRow["计量单位"] + "，订购数不足！');", true);
                 return;
             }
         }
 
-        float MyMoneyPrice = (StrToFloat(MySn, 0) * MyPrice);
-        if (StrToFloat(MySn, 0) <= 0)
+        float MyMoneyPrice = (StrToFloat(MySn) * MyPrice);
+        if (StrToFloat(MySn) <= 0)
         {
             RunSql("Delete From 购物车 Where 客户ID=" + Session["ShopClientID"] + " And 产品ID=" + MyCommID);
         }
@@ -608,11 +608,11 @@ public partial class Shop_Product2 : FunClass
         {
             if (RunDataTrue("Select * From 购物车 Where 客户ID=" + Session["ShopClientID"] + " And 产品ID=" + MyCommID))
             {
-                RunSql("Update 购物车 Set 数量=" + StrToFloat(MySn, 0) + ",价格=" + MyPrice + ",合计金额=" + MyMoneyPrice + " Where 客户ID=" + Session["ShopClientID"] + " And 产品ID=" + MyCommID);
+                RunSql("Update 购物车 Set 数量=" + StrToFloat(MySn) + ",价格=" + MyPrice + ",合计金额=" + MyMoneyPrice + " Where 客户ID=" + Session["ShopClientID"] + " And 产品ID=" + MyCommID);
             }
             else
             {
-                RunSql("Insert Into 购物车 (客户ID,产品ID,数量,价格,合计金额) values (" + Session["ShopClientID"] + "," + MyCommID + "," + StrToFloat(MySn, 0) + "," + MyPrice + "," + MyMoneyPrice + ")");
+                RunSql("Insert Into 购物车 (客户ID,产品ID,数量,价格,合计金额) values (" + Session["ShopClientID"] + "," + MyCommID + "," + StrToFloat(MySn) + "," + MyPrice + "," + MyMoneyPrice + ")");
             }
         }
 

@@ -1,6 +1,5 @@
-// Controls of the page that its class uses and does not declare (from its markup or compiled page),
-// and the session that its compiled page needs.
-public partial class Shop_Product2 : System.Web.SessionState.IRequiresSessionState
+// Controls of the page that its class uses and does not declare (from its markup or compiled page).
+public partial class Shop_Product2
 {
     protected global::Wuqi.Webdiyer.AspNetPager AspNetPager;
     protected global::mall_end_ascx End1;

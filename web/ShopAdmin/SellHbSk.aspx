@@ -112,7 +112,7 @@
                         <ItemTemplate> 
                     <asp:CheckBox ID="chkSelect" runat="server" AutoPostBack="True" 
                                  CssClass='<%# Eval("订单号") %>' ValidationGroup='<%# Eval("订单金额") %>' 
-                                 ToolTip='<%# FunClass.StrToFloat(Eval("订单金额").ToString(), 0)-FunClass.StrToFloat(Eval("已收款").ToString(), 0)%>' 
+                                 ToolTip='<%# FunClass.StrToFloat(Eval("订单金额").ToString())-FunClass.StrToFloat(Eval("已收款").ToString())%>' 
                                  oncheckedchanged="chkSelect_CheckedChanged" />
                   </ItemTemplate>
                         <ItemStyle Width="30px" HorizontalAlign="Center" />
@@ -176,7 +176,7 @@
                         <ItemTemplate> 
                     <asp:CheckBox ID="chkSelect0" runat="server" AutoPostBack="True" 
                                  CssClass='<%# Eval("订单号") %>' ValidationGroup='<%# Eval("订单金额") %>' 
-                                 ToolTip='<%# FunClass.StrToFloat(Eval("订单金额").ToString(), 0)-FunClass.StrToFloat(Eval("已退款").ToString(), 0)%>' 
+                                 ToolTip='<%# FunClass.StrToFloat(Eval("订单金额").ToString())-FunClass.StrToFloat(Eval("已退款").ToString())%>' 
                                  oncheckedchanged="chkSelect0_CheckedChanged" />
                   </ItemTemplate>
                         <ItemStyle Width="30px" HorizontalAlign="Center" />
