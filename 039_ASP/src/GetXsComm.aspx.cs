@@ -8,7 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data;
 
-public partial class Shop_GetXsComm : FunClass
+public partial class Shop_GetXsCommZp : FunClass
 {
     public StringBuilder MyTree = new StringBuilder("");
 

@@ -13,7 +13,7 @@ using System.Xml.XPath;
 /// Stock picker for one warehouse: browses by category or searches by keyword, then adds a chosen
 /// product to an order with a price from member level, discount or agreed price.
 /// </summary>
-public partial class Shop_GetXsComm : FunClass
+public class Shop_GetXsComm : FunClass
 {
     protected TreeView tvTree;
     protected Label lbChck;

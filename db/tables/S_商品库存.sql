@@ -47,5 +47,6 @@ CREATE TABLE [S_商品库存] (
   秒杀 BOOLEAN DEFAULT 0,
   量采 BOOLEAN DEFAULT 0,
   详细介绍 TEXT DEFAULT '',
-  备注 TEXT DEFAULT ''
+  备注 TEXT DEFAULT '',
+  拼音 TEXT DEFAULT ''
 );

@@ -56,4 +56,20 @@ public class Part045Tests
         Assert.Contains("此客户在客户资料中不存在", b.Html);
         Assert.Equal(3L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号 IN ('DD1-1', 'NC-1', 'NC-2')"));
     }
+
+    [Fact]
+    public void GoodsPickerAddsTheGoodsToTheOrderAtTheClientsPrice()
+    {
+        site.Exec("INSERT INTO Client (公司, 用户名, 会员等级) VALUES ('选货客户', 'xhkh', '普通会员')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 会员价格1, 成本价格, 库存数) VALUES ('XH-P1', '选货水杯', '个', '选货仓', 3, 2.5, 1, 50), ('XH-P2', '选货茶壶', '个', '选货仓', 9, 0, 4, 5)");
+        var page = "ShopAdmin/GetXsComm.aspx?CK=" + Uri.EscapeDataString("选货仓") + "&OrderNo=XH-DD";
+        var b = Staff(site);
+        Assert.Contains("选货茶壶", b.Get(page));
+        b.Post(page, new() { ["tbKey"] = "水杯", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("选货水杯", b.Html);
+        Assert.DoesNotContain("选货茶壶", b.Html);
+        b.Post(page, new() { ["hdCo"] = "选货客户", ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
+        Assert.Contains("window.returnValue = 1", b.Html);
+        Assert.Equal("XH-P1|2.5|选货仓", site.Scalar("SELECT 商品编号 || '|' || 销售价 || '|' || 仓库 FROM S_订购单_明细 WHERE 订单号='XH-DD'"));
+    }
 }

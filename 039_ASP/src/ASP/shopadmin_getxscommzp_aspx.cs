@@ -19,7 +19,7 @@ namespace ASP {
     /// and its event handlers and SubStr come from that base class.
     /// </summary>
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class shopadmin_getxscommzp_aspx : global::Shop_GetXsComm, System.Web.IHttpHandler {
+    public class shopadmin_getxscommzp_aspx : global::Shop_GetXsCommZp, System.Web.IHttpHandler {
         
         private static bool @__initialized;
         

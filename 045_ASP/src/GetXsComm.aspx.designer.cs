@@ -1,5 +1,0 @@
-// Controls of the page that its class uses and does not declare (from its markup or compiled page).
-public partial class Shop_GetXsComm
-{
-    protected global::System.Web.UI.WebControls.XmlDataSource Xmldatasource1;
-}
