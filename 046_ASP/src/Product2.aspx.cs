@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Drawing;
 
-public partial class Shop_Product2 : FunClass
+public partial class Mall_Product2 : FunClass
 {
     private String Str = "";
     private String StrOrder = "排序 Desc,ID Desc";

@@ -1,5 +1,5 @@
 // Controls of the page that its class uses and does not declare (from its markup or compiled page).
-public partial class Shop_Product2
+public partial class Mall_Product2
 {
     protected global::Wuqi.Webdiyer.AspNetPager AspNetPager;
     protected global::mall_end_ascx End1;

@@ -9,7 +9,7 @@ using System.Xml;
 namespace ASP
 {
     [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class mall_product2_aspx : global::Shop_Product2, System.Web.IHttpHandler
+    public class mall_product2_aspx : global::Mall_Product2, System.Web.IHttpHandler
     {
         private static bool @__initialized;
         private static object @__stringResource;
