@@ -1,4 +1,6 @@
-// Controls of the page that its class uses and does not declare (from its markup or compiled page).
+// Controls Shop_GuanZhu uses, while part 008 (issue 9) is not in the build: its GuanZhu.aspx.designer.cs declares
+// them (and the rest of its compiled page shop_guanzhu_aspx). part.props compiles this file only while
+// 008_ASP/part.props is missing.
 public partial class Shop_GuanZhu
 {
     protected global::Wuqi.Webdiyer.AspNetPager AspNetPager;
