@@ -1095,6 +1095,7 @@ using System.Web.UI.WebControls;
     /// <param name="strValue">要转换的对象</param> 
     /// <param name="defValue">缺省值</param> 
     /// <returns>转换后的float类型结果</returns> 
+    public static float StrToFloat(object strValue) { return StrToFloat(strValue, 0); } // the one-argument form the pages call
     public static float StrToFloat(object strValue, float defValue)
     {
         if (strValue == null || strValue.ToString().Length > 20)
