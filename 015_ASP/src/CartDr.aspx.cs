@@ -15,7 +15,7 @@ public partial class Shop_CartDr : FunClass
 
         if (!IsPostBack)
         {
-            this.Button4.Enabled = FunClass.SysTrue;
+            this.Button4.Enabled = SysTrue;
             ViewState["SortOrder"] = "ID";
             ViewState["OrderDire"] = " Desc";
 

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using MyFunctions;
 
 public partial class Shop_OrderPrint2 : FunClass
 {

@@ -8,7 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Web.SessionState;
 
-public class Shop_PicShow : FunClass
+public partial class Shop_PicShow : FunClass
 {
     protected LinkButton sub;
     protected TextBox tbSn;

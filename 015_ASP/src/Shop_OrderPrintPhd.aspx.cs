@@ -7,8 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Web.Configuration;
-using MySql.Data.MySqlClient;
-using SqlDbHelper;
 
 
 public partial class Shop_OrderPrintPhd : FunClass, System.Web.SessionState.IRequiresSessionState
