@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 
-public partial class Shop_YunFei : System.Web.UI.Page
+public partial class Shop_YunFei_Sf : System.Web.UI.Page
 {
 
     #region 页面事件

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Debug="true" EnableEventValidation="false" ViewStateEncryptionMode="Never" AutoEventWireup="true"  CodeFile="AdPic.aspx.cs" Inherits="Shop_AdPic" StylesheetTheme="Default" %>
+<%@ Page Language="C#" Debug="true" EnableEventValidation="false" ViewStateEncryptionMode="Never" AutoEventWireup="true"  CodeBehind="AdPic.aspx.cs" Inherits="Shop_AdPic" StylesheetTheme="Default" %>
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc2" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Debug="true" AutoEventWireup="true" CodeFile="OrderPrint2.aspx.cs"  Inherits="Shop_OrderPrint2" ValidateRequest="false" EnableEventValidation="false" ViewStateEncryptionMode="Never"%>
+<%@ Page Language="C#" Debug="true" AutoEventWireup="true" CodeBehind="OrderPrint2.aspx.cs"  Inherits="Shop_OrderPrint2" ValidateRequest="false" EnableEventValidation="false" ViewStateEncryptionMode="Never"%>
 <%@ Import Namespace="System.Data" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">

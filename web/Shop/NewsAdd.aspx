@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" ValidateRequest="false" CodeFile="NewsAdd.aspx.cs" Inherits="Shop_NewsAdd" %>
+<%@ Page Language="C#" AutoEventWireup="true" ValidateRequest="false" CodeBehind="NewsAdd.aspx.cs" Inherits="Shop_NewsAdd" %>
 <%@ Register TagPrefix="ucl" TagName="PageNavigator" Src="~/Ascx/PageNavigator.ascx" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="XsQgShow.aspx.cs" Inherits="Shop_XsQgShow" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="XsQgShow.aspx.cs" Inherits="Shop_XsQgShow" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <html >
 <head runat="server">

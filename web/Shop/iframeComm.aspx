@@ -1,4 +1,4 @@
-<?xml version="1.0" encoding="utf-8"?><%@ Page Language="C#" AutoEventWireup="true" CodeFile="iframeComm.aspx.cs" Inherits="Shop_iframeComm" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<?xml version="1.0" encoding="utf-8"?><%@ Page Language="C#" AutoEventWireup="true" CodeBehind="iframeComm.aspx.cs" Inherits="Shop_iframeComm" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">

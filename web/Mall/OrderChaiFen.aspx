@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="OrderChaiFen.aspx.cs" Inherits="Function_OrderChaiFen"
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="OrderChaiFen.aspx.cs" Inherits="Function_OrderChaiFen"
     EnableEventValidation="false" ValidateRequest="true" ViewStateEncryptionMode="Never"  %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

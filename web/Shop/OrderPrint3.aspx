@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Debug="true" AutoEventWireup="true" CodeFile="OrderPrint3.aspx.cs" Inherits="Shop_OrderPrint3" ValidateRequest="False" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" Debug="true" AutoEventWireup="true" CodeBehind="OrderPrint3.aspx.cs" Inherits="Shop_OrderPrint3" ValidateRequest="False" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Import Namespace="System.Data" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">
