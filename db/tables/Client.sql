@@ -16,5 +16,7 @@ CREATE TABLE [Client] (
   仓库 TEXT DEFAULT '',
   默认物流 TEXT DEFAULT '',
   登陆次数 INTEGER DEFAULT 0,
-  上次登陆 DATETIME
+  上次登陆 DATETIME,
+  推荐人 TEXT DEFAULT '',
+  电话 TEXT DEFAULT ''
 );

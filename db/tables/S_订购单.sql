@@ -5,5 +5,22 @@ CREATE TABLE [S_订购单] (
   数量 REAL DEFAULT 0,
   订单金额 REAL DEFAULT 0,
   运费 REAL DEFAULT 0,
-  优惠金额 REAL DEFAULT 0
+  优惠金额 REAL DEFAULT 0,
+  客户名称 TEXT DEFAULT '',
+  客户电话 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
+  交货地址 TEXT DEFAULT '',
+  经手人 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0,
+  订单打印 BOOLEAN DEFAULT 0,
+  快递公司 TEXT DEFAULT '',
+  快递单号 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  订货方备注 TEXT DEFAULT '',
+  评价等级 TEXT DEFAULT '',
+  评价内容 TEXT DEFAULT '',
+  收货状态 TEXT DEFAULT '',
+  评价人 TEXT DEFAULT '',
+  已收款 REAL DEFAULT 0
 );
