@@ -22,5 +22,6 @@ CREATE TABLE [S_订购单] (
   评价内容 TEXT DEFAULT '',
   收货状态 TEXT DEFAULT '',
   评价人 TEXT DEFAULT '',
-  已收款 REAL DEFAULT 0
+  已收款 REAL DEFAULT 0,
+  仓库 TEXT DEFAULT ''
 );

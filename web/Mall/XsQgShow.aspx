@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="XsQgShow.aspx.cs" Inherits="Shop_XsQgShow" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Import Namespace="System.Data" %>
 
 <html >
 <head runat="server">
