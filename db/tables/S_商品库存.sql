@@ -22,5 +22,6 @@ CREATE TABLE [S_商品库存] (
   点击量 INTEGER DEFAULT 0,
   组装 BOOLEAN DEFAULT 0,
   累计积分 REAL DEFAULT 0,
-  供应商 TEXT DEFAULT ''
+  供应商 TEXT DEFAULT '',
+  累计销售 REAL DEFAULT 0
 );

@@ -35,7 +35,7 @@ preload:1
 </script>
 </head>
 <body>
-<form id="form1" runat="server">
+<form id="form1" runat="server"><asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div>
 <table border="0" cellspacing="0" cellpadding="0" width="758" align="center" class="blue">
             

@@ -17,7 +17,7 @@
             window.print();
         }
     </script>
-    <form id="form1" runat="server">
+    <form id="form1" runat="server"><asp:ScriptManager ID="ScriptManager1" runat="server" />
   <div>
     <div align="center"> 
         &nbsp;&nbsp;&nbsp; 

@@ -22,7 +22,7 @@ function preview() {
     window.print(); 
 }
 </script>
-<form id="form1" runat="server">
+<form id="form1" runat="server"><asp:ScriptManager ID="ScriptManager1" runat="server" />
   <div>
     <div align="center"> 
 &nbsp;<asp:ImageButton ID="MyPrint" runat="server" ImageUrl="../images/print.jpg" OnClick="MyPrint_Click" ImageAlign="AbsBottom" ToolTip="点击打印" /><a href='OrderPrint2Excel.aspx?OrderList=<%=Server.UrlEncode(Request["OrderList"]) %>' id="MyWord">word</a> 

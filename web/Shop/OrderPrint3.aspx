@@ -14,7 +14,7 @@
 </head>
 
 <body>
-    <form id="form1" runat="server">
+    <form id="form1" runat="server"><asp:ScriptManager ID="ScriptManager1" runat="server" />
   <div> 
     <div align="center">  
         <asp:ImageButton ImageUrl="../images/print.jpg" ID="ImageButton1" OnClick="ImageButton1_Click"  runat="server" />

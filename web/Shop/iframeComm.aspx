@@ -12,7 +12,7 @@
 </style>
 <meta http-equiv="Content-Type" content="text/html; charset=utf-8" /></head>
 <body>
-    <form id="form1" runat="server">
+    <form id="form1" runat="server"><asp:ScriptManager ID="ScriptManager1" runat="server" />
   <table width="100%" border="0" cellspacing="0" cellpadding="0">
     <tr>
       <td><div>

@@ -1,0 +1,200 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part015Tests
+{
+    readonly SiteFixture site;
+    public Part015Tests(SiteFixture site) { this.site = site; }
+
+    internal static Browser Staff(SiteFixture site)
+    {
+        var b = new Browser(site);
+        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        return b;
+    }
+
+    // The shop's guest: the first visit of a shop page sets the ShopClientID cookie, the next one goes in.
+    internal static Browser Guest(SiteFixture site, string page)
+    {
+        var b = new Browser(site);
+        b.Get(page);
+        b.Get(page);
+        return b;
+    }
+
+    // An order of the guest with two lines: 2 of a stocked product and 1 of a second one.
+    internal static void Order(SiteFixture site, string no, int state, string status, double stock1 = 50, double stock2 = 10)
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 计量单位, 库存数, 起订量, 销售价格) VALUES ($1, '甲' || $1, '总仓', '件', $2, 1, 12.5), ($1 || 'B', '乙' || $1, '总仓', '个', $3, 1, 8)", no, stock1, stock2);
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 数量, 订单金额, 运费, 优惠金额, 客户名称, 客户电话, 联系人, 交货地址, 经手人, 状态, State, 快递公司, 快递单号, 仓库) VALUES ($1, '2025-03-01 10:00:00', 3, 33, 5, 2, '散客', '13800000000', '张三', '北京某路1号', '管理员', $3, $2, '顺丰', 'SF100', '总仓')", no, state, status);
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 日期, 商品编号, 商品名称, 规格, 仓库, 单位, 数量, 销售价, 折扣, 合计, 客户) VALUES ($1, '2025-03-01 10:00:00', $1, '甲' || $1, '1X10', '总仓', '件', 2, 12.5, 1, 25, '散客'), ($1, '2025-03-01 10:00:00', $1 || 'B', '乙' || $1, '', '总仓', '个', 1, 8, 1, 8, '散客')", no);
+    }
+
+    [Fact]
+    public void CartListShowsTheClientsPicksAndFindsThemByCompany()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 销售价格) VALUES ('C15', '购物车商品', '件', 3)");
+        site.Exec("INSERT INTO 购物车 (客户ID, 产品ID, 数量, 颜色尺码) SELECT 1, ID, 4, '红、XL' FROM S_商品库存 WHERE 商品编号='C15'");
+        var b = Staff(site);
+        var html = b.Get("Shop/CartDr.aspx");
+        Assert.Contains("<td>购物车商品</td><td>红</td><td>XL</td><td>4</td>", html.Replace("<td>件</td>", ""));
+        b.Post("Shop/CartDr.aspx", new() { ["tbCo"] = "散客", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("购物车商品", b.Html);
+        Assert.Contains("<td>散客</td>", b.Html);
+    }
+
+    [Fact]
+    public void GuestChangesPasswordOnlyWithTheOldOneAndTwoEqualNewOnes()
+    {
+        var old = site.Scalar("SELECT 密码 FROM Client WHERE ID=1");
+        site.Exec("UPDATE Client SET 密码='e10adc3949ba59abbe56e057f20f883e' WHERE ID=1"); // md5("123456")
+        try
+        {
+            var b = Guest(site, "Shop/EditPass.aspx");
+            b.Post("Shop/EditPass.aspx", new() { ["原密码"] = "123456", ["新密码"] = "a1", ["新密码2"] = "a2", ["Button1"] = "修改" });
+            Assert.Contains("两次输入的新密码不一致", b.Html);
+            b.Post("Shop/EditPass.aspx", new() { ["原密码"] = "bad", ["新密码"] = "a1", ["新密码2"] = "a1", ["Button1"] = "修改" });
+            Assert.Contains("原密码错误", b.Html);
+            b.Post("Shop/EditPass.aspx", new() { ["原密码"] = "123456", ["新密码"] = "a1", ["新密码2"] = "a1", ["Button1"] = "修改" });
+            Assert.Contains("密码修改成功", b.Html);
+            Assert.NotEqual("e10adc3949ba59abbe56e057f20f883e", site.Scalar("SELECT 密码 FROM Client WHERE ID=1"));
+        }
+        finally { site.Exec("UPDATE Client SET 密码=$1 WHERE ID=1", old); }
+    }
+
+    [Fact]
+    public void ShopExitClearsTheClient()
+    {
+        var b = Guest(site, "Shop/EditPass.aspx");
+        b.Get("Shop/Exit.aspx");
+        Assert.EndsWith("/Default.aspx", b.Location);
+        Assert.True(string.IsNullOrEmpty(b.Cookie("ShopClientID")));
+    }
+
+    [Fact]
+    public void PrintingAnOrderShipsItOnceAndTakesItsStock()
+    {
+        Order(site, "P15-1", 0, "待处理");
+        var b = Staff(site);
+        Assert.Contains("订单状态未出库，不允许打印", b.Get("Shop/OrderPrint.aspx?OrderNo=P15-1"));
+        b.Post("Shop/OrderPrint.aspx?OrderNo=P15-1", new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
+        Assert.Contains("preview();Sys.Application", b.Html);
+        Assert.Equal(48.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='P15-1'"));
+        Assert.Equal(9.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='P15-1B'"));
+        Assert.Equal("已发货", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号='P15-1'"));
+        Assert.Equal(1L, site.Scalar("SELECT State FROM S_订购单 WHERE 订单号='P15-1'"));
+        // shipped: the page now shows the order, and a second print takes no stock
+        var html = b.Get("Shop/OrderPrint.aspx?OrderNo=P15-1");
+        Assert.Contains("甲P15-1", html);
+        Assert.Contains("SF100", html);
+        b.Post("Shop/OrderPrint.aspx?OrderNo=P15-1", new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
+        Assert.Equal(48.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='P15-1'"));
+    }
+
+    [Fact]
+    public void PickingListShipsTheOrderAndMarksItPrinted()
+    {
+        Order(site, "P15-2", 0, "待处理");
+        var b = Staff(site);
+        Assert.Contains("订单状态未出库，不允许打印", b.Get("Shop/OrderPrintPhd.aspx?OrderNo=P15-2"));
+        b.Post("Shop/OrderPrintPhd.aspx?OrderNo=P15-2", new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
+        Assert.Equal(48.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='P15-2'"));
+        Assert.Equal(1L, site.Scalar("SELECT State FROM S_订购单 WHERE 订单号='P15-2'"));
+        Assert.Equal(1L, site.Scalar("SELECT 订单打印 FROM S_订购单 WHERE 订单号='P15-2'"));
+    }
+
+    [Fact]
+    public void MergedAndContinuousPrintsShowTheOrdersAndSetThemPicking()
+    {
+        Order(site, "P15-3", 1, "待处理");
+        Order(site, "P15-4", 1, "待处理");
+        var b = Staff(site);
+        var html = b.Get("Shop/OrderPrint2.aspx?OrderNo=P15-3&OrderList=P15-3,P15-4");
+        Assert.Contains("甲P15-3", html);
+        Assert.Contains("乙P15-4", html);
+        html = b.Get("Shop/OrderPrint3.aspx?OrderNo=P15-3&OrderList=P15-3,P15-4");
+        Assert.Contains("订单号：P15-3", html);
+        Assert.Contains("订单号：P15-4", html);
+        b.Post("Shop/OrderPrint3.aspx?OrderNo=P15-3&OrderList=P15-3,P15-4", new() { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        Assert.Equal(2L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号 IN ('P15-3','P15-4') AND 状态='配货中'"));
+    }
+
+    [Fact]
+    public void OrderSummaryExportsAndConfirmsShipping()
+    {
+        Order(site, "P15-5", 1, "发货确认");
+        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance); // the export answers in gb2312
+        var b = Staff(site);
+        b.Get("Shop/OrderPrint2Excel.aspx");
+        b.Post("Shop/OrderPrint2Excel.aspx", new() { ["Button2"] = "确认发货" });
+        Assert.Contains("更新状态完成", b.Html);
+        Assert.Equal("已发货", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号='P15-5'"));
+        b.Post("Shop/OrderPrint2Excel.aspx?OrderNo=P15-5", new() { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+    }
+
+    [Fact]
+    public void GuestAddsAProductToTheCartWithinItsLimits()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 库存数, 起订量, 限购数量, 销售价格, 会员价格1) VALUES ('PS15', '看图商品', '件', 20, 2, 5, 12, 10)");
+        var id = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='PS15'").ToString();
+        var b = Guest(site, "Shop/PicShow.aspx?ID=" + id);
+        Assert.Contains("限购：5件", b.Html);
+        b.Post("Shop/PicShow.aspx?ID=" + id, new() { ["tbSn"] = "6", ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        Assert.Contains("最大限购5件", b.Html);
+        b.Post("Shop/PicShow.aspx?ID=" + id, new() { ["tbSn"] = "1", ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        Assert.Contains("最低起订量2件", b.Html);
+        b.Post("Shop/PicShow.aspx?ID=" + id, new() { ["tbSn"] = "3", ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        Assert.Equal(30.0, site.Scalar("SELECT 合计金额 FROM 购物车 WHERE 客户ID=1 AND 产品ID=" + id));
+        b.Get("Shop/PicShow.aspx?ID=" + id);
+        b.Post("Shop/PicShow.aspx?ID=" + id, new() { ["__EVENTTARGET"] = "lbGz" });
+        Assert.Contains("已加入关注", b.Html);
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 关注商品 WHERE 客户ID=1 AND 产品ID=" + id));
+    }
+
+    [Fact]
+    public void GuestSignsForAShippedOrderOnly()
+    {
+        Order(site, "P15-6", 1, "待处理");
+        var b = Guest(site, "Shop/QianShou.aspx?OrderNo=P15-6");
+        Assert.Contains("订单还未发货，不能签收评价", b.Html);
+        site.Exec("UPDATE S_订购单 SET 状态='已发货' WHERE 订单号='P15-6'");
+        b.Get("Shop/QianShou.aspx?OrderNo=P15-6");
+        b.Post("Shop/QianShou.aspx?OrderNo=P15-6", new() { ["ddlType"] = "满意", ["评价"] = "很好", ["Button1"] = "签收" });
+        Assert.Contains("感谢你的签收评价", b.Html);
+        Assert.Equal("已收货", site.Scalar("SELECT 收货状态 FROM S_订购单 WHERE 订单号='P15-6'"));
+        Assert.Equal("满意", site.Scalar("SELECT 评价等级 FROM S_订购单 WHERE 订单号='P15-6'"));
+    }
+
+    [Fact]
+    public void GuestAsksToReturnGoodsOfAnOrder()
+    {
+        Order(site, "P15-7", 1, "已发货");
+        var b = Guest(site, "Shop/SellXsThAdd.aspx");
+        b.Post("Shop/SellXsThAdd.aspx", new() { ["tbOrderNo"] = "", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("订货单号不能为空", b.Html);
+        b.Post("Shop/SellXsThAdd.aspx", new() { ["tbOrderNo"] = "P15-7", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("甲P15-7", b.Html);
+        b.Post("Shop/SellXsThAdd.aspx", new() { ["OrderList$ctl00$tbThsn"] = "3", ["OrderList$ctl01$tbThsn"] = "0", ["Button2"] = "提交退货" });
+        Assert.Contains("退货数量大于订货数量", b.Html);
+        b.Post("Shop/SellXsThAdd.aspx", new() { ["OrderList$ctl00$tbThsn"] = "0", ["OrderList$ctl01$tbThsn"] = "0", ["Button2"] = "提交退货" });
+        Assert.Contains("未添加退货商品", b.Html);
+        b.Post("Shop/SellXsThAdd.aspx", new() { ["OrderList$ctl00$tbThsn"] = "2", ["OrderList$ctl01$tbThsn"] = "0", ["Button2"] = "提交退货" });
+        Assert.Contains("CloseReflesh", b.Html);
+        Assert.Equal(25.0, site.Scalar("SELECT 订单金额 FROM S_销售退货 WHERE 退货单号='P15-7'"));
+        Assert.Equal("待审核", site.Scalar("SELECT 状态 FROM S_销售退货 WHERE 退货单号='P15-7'"));
+        Assert.Equal(2.0, site.Scalar("SELECT d.数量 FROM S_销售退货_明细 d JOIN S_销售退货 m ON m.订单号=d.订单号 WHERE m.退货单号='P15-7'"));
+    }
+
+    [Fact]
+    public void ExportPagesNeedAUserOrAClient()
+    {
+        var b = new Browser(site);
+        Assert.Contains("没有使用权限", b.Get("Shop/SellExcel3.aspx"));
+        Assert.DoesNotContain("没有使用权限", Staff(site).Get("Shop/SellExcel3.aspx"));
+        Assert.Contains("form1", b.Get("Shop/WzGg.aspx"));
+        Assert.Contains("form1", b.Get("Shop/QueHuoPrint.aspx"));
+    }
+}
