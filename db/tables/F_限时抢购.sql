@@ -5,5 +5,7 @@ CREATE TABLE [F_限时抢购] (
   成团数量 REAL DEFAULT 0,
   已团数量 REAL DEFAULT 0,
   团购价 REAL DEFAULT 0,
-  限购数量 REAL DEFAULT 0
+  限购数量 REAL DEFAULT 0,
+  CommID INTEGER DEFAULT 0,
+  原价格 REAL DEFAULT 0
 );

@@ -23,5 +23,6 @@ CREATE TABLE [S_订购单] (
   收货状态 TEXT DEFAULT '',
   评价人 TEXT DEFAULT '',
   已收款 REAL DEFAULT 0,
-  仓库 TEXT DEFAULT ''
+  仓库 TEXT DEFAULT '',
+  费用 REAL DEFAULT 0
 );

@@ -46,4 +46,59 @@ void Page_Load(object sender, EventArgs e)
         Assert.Contains("row25<", b.Html);
         Assert.Contains("第3页", b.Html);
     }
+
+    [Fact]
+    public void NewsIsAddedAndEdited()
+    {
+        var b = Part015Tests.Staff(site);
+        b.Get("Shop/NewsAdd.aspx");
+        b.Post("Shop/NewsAdd.aspx", new() { ["tbTitle"] = "P21新闻", ["tbOrder"] = "3", ["xType"] = "购物指南", ["content1"] = "<p>正文</p>", ["Button1"] = "提交" });
+        Assert.Contains("添加完成", b.Html);
+        var id = site.Scalar("SELECT ID FROM News WHERE 标题='P21新闻'");
+        Assert.Equal("购物指南", site.Scalar("SELECT 类别 FROM News WHERE ID=" + id));
+        Assert.Contains("P21新闻", b.Get("Shop/NewsAdd.aspx?ID=" + id));
+        b.Post("Shop/NewsAdd.aspx?ID=" + id, new() { ["tbTitle"] = "P21新闻改", ["tbOrder"] = "1", ["xType"] = "新闻资讯", ["content1"] = "改", ["Button1"] = "提交" });
+        Assert.Contains("修改完成", b.Html);
+        Assert.Equal("P21新闻改", site.Scalar("SELECT 标题 FROM News WHERE ID=" + id));
+    }
+
+    [Fact]
+    public void FreightAreasOfACourierAreAddedPricedAndDeleted()
+    {
+        var b = Part015Tests.Staff(site);
+        const string page = "Shop/YunFei.aspx?T=P21快递";
+        b.Get(page);
+        b.Post(page, new() { ["省份"] = "", ["Button1"] = "x" });
+        Assert.Contains("未选择省份", b.Html);
+        b.Post(page, new() { ["省份"] = "浙江", ["Button1"] = "x" });
+        b.Post(page, new() { ["省份"] = "浙江", ["Button1"] = "x" });
+        Assert.Contains("省份已经存在", b.Html);
+        b.Post(page, new() { ["lbSF"] = "浙江", ["__EVENTTARGET"] = "lbSF" }); // choosing the province loads its rates
+        b.Post(page, new() { ["lbSF"] = "浙江", ["首重"] = "1", ["首重费用"] = "8", ["续重"] = "1", ["续重费用"] = "2", ["备注"] = "江浙", ["Button4"] = "x" });
+        Assert.Contains("保存成功", b.Html);
+        Assert.Equal(8.0, site.Scalar("SELECT 首重费用 FROM 配送方式_省 WHERE 快递公司='P21快递' AND 省份='浙江'"));
+        b.Post(page, new() { ["lbSF"] = "浙江", ["Button2"] = "x" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 配送方式_省 WHERE 快递公司='P21快递'"));
+        b.Post(page, new() { ["Button5"] = "x" });
+        Assert.Contains("已全部添加", b.Html);
+        Assert.Equal(31L, site.Scalar("SELECT COUNT(*) FROM 配送方式_省 WHERE 快递公司='P21快递'")); // every province of the list
+    }
+
+    [Fact]
+    public void SfRatesOfTheProvincesAreKept()
+    {
+        var b = new Browser(site);
+        Assert.Contains("======    有设置的省份    ======", b.Get("Shop/YunFei_Sf.aspx"));
+        b.Post("Shop/YunFei_Sf.aspx", new() { ["Button5"] = "x" });
+        Assert.Equal(34L, site.Scalar("SELECT COUNT(*) FROM 单价_配送方式 WHERE 类型='顺丰'"));
+        b.Post("Shop/YunFei_Sf.aspx", new() { ["lbSF"] = "江苏", ["__EVENTTARGET"] = "lbSF" });
+        b.Post("Shop/YunFei_Sf.aspx", new() { ["lbSF"] = "江苏", ["首重"] = "1", ["首重费用"] = "12", ["续重"] = "1", ["续重费用"] = "x", ["备注"] = "苏", ["Button4"] = "x" });
+        Assert.Equal(12.0, site.Scalar("SELECT 首重费用 FROM 单价_配送方式 WHERE 省份='江苏'"));
+        Assert.Equal(0.0, site.Scalar("SELECT 续重费用 FROM 单价_配送方式 WHERE 省份='江苏'")); // not a number: stored as 0
+        Assert.Contains("江苏 (1公斤, 1公斤)", b.Html);
+        b.Post("Shop/YunFei_Sf.aspx", new() { ["省份"] = "江苏", ["Button1"] = "x" }); // adding a listed province resets its rates
+        Assert.Equal(0.0, site.Scalar("SELECT 首重费用 FROM 单价_配送方式 WHERE 省份='江苏'"));
+        b.Post("Shop/YunFei_Sf.aspx", new() { ["lbSF"] = "江苏", ["Button2"] = "x" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 单价_配送方式 WHERE 省份='江苏'"));
+    }
 }

@@ -3,8 +3,9 @@ using System.Web.UI.WebControls;
 
 // Gap: the compiled page mall_picshow_aspx (/Mall/PicShow.aspx) builds a follow button ImageButton2
 // (gz.jpg) with the handler ImageButton2_Click, which Shop_PicShow does not hold; its follow
-// action is lbGz_Click.
-public partial class Shop_PicShow
+// action is lbGz_Click. The compiled page does not carry the session marker that the page's
+// code (ChkShopLogin, the cart) needs.
+public partial class Shop_PicShow : System.Web.SessionState.IRequiresSessionState
 {
     protected ImageButton ImageButton2;
 

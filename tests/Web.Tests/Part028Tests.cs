@@ -1,0 +1,95 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part028Tests
+{
+    readonly SiteFixture site;
+    public Part028Tests(SiteFixture site) { this.site = site; }
+
+    [Fact]
+    public void TrackingShowsTheOrdersSteps()
+    {
+        Part015Tests.Order(site, "P28-1", 1, "已发货");
+        site.Exec("INSERT INTO S_订购单_状态 (订单号, 制单日期, 状态, 备注) VALUES ('P28-1', '2025-03-02 09:00:00', '配货中', '仓库配货'), ('P28-1', '2025-03-03 09:00:00', '已发货', '顺丰发出')");
+        var html = new Browser(site).Get("Shop/GenZong.aspx?OrderNo=P28-1");
+        Assert.Contains("散客", html);
+        Assert.Contains("仓库配货", html);
+        Assert.Contains("顺丰发出", html);
+    }
+
+    [Fact]
+    public void SplittingAnOrderMakesTwoOrdersOfItsLines()
+    {
+        Part015Tests.Order(site, "P28-2", 0, "待处理");
+        var b = Part015Tests.Staff(site);
+        Assert.Contains("甲P28-2", b.Get("Mall/OrderChaiFen.aspx?OrderNo=P28-2"));
+        b.Post("Mall/OrderChaiFen.aspx?OrderNo=P28-2", new() { ["ddlUser"] = "-- 选择经手人 --", ["Button2"] = " 保 存 " });
+        Assert.Contains("请选择经手人", b.Html);
+        b.Post("Mall/OrderChaiFen.aspx?OrderNo=P28-2", new() { ["ddlUser"] = "管理员", ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl01$tbSn"] = "0", ["Button2"] = " 保 存 " });
+        Assert.Contains("拆分数量不能大于订货数量", b.Html);
+        b.Post("Mall/OrderChaiFen.aspx?OrderNo=P28-2", new() { ["ddlUser"] = "管理员", ["OrderList$ctl00$tbSn"] = "0", ["OrderList$ctl01$tbSn"] = "0", ["Button2"] = " 保 存 " });
+        Assert.Contains("未填写商品拆分数量", b.Html);
+        b.Post("Mall/OrderChaiFen.aspx?OrderNo=P28-2", new() { ["ddlUser"] = "管理员", ["OrderList$ctl00$tbSn"] = "1", ["OrderList$ctl01$tbSn"] = "0", ["Button2"] = " 保 存 " });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号='P28-2'"));
+        // the split part (1 of the first line) and the rest (1 of the first line, the whole second line)
+        Assert.Equal(2L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 备注='P28-2 订单拆分'"));
+        Assert.Equal(12.5, site.Scalar("SELECT MIN(订单金额) FROM S_订购单 WHERE 备注='P28-2 订单拆分'"));
+        Assert.Equal(20.5, site.Scalar("SELECT MAX(订单金额) FROM S_订购单 WHERE 备注='P28-2 订单拆分'"));
+    }
+
+    [Fact]
+    public void ShippedOrderCannotBeSplit()
+    {
+        Part015Tests.Order(site, "P28-3", 1, "已发货");
+        Assert.Contains("已出库订单不允许订单拆分", Part015Tests.Staff(site).Get("Mall/OrderChaiFen.aspx?OrderNo=P28-3"));
+    }
+
+    [Fact]
+    public void OrderSheetExportShowsTheOrder()
+    {
+        Part015Tests.Order(site, "P28-4", 1, "待处理");
+        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance); // the page answers in gb2312
+        var b = Part015Tests.Staff(site);
+        b.Get("Shop/SellExcel.aspx?OrderNo=P28-4");
+        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+        var html = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result); // labelled gb2312, written in UTF-8
+        Assert.Contains("订 货 单", html);
+        Assert.Contains("甲P28-4", html);
+        Assert.Contains("北京某路1号", html);
+    }
+
+    [Fact]
+    public void PointsExchangeIsEditedByStaff()
+    {
+        site.Exec("INSERT INTO 积分兑换 (客户名称, 联系人, 商品名称, 数量, 积分, 状态) VALUES ('散客', '李四', '兑换品P28', 1, 100, '待处理')");
+        var id = site.Scalar("SELECT ID FROM 积分兑换 WHERE 商品名称='兑换品P28'");
+        var b = Part015Tests.Staff(site);
+        var html = b.Get("Mall/JiFenEdit.aspx?ID=" + id);
+        Assert.Contains("兑换品P28", html);
+        Assert.Contains("李四", html);
+        b.Post("Mall/JiFenEdit.aspx?ID=" + id, new() { ["ddlUser"] = "管理员", ["ddlState"] = "已发货", ["备注"] = "已寄出", ["tbMan"] = "李四", ["tbTel"] = "139", ["tbAddr"] = "上海", ["Button1"] = "保存" });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal("已发货", site.Scalar("SELECT 状态 FROM 积分兑换 WHERE ID=" + id));
+        Assert.Equal("上海", site.Scalar("SELECT 地址 FROM 积分兑换 WHERE ID=" + id));
+    }
+
+    [Fact]
+    public void FlashSaleShowsItsStateAndRefusesTheGuest()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 库存数, 限购数量, 销售价格) VALUES ('QG28', '抢购商品', '件', 30, 3, 20)");
+        var id = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='QG28'");
+        site.Exec("INSERT INTO F_限时抢购 (商品ID, CommID, 有效期, 成团数量, 已团数量, 团购价, 限购数量) VALUES ($1, $1, '2099-01-01 00:00:00', 10, 2, 15, 3), ($1, $1, '2099-01-01 00:00:00', 10, 10, 15, 3)", id);
+        var open = site.Scalar("SELECT MIN(ID) FROM F_限时抢购 WHERE 商品ID=" + id);
+        var sold = site.Scalar("SELECT MAX(ID) FROM F_限时抢购 WHERE 商品ID=" + id);
+        var b = Part015Tests.Guest(site, $"Mall/XsQgShow.aspx?ID={id}&QgID={sold}");
+        Assert.Contains("商品数量已售完", b.Html);
+        b.Get($"Mall/XsQgShow.aspx?ID={id}&QgID={open}");
+        Assert.Contains("限购：3件", b.Html);
+        b.Post($"Mall/XsQgShow.aspx?ID={id}&QgID={open}", new() { ["tbSn"] = "2", ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        Assert.Contains("未登陆，不允许订购产品", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 产品ID=" + id));
+    }
+}
