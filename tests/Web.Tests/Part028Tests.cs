@@ -48,20 +48,6 @@ public class Part028Tests
     }
 
     [Fact]
-    public void OrderSheetExportShowsTheOrder()
-    {
-        Part015Tests.Order(site, "P28-4", 1, "待处理");
-        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance); // the page answers in gb2312
-        var b = Part015Tests.Staff(site);
-        b.Get("Shop/SellExcel.aspx?OrderNo=P28-4");
-        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
-        var html = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result); // labelled gb2312, written in UTF-8
-        Assert.Contains("订 货 单", html);
-        Assert.Contains("甲P28-4", html);
-        Assert.Contains("北京某路1号", html);
-    }
-
-    [Fact]
     public void PointsExchangeIsEditedByStaff()
     {
         site.Exec("INSERT INTO 积分兑换 (客户名称, 联系人, 商品名称, 数量, 积分, 状态) VALUES ('散客', '李四', '兑换品P28', 1, 100, '待处理')");

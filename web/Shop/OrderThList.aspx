@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Shop_OrderThList" CodeBehind="OrderThList.aspx.cs" CodeFileBaseClass="FunClass" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Shop_OrderThList" CodeBehind="OrderThList.aspx.cs" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Import Namespace="System.Data" %>
 <%@ Import Namespace="System.Data.SqlClient" %>
 <%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="webdiyer" %>

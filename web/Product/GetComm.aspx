@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Product_GetComm"
     UICulture="zh-cn" Culture="zh-cn" EnableEventValidation="false" ViewStateEncryptionMode="Never"
-    CodeFile="GetComm2.aspx.cs" %>
+    CodeBehind="GetComm2.aspx.cs" %>
 
 <%@ Register Src="../Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
 
