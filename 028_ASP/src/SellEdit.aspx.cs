@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public partial class Product_SellEdit : FunClass
+public partial class Shop_SellAdd : FunClass
 {
     public string MyWidth;
     protected void Page_Load(object sender, EventArgs e)

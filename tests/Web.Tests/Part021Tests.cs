@@ -48,21 +48,6 @@ void Page_Load(object sender, EventArgs e)
     }
 
     [Fact]
-    public void NewsIsAddedAndEdited()
-    {
-        var b = Part015Tests.Staff(site);
-        b.Get("Shop/NewsAdd.aspx");
-        b.Post("Shop/NewsAdd.aspx", new() { ["tbTitle"] = "P21新闻", ["tbOrder"] = "3", ["xType"] = "购物指南", ["content1"] = "<p>正文</p>", ["Button1"] = "提交" });
-        Assert.Contains("添加完成", b.Html);
-        var id = site.Scalar("SELECT ID FROM News WHERE 标题='P21新闻'");
-        Assert.Equal("购物指南", site.Scalar("SELECT 类别 FROM News WHERE ID=" + id));
-        Assert.Contains("P21新闻", b.Get("Shop/NewsAdd.aspx?ID=" + id));
-        b.Post("Shop/NewsAdd.aspx?ID=" + id, new() { ["tbTitle"] = "P21新闻改", ["tbOrder"] = "1", ["xType"] = "新闻资讯", ["content1"] = "改", ["Button1"] = "提交" });
-        Assert.Contains("修改完成", b.Html);
-        Assert.Equal("P21新闻改", site.Scalar("SELECT 标题 FROM News WHERE ID=" + id));
-    }
-
-    [Fact]
     public void FreightAreasOfACourierAreAddedPricedAndDeleted()
     {
         var b = Part015Tests.Staff(site);

@@ -14,7 +14,7 @@ namespace ASP {
     
     
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class mall_selladd_aspx : global::Product_SellEdit, System.Web.IHttpHandler {
+    public class mall_selladd_aspx : global::Shop_SellAdd, System.Web.IHttpHandler {
         
         private static bool @__initialized;
         
