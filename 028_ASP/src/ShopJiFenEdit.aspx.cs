@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-public class Shop_JiFenEdit : FunClass
+public partial class Shop_JiFenEdit : FunClass
 {
     protected System.Web.UI.WebControls.TextBox tbCo;
     protected System.Web.UI.WebControls.Label lbCo;

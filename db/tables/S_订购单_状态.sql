@@ -3,5 +3,8 @@ CREATE TABLE [S_订购单_状态] (
   订单号 TEXT DEFAULT '',
   制单日期 DATETIME,
   状态 TEXT DEFAULT '',
-  备注 TEXT DEFAULT ''
+  备注 TEXT DEFAULT '',
+  日期 DATETIME,
+  描述 TEXT DEFAULT '',
+  经手人 TEXT DEFAULT ''
 );

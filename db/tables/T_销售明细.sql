@@ -9,5 +9,7 @@ CREATE TABLE [T_销售明细] (
   销售价 REAL DEFAULT 0,
   合计 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
-  订单号 TEXT DEFAULT ''
+  订单号 TEXT DEFAULT '',
+  折扣 REAL DEFAULT 1,
+  成本价 REAL DEFAULT 0
 );

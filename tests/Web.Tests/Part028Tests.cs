@@ -78,4 +78,21 @@ public class Part028Tests
         Assert.Contains("未登陆，不允许订购产品", b.Html);
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 产品ID=" + id));
     }
+
+    [Fact(Skip = "The compiled page ~/Mall/SellAdd.aspx runs once Web.dll holds the compiled pages' string resource (issue 11)")]
+    public void StaffEntersAnOrderFromItsDraftLines()
+    {
+        var b = Part015Tests.Staff(site);
+        b.Get("Mall/SellAdd.aspx");
+        b.Post("Mall/SellAdd.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["Button1"] = "x" });
+        Assert.Contains("订单为空，不能保存", b.Html);
+        site.Exec("INSERT INTO T_销售明细 (商品编号, 商品名称, 仓库, 单位, 数量, 销售价, 折扣, 合计, 经手人) VALUES ('SA28', '录单商品', '总仓', '件', 2, 50, 1, 100, '管理员')");
+        b.Post("Mall/SellAdd.aspx", new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1" });
+        var no = System.Text.RegularExpressions.Regex.Match(b.Html, "DH-[0-9]+-[0-9]+").Value;
+        b.Post("Mall/SellAdd.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbCo"] = "", ["tbYF"] = "10", ["优惠金额"] = "20", ["Button1"] = "x" });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal(90.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", no));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_明细 WHERE 订单号=$1", no));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_销售明细 WHERE 经手人='管理员'"));
+    }
 }
