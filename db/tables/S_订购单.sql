@@ -7,6 +7,7 @@ CREATE TABLE [S_订购单] (
   运费 REAL DEFAULT 0,
   优惠金额 REAL DEFAULT 0,
   客户名称 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT '',
   客户电话 TEXT DEFAULT '',
   联系人 TEXT DEFAULT '',
   交货地址 TEXT DEFAULT '',
@@ -23,6 +24,5 @@ CREATE TABLE [S_订购单] (
   收货状态 TEXT DEFAULT '',
   评价人 TEXT DEFAULT '',
   已收款 REAL DEFAULT 0,
-  仓库 TEXT DEFAULT '',
   费用 REAL DEFAULT 0
 );
