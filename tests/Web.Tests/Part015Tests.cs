@@ -33,7 +33,7 @@ public class Part015Tests
     }
 
     [Fact]
-    public void CartListShowsTheClientsPicksAndFindsThemByCompany()
+    public void CartListShowsFindsAndDeletesTheClientsPicks()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 销售价格) VALUES ('C15', '购物车商品', '件', 3)");
         site.Exec("INSERT INTO 购物车 (客户ID, 产品ID, 数量, 颜色尺码) SELECT 1, ID, 4, '红、XL' FROM S_商品库存 WHERE 商品编号='C15'");
@@ -43,6 +43,10 @@ public class Part015Tests
         b.Post("Shop/CartDr.aspx", new() { ["tbCo"] = "散客", ["__EVENTTARGET"] = "LinkButton2" });
         Assert.Contains("购物车商品", b.Html);
         Assert.Contains("<td>散客</td>", b.Html);
+        var id = site.Scalar("SELECT ID FROM 购物车 WHERE 颜色尺码='红、XL'").ToString();
+        var box = System.Text.RegularExpressions.Regex.Match(b.Html, "<span class=\"" + id + "\"><input id=\"[^\"]*\" type=\"checkbox\" name=\"([^\"]*)\"").Groups[1].Value;
+        b.Post("Shop/CartDr.aspx", new() { [box] = "on", ["Button4"] = "删除" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 颜色尺码='红、XL'"));
     }
 
     [Fact]

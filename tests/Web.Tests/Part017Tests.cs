@@ -8,7 +8,7 @@ public class Part017Tests
     readonly SiteFixture site;
     public Part017Tests(SiteFixture site) { this.site = site; }
 
-    const string Waiting = "The compiled page needs the Shop/ top and end controls of part 011 (issue 9) and the compiled pages' string resource (issue 11)";
+    const string Waiting = "The compiled page needs the Shop/ top and end controls of part 011 (issue 9)";
 
     [Fact(Skip = Waiting)]
     public void NewsArticleShowsAndCountsItsReads()

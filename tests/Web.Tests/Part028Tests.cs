@@ -79,7 +79,7 @@ public class Part028Tests
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 产品ID=" + id));
     }
 
-    [Fact(Skip = "The compiled page ~/Mall/SellAdd.aspx runs once Web.dll holds the compiled pages' string resource (issue 11)")]
+    [Fact]
     public void StaffEntersAnOrderFromItsDraftLines()
     {
         var b = Part015Tests.Staff(site);
