@@ -16,7 +16,6 @@ public class Part025Tests
         var id = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='P25-1'");
         var b = Part015Tests.Guest(site, "Shop/iframeComm.aspx");
         Assert.Contains("甲P25-1", b.Html);
-        var row = System.Text.RegularExpressions.Regex.Match(b.Html, "name=\"(OrderList\\$ctl\\d+)\\$tbSn\"[^>]*>\\s*<a[^>]*CommandName|name=\"(OrderList\\$ctl\\d+)\\$tbSn\"");
         var items = System.Text.RegularExpressions.Regex.Matches(b.Html, "__doPostBack\\(&#39;(OrderList\\$ctl\\d+)\\$buttBuy&#39;");
         var item = items.Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).First(n => b.Html.Contains("class=\"" + n.Substring(n.Length - 1) + "\""));
         string Buy(string sn) => b.Post("Shop/iframeComm.aspx", new() { [item + "$tbSn"] = sn, ["__EVENTTARGET"] = item + "$buttBuy" });
