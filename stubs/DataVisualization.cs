@@ -1,128 +1,122 @@
-// Stand-in for System.Web.UI.DataVisualization.Charting (the ASP.NET chart control of
-// System.Web.DataVisualization.dll), which Mono does not ship and no registry serves. It holds the
-// members the Money/ chart pages set: titles, series of points, chart areas with their axes. It
-// draws no picture: it renders the chart as an HTML table (title, one row of points a series), so
-// the figures the page computed can be read. Markup registers it with
-// <%@ Register Assembly="Web" Namespace="System.Web.UI.DataVisualization.Charting" TagPrefix="asp" %>.
+// Stand-in for System.Web.DataVisualization (the ASP.NET Chart control, namespace
+// System.Web.UI.DataVisualization.Charting), which Mono does not ship and no registry serves.
+// Only the members that the pages call. The chart renders itself as an inline SVG: its titles,
+// then for each series its points as columns (or as a list of slices for a pie), each labelled
+// with its axis label and, where IsValueShownAsLabel, its value. ImageLocation and
+// ImageStorageMode are kept but no image file is written.
 using System;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
+using System.Text;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace System.Web.UI.DataVisualization.Charting
 {
-    public enum Docking { Top, Right, Bottom, Left }
-    public enum SeriesChartType { Point, FastPoint, Bubble, Line, Spline, StepLine, FastLine, Bar, StackedBar, StackedBar100, Column, StackedColumn, StackedColumn100, Area, SplineArea, StackedArea, StackedArea100, Pie, Doughnut }
+    public enum ImageStorageMode { UseHttpHandler, UseImageLocation }
+    public enum ChartColorPalette { None, Bright, Grayscale, Excel, Light, Pastel, EarthTones, SemiTransparent, Berry, Chocolate, Fire, SeaGreen, BrightPastel }
     public enum MarkerStyle { None, Square, Circle, Diamond, Triangle, Cross, Star4, Star5, Star6, Star10 }
+    public enum SeriesChartType { Point, FastPoint, Bubble, Line, Spline, StepLine, FastLine, Bar, StackedBar, StackedBar100, Column, StackedColumn, StackedColumn100, Area, SplineArea, StackedArea, StackedArea100, Pie, Doughnut }
     public enum GradientStyle { None, LeftRight, TopBottom, Center, DiagonalLeft, DiagonalRight, HorizontalCenter, VerticalCenter }
+    public enum Docking { Top, Right, Bottom, Left }
 
-    [ParseChildren(true)]
-    [PersistChildren(false)]
-    public class Chart : WebControl
+    public class NamedCollection<T> : List<T> where T : class
     {
-        readonly Collection<Title> titles = new Collection<Title>();
-        readonly Collection<Series> series = new Collection<Series>();
-        readonly ChartAreaCollection chartAreas = new ChartAreaCollection();
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        public Collection<Title> Titles { get { return titles; } }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        public Collection<Series> Series { get { return series; } }
-
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        public ChartAreaCollection ChartAreas { get { return chartAreas; } }
-
-        protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Table; } }
-
-        protected override void RenderContents(HtmlTextWriter writer)
+        readonly Func<T, string> name;
+        internal NamedCollection(Func<T, string> name) { this.name = name; }
+        public T this[string key]
         {
-            foreach (Title t in titles)
-                writer.Write("<caption>" + HttpUtility.HtmlEncode(t.Text) + "</caption>");
-            foreach (Series s in series)
+            get
             {
-                writer.Write("<tr><th>" + HttpUtility.HtmlEncode(s.Name) + "</th>");
-                foreach (DataPoint p in s.Points)
-                    writer.Write("<td title=\"" + HttpUtility.HtmlAttributeEncode(Convert.ToString(p.XValue, CultureInfo.InvariantCulture)) + "\">"
-                        + HttpUtility.HtmlEncode(Convert.ToString(p.YValue, CultureInfo.InvariantCulture)) + "</td>");
-                writer.Write("</tr>");
+                var item = this.FirstOrDefault(x => name(x) == key);
+                if (item == null) throw new ArgumentException("No element named '" + key + "'.");
+                return item;
             }
         }
     }
+
+    public class TitleCollection : NamedCollection<Title> { public TitleCollection() : base(t => t.Name) { } }
+    public class LegendCollection : NamedCollection<Legend> { public LegendCollection() : base(l => l.Name) { } }
+    public class SeriesCollection : NamedCollection<Series> { public SeriesCollection() : base(s => s.Name) { } }
+    public class ChartAreaCollection : NamedCollection<ChartArea> { public ChartAreaCollection() : base(a => a.Name) { } }
 
     public class Title
     {
         public Title() { }
         public Title(string text, Docking docking, Font font, Color color) { Text = text; Docking = docking; Font = font; ForeColor = color; }
-        public string Text { get; set; }
+        public string Name { get; set; } = "";
+        public string Text { get; set; } = "";
+        public ContentAlignment Alignment { get; set; }
         public Docking Docking { get; set; }
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
     }
 
-    public class Series
+    public class Legend
     {
-        readonly DataPointCollection points = new DataPointCollection();
-        public Series() { }
-        public Series(string name) { Name = name; }
-        public string Name { get; set; }
-        public SeriesChartType ChartType { get; set; }
-        public Color Color { get; set; }
-        public int BorderWidth { get; set; }
-        public int ShadowOffset { get; set; }
-        public bool IsVisibleInLegend { get; set; }
-        public bool IsValueShownAsLabel { get; set; }
-        public MarkerStyle MarkerStyle { get; set; }
-        public int MarkerSize { get; set; }
-        public DataPointCollection Points { get { return points; } }
+        public string Name { get; set; } = "";
+        public Color BackColor { get; set; }
     }
 
     public class DataPoint
     {
-        public object XValue { get; set; }
-        public object YValue { get; set; }
+        public string AxisLabel { get; set; } = "";
+        public string MapAreaAttributes { get; set; } = "";
+        public string ToolTip { get; set; } = "";
+        public string Url { get; set; } = "";
+        public double[] YValues { get; set; } = new double[] { 0 };
     }
 
-    public class DataPointCollection : Collection<DataPoint>
+    public class DataPointCollection : List<DataPoint>
     {
-        public int AddXY(object xValue, object yValue)
+        // A string X becomes the point's axis label; Y values are converted to double (an empty
+        // value, as a sum over no rows gives, is an empty point drawn as 0).
+        public int AddXY(object xValue, params object[] yValue)
         {
-            Add(new DataPoint { XValue = xValue, YValue = yValue });
+            var p = new DataPoint { AxisLabel = Convert.ToString(xValue, CultureInfo.InvariantCulture) };
+            p.YValues = (yValue ?? new object[0]).Select(y => y == null || y is DBNull || (y is string && ((string)y).Trim() == "") ? 0 : Convert.ToDouble(y, CultureInfo.InvariantCulture)).ToArray();
+            Add(p);
             return Count - 1;
         }
     }
 
-    public class ChartArea
+    public class Series
     {
-        readonly Axis axisX = new Axis();
-        readonly Axis axisY = new Axis();
-        readonly ChartArea3DStyle area3DStyle = new ChartArea3DStyle();
-        public string Name { get; set; }
-        public Axis AxisX { get { return axisX; } }
-        public Axis AxisY { get { return axisY; } }
-        public ChartArea3DStyle Area3DStyle { get { return area3DStyle; } }
-        public Color ShadowColor { get; set; }
-        public Color BackColor { get; set; }
-        public GradientStyle BackGradientStyle { get; set; }
-        public Color BackSecondaryColor { get; set; }
+        public Series() { }
+        public Series(string name) { Name = name; }
+        public string Name { get; set; } = "";
+        public string ChartArea { get; set; } = "";
+        public string Legend { get; set; } = "";
+        public string CustomProperties { get; set; } = "";
+        public MarkerStyle MarkerStyle { get; set; }
+        public int MarkerSize { get; set; } = 5;
+        public ChartColorPalette Palette { get; set; }
+        public SeriesChartType ChartType { get; set; } = SeriesChartType.Column;
+        public bool IsValueShownAsLabel { get; set; }
+        public bool IsVisibleInLegend { get; set; } = true;
+        public Color Color { get; set; } = Color.SteelBlue;
+        public int BorderWidth { get; set; } = 1;
+        public int ShadowOffset { get; set; }
+        public DataPointCollection Points { get; } = new DataPointCollection();
     }
 
-    public class ChartAreaCollection : Collection<ChartArea>
+    public class Grid
     {
-        // As the chart's own collection: a name that no area of the markup has throws.
-        public ChartArea this[string name]
-        {
-            get
-            {
-                foreach (ChartArea a in this)
-                    if (a.Name == name) return a;
-                throw new ArgumentException("A chart element with the name '" + name + "' could not be found in the 'ChartAreaCollection'.");
-            }
-        }
+        public Color LineColor { get; set; }
+        public double Interval { get; set; }
+    }
+
+    public class Axis
+    {
+        public double Interval { get; set; }
+        public bool IsMarginVisible { get; set; } = true;
+        public Color LineColor { get; set; }
+        public int LineWidth { get; set; } = 1;
+        public string Title { get; set; } = "";
+        public Grid MajorGrid { get; } = new Grid();
     }
 
     public class ChartArea3DStyle
@@ -130,20 +124,65 @@ namespace System.Web.UI.DataVisualization.Charting
         public bool Enable3D { get; set; }
     }
 
-    public class Axis
+    public class ChartArea
     {
-        readonly Grid majorGrid = new Grid();
-        public bool IsMarginVisible { get; set; }
-        public Color LineColor { get; set; }
-        public int LineWidth { get; set; }
-        public string Title { get; set; }
-        public double Interval { get; set; }
-        public Grid MajorGrid { get { return majorGrid; } }
+        public string Name { get; set; } = "";
+        public Axis AxisX { get; set; } = new Axis();
+        public Axis AxisY { get; set; } = new Axis();
+        public ChartArea3DStyle Area3DStyle { get; set; } = new ChartArea3DStyle();
+        public Color ShadowColor { get; set; }
+        public Color BackColor { get; set; }
+        public GradientStyle BackGradientStyle { get; set; }
+        public Color BackSecondaryColor { get; set; }
     }
 
-    public class Grid
+    [ParseChildren(true)]
+    [PersistChildren(false)]
+    public class Chart : WebControl
     {
-        public Color LineColor { get; set; }
-        public double Interval { get; set; }
+        public Chart() : base(HtmlTextWriterTag.Div) { }
+        public string ImageLocation { get; set; } = "";
+        public ImageStorageMode ImageStorageMode { get; set; }
+        [PersistenceMode(PersistenceMode.InnerProperty)] public TitleCollection Titles { get; } = new TitleCollection();
+        [PersistenceMode(PersistenceMode.InnerProperty)] public LegendCollection Legends { get; } = new LegendCollection();
+        [PersistenceMode(PersistenceMode.InnerProperty)] public SeriesCollection Series { get; } = new SeriesCollection();
+        [PersistenceMode(PersistenceMode.InnerProperty)] public ChartAreaCollection ChartAreas { get; } = new ChartAreaCollection();
+
+        static string Num(double v) { return v.ToString("0.##", CultureInfo.InvariantCulture); }
+
+        protected override void RenderContents(HtmlTextWriter writer)
+        {
+            int w = Width.IsEmpty ? 600 : (int)Width.Value, h = Height.IsEmpty ? 300 : (int)Height.Value;
+            var svg = new StringBuilder();
+            svg.AppendFormat("<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"{0}\" height=\"{1}\">", w, h);
+            int y = 18;
+            foreach (var t in Titles)
+            {
+                svg.AppendFormat("<text class=\"title\" x=\"8\" y=\"{0}\">{1}</text>", y, HttpUtility.HtmlEncode(t.Text));
+                y += 20;
+            }
+            var points = Series.SelectMany(s => s.Points.Select(p => new { s, p })).ToList();
+            double max = points.Count == 0 ? 0 : points.Max(x => x.p.YValues.Length > 0 ? x.p.YValues[0] : 0);
+            int n = Math.Max(1, points.Count), bw = Math.Max(4, (w - 16) / n), bottom = h - 24;
+            for (int i = 0; i < points.Count; i++)
+            {
+                var s = points[i].s; var p = points[i].p;
+                double v = p.YValues.Length > 0 ? p.YValues[0] : 0;
+                int bh = max > 0 ? (int)((bottom - y) * Math.Max(0, v) / max) : 0, x = 8 + i * bw;
+                string label = HttpUtility.HtmlEncode(p.AxisLabel);
+                if (s.ChartType == SeriesChartType.Pie || s.ChartType == SeriesChartType.Doughnut)
+                    svg.AppendFormat("<text class=\"slice\" x=\"8\" y=\"{0}\">{1}: {2}</text>", y + 16 * (i + 1), label, Num(v));
+                else
+                {
+                    svg.AppendFormat("<rect class=\"point\" x=\"{0}\" y=\"{1}\" width=\"{2}\" height=\"{3}\" fill=\"{4}\"><title>{5}: {6}</title></rect>",
+                        x, bottom - bh, Math.Max(2, bw - 4), bh, ColorTranslator.ToHtml(s.Color), label, Num(v));
+                    svg.AppendFormat("<text class=\"label\" x=\"{0}\" y=\"{1}\">{2}</text>", x, h - 8, label);
+                    if (s.IsValueShownAsLabel)
+                        svg.AppendFormat("<text class=\"value\" x=\"{0}\" y=\"{1}\">{2}</text>", x, bottom - bh - 2, Num(v));
+                }
+            }
+            svg.Append("</svg>");
+            writer.Write(svg.ToString());
+        }
     }
 }

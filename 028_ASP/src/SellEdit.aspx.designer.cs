@@ -1,6 +1,5 @@
-// Fields for the server controls that the compiled page mall_selladd_aspx (~/Mall/SellAdd.aspx) builds;
-// that compiled page does not carry the session marker its code needs.
-public partial class Shop_SellAdd : System.Web.SessionState.IRequiresSessionState
+// Fields for the server controls that the compiled page mall_selladd_aspx (~/Mall/SellAdd.aspx) builds.
+public partial class Shop_SellAdd
 {
     protected global::System.Web.UI.WebControls.Label lbOrderIndex;
     protected global::System.Web.UI.WebControls.TextBox tbCo;
