@@ -16,5 +16,7 @@ CREATE TABLE [S_订购单_明细] (
   销售价 REAL DEFAULT 0,
   折扣 REAL DEFAULT 0,
   成本价 REAL DEFAULT 0,
+  经手人 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0,
   已发货 REAL DEFAULT 0
 );

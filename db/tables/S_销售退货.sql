@@ -12,11 +12,12 @@ CREATE TABLE [S_销售退货] (
   订单数量 REAL DEFAULT 0,
   订单成本 REAL DEFAULT 0,
   部门 INTEGER DEFAULT 0,
-  已退款 REAL DEFAULT 0,
   数量 REAL DEFAULT 0,
+  合计 REAL DEFAULT 0,
   状态 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
-  审核通过 BOOLEAN DEFAULT 0,
+  退货单号 TEXT DEFAULT '',
   银行帐号 TEXT DEFAULT '',
-  退货单号 TEXT DEFAULT ''
+  已退款 REAL DEFAULT 0,
+  审核通过 BOOLEAN DEFAULT 0
 );

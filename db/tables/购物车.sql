@@ -5,5 +5,7 @@ CREATE TABLE [购物车] (
   数量 REAL DEFAULT 0,
   价格 REAL DEFAULT 0,
   合计金额 REAL DEFAULT 0,
+  颜色尺码 TEXT DEFAULT '',
+  抢购 INTEGER DEFAULT 0,
   团购 TEXT DEFAULT ''
 );
