@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public partial class Shop_YunFei : FunClass
+public partial class ShopAdmin_YunFei : FunClass
 {
     protected void Page_Load(object sender, EventArgs e)
     {        

@@ -6,7 +6,7 @@ CREATE TABLE [销售设置] (
   积分设置 TEXT DEFAULT '',
   商品积分 BOOLEAN DEFAULT 0,
   推荐消费积分 REAL DEFAULT 0,
-  库存显示 TEXT DEFAULT '1',
+  库存显示 BOOLEAN DEFAULT 1,
   积分兑换 TEXT DEFAULT '',
   最大积分 REAL DEFAULT 0,
   直接减库存 BOOLEAN DEFAULT 0,

@@ -81,13 +81,14 @@ public class Part034Tests
         Assert.DoesNotContain("tbWzmc", b.Get("ShopAdmin/ShopConfig.aspx"));
         b.Post("ShopAdmin/ShopConfig.aspx", new()
         {
-            ["tbWzmc"] = "网上商城", ["Editor1"] = "<b>公告</b>", ["Editor2"] = "", ["库存显示"] = "1", ["图片显示"] = "on", ["会员注册"] = "on",
-            ["tbSn"] = "20", ["缺货处理"] = "0", ["目录显示"] = "1", ["在线客服"] = "QQ-34", ["ddlBegTime"] = "8", ["ddlEndTime"] = "20",
+            ["tbWzmc"] = "网上商城", ["Editor1"] = "<b>公告</b>", ["Editor2"] = "", ["库存显示"] = "True", ["图片显示"] = "on", ["会员注册"] = "on",
+            ["tbSn"] = "20", ["目录显示"] = "1", ["在线客服"] = "QQ-34", ["ddlBegTime"] = "8", ["ddlEndTime"] = "20",
             ["tbKey1"] = "螺丝", ["tbPrice1"] = "10", ["最大积分"] = "100", ["Skin"] = "rbSkin3", ["List"] = "rbList1", ["Button1"] = "保存",
         });
         Assert.Contains("保存成功", b.Html);
         Assert.Equal("QQ-34|<b>公告</b>|螺丝|Skin/ls|0", site.Scalar("SELECT 在线客服 || '|' || 网站公告 || '|' || Key1 || '|' || 默认风格 || '|' || 排列方式 FROM 销售设置 WHERE ID=1"));
         Assert.Equal("8", site.Scalar("SELECT 起始时间 FROM 销售设置 WHERE ID=1"));
-        site.Exec("UPDATE 销售设置 SET 默认风格='Skin/ns', 在线客服='', 网站公告='', Key1='' WHERE ID=1");
+        // the settings go back to the seeded ones: the shop pages of other tests read them
+        site.Exec("UPDATE 销售设置 SET 默认风格='Skin/ns', 在线客服='', 网站公告='', Key1='', Price1='', 缺货处理='', 排列方式='', 起始时间='', 结束时间='', 最大积分=0 WHERE ID=1");
     }
 }

@@ -34,6 +34,7 @@ public class Part036Tests
         b.Post("Mall/ShopCommMxState.aspx", new() { ["tbKey"] = "扳手", ["__EVENTTARGET"] = "LinkButton2" });
         Assert.Contains("明细扳手", b.Html);
         Assert.DoesNotContain("明细钳子", b.Html);
+        site.Exec("DELETE FROM S_订购单_明细 WHERE 订单号 IN ('MX-1', 'MX-2')"); // other tests read the guest's latest goods
     }
 
     [Fact]

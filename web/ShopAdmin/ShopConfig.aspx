@@ -8,7 +8,7 @@
 <tr><td>网站名称</td><td><asp:TextBox ID="tbWzmc" runat="server"></asp:TextBox></td></tr>
 <tr><td>网站公告</td><td><Onfly:Editor ID="Editor1" runat="server" /></td></tr>
 <tr><td>底部内容</td><td><Onfly:Editor ID="Editor2" runat="server" /></td></tr>
-<tr><td>库存显示</td><td><asp:RadioButtonList ID="库存显示" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0">0</asp:ListItem><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">2</asp:ListItem></asp:RadioButtonList></td></tr>
+<tr><td>库存显示</td><td><asp:RadioButtonList ID="库存显示" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="True">True</asp:ListItem><asp:ListItem Value="False">False</asp:ListItem></asp:RadioButtonList></td></tr>
 <tr><td>图片显示</td><td><asp:CheckBox ID="图片显示" runat="server" /></td></tr>
 <tr><td>会员注册</td><td><asp:CheckBox ID="会员注册" runat="server" /></td></tr>
 <tr><td>会员审核</td><td><asp:CheckBox ID="会员审核" runat="server" /></td></tr>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="YunFei.aspx.cs" Inherits="Shop_YunFei" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="YunFei.aspx.cs" Inherits="ShopAdmin_YunFei" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <%@ Register Src="../Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 
