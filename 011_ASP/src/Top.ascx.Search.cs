@@ -1,0 +1,20 @@
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+/// <summary>
+/// The search box of the shop's top (~/Mall/Top.ascx), as its compiled control ASP.mall_top_ascx builds
+/// it: the logo, the key box and the search button, which opens the product list with the keys, as the
+/// hot-search links of the top do.
+/// </summary>
+public partial class Shop_Top
+{
+    protected global::System.Web.UI.WebControls.Image Logo;
+    protected global::System.Web.UI.WebControls.TextBox tbKeys;
+    protected global::System.Web.UI.WebControls.ImageButton ibSo;
+
+    protected void ibSo_Click(object sender, ImageClickEventArgs e)
+    {
+        Response.Redirect((Session["排列方式"].ToString() == "0" ? "Product.aspx" : "Product2.aspx") + "?Keys=" + Server.UrlEncode(tbKeys.Text.Trim()));
+    }
+}
