@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public partial class Shop_Default : FunClass
+public partial class Mall_Default : FunClass
 {
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -9,7 +9,7 @@ using System.Web.UI.WebControls.WebParts;
 
 public class Shop_OrderThList : FunClass
 {
-    protected ASP.mall_top_ascx Top1;
+    protected Shop_Top Top1;
     protected LinkButton LinkButton3;
     protected TextBox tbKey;
     protected LinkButton ibUpdata;
@@ -18,7 +18,7 @@ public class Shop_OrderThList : FunClass
     protected Repeater OrderList;
     protected Label lbError;
     protected Wuqi.Webdiyer.AspNetPager AspNetPager;
-    protected ASP.mall_end_ascx End1;
+    protected Mall_End End1;
     protected HtmlForm form1;
 
     protected void Page_Load(object sender, EventArgs e)

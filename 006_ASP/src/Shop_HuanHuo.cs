@@ -8,14 +8,14 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 public class Shop_HuanHuo : FunClass {
-    protected ASP.mall_top_ascx Top1;
+    protected Shop_Top Top1;
     protected LinkButton LinkButton3;
     protected TextBox tbKey;
     protected LinkButton LinkButton2;
     protected Repeater OrderList;
     protected Label lbError;
     protected Wuqi.Webdiyer.AspNetPager AspNetPager;
-    protected ASP.mall_end_ascx End1;
+    protected Mall_End End1;
     protected HtmlForm form1;
 
     protected void Page_Load(object sender, EventArgs e)

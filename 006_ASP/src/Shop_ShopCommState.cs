@@ -3,9 +3,9 @@ using System.Web.Profile;
 using System.Web.UI.WebControls;
 using ASP;
 
-public class Shop_ShopCommState : FunClass, System.Web.SessionState.IRequiresSessionState
+public class Mall_ShopCommState : FunClass, System.Web.SessionState.IRequiresSessionState
 {
-    protected mall_top_ascx Top1;
+    protected Shop_Top Top1;
     protected global::System.Web.UI.WebControls.TextBox tbBeginDate;
 
     protected global::System.Web.UI.WebControls.TextBox tbEndDate;
@@ -24,7 +24,7 @@ public class Shop_ShopCommState : FunClass, System.Web.SessionState.IRequiresSes
 
     protected AspNetPager AspNetPager;
 
-    protected mall_end_ascx End1;
+    protected Mall_End End1;
 
     protected global::System.Web.UI.HtmlControls.HtmlForm form1;
 

@@ -7,13 +7,13 @@ using System.Text;
 
 public class Shop_TuanGou : FunClass, System.Web.SessionState.IRequiresSessionState
 {
-    protected mall_top_ascx Top1;
+    protected Shop_Top Top1;
 
     public StringBuilder MyTree = new StringBuilder("");
 
     protected global::System.Web.UI.WebControls.DataList dlTg;
 
-    protected mall_end_ascx End1;
+    protected Mall_End End1;
 
     protected global::System.Web.UI.HtmlControls.HtmlForm form1;
 

@@ -13,14 +13,14 @@ using FunLib;
 /// </summary>
 public class Shop_JiFenMall : FunClass
 {
-    protected Shop_News Top1;
+    protected Shop_Top Top1;
     protected Label lbJF;
     protected DataList OrderList;
     protected Label lbError;
     protected Repeater OrderList0;
     protected Label lbError0;
     protected AspNetPager AspNetPager;
-    protected Shop_End End1;
+    protected Mall_End End1;
     protected HtmlForm form1;
 
    protected void Page_Load(object sender, EventArgs e)

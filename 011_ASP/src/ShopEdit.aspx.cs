@@ -79,7 +79,7 @@ public partial class Shop_ShopEdit : FunClass, IRequiresSessionState
     }
     //--------------------------------------------------------------------
     // ** 所需控件
-    protected ASP.mall_top_ascx Top1;
+    protected Shop_Top Top1;
     protected System.Web.UI.WebControls.Label 积分;
     protected System.Web.UI.WebControls.TextBox tbCo;
     protected System.Web.UI.WebControls.TextBox tbMan;
@@ -92,6 +92,6 @@ public partial class Shop_ShopEdit : FunClass, IRequiresSessionState
     protected System.Web.UI.WebControls.TextBox tbWeb;
     protected System.Web.UI.WebControls.DropDownList ddlEMS;
     protected System.Web.UI.WebControls.Button Button1;
-    protected ASP.mall_end_ascx End1;
+    protected Mall_End End1;
     protected System.Web.UI.HtmlControls.HtmlForm form1;
 }

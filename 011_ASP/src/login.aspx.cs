@@ -11,7 +11,7 @@ using System.Web.UI.HtmlControls;
 public class Shop_Login : FunClass
 { 
 	//实例化页面控件类，以下的定义与ASPX文件中的声明必须一致
-	protected ASP.mall_top_ascx Top1;
+	protected Shop_Top Top1;
 	protected System.Web.UI.WebControls.TextBox tbHyUserName;
 	protected System.Web.UI.WebControls.TextBox tbHyPassWord;
 	protected System.Web.UI.WebControls.TextBox tbHyCode;
@@ -19,7 +19,7 @@ public class Shop_Login : FunClass
 	protected System.Web.UI.WebControls.CheckBox cbAbout;
 	protected System.Web.UI.WebControls.ImageButton ImageButton2;
 	protected System.Web.UI.WebControls.HyperLink UserReg;
-	protected ASP.mall_end_ascx End1; 	protected System.Web.UI.HtmlControls.HtmlForm form1;
+	protected Mall_End End1; 	protected System.Web.UI.HtmlControls.HtmlForm form1;
 
 
 	//第一次读取页面

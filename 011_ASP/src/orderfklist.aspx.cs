@@ -10,7 +10,7 @@ using System.Security.Cryptography;
 public class Shop_OrderFKList : FunClass
 { 
 	//实例化页面控件类，以下的定义与ASPX文件中的声明必须一致
-	protected ASP.mall_top_ascx Top1;
+	protected Shop_Top Top1;
 	protected System.Web.UI.WebControls.TextBox tbBeginDate;
 	protected System.Web.UI.WebControls.TextBox tbEndDate;
 	protected System.Web.UI.WebControls.DropDownList ddlType;
@@ -19,7 +19,7 @@ public class Shop_OrderFKList : FunClass
 	protected System.Web.UI.WebControls.Repeater OrderList;
 	protected System.Web.UI.WebControls.Label lbError;
 	protected Wuqi.Webdiyer.AspNetPager AspNetPager;
-	protected ASP.mall_end_ascx End1; 	protected System.Web.UI.HtmlControls.HtmlForm form1;
+	protected Mall_End End1; 	protected System.Web.UI.HtmlControls.HtmlForm form1;
 
     //第一次加载页面
     protected void Page_Load(object sender, System.EventArgs e)

@@ -10,10 +10,10 @@ using System.Security.Cryptography;
 public class Shop_ShopNews : FunClass
 { 
 	//实例化页面控件类，以下的定义与ASPX文件中的声明必须一致
-	protected ASP.mall_top_ascx Top1;
+	protected Shop_Top Top1;
 	protected System.Web.UI.WebControls.Label lbTitle;
 	protected System.Web.UI.WebControls.Label lbText;
-	protected ASP.mall_end_ascx End1; 	protected System.Web.UI.HtmlControls.HtmlForm form1;
+	protected Mall_End End1; 	protected System.Web.UI.HtmlControls.HtmlForm form1;
 
 	//第一次读取页面
 	protected void Page_Load(object sender, EventArgs e)

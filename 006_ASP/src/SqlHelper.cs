@@ -1,0 +1,29 @@
+using System.Data;
+using System.Data.OleDb;
+using System.Web;
+using System.Web.UI.WebControls;
+
+/// <summary>
+/// The data helper that Shop_LiangCai calls, written from its call: fills a list with the rows of a
+/// query on the program's database, one page of the pager at a time.
+/// </summary>
+public static class SqlHelper
+{
+    public static void FillDataList(DataList dl, string sql, Wuqi.Webdiyer.AspNetPager pager)
+    {
+        string strPath = HttpContext.Current.Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.vendor.example_Data#.mdb";
+        DataTable dt = new DataTable();
+        using (OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Jet OLEDB:Database Password=DB_PASSWORD;Data Source=" + strPath))
+        {
+            new OleDbDataAdapter(sql, conn).Fill(dt);
+        }
+        PagedDataSource pds = new PagedDataSource();
+        pds.DataSource = dt.DefaultView;
+        pds.AllowPaging = true;
+        pds.PageSize = pager.PageSize;
+        pds.CurrentPageIndex = pager.CurrentPageIndex - 1;
+        pager.RecordCount = dt.Rows.Count;
+        dl.DataSource = pds;
+        dl.DataBind();
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Web;
+
+// The data layer that Shop_OrderList (Mall/OrderList.aspx) calls, written from its calls: the orders of
+// the table orders that the page's own SQL names, on the program's database.
+namespace Dal
+{
+    public static class SqlHelper
+    {
+        static string ConnStr()
+        {
+            string strPath = HttpContext.Current.Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.vendor.example_Data#.mdb";
+            return "Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Jet OLEDB:Database Password=DB_PASSWORD;Data Source=" + strPath;
+        }
+
+        // Runs a statement; an error goes to the caller.
+        public static int ExecuteSql(string sql, params object[] values)
+        {
+            using (OleDbConnection conn = new OleDbConnection(ConnStr()))
+            {
+                OleDbCommand cmd = Command(sql, conn, values);
+                conn.Open();
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        public static DataTable Query(string sql, params object[] values)
+        {
+            using (OleDbConnection conn = new OleDbConnection(ConnStr()))
+            {
+                DataTable dt = new DataTable();
+                new OleDbDataAdapter(Command(sql, conn, values)).Fill(dt);
+                return dt;
+            }
+        }
+
+        static OleDbCommand Command(string sql, OleDbConnection conn, object[] values)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, conn);
+            for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+            return cmd;
+        }
+    }
+
+    public static class BuildSql
+    {
+        // The current time as a date literal of the database's SQL.
+        public static string DateTimeString()
+        {
+            return "#" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "#";
+        }
+    }
+}
+
+namespace Dal.Shop
+{
+    public static class ShopOrder
+    {
+        // The orders whose number holds the key, newest first, each with the sum of all (总额);
+        // rowcount is their number, pagecount the pages of pageSize.
+        public static DataTable ShopOrderList(string where, int pageSize, string key, string orderBy, out int rowcount, out int pagecount)
+        {
+            DataTable dt = SqlHelper.Query("Select *,(Select Sum(订单金额) From orders Where 订单号 Like ?) As 总额 From orders Where 订单号 Like ? Order By 销售日期 Desc,ID Desc",
+                "%" + key + "%", "%" + key + "%");
+            rowcount = dt.Rows.Count;
+            pagecount = (rowcount + pageSize - 1) / pageSize;
+            return dt;
+        }
+
+        public static DataSet DaoChu(string where, string key)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(SqlHelper.Query("Select 订单号,销售日期,数量,订单金额,已收款,状态,收货状态 From orders Where 订单号 Like ? Order By 销售日期 Desc", "%" + key + "%"));
+            return ds;
+        }
+
+        // Deletes the order: 4 when it has been paid (it stays), 0 when deleted.
+        public static int DelOrder(string state, string orderNo, string userName)
+        {
+            DataTable dt = SqlHelper.Query("Select 已收款 From orders Where 订单号=?", orderNo);
+            if (dt.Rows.Count > 0 && FunClass.StrToFloat(dt.Rows[0][0].ToString(), 0) > 0)
+                return 4;
+            SqlHelper.ExecuteSql("Delete From orders Where 订单号=?", orderNo);
+            return 0;
+        }
+
+        // The row's number in the list.
+        public static string GetKcState(string orderNo, string xh)
+        {
+            return xh;
+        }
+    }
+
+    public static class ShopPublicClass
+    {
+        // Writes the failed SQL of an order to the program's log (ErrorLog.txt, as FunClass.WriteLog).
+        public static void WriteLog(string sql, string orderNo, string error)
+        {
+            System.IO.File.AppendAllText(HttpContext.Current.Request.PhysicalApplicationPath + "\\ErrorLog.txt",
+                DateTime.Now.ToString() + " : 订单" + orderNo + ": " + sql + " " + error + "\r\n");
+        }
+    }
+}
