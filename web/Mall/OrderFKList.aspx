@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="OrderFKList.aspx.cs" Inherits="Shop_OrderFKList" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="OrderFKList.aspx.cs" Inherits="Shop_OrderFKList" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="Top.ascx" TagName="Top" TagPrefix="uc2" %>
 <%@ Register Src="End.ascx" TagName="End" TagPrefix="uc1" %>
 <%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="webdiyer" %>

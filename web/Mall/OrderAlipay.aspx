@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="OrderAlipay.aspx.cs" Inherits="Shop_OrderAlipay" EnableEventValidation="false" ViewStateEncryptionMode="Never"%>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="OrderAlipay.aspx.cs" Inherits="Shop_OrderAlipay" EnableEventValidation="false" ViewStateEncryptionMode="Never"%>
 <%@ Register TagPrefix="uc" TagName="Top" Src="Top.ascx" %><%@ Register TagPrefix="uc" TagName="End" Src="End.ascx" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="LiangCai.aspx.cs" Inherits="Shop_LiangCai" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="LiangCai.aspx.cs" Inherits="Shop_LiangCai" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <%@ Register TagPrefix="uc1" TagName="Top" Src="Top.ascx" %>
 <%@ Register TagPrefix="uc2" TagName="End" Src="End.ascx" %>

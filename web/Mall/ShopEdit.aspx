@@ -1,4 +1,4 @@
-<%@ Page language="c#" Inherits="Shop_ShopEdit" CodeFile="ShopEdit.aspx.cs" EnableSessionState="True" Debug="true" EnableEventValidation="false" ViewStateEncryptionMode="Never"%>
+<%@ Page language="c#" Inherits="Shop_ShopEdit" CodeBehind="ShopEdit.aspx.cs" EnableSessionState="True" Debug="true" EnableEventValidation="false" ViewStateEncryptionMode="Never"%>
 <%@ Register TagPrefix="uc1" TagName="Top" Src="Top.ascx" %>
 <%@ Import Namespace="System.Data" %>
 <%@ Register TagPrefix="uc1" TagName="End" Src="End.ascx" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="OrderList.aspx.cs" Inherits="Shop_OrderList" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="OrderList.aspx.cs" Inherits="Shop_OrderList" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="Top.ascx" TagName="Top" TagPrefix="uc1" %>
 <%@ Register Src="End.ascx" TagName="End" TagPrefix="uc2" %>
 <%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="webdiyer" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="QueHuoEdit.aspx.cs" Inherits="Shop_QueHuoEdit" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="QueHuoEdit.aspx.cs" Inherits="Shop_QueHuoEdit" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <%@ Register Src="Top.ascx" TagName="Top" TagPrefix="uc2" %>
 

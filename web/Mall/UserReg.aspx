@@ -1,5 +1,5 @@
 <%@ Register TagPrefix="uc2" TagName="Top" Src="Top.ascx" %>
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Shop_UserReg" EnableEventValidation="false" ViewStateEncryptionMode="Never" CodeFile="UserReg.aspx.cs" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Shop_UserReg" EnableEventValidation="false" ViewStateEncryptionMode="Never" CodeBehind="UserReg.aspx.cs" %>
 <%@ Register Src="End.ascx" TagName="End" TagPrefix="uc1" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">

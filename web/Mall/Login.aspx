@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Login.aspx.cs" Inherits="Shop_Login" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Login.aspx.cs" Inherits="Shop_Login" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="Top.ascx" TagName="Top" TagPrefix="uc1" %>
 <%@ Register Src="End.ascx" TagName="End" TagPrefix="uc2" %>
 
