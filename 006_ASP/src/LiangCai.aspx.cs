@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 
-public partial class Shop_LiangCai : System.Web.UI.Page
+public partial class Shop_LiangCai : FunClass
 {
         private string tag;
         protected void Page_Load(object sender, EventArgs e)

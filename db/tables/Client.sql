@@ -16,5 +16,15 @@ CREATE TABLE [Client] (
   仓库 TEXT DEFAULT '',
   默认物流 TEXT DEFAULT '',
   登陆次数 INTEGER DEFAULT 0,
-  上次登陆 DATETIME
+  上次登陆 DATETIME,
+  拼音 TEXT DEFAULT '',
+  电话 TEXT DEFAULT '',
+  邮件 TEXT DEFAULT '',
+  QQ TEXT DEFAULT '',
+  部门 TEXT DEFAULT '',
+  推荐人 TEXT DEFAULT '',
+  录入日期 DATETIME,
+  签到 DATETIME,
+  可提现金额 REAL DEFAULT 0,
+  网址 TEXT DEFAULT ''
 );

@@ -30,5 +30,11 @@ CREATE TABLE [销售设置] (
   Price5 TEXT DEFAULT '',
   Price6 TEXT DEFAULT '',
   底部内容 TEXT DEFAULT '',
-  默认风格 TEXT DEFAULT 'Skin/ns'
+  默认风格 TEXT DEFAULT 'Skin/ns',
+  起始时间 REAL DEFAULT 0,
+  结束时间 REAL DEFAULT 0,
+  免运费金额 REAL DEFAULT 0,
+  签到积分 REAL DEFAULT 0,
+  推荐积分 REAL DEFAULT 0,
+  会员审核 BOOLEAN DEFAULT 0
 );

@@ -97,7 +97,7 @@
                                   </div></td>
                                 <td class="GridBottom"> <div align="center"> 
                                     <asp:HyperLink ID="Hyperlink1" runat="server" 
-                                      NavigateUrl='<%# "javascript:openwin(\'OrderFkEdit.aspx?OrderNo=" + Eval("流水账号")+ "\',\'680\',\'468\')"%>' Text="修改" ImageUrl="../www.bravero.co/01/modify.gif" align="absmiddle"></asp:HyperLink>
+                                      NavigateUrl='<%# "javascript:openwin(\u0027OrderFkEdit.aspx?OrderNo=" + Eval("流水账号")+ "\u0027,\u0027680\u0027,\u0027468\u0027)"%>' Text="修改" ImageUrl="../www.bravero.co/01/modify.gif" align="absmiddle"></asp:HyperLink>
                                     <asp:ImageButton  ID="ibDel" Width="16px" Height="16px" runat="server" CssClass='<%# Eval("状态") %>'
                                       ImageUrl="~/Images/01/del.gif" ToolTip="删除" CommandName='<%# Eval("ID") %>'  
                                       CommandArgument='<%# Eval("订单号") %>' OnClientClick="return confirm('确认删除该付款记录吗？');" onclick="ibDel_Click"/>

@@ -1,0 +1,16 @@
+CREATE TABLE [M_收付款] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  订单号 TEXT DEFAULT '',
+  日期 DATETIME,
+  客户名称 TEXT DEFAULT '',
+  金额 REAL DEFAULT 0,
+  状态 TEXT DEFAULT '',
+  收付方式 TEXT DEFAULT '',
+  银行 TEXT DEFAULT '',
+  帐号 TEXT DEFAULT '',
+  流水账号 TEXT DEFAULT '',
+  凭证 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  经手人 TEXT DEFAULT '',
+  类别 TEXT DEFAULT ''
+);

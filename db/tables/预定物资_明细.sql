@@ -1,0 +1,11 @@
+CREATE TABLE [预定物资_明细] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  订单号 TEXT DEFAULT '',
+  物资名称 TEXT DEFAULT '',
+  单位 TEXT DEFAULT '',
+  数量 TEXT DEFAULT '',
+  单价 TEXT DEFAULT '',
+  到货时间 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  图片 TEXT DEFAULT ''
+);
