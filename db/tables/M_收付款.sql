@@ -12,5 +12,7 @@ CREATE TABLE [M_收付款] (
   凭证 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
   经手人 TEXT DEFAULT '',
-  类别 TEXT DEFAULT ''
+  类别 TEXT DEFAULT '',
+  发票号 TEXT DEFAULT '',
+  发票类型 TEXT DEFAULT ''
 );
