@@ -7,5 +7,6 @@ CREATE TABLE [F_团购] (
   已团数量 REAL DEFAULT 0,
   状态 TEXT DEFAULT '',
   团购价 REAL DEFAULT 0,
-  缩略图 TEXT DEFAULT ''
+  缩略图 TEXT DEFAULT '',
+  订单号 TEXT DEFAULT ''
 );

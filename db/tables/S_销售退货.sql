@@ -7,5 +7,6 @@ CREATE TABLE [S_销售退货] (
   数量 REAL DEFAULT 0,
   金额 REAL DEFAULT 0,
   状态 TEXT DEFAULT '',
-  备注 TEXT DEFAULT ''
+  备注 TEXT DEFAULT '',
+  订单金额 REAL DEFAULT 0
 );

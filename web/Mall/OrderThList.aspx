@@ -12,7 +12,10 @@
 <asp:LinkButton ID="ibUpdata" runat="server" />
 <asp:Label ID="lbCount" runat="server" />
 <asp:Label ID="lbSum" runat="server" />
-<asp:Repeater ID="OrderList" runat="server" />
+<asp:Repeater ID="OrderList" runat="server"><ItemTemplate>
+<%# Eval("订单号") %> <%# Eval("日期") %> <%# Eval("数量") %> <%# Eval("订单金额") %> <%# SetState(Eval("状态").ToString()) %>
+<asp:ImageButton ID="ibDel" runat="server" CommandName='<%# Eval("ID") %>' CommandArgument='<%# Eval("订单号") %>' CssClass='<%# Eval("状态") %>' OnClick="ibDel_Click" />
+</ItemTemplate></asp:Repeater>
 <asp:Label ID="lbError" runat="server" />
 <webdiyer:AspNetPager ID="AspNetPager" runat="server" />
 <uc1:End ID="End1" runat="server" />

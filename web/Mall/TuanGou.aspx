@@ -7,7 +7,10 @@
 <body>
 <form id="form1" runat="server">
 <uc1:Top ID="Top1" runat="server" />
-<asp:DataList ID="dlTg" runat="server" />
+<asp:DataList ID="dlTg" runat="server" OnItemDataBound="dlTcPz_ItemDataBound"><ItemTemplate>
+<%# Eval("商品名称") %> <%# Eval("团购价") %> <%# Eval("有效期") %>
+<asp:ImageButton ID="ImageButton1" runat="server" CommandName='<%# Eval("订单号") %>' OnClick="ImageButton1_Click" />
+</ItemTemplate></asp:DataList>
 <uc1:End ID="End1" runat="server" />
 </form>
 </body>

@@ -1,0 +1,121 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part006Tests
+{
+    readonly SiteFixture site;
+    public Part006Tests(SiteFixture site) { this.site = site; }
+
+    static string Label(string html, string id) => Regex.Match(html, "id=\"" + id + "\"[^>]*>([^<]*)<").Groups[1].Value;
+
+    Dictionary<string, string> RegForm(string user, string co, string mail, string referrer = "") => new()
+    {
+        ["tbUserName"] = user, ["tbPassWord"] = "abc123", ["tbCoName"] = co, ["tbMan"] = "赵六", ["tbPhoto"] = "13700000000", ["tbTel"] = "",
+        ["tbAddr"] = "上海路", ["tbMail"] = mail, ["tbQQ"] = "", ["推荐人"] = referrer, ["Button1"] = "注册",
+    };
+
+    Browser AtRegister()
+    {
+        var b = new Browser(site);
+        b.Get("Mall/UserReg.aspx");
+        b.Get("Mall/UserReg.aspx");
+        return b;
+    }
+
+    [Fact]
+    public void VisitorRegistersAndTheReferrerGetsPoints()
+    {
+        ShopMember.Add(site, "m06ref");
+        site.Exec("UPDATE 销售设置 SET 推荐积分=5 WHERE ID=1");
+        var b = AtRegister();
+        b.Post("Mall/UserReg.aspx", RegForm("m06new", "新公司06", "n06@x.cn", "m06ref"));
+        Assert.Contains("恭喜您已注册成功，请立即登陆使用", b.Html);
+        Assert.Equal("新公司06|" + ShopMember.Hash("abc123") + "|0|m06ref公司|普通会员",
+            site.Scalar("SELECT 公司||'|'||密码||'|'||状态||'|'||推荐人||'|'||会员等级 FROM Client WHERE 用户名='m06new'"));
+        Assert.Equal(5.0, site.Scalar("SELECT 会员积分 FROM Client WHERE 用户名='m06ref'"));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 积分明细 WHERE 客户名称='m06ref公司' AND 类别='推荐客户'"));
+    }
+
+    [Theory]
+    [InlineData("", "公司A06", "a@x.cn", "", "会员名与密码不能为空")]
+    [InlineData("m06a", "", "a@x.cn", "", "公司名称、姓名不能为空")]
+    [InlineData("m06a", "公司A06", "ax.cn", "", "邮件地址错误")]
+    [InlineData("m06taken", "公司A06", "a@x.cn", "", "该用户名已被注册")]
+    [InlineData("m06a", "m06taken公司", "a@x.cn", "", "不能有相同的公司名称")]
+    [InlineData("m06a", "公司A06", "a@x.cn", "nobody06", "推荐人不存在")]
+    public void RegistrationRefuses(string user, string co, string mail, string referrer, string message)
+    {
+        if (site.Scalar("SELECT COUNT(*) FROM Client WHERE 用户名='m06taken'") is 0L) ShopMember.Add(site, "m06taken");
+        var b = AtRegister();
+        b.Post("Mall/UserReg.aspx", RegForm(user, co, mail, referrer));
+        Assert.Contains(message, b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM Client WHERE 用户名='m06a'"));
+    }
+
+    [Fact]
+    public void HomeShowsTheMembersAccount()
+    {
+        var b = ShopMember.LogIn(site, "m06home", out var id, out _);
+        site.Exec("UPDATE Client SET 累计消费=12.5, 预存款=7, 会员积分=9 WHERE ID=$1", id);
+        var html = b.Get("Mall/Default.aspx");
+        Assert.Equal("12.50", Label(html, "累计消费"));
+        Assert.Equal("7.00", Label(html, "预存款"));
+        Assert.Equal("9", Label(html, "积分"));
+    }
+
+    [Fact]
+    public void ReturnsListTotalsAndDeletesOnlyUnapproved()
+    {
+        var b = ShopMember.LogIn(site, "m06th", out _, out var co);
+        site.Exec("INSERT INTO S_销售退货 (订单号, 客户名称, 日期, 数量, 订单金额, 状态) VALUES ('TH06-1', $1, '2026-12-01 10:00:00', 2, 20, '审核通过'), ('TH06-2', $1, '2026-12-02 10:00:00', 3, 30, '待审核')", co);
+        site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品名称, 数量) VALUES ('TH06-2', '退货品', 3)");
+        var html = b.Get("Mall/OrderThList.aspx");
+        Assert.Equal("5", Label(html, "lbCount"));
+        Assert.EndsWith("50.00", Label(html, "lbSum"));
+        // newest first: TH06-2 is row 0
+        b.Post("Mall/OrderThList.aspx", new() { ["OrderList$ctl01$ibDel.x"] = "1", ["OrderList$ctl01$ibDel.y"] = "1" });
+        Assert.Contains("已审核订单不允许删除", b.Html);
+        b.Post("Mall/OrderThList.aspx", new() { ["OrderList$ctl00$ibDel.x"] = "1", ["OrderList$ctl00$ibDel.y"] = "1" });
+        Assert.Equal("TH06-1", site.Scalar("SELECT group_concat(订单号) FROM S_销售退货 WHERE 客户名称=$1", co));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_销售退货_明细 WHERE 订单号='TH06-2'"));
+    }
+
+    [Fact]
+    public void BrandStatisticsSumTheMembersLines()
+    {
+        var b = ShopMember.LogIn(site, "m06pp", out _, out var co);
+        var day = DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd") + " 00:00:00";
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 客户, 日期, 品牌, 数量, 合计) VALUES ('PP06', $1, $2, '甲牌', 2, 20), ('PP06', $1, $2, '乙牌', 1, 15), ('PP06', '别家', $2, '甲牌', 9, 90)", co, day);
+        var html = b.Get("Mall/ShopPpState.aspx");
+        Assert.Equal("3", Label(html, "lbCount"));
+        Assert.EndsWith("35.00", Label(html, "lbSum"));
+    }
+
+    [Fact]
+    public void GroupBuyPutsItsGoodsInTheCart()
+    {
+        var b = ShopMember.LogIn(site, "m06tg", out var id, out _);
+        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格) VALUES ('团购品06', 12)");
+        var pid = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品名称='团购品06'");
+        site.Exec("INSERT INTO F_团购 (订单号, 商品名称, 状态, 有效期) VALUES ('TG06', '团购套餐06', '正常', '2099-01-01 00:00:00')");
+        site.Exec("INSERT INTO 推荐配置_明细 (订单号, 产品ID) VALUES ('TG06', $1)", pid);
+        var html = b.Get("Mall/TuanGou.aspx");
+        Assert.Contains("团购套餐06", html);
+        var row = Regex.Match(html, "团购套餐06.*?name=\"(dlTg\\$ctl\\d+\\$ImageButton1)\"", RegexOptions.Singleline).Groups[1].Value;
+        b.Post("Mall/TuanGou.aspx", new() { [row + ".x"] = "1", [row + ".y"] = "1" });
+        Assert.Contains("已加入购物车", b.Html);
+        Assert.Equal("1.0|12.0", site.Scalar("SELECT 数量||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=$2", id, pid));
+    }
+
+    [Fact]
+    public void CommissionDetailSumsTheReferredClientsOrders()
+    {
+        var b = ShopMember.LogIn(site, "m06mx", out _, out _);
+        site.Exec("INSERT INTO S_订购单 (订单号, 客户名称, 销售日期, 订单金额) VALUES ('MX06-1', '下线06', $1, 40), ('MX06-2', '下线06', $1, 2.5)", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + " 08:00:00");
+        b.Get("Mall/TcDhTj.aspx"); // keeps the period in the session
+        Assert.Equal("42.50", Label(b.Get("Mall/TcDhTjMx.aspx?Co=下线06"), "lbSum"));
+    }
+}
