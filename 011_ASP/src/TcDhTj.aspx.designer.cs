@@ -7,7 +7,7 @@ public partial class Shop_TcDhTj
     protected global::System.Web.UI.WebControls.LinkButton LinkButton2;
     protected global::System.Web.UI.WebControls.Label lbCount;
     protected global::System.Web.UI.WebControls.Label lbSum;
-    protected global::System.Web.UI.WebControls.Repeater OrderList;
+    protected global::System.Web.UI.WebControls.DataList OrderList;
     protected global::System.Web.UI.WebControls.Label lbError0;
     protected global::Wuqi.Webdiyer.AspNetPager AspNetPager;
     protected Mall_End End1;
