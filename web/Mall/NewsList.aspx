@@ -7,7 +7,9 @@
 <body>
 <form id="form1" runat="server">
 <uc1:Top ID="Top1" runat="server" />
-<asp:Repeater ID="OrderList" runat="server" />
+<asp:Repeater ID="OrderList" runat="server"><ItemTemplate>
+<a href="ShopNews.aspx?ID=<%# Eval("ID") %>"><%# Eval("标题") %></a> <%# Eval("日期") %><br />
+</ItemTemplate></asp:Repeater>
 <webdiyer:AspNetPager ID="AspNetPager" runat="server" />
 <uc1:End ID="End1" runat="server" />
 </form>

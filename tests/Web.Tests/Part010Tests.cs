@@ -1,0 +1,42 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part010Tests
+{
+    readonly SiteFixture site;
+    public Part010Tests(SiteFixture site) { this.site = site; }
+
+    // The order list reads the staff session (Session["UserName"]): log in at Login.aspx first.
+    Browser Staff()
+    {
+        var b = new Browser(site);
+        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        return b;
+    }
+
+    [Fact]
+    public void OrderListNeedsASession()
+    {
+        Assert.Contains("登录超时", new Browser(site).Get("Mall/OrderList.aspx"));
+    }
+
+    [Fact]
+    public void OrdersAreListedReceivedAndDeleted()
+    {
+        site.Exec("INSERT INTO orders (订单号, 销售日期, 数量, 订单金额, 已收款, 状态, 收货状态) VALUES ('OL10-1', '2026-12-01 00:00:00', 1, 10, 10, '1', '1'), ('OL10-2', '2026-12-02 00:00:00', 2, 20, 0, '0', '0')");
+        var b = Staff();
+        var html = b.Get("Mall/OrderList.aspx");
+        Assert.Contains("OL10-1", html);
+        Assert.Contains("OL10-2", html);
+        // newest first: OL10-2 is row 0, OL10-1 row 1
+        b.Post("Mall/OrderList.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl01$lbShState" });
+        Assert.Equal("2", site.Scalar("SELECT 收货状态 FROM orders WHERE 订单号='OL10-1'"));
+        Assert.NotNull(site.Scalar("SELECT 收货日期 FROM orders WHERE 订单号='OL10-1'"));
+        b.Post("Mall/OrderList.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl01$ibDel" });
+        Assert.Contains("已收款的订单不能删除", b.Html);
+        b.Post("Mall/OrderList.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl00$ibDel" });
+        Assert.Equal("OL10-1", site.Scalar("SELECT group_concat(订单号) FROM orders WHERE 订单号 LIKE 'OL10-%'"));
+    }
+}
