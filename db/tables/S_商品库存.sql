@@ -31,5 +31,6 @@ CREATE TABLE [S_商品库存] (
   仓库 TEXT DEFAULT '',
   积分 REAL DEFAULT 0,
   详细介绍 TEXT DEFAULT '',
-  累计销售 REAL DEFAULT 0
+  累计销售 REAL DEFAULT 0,
+  成本价格 REAL DEFAULT 0
 );

@@ -16,5 +16,6 @@ CREATE TABLE [S_订购单] (
   仓库 TEXT DEFAULT '',
   配送方式 TEXT DEFAULT '',
   收货状态 TEXT DEFAULT '',
-  经手人 TEXT DEFAULT ''
+  经手人 TEXT DEFAULT '',
+  快递公司 TEXT DEFAULT ''
 );

@@ -11,5 +11,9 @@ CREATE TABLE [S_订购单_明细] (
   品牌 TEXT DEFAULT '',
   规格 TEXT DEFAULT '',
   计量单位 TEXT DEFAULT '',
-  销售价 REAL DEFAULT 0
+  销售价 REAL DEFAULT 0,
+  单位 TEXT DEFAULT '',
+  折扣 REAL DEFAULT 0,
+  成本价 REAL DEFAULT 0,
+  库存状态 TEXT DEFAULT ''
 );

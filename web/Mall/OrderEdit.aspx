@@ -17,11 +17,13 @@
 <asp:TextBox ID="tbAddr" runat="server" />
 <asp:TextBox ID="tbMemo" runat="server" />
 <asp:DropDownList ID="ddlEMS" runat="server" />
-<asp:Repeater ID="OrderList" runat="server" OnItemDataBound="OrderList_ItemDataBound" />
+<asp:Repeater ID="OrderList" runat="server" OnItemDataBound="OrderList_ItemDataBound"><ItemTemplate>
+<%# Eval("商品编号") %> <%# Eval("商品名称") %> <asp:TextBox ID="tbSn" runat="server" Text='<%# Eval("数量") %>' ValidationGroup='<%# Eval("销售价") %>' /><br />
+</ItemTemplate></asp:Repeater>
 <asp:Label ID="lbSnCount" runat="server" />
 <asp:Label ID="lbMoney" runat="server" />
 <asp:Label ID="lbMoneyOK" runat="server" />
-<asp:TextBox ID="tbCommBh" runat="server" />
+<asp:TextBox ID="tbCommBh" runat="server" /><asp:Button ID="buttAdd" runat="server" OnClick="buttAdd_Click" />
 <asp:Button ID="Button1" runat="server" OnClick="Button1_Click" />
 <uc1:End ID="End1" runat="server" />
 </form>
