@@ -7,7 +7,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public class Shop_HuanHuo : FunClass {
+public partial class Shop_HuanHuo : FunClass {
     protected Shop_Top Top1;
     protected LinkButton LinkButton3;
     protected TextBox tbKey;

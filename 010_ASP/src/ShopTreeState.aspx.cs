@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public class Shop_ShopTreeState : FunClass
+public partial class Shop_ShopTreeState : FunClass
 {
     protected ASP.shop_top_ascx Top1;
     protected TextBox tbBeginDate;

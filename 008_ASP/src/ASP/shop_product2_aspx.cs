@@ -1154,7 +1154,7 @@ namespace ASP {
             string[] dependencies;
             ((System.Web.UI.Page)(this)).AppRelativeVirtualPath = "~/Shop/Product2.aspx";
             if ((global::ASP.shop_product2_aspx.@__initialized == false)) {
-                global::ASP.shop_product2_aspx.@__stringResource = System.Web.UI.TemplateControl.ReadStringResource(typeof(global::ASP.shop_product2_aspx));
+                global::ASP.shop_product2_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[6];
                 dependencies[0] = "~/Shop/Product2.aspx";
                 dependencies[1] = "~/Shop/Product2.aspx.cs";

@@ -34,7 +34,7 @@ namespace ASP {
             // built once per application domain and shared by every later instance. Per-request
             // setup must not go inside this block.
             if ((global::ASP.shop_shoptreestate_aspx.@__initialized == false)) {
-                global::ASP.shop_shoptreestate_aspx.@__stringResource = ((System.Web.UI.TemplateControl)(this)).ReadStringResource();
+                global::ASP.shop_shoptreestate_aspx.@__stringResource = this.ReadStringResource();
                 // Six paths are listed: the page markup and code, plus Top and End with their code
                 // files. Adding another user control means growing this array.
                 dependencies = new string[6];
