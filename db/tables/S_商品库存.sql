@@ -32,5 +32,6 @@ CREATE TABLE [S_商品库存] (
   积分 REAL DEFAULT 0,
   详细介绍 TEXT DEFAULT '',
   累计销售 REAL DEFAULT 0,
-  成本价格 REAL DEFAULT 0
+  成本价格 REAL DEFAULT 0,
+  备注 TEXT DEFAULT ''
 );

@@ -7,5 +7,6 @@ CREATE TABLE [预定物资] (
   联系人 TEXT DEFAULT '',
   电话 TEXT DEFAULT '',
   地址 TEXT DEFAULT '',
-  状态 TEXT DEFAULT ''
+  状态 TEXT DEFAULT '',
+  备注 TEXT DEFAULT ''
 );

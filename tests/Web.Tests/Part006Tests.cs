@@ -40,12 +40,12 @@ public class Part006Tests
     }
 
     [Theory]
-    [InlineData("", "公司A06", "a@x.cn", "", "会员名与密码不能为空")]
-    [InlineData("m06a", "", "a@x.cn", "", "公司名称、姓名不能为空")]
+    [InlineData("", "公司A06", "r06@x.cn", "", "会员名与密码不能为空")]
+    [InlineData("m06a", "", "r06@x.cn", "", "公司名称、姓名不能为空")]
     [InlineData("m06a", "公司A06", "ax.cn", "", "邮件地址错误")]
-    [InlineData("m06taken", "公司A06", "a@x.cn", "", "该用户名已被注册")]
-    [InlineData("m06a", "m06taken公司", "a@x.cn", "", "不能有相同的公司名称")]
-    [InlineData("m06a", "公司A06", "a@x.cn", "nobody06", "推荐人不存在")]
+    [InlineData("m06taken", "公司A06", "r06@x.cn", "", "该用户名已被注册")]
+    [InlineData("m06a", "m06taken公司", "r06@x.cn", "", "不能有相同的公司名称")]
+    [InlineData("m06a", "公司A06", "r06@x.cn", "nobody06", "推荐人不存在")]
     public void RegistrationRefuses(string user, string co, string mail, string referrer, string message)
     {
         if (site.Scalar("SELECT COUNT(*) FROM Client WHERE 用户名='m06taken'") is 0L) ShopMember.Add(site, "m06taken");
@@ -117,5 +117,65 @@ public class Part006Tests
         site.Exec("INSERT INTO S_订购单 (订单号, 客户名称, 销售日期, 订单金额) VALUES ('MX06-1', '下线06', $1, 40), ('MX06-2', '下线06', $1, 2.5)", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + " 08:00:00");
         b.Get("Mall/TcDhTj.aspx"); // keeps the period in the session
         Assert.Equal("42.50", Label(b.Get("Mall/TcDhTjMx.aspx?Co=下线06"), "lbSum"));
+    }
+
+    [Fact]
+    public void ShortageOrdersAreListedAndOnlyWaitingOnesDeleted()
+    {
+        var b = ShopMember.LogIn(site, "m06qh", out _, out var co);
+        site.Exec("INSERT INTO 预定物资 (订单号, 客户名称, 日期, 状态) VALUES ('QH06-1', $1, '2026-12-01 00:00:00', '已受理'), ('QH06-2', $1, '2026-12-02 00:00:00', '待处理')", co);
+        site.Exec("INSERT INTO 预定物资_明细 (订单号, 物资名称) VALUES ('QH06-2', '垫片')");
+        var html = b.Get("Mall/QueHuo.aspx");
+        Assert.Contains("QH06-1", html);
+        Assert.Contains("QH06-2", html);
+        // newest first: QH06-2 is row 0
+        b.Post("Mall/QueHuo.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl01$ibDel" });
+        Assert.Contains("已受理订单不允许删除", b.Html);
+        b.Post("Mall/QueHuo.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl00$ibDel" });
+        Assert.Equal("QH06-1", site.Scalar("SELECT group_concat(订单号) FROM 预定物资 WHERE 客户名称=$1", co));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 预定物资_明细 WHERE 订单号='QH06-2'"));
+    }
+
+    [Fact]
+    public void ProductPageShowsTheProductOrSendsPhonesToTheWapShop()
+    {
+        var b = ShopMember.LogIn(site, "m06show", out _, out _);
+        site.Exec("INSERT INTO S_商品库存 (商品名称, 计量单位, 品牌) VALUES ('展示品06', '箱', '丙牌')");
+        var pid = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品名称='展示品06'");
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies, AllowAutoRedirect = false });
+        http.DefaultRequestHeaders.Add("User-Agent", "Mozilla/5.0 (Windows NT 10.0)");
+        Assert.Contains("展示品06", http.GetStringAsync(site.Url("Mall/ProductShow.aspx?ID=" + pid)).Result);
+        Assert.Contains("商品不存在或已下架", http.GetStringAsync(site.Url("Mall/ProductShow.aspx?ID=999999")).Result);
+        http.DefaultRequestHeaders.Remove("User-Agent");
+        http.DefaultRequestHeaders.Add("User-Agent", "Mozilla/5.0 (Linux; Android 14)");
+        Assert.Contains("/wap/productshow.aspx", http.GetAsync(site.Url("Mall/ProductShow.aspx?ID=" + pid)).Result.Headers.Location.ToString());
+    }
+
+    [Theory]
+    [InlineData("m06pw", "xx.cn", "客户邮件地址错误")]
+    [InlineData("nobody06", "a@x.cn", "用户名不存在")]
+    [InlineData("m06pw", "b@x.cn", "邮件地址不正确")]
+    public void PasswordResetChecksTheAccountsMail(string user, string mail, string message)
+    {
+        if (site.Scalar("SELECT COUNT(*) FROM Client WHERE 用户名='m06pw'") is 0L)
+        {
+            ShopMember.Add(site, "m06pw");
+            site.Exec("UPDATE Client SET 邮件='a@x.cn' WHERE 用户名='m06pw'");
+        }
+        var b = new Browser(site);
+        b.Get("Mall/UserZhPass.aspx");
+        b.Get("Mall/UserZhPass.aspx");
+        b.Post("Mall/UserZhPass.aspx", new() { ["tbUserName"] = user, ["tbMail"] = mail, ["Button1"] = "x" });
+        Assert.Contains(message, b.Html);
+    }
+
+    [Fact]
+    public void PasswordIsNotResetWithoutTheMailedCode()
+    {
+        var b = new Browser(site);
+        b.Get("Mall/UserZhPass.aspx");
+        b.Get("Mall/UserZhPass.aspx");
+        b.Post("Mall/UserZhPass.aspx", new() { ["tbCode"] = "123456", ["tbPass"] = "n1", ["tbPass2"] = "n1", ["Button2"] = "x" });
+        Assert.Contains("邮件【验证码】不正确", b.Html);
     }
 }

@@ -39,4 +39,15 @@ public class Part010Tests
         b.Post("Mall/OrderList.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl00$ibDel" });
         Assert.Equal("OL10-1", site.Scalar("SELECT group_concat(订单号) FROM orders WHERE 订单号 LIKE 'OL10-%'"));
     }
+
+    [Fact]
+    public void CategoryStatisticsSumTheMembersLines()
+    {
+        var b = ShopMember.LogIn(site, "m10tree", out _, out var co);
+        var day = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd") + " 00:00:00";
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 客户, 日期, 商品编号, 数量, 合计) VALUES ('TS10', $1, $2, 'A10', 2, 20), ('TS10', $1, $2, 'B10', 1, 7.5), ('TS10', '别家', $2, 'A10', 5, 50)", co, day);
+        var html = b.Get("Shop/ShopTreeState.aspx");
+        Assert.Matches("id=\"lbCount\"[^>]*>3<", html);
+        Assert.Matches("id=\"lbSum\"[^>]*>27.50<", html);
+    }
 }

@@ -200,6 +200,7 @@ namespace ASP {
             @__ctrl = ((global::System.Web.UI.WebControls.LinkButton)(sender));
             global::System.Web.UI.WebControls.RepeaterItem BindingContainer;
             BindingContainer = ((global::System.Web.UI.WebControls.RepeaterItem)(@__ctrl.BindingContainer));
+            @__ctrl.CommandName = System.Convert.ToString(this.Eval("订单号"), global::System.Globalization.CultureInfo.CurrentCulture);
             @__ctrl.CommandArgument = System.Convert.ToString(this.Eval("状态"), global::System.Globalization.CultureInfo.CurrentCulture);
         }
 
