@@ -8,12 +8,14 @@ CREATE TABLE [S_订购单_明细] (
   仓库 TEXT DEFAULT '',
   商品编号 TEXT DEFAULT '',
   商品名称 TEXT DEFAULT '',
-  品牌 TEXT DEFAULT '',
   规格 TEXT DEFAULT '',
-  计量单位 TEXT DEFAULT '',
-  销售价 REAL DEFAULT 0,
   单位 TEXT DEFAULT '',
+  供应商 TEXT DEFAULT '',
+  库存状态 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '',
+  销售价 REAL DEFAULT 0,
+  品牌 TEXT DEFAULT '',
+  计量单位 TEXT DEFAULT '',
   折扣 REAL DEFAULT 0,
-  成本价 REAL DEFAULT 0,
-  库存状态 TEXT DEFAULT ''
+  成本价 REAL DEFAULT 0
 );
