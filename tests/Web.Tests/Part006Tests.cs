@@ -178,4 +178,15 @@ public class Part006Tests
         b.Post("Mall/UserZhPass.aspx", new() { ["tbCode"] = "123456", ["tbPass"] = "n1", ["tbPass2"] = "n1", ["Button2"] = "x" });
         Assert.Contains("邮件【验证码】不正确", b.Html);
     }
+
+    [Fact]
+    public void MallProductStatisticsSumTheMembersLines()
+    {
+        var b = ShopMember.LogIn(site, "m06comm", out _, out var co);
+        var day = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd") + " 00:00:00";
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 客户, 日期, 商品编号, 商品名称, 数量, 合计) VALUES ('CS06', $1, $2, 'C06', '统计品06', 2, 12), ('CS06', '别家', $2, 'C06', '统计品06', 5, 50)", co, day);
+        var html = b.Get("Mall/ShopCommState.aspx");
+        Assert.Equal("2", Label(html, "lbCount"));
+        Assert.EndsWith("12.00", Label(html, "lbSum"));
+    }
 }

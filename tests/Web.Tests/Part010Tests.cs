@@ -50,4 +50,16 @@ public class Part010Tests
         Assert.Matches("id=\"lbCount\"[^>]*>3<", html);
         Assert.Matches("id=\"lbSum\"[^>]*>27.50<", html);
     }
+
+    [Fact]
+    public void ProductStatisticsSumTheMembersLines()
+    {
+        var b = ShopMember.LogIn(site, "m10comm", out _, out var co);
+        var day = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd") + " 00:00:00";
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 客户, 日期, 商品编号, 商品名称, 数量, 合计) VALUES ('CS10', $1, $2, 'C10', '统计品10', 4, 40), ('CS10', $1, $2, 'D10', '统计品10b', 1, 2.5), ('CS10', '别家', $2, 'C10', '统计品10', 5, 50)", co, day);
+        var html = b.Get("Shop/ShopCommState.aspx");
+        Assert.Contains("统计品10", html);
+        Assert.Matches("id=\"lbCount\"[^>]*>5<", html);
+        Assert.Matches("id=\"lbSum\"[^>]*>42.50<", html);
+    }
 }
