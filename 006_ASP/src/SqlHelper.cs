@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 /// The data helper that Shop_LiangCai calls, written from its call: fills a list with the rows of a
 /// query on the program's database, one page of the pager at a time.
 /// </summary>
-public static class SqlHelper
+public static partial class SqlHelper
 {
     public static void FillDataList(DataList dl, string sql, Wuqi.Webdiyer.AspNetPager pager)
     {
