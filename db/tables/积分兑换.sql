@@ -5,5 +5,13 @@ CREATE TABLE [积分兑换] (
   数量 REAL DEFAULT 0,
   积分 REAL DEFAULT 0,
   日期 DATETIME,
-  状态 TEXT DEFAULT ''
+  状态 TEXT DEFAULT '',
+  商品编号 TEXT DEFAULT '',
+  规格 TEXT DEFAULT '',
+  单位 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
+  电话 TEXT DEFAULT '',
+  地址 TEXT DEFAULT '',
+  State TEXT DEFAULT ''
 );
