@@ -189,4 +189,19 @@ public class Part006Tests
         Assert.Equal("2", Label(html, "lbCount"));
         Assert.EndsWith("12.00", Label(html, "lbSum"));
     }
+
+    [Fact]
+    public void RecommendedProductIsBoughtFromTheHome()
+    {
+        var b = ShopMember.LogIn(site, "m06buy", out var id, out _);
+        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格, 会员价格1, 起订量, 上架, 推荐, 排序, 仓库) VALUES ('推荐品06', 7, 6, 2, 1, 1, 9999, '总仓')");
+        var pid = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品名称='推荐品06'");
+        var html = b.Get("Mall/Default.aspx");
+        var row = Regex.Match(html, "推荐品06.*?name=\"(OrderList0\\$ctl\\d+)\\$tbSn0\"", RegexOptions.Singleline).Groups[1].Value;
+        b.Post("Mall/Default.aspx", new() { ["__EVENTTARGET"] = row + "$buttBuy0", [row + "$tbSn0"] = "1" });
+        Assert.Contains("最低起订量2", b.Html);
+        b.Post("Mall/Default.aspx", new() { ["__EVENTTARGET"] = row + "$buttBuy0", [row + "$tbSn0"] = "4" });
+        Assert.Contains("已加入购物车", b.Html);
+        Assert.Equal("4.0|6.0|24.0", site.Scalar("SELECT 数量||'|'||价格||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=$2", id, pid));
+    }
 }

@@ -6,6 +6,7 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
 <uc1:Top ID="Top1" runat="server" />
 <asp:DataList ID="DataList1" runat="server" />
 <asp:DataList ID="DataListTree1" runat="server" />
@@ -15,8 +16,16 @@
 <asp:DataList ID="DataListTree5" runat="server" />
 <asp:DataList ID="DataListTree6" runat="server" />
 <asp:DataList ID="OrderList" runat="server" OnItemDataBound="OrderList_ItemDataBound" />
-<asp:DataList ID="OrderList0" runat="server" />
-<asp:DataList ID="OrderList1" runat="server" />
+<asp:DataList ID="OrderList0" runat="server"><ItemTemplate>
+<%# Eval("商品名称") %> <asp:Label ID="lbPrice0" runat="server" Text='<%# GetPrice(Eval("销售价格").ToString(), Eval("会员价格1").ToString(), Eval("会员价格2").ToString(), Eval("会员价格3").ToString(), Eval("会员价格4").ToString(), Eval("会员价格5").ToString(), Eval("会员价格6").ToString(), Eval("指定价").ToString()) %>' />
+<asp:TextBox ID="tbSn0" runat="server" Text='<%# GetCartSn(Eval("数量").ToString(), Eval("起订量").ToString()) %>' />
+<asp:LinkButton ID="buttBuy0" runat="server" CommandName='<%# Eval("ID") %>' CssClass='<%# Container.ItemIndex %>' OnClick="buttBuy0_Click" Text="购买" />
+</ItemTemplate></asp:DataList>
+<asp:DataList ID="OrderList1" runat="server"><ItemTemplate>
+<%# Eval("商品名称") %> <asp:Label ID="lbPrice1" runat="server" Text='<%# GetPrice(Eval("销售价格").ToString(), Eval("会员价格1").ToString(), Eval("会员价格2").ToString(), Eval("会员价格3").ToString(), Eval("会员价格4").ToString(), Eval("会员价格5").ToString(), Eval("会员价格6").ToString(), Eval("指定价").ToString()) %>' />
+<asp:TextBox ID="tbSn1" runat="server" Text='<%# GetCartSn(Eval("数量").ToString(), Eval("起订量").ToString()) %>' />
+<asp:LinkButton ID="buttBuy1" runat="server" CommandName='<%# Eval("ID") %>' CssClass='<%# Container.ItemIndex %>' OnClick="buttBuy1_Click" Text="购买" />
+</ItemTemplate></asp:DataList>
 <asp:ImageButton ID="ibQgBuy" runat="server" OnClick="ibQgBuy_Click" />
 <asp:ImageButton ID="ibQgBuy2" runat="server" OnClick="ibQgBuy2_Click" />
 <asp:ImageButton ID="ibQgBuy3" runat="server" OnClick="ibQgBuy3_Click" />

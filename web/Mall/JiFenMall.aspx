@@ -6,6 +6,7 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
 <uc1:Top ID="Top1" runat="server" />
 <asp:Label ID="lbJF" runat="server" />
 <asp:DataList ID="OrderList" runat="server" OnItemDataBound="OrderList_ItemDataBound"><ItemTemplate>

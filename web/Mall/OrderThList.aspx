@@ -6,6 +6,7 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
 <uc1:Top ID="Top1" runat="server" />
 <asp:LinkButton ID="LinkButton3" runat="server" />
 <asp:TextBox ID="tbKey" runat="server" />
