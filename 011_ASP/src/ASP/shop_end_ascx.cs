@@ -3,10 +3,10 @@ using System.Web.UI;
 namespace ASP
 {
     /// <summary>
-    /// ~/Shop/End.ascx as the compiled pages of Shop/ build it. Its class Shop_End (parts 015 and 028) has
-    /// no members; the control writes the style sheet link as ~/Mall/End.ascx does.
+    /// ~/Shop/End.ascx as the compiled pages of Shop/ build it, on its class Shop_End (part 015): the style
+    /// sheet link, as ~/Mall/End.ascx writes it.
     /// </summary>
-    public class shop_end_ascx : UserControl
+    public class shop_end_ascx : global::Shop_End
     {
         public shop_end_ascx()
         {
