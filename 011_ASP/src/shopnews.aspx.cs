@@ -7,7 +7,7 @@ using System.Web;
 using System.Web.Security;
 using System.Security.Cryptography;
 
-public class Shop_ShopNews : FunClass
+public class Mall_ShopNews : FunClass
 { 
 	//实例化页面控件类，以下的定义与ASPX文件中的声明必须一致
 	protected Shop_Top Top1;

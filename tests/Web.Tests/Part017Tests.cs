@@ -8,15 +8,24 @@ public class Part017Tests
     readonly SiteFixture site;
     public Part017Tests(SiteFixture site) { this.site = site; }
 
-    const string Waiting = "The compiled page needs the Shop/ top and end controls of part 011 (issue 9)";
-
-    [Fact(Skip = Waiting)]
+    [Fact]
     public void NewsArticleShowsAndCountsItsReads()
     {
         site.Exec("INSERT INTO News (标题, 内容, 类别, 排序, 点击量) VALUES ('P17帮助', 'P17正文', '帮助中心', 1, 0)");
         var id = site.Scalar("SELECT ID FROM News WHERE 标题='P17帮助'");
         var b = Part015Tests.Guest(site, "Shop/NewsShow.aspx?ID=" + id);
         Assert.Contains("P17正文", b.Html);
+        Assert.Equal(1L, site.Scalar("SELECT 点击量 FROM News WHERE ID=" + id));
+    }
+
+    [Fact]
+    public void HelpListShowsTheChosenArticle()
+    {
+        site.Exec("INSERT INTO News (标题, 内容, 类别, 排序, 点击量) VALUES ('P17列表', 'P17列表正文', '帮助中心', 0, 0)");
+        var id = site.Scalar("SELECT ID FROM News WHERE 标题='P17列表'");
+        var b = Part015Tests.Guest(site, "Shop/ShopNews.aspx?ID=" + id);
+        Assert.Contains("ShopNews.aspx?ID=" + id + "\">P17列表</a>", b.Html);
+        Assert.Contains("P17列表正文", b.Html);
         Assert.Equal(1L, site.Scalar("SELECT 点击量 FROM News WHERE ID=" + id));
     }
 }

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Shop_ShopNews" EnableEventValidation="false" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Mall_ShopNews" EnableEventValidation="false" %>
 <%@ Register Src="Top.ascx" TagName="Top" TagPrefix="uc1" %>
 <%@ Register Src="End.ascx" TagName="End" TagPrefix="uc1" %>
 <%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="webdiyer" %>
