@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public partial class Product_KcPdAdd : FunClass
+public partial class Product_KcPdEdit : FunClass
 {
     public string MyWidth;
     protected Label lbOrderIndex;

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Web.SessionState;
-using MyForms;
 
 public partial class Product_ZuZhuang : FunClass
 {

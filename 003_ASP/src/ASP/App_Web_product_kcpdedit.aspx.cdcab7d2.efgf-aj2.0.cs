@@ -8,7 +8,7 @@ namespace ASP
     ///product_kcpdedit_aspx 的类。
     ///</summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class product_kcpdedit_aspx : global::Product_KcPdAdd, global::System.Web.IHttpHandler {
+    public class product_kcpdedit_aspx : global::Product_KcPdEdit, global::System.Web.IHttpHandler {
         
         /// <summary>
         /// The static fields are filled once per application domain by the first constructed

@@ -144,7 +144,7 @@ namespace ASP {
             // The control is also stored in the page field so code-behind can reach it by name.
             // This applies to every __BuildControl method that assigns to a this. field.
             this.lbZje = __ctrl = new System.Web.UI.WebControls.Label();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "lbZje";
             __ctrl.Font.Bold = true;
             __ctrl.Text = "Label";
@@ -158,7 +158,7 @@ namespace ASP {
         private System.Web.UI.WebControls.Label __BuildControllbEsk() {
             System.Web.UI.WebControls.Label __ctrl;
             this.lbEsk = __ctrl = new System.Web.UI.WebControls.Label();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "lbEsk";
             __ctrl.Font.Bold = true;
             __ctrl.Text = "Label";
@@ -172,7 +172,7 @@ namespace ASP {
         private System.Web.UI.WebControls.Label __BuildControllbWsk() {
             System.Web.UI.WebControls.Label __ctrl;
             this.lbWsk = __ctrl = new System.Web.UI.WebControls.Label();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "lbWsk";
             __ctrl.Font.Bold = true;
             // The outstanding amount is the only summary figure drawn in red.
@@ -188,7 +188,7 @@ namespace ASP {
         private System.Web.UI.WebControls.Label __BuildControllbOrderNo() {
             System.Web.UI.WebControls.Label __ctrl;
             this.lbOrderNo = __ctrl = new System.Web.UI.WebControls.Label();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "lbOrderNo";
             __ctrl.Font.Bold = true;
             __ctrl.Text = "Label";
@@ -202,7 +202,7 @@ namespace ASP {
         private System.Web.UI.WebControls.Label __BuildControllbClient() {
             System.Web.UI.WebControls.Label __ctrl;
             this.lbClient = __ctrl = new System.Web.UI.WebControls.Label();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "lbClient";
             __ctrl.Font.Bold = true;
             __ctrl.Text = "Label";
@@ -216,7 +216,7 @@ namespace ASP {
         private System.Web.UI.WebControls.Label __BuildControllbYck() {
             System.Web.UI.WebControls.Label __ctrl;
             this.lbYck = __ctrl = new System.Web.UI.WebControls.Label();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "lbYck";
             __ctrl.Font.Bold = true;
             // The prepaid balance starts at "0" and not "Label", so the page still shows a number
@@ -232,7 +232,7 @@ namespace ASP {
         private System.Web.UI.WebControls.TextBox __BuildControltbType() {
             System.Web.UI.WebControls.TextBox __ctrl;
             this.tbType = __ctrl = new System.Web.UI.WebControls.TextBox();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "tbType";
             // A read-only TextBox ignores any value posted back for it. Its text comes only from
             // server code and view state.
@@ -247,7 +247,7 @@ namespace ASP {
         private System.Web.UI.WebControls.DropDownList __BuildControlddlBank() {
             System.Web.UI.WebControls.DropDownList __ctrl;
             this.ddlBank = __ctrl = new System.Web.UI.WebControls.DropDownList();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "ddlBank";
             __ctrl.Width = new System.Web.UI.WebControls.Unit(138D, System.Web.UI.WebControls.UnitType.Pixel);
             return __ctrl;
@@ -260,7 +260,7 @@ namespace ASP {
         private System.Web.UI.WebControls.CheckBox __BuildControlcbYck() {
             System.Web.UI.WebControls.CheckBox __ctrl;
             this.cbYck = __ctrl = new System.Web.UI.WebControls.CheckBox();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "cbYck";
             // Each time the box is ticked or cleared, the page posts back at once and
             // cbYck_CheckedChanged runs before the user clicks the save button.
@@ -277,7 +277,7 @@ namespace ASP {
         private System.Web.UI.WebControls.TextBox __BuildControltbMoney() {
             System.Web.UI.WebControls.TextBox __ctrl;
             this.tbMoney = __ctrl = new System.Web.UI.WebControls.TextBox();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "tbMoney";
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("check_null", "收款金额不能为空");
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("onKeyUp", "value=value.replace(/[^\\d.]/g,\'\')");
@@ -291,7 +291,7 @@ namespace ASP {
         private System.Web.UI.WebControls.TextBox __BuildControltbDate() {
             System.Web.UI.WebControls.TextBox __ctrl;
             this.tbDate = __ctrl = new System.Web.UI.WebControls.TextBox();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "tbDate";
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("check_null", "收款日期不能为空");
             return __ctrl;
@@ -304,7 +304,7 @@ namespace ASP {
         private System.Web.UI.WebControls.CheckBox __BuildControlcbFp() {
             System.Web.UI.WebControls.CheckBox __ctrl;
             this.cbFp = __ctrl = new System.Web.UI.WebControls.CheckBox();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "cbFp";
             return __ctrl;
         }
@@ -316,7 +316,7 @@ namespace ASP {
         private System.Web.UI.WebControls.TextBox __BuildControltbFph() {
             System.Web.UI.WebControls.TextBox __ctrl;
             this.tbFph = __ctrl = new System.Web.UI.WebControls.TextBox();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "tbFph";
             return __ctrl;
         }
@@ -328,7 +328,7 @@ namespace ASP {
         private System.Web.UI.WebControls.DropDownList __BuildControlddlUser() {
             System.Web.UI.WebControls.DropDownList __ctrl;
             this.ddlUser = __ctrl = new System.Web.UI.WebControls.DropDownList();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "ddlUser";
             __ctrl.Width = new System.Web.UI.WebControls.Unit(138D, System.Web.UI.WebControls.UnitType.Pixel);
             return __ctrl;
@@ -341,7 +341,7 @@ namespace ASP {
         private System.Web.UI.WebControls.TextBox __BuildControltbMemo() {
             System.Web.UI.WebControls.TextBox __ctrl;
             this.tbMemo = __ctrl = new System.Web.UI.WebControls.TextBox();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "tbMemo";
             __ctrl.Width = new System.Web.UI.WebControls.Unit(265D, System.Web.UI.WebControls.UnitType.Pixel);
             return __ctrl;
@@ -354,7 +354,7 @@ namespace ASP {
         private System.Web.UI.WebControls.Button __BuildControlButton1() {
             System.Web.UI.WebControls.Button __ctrl;
             this.Button1 = __ctrl = new System.Web.UI.WebControls.Button();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "Button1";
             // If checknull returns false, the form is not submitted and Button1_Click does not
             // run.
@@ -524,7 +524,7 @@ namespace ASP {
             System.Web.UI.WebControls.HyperLink __ctrl;
             __ctrl = new System.Web.UI.WebControls.HyperLink();
             __ctrl.TemplateControl = this;
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "HyperLink2";
             __ctrl.Text = "编辑";
             __ctrl.ImageUrl = "../www.bravero.co/01/modify.gif";
@@ -592,7 +592,7 @@ namespace ASP {
             System.Web.UI.WebControls.ImageButton __ctrl;
             __ctrl = new System.Web.UI.WebControls.ImageButton();
             __ctrl.TemplateControl = this;
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "ibDel";
             // The ~ path is resolved against the application root, unlike the relative image paths
             // used elsewhere.
@@ -718,7 +718,7 @@ namespace ASP {
         private System.Web.UI.WebControls.GridView __BuildControlGvData() {
             System.Web.UI.WebControls.GridView __ctrl;
             this.GvData = __ctrl = new System.Web.UI.WebControls.GridView();
-            ((System.Web.UI.IWebControlStyleAccessor)(__ctrl)).ApplyStyleSheetSkin(this);
+            __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "GvData";
             __ctrl.Width = new System.Web.UI.WebControls.Unit(100D, System.Web.UI.WebControls.UnitType.Percentage);
             // Only the columns added in __BuildControl__control8 appear. Other fields in the data

@@ -1,0 +1,21 @@
+// The controls of Product_BuyJhThEdit, as its page declares them (designer file).
+
+public partial class Product_BuyJhThEdit
+{
+    protected global::System.Web.UI.WebControls.DropDownList ddlCk;
+    protected global::System.Web.UI.WebControls.TextBox tbCo;
+    protected global::System.Web.UI.WebControls.ImageButton ImageButton2;
+    protected global::System.Web.UI.WebControls.Label lbOrderIndex;
+    protected global::System.Web.UI.WebControls.TextBox tbDate;
+    protected global::System.Web.UI.WebControls.DropDownList ddlUser;
+    protected global::System.Web.UI.WebControls.TextBox tbMemo;
+    protected global::System.Web.UI.WebControls.LinkButton 商品编号;
+    protected global::System.Web.UI.WebControls.LinkButton 商品名称;
+    protected global::System.Web.UI.WebControls.LinkButton 规格;
+    protected global::System.Web.UI.WebControls.Repeater OrderList;
+    protected global::System.Web.UI.WebControls.ImageButton ibUpdata;
+    protected global::System.Web.UI.WebControls.Label lbOrderCount;
+    protected global::System.Web.UI.WebControls.Label lbOrderPrice;
+    protected global::System.Web.UI.WebControls.Button Button2;
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+}
