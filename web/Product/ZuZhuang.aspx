@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ZuZhuang.aspx.cs" Inherits="Product_ZuZhuang" EnableEventValidation="false" ViewStateEncryptionMode="Never" Debug="true" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ZuZhuang.aspx.cs" Inherits="Product_ZuZhuang" EnableEventValidation="false" ViewStateEncryptionMode="Never" Debug="true" %>
 
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="BuyPrint.aspx.cs" Inherits="Product_BuyPrint" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BuyPrint.aspx.cs" Inherits="Product_BuyPrint" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Import Namespace="System.Data" %>
 
 

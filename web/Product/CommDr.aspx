@@ -1,4 +1,4 @@
-<%@ Page Language="c#" Inherits="Product_CommDr" CodeFile="CommZr.aspx.cs" Debug="true" ValidateRequest="false"
+<%@ Page Language="c#" Inherits="Product_CommDr" CodeBehind="CommZr.aspx.cs" Debug="true" ValidateRequest="false"
     EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc2" %>

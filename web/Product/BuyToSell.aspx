@@ -1,4 +1,4 @@
-<%@ Page language="C#" AutoEventWireup="true" CodeFile="BuyToSell.aspx.cs" Inherits="Product_BuyToSell" EnableEventValidation="false" ViewStateEncryptionMode ="Never" %>
+<%@ Page language="C#" AutoEventWireup="true" CodeBehind="BuyToSell.aspx.cs" Inherits="ASP.Product_BuyToSell" EnableEventValidation="false" ViewStateEncryptionMode ="Never" %>
 
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

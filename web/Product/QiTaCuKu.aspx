@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="QiTaCuKu.aspx.cs" Inherits="Product_QiTaCuKu" enableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="QiTaCuKu.aspx.cs" Inherits="Product_QiTaCuKu" enableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <%@ Register src="../Ascx/PageNavigator.ascx" tagname="PageNavigator" tagprefix="fream" %>
 

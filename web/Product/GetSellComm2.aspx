@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="GetSellComm2.aspx.cs" Inherits="Product_GetSellComm2" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetSellComm2.aspx.cs" Inherits="Product_GetSellComm2" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
 
