@@ -10,5 +10,6 @@ CREATE TABLE [A_人事] (
   管理所有仓库 BOOLEAN DEFAULT 1,
   查看所有记录 BOOLEAN DEFAULT 1,
   管理所有客户 BOOLEAN DEFAULT 1,
-  供应商查看 BOOLEAN DEFAULT 1
+  供应商查看 BOOLEAN DEFAULT 1,
+  员工编号 TEXT DEFAULT ''
 );
