@@ -104,7 +104,7 @@
                             <asp:TemplateField HeaderText="打印">
                             <ItemTemplate>
                                 <asp:HyperLink ID="HyperLink4" runat="server" 
-                                    NavigateUrl='<%# Convert.ToString("javascript:openwin2(\'QiTaCuKuPrint.aspx?OrderNo=" + Eval("订单号") + "\',\'850\',\'520\')", System.Globalization.CultureInfo.CurrentCulture)%>' 
+                                    NavigateUrl='<%# Convert.ToString("javascript:openwin2(\u0027QiTaCuKuPrint.aspx?OrderNo=" + Eval("订单号") + "\u0027,\u0027850\u0027,\u0027520\u0027)", System.Globalization.CultureInfo.CurrentCulture)%>' 
                                     Text="打印订单" ImageUrl="../www.bravero.co/01/icon_print.gif" align="absmiddle" 
                                     BorderStyle="None"></asp:HyperLink>
                                 </ItemTemplate>
@@ -114,7 +114,7 @@
                             <asp:TemplateField HeaderText="编辑">
                             <ItemTemplate>
                                 <asp:HyperLink ID="HyperLink2" runat="server" 
-                                    NavigateUrl='<%# Convert.ToString("javascript:openwin(\'QiTaCuKuEdit.aspx?OrderNo=" + Eval("订单号") + "\',\'820\',\'500\')", System.Globalization.CultureInfo.CurrentCulture)%>' 
+                                    NavigateUrl='<%# Convert.ToString("javascript:openwin(\u0027QiTaCuKuEdit.aspx?OrderNo=" + Eval("订单号") + "\u0027,\u0027820\u0027,\u0027500\u0027)", System.Globalization.CultureInfo.CurrentCulture)%>' 
                                     Text="编辑" ImageUrl="../www.bravero.co/01/modify.gif" align="absmiddle"></asp:HyperLink>
                                 </ItemTemplate>
 

@@ -83,7 +83,7 @@
                         <ItemTemplate>
                             <asp:HyperLink ID="HyperLink2" runat="server" Text="编辑" 
                                 ImageUrl="../www.bravero.co/01/modify.gif" align="absmiddle" 
-                                NavigateUrl='<%# Convert.ToString("javascript:openwin('KcdbEdit.aspx?OrderNo=" + Eval("订单号") + "','723','470')", System.Globalization.CultureInfo.CurrentCulture) %>'></asp:HyperLink>
+                                NavigateUrl='<%# Convert.ToString("javascript:openwin(\u0027KcdbEdit.aspx?OrderNo=" + Eval("订单号") + "\u0027,\u0027723\u0027,\u0027470\u0027)", System.Globalization.CultureInfo.CurrentCulture) %>'></asp:HyperLink>
                         </ItemTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField HeaderText="查看">
@@ -91,7 +91,7 @@
                         <ItemTemplate>
                             <asp:HyperLink ID="HyperLink4" runat="server" Text="打印订单" 
                                 ImageUrl="../www.bravero.co/01/icon_print.gif" align="absmiddle" BorderStyle="None" 
-                                NavigateUrl='<%# Convert.ToString("javascript:openwin2('ZuZhuangPrint.aspx?OrderNo=" + Eval("订单号") + "','850','520')", System.Globalization.CultureInfo.CurrentCulture) %>'></asp:HyperLink>
+                                NavigateUrl='<%# Convert.ToString("javascript:openwin2(\u0027ZuZhuangPrint.aspx?OrderNo=" + Eval("订单号") + "\u0027,\u0027850\u0027,\u0027520\u0027)", System.Globalization.CultureInfo.CurrentCulture) %>'></asp:HyperLink>
                         </ItemTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField HeaderText="删除">
