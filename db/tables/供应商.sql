@@ -6,5 +6,6 @@ CREATE TABLE [供应商] (
   状态 TEXT DEFAULT '0',
   仓库 TEXT DEFAULT '',
   登陆次数 INTEGER DEFAULT 0,
-  上次登陆 DATETIME
+  上次登陆 DATETIME,
+  付款方式 TEXT DEFAULT ''
 );

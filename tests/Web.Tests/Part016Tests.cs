@@ -1,0 +1,114 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part016Tests
+{
+    readonly SiteFixture site;
+    public Part016Tests(SiteFixture site) { this.site = site; }
+
+    Browser Staff()
+    {
+        var b = new Browser(site);
+        var code = b.CheckCode();
+        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = code, ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        return b;
+    }
+
+    void PurchaseReturn(string no, string state, double refunded)
+    {
+        site.Exec("INSERT INTO S_进货退货 (订单号, 日期, 供应商, 数量, 订单金额, 已退款, 经手人, 仓库, State) VALUES ($1, '2026-12-01 00:00:00', '退货供应商', 3, 30, $3, '管理员', '总仓', $2)", no, state, refunded);
+        site.Exec("INSERT INTO S_进货退货_明细 (订单号, 商品编号, 商品名称, 单位, 仓库, 数量, 价格, 合计) VALUES ($1, 'P1', '甲商品', '个', '总仓', 1, 10, 10), ($1, 'P2', '乙商品', '个', '总仓', 2, 10, 20)", no);
+    }
+
+    [Fact]
+    public void PurchaseReturnEditChangesALineAndSavesTheTotals()
+    {
+        PurchaseReturn("THE-1", "0", 0);
+        site.Exec("INSERT INTO 供应商 (公司, 付款方式) VALUES ('退货供应商', '月结')");
+        var b = Staff();
+        b.Get("Product/BuyJhThEdit.aspx?OrderNo=THE-1");
+        Assert.Contains("甲商品", b.Html);
+        Assert.Contains("退货供应商", b.Html);
+        var line = site.Scalar("SELECT ID FROM S_进货退货_明细 WHERE 订单号='THE-1' AND 商品编号='P1'");
+        b.Post("Product/BuyJhThEdit.aspx?OrderNo=THE-1", new() { ["OrderList$ctl00$tbSn"] = "4", ["OrderList$ctl00$tbPrice"] = "2.5", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });
+        Assert.Equal(10.0, site.Scalar("SELECT 合计 FROM S_进货退货_明细 WHERE ID=$1", line));
+        b.Post("Product/BuyJhThEdit.aspx?OrderNo=THE-1", new() { ["OrderList$ctl00$tbSn"] = "0", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });
+        Assert.Contains("商品数量不能小于0", b.Html);
+        b.Post("Product/BuyJhThEdit.aspx?OrderNo=THE-1", new() { ["tbMemo"] = "改过", ["Button2"] = " 保 存 " });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal(6.0, site.Scalar("SELECT 数量 FROM S_进货退货 WHERE 订单号='THE-1'"));
+        Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_进货退货 WHERE 订单号='THE-1'"));
+        Assert.Equal("月结", site.Scalar("SELECT 付款方式 FROM S_进货退货 WHERE 订单号='THE-1'"));
+    }
+
+    [Theory]
+    [InlineData("THE-2", "1", 0, "已结算订单不允许编辑")]
+    [InlineData("THE-3", "0", 5, "已退款订单不允许编辑")]
+    public void PurchaseReturnEditRefusesSettledOrRefundedReturns(string no, string state, double refunded, string message)
+    {
+        PurchaseReturn(no, state, refunded);
+        var b = Staff();
+        Assert.Contains(message, b.Get("Product/BuyJhThEdit.aspx?OrderNo=" + no));
+        Assert.DoesNotContain("甲商品", b.Html);
+    }
+
+    [Fact]
+    public void SalesReturnFromAnOrderIsCheckedAndSaved()
+    {
+        site.Exec("INSERT INTO S_订购单 (订单号, 客户名称) VALUES ('XSTH-1', '退货客户')");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 商品名称, 单位, 仓库, 数量, 销售价, 折扣) VALUES ('XSTH-1', 'P1', '甲商品', '个', '总仓', 3, 50, 0.9)");
+        var b = Staff();
+        b.Get("Product/SellXsThAdd2.aspx");
+        b.Post("Product/SellXsThAdd2.aspx", new() { ["tbOrderNo"] = "", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("订货单号不能为空", b.Html);
+        b.Post("Product/SellXsThAdd2.aspx", new() { ["tbOrderNo"] = "XSTH-1", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("甲商品", b.Html);
+        var listed = b.Html;
+        var no = System.Text.RegularExpressions.Regex.Match(b.Html, "XT-[0-9-]+").Value;
+        b.Post("Product/SellXsThAdd2.aspx", new() { ["tbCo"] = "退货客户", ["ddlUser"] = "管理员", ["OrderList$ctl00$tbThsn"] = "4", ["Button1"] = "保存退货单" });
+        Assert.Contains("退货数量大于订货数量", b.Html);
+        b.Html = listed;
+        b.Post("Product/SellXsThAdd2.aspx", new() { ["tbCo"] = "退货客户", ["ddlUser"] = "管理员", ["OrderList$ctl00$tbThsn"] = "0", ["Button1"] = "保存退货单" });
+        Assert.Contains("未添加退货商品", b.Html);
+        b.Html = listed;
+        b.Post("Product/SellXsThAdd2.aspx", new() { ["tbCo"] = "退货客户", ["ddlUser"] = "管理员", ["OrderList$ctl00$tbThsn"] = "2", ["Button1"] = "保存退货单" });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal(90.0, site.Scalar("SELECT 订单金额 FROM S_销售退货 WHERE 订单号=$1", no)); // 2 at 50 x 0.9
+        Assert.Equal(45.0, site.Scalar("SELECT 价格 FROM S_销售退货_明细 WHERE 订单号=$1", no));
+    }
+
+    [Fact]
+    public void DisassemblyListAndDeleteChecksTheStock()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('CF-A', '整箱', '总仓', 1), ('CF-B', '单瓶', '总仓', 5)");
+        site.Exec("INSERT INTO C_商品拆分 (订单号, 日期, 商品编号, 商品名称, 数量, 仓库, 经手人) VALUES ('CF-9', $1, 'CF-A', '整箱', 1, '总仓', '管理员')", DateTime.Now.ToString("yyyy-MM-01 00:00:00")); // in the page's range: this month
+        site.Exec("INSERT INTO C_商品拆分_明细 (订单号, 商品编号, 商品名称, 单位, 仓库, 数量, 总数) VALUES ('CF-9', 'CF-B', '单瓶', '瓶', '总仓', 6, 6)");
+        var b = Staff();
+        b.Get("Product/ChaiFen.aspx");
+        Assert.Contains("CF-9", b.Html);
+        var list = b.Html;
+        b.Post("Product/ChaiFen.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        Assert.Contains("拆分商品库存不足", b.Html); // 5 in stock, 6 to take back
+        site.Exec("UPDATE S_商品库存 SET 库存数=6 WHERE 商品编号='CF-B'");
+        b.Html = list;
+        b.Post("Product/ChaiFen.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        Assert.Contains("拆分商品删除成功", b.Html);
+        Assert.Equal(2.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='CF-A'"));
+        Assert.Equal(0.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='CF-B'"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM C_商品拆分_明细 WHERE 订单号='CF-9'"));
+    }
+
+    [Fact]
+    public void PurchasePrintShowsTheOrder()
+    {
+        site.Exec("INSERT INTO S_进货单 (进货单号, 供应商, 进货日期, 经手人, 订单金额) VALUES ('JHP-1', '打印供应商', '2026-12-05 00:00:00', '管理员', 24)");
+        site.Exec("INSERT INTO S_进货单_明细 (进货单号, 商品编号, 商品名称, 数量, 进货价, 合计) VALUES ('JHP-1', 'P7', '丙商品', 3, 8, 24)");
+        var b = Staff();
+        var html = b.Get("Product/BuyPrint.aspx?OrderNo=JHP-1");
+        Assert.Contains("丙商品", html);
+        Assert.Contains("打印供应商", html);
+        Assert.Contains("24.00", html);
+    }
+}
