@@ -148,7 +148,7 @@ public class Product_BuyJhTh : global::FunClass, global::System.Web.SessionState
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::ASP.ascx_pagenavigator_ascx MyPage;
+    protected global::usercontrol_PageNavigator MyPage;
     
     /// <summary>
     /// Button4 control.
@@ -505,7 +505,7 @@ public class Product_GetXsThComm : global::FunClass, global::System.Web.SessionS
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::ASP.ascx_pagenavigator2_ascx MyPage;
+    protected global::usercontrol_PageNavigator2 MyPage;
     
     /// <summary>
     /// lbDw control.

@@ -17,7 +17,7 @@ public class Product_CommClientPrice : FunClass, System.Web.SessionState.IRequir
     protected TextBox tbKey;
     protected LinkButton LinkButton2;
     protected GridView GvData;
-    protected ASP.ascx_pagenavigator2_ascx MyPage;
+    protected usercontrol_PageNavigator2 MyPage;
     protected Button Button3;
     protected HiddenField tbCommDw;
     protected HtmlForm form1;

@@ -24,7 +24,7 @@ public partial class Product_QiTaCuKu {
 
     protected global::System.Web.UI.WebControls.GridView GvData;
 
-    protected global::ASP.ascx_pagenavigator_ascx MyPage;
+    protected global::usercontrol_PageNavigator MyPage;
 
     protected global::System.Web.UI.HtmlControls.HtmlForm form1;
 }
