@@ -10,5 +10,6 @@ CREATE TABLE [S_进货退货] (
   仓库 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
   State TEXT DEFAULT '0',
-  付款方式 TEXT DEFAULT ''
+  付款方式 TEXT DEFAULT '',
+  银行帐号 TEXT DEFAULT ''
 );

@@ -7,5 +7,8 @@ CREATE TABLE [供应商] (
   仓库 TEXT DEFAULT '',
   登陆次数 INTEGER DEFAULT 0,
   上次登陆 DATETIME,
-  付款方式 TEXT DEFAULT ''
+  付款方式 TEXT DEFAULT '',
+  姓名 TEXT DEFAULT '',
+  手机 TEXT DEFAULT '',
+  地址 TEXT DEFAULT ''
 );
