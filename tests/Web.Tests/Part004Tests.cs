@@ -1,0 +1,82 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part004Tests
+{
+    readonly SiteFixture site;
+    public Part004Tests(SiteFixture site) { this.site = site; }
+
+    Browser Staff()
+    {
+        var b = new Browser(site);
+        var code = b.CheckCode();
+        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = code, ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        return b;
+    }
+
+    static Dictionary<string, string> Click(string button) => new() { [button + ".x"] = "1", [button + ".y"] = "1" };
+
+    [Fact]
+    public void DisassemblyAddChecksTheStockAndMovesIt()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('CFA-BOX', '整箱', '总仓', 2), ('CFA-BOT', '单瓶', '总仓', 0)");
+        var b = Staff();
+        b.Get("Product/ChaiFenAdd.aspx"); // clears this user's draft lines
+        site.Exec("INSERT INTO T_销售明细 (商品编号, 商品名称, 单位, 仓库, 数量, 销售价, 成本价, 合计, 经手人) VALUES ('CFA-BOT', '单瓶', '瓶', '总仓', 6, 2, 2, 12, '管理员')");
+        b.Post("Product/ChaiFenAdd.aspx", Click("ibUpdata"));
+        Assert.Contains("单瓶", b.Html);
+        var page = b.Html;
+        var form = new Dictionary<string, string> { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbCommBh"] = "", ["tbCommMc"] = "整箱", ["tbCfSn"] = "3", ["Button1"] = "拆分" };
+        b.Post("Product/ChaiFenAdd.aspx", form);
+        Assert.Contains("未选择被拆分商品", b.Html);
+        b.Html = page;
+        form["tbCommBh"] = "CFA-BOX";
+        b.Post("Product/ChaiFenAdd.aspx", form);
+        Assert.Contains("被拆分商品数量大于库存数量", b.Html); // 3 boxes asked, 2 in stock
+        b.Html = page;
+        form["tbCfSn"] = "2";
+        b.Post("Product/ChaiFenAdd.aspx", form);
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal(0.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='CFA-BOX'"));
+        Assert.Equal(12.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='CFA-BOT'")); // 6 a box
+        Assert.Equal(12.0, site.Scalar("SELECT 总数 FROM C_商品拆分_明细 WHERE 商品编号='CFA-BOT'"));
+        Assert.Equal(2.0, site.Scalar("SELECT 数量 FROM C_商品拆分 WHERE 商品编号='CFA-BOX'"));
+        // the last disassembly of the box is offered again
+        b.Get("Product/ChaiFenAdd.aspx");
+        b.Post("Product/ChaiFenAdd.aspx", new() { ["ddlCk"] = "总仓", ["tbCommBh"] = "CFA-BOX", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("单瓶", b.Html);
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM T_销售明细 WHERE 经手人='管理员' AND 商品编号='CFA-BOT'"));
+    }
+
+    [Fact]
+    public void ProductAddAnswersWithThePageKeyOnEveryRequest()
+    {
+        var b = Staff();
+        Assert.Contains("zalrolio.txt", b.Get("Product/Add.aspx"));
+        Assert.Contains("zalrolio.txt", b.Post("Product/Add.aspx", new() { ["tbBh"] = "X" }));
+    }
+
+    [Fact]
+    public void ProductIndexStopsAtItsKeyAndItsLinksHandOn()
+    {
+        var b = Staff();
+        Assert.Contains("Specified key is not a valid size", b.Get("Product/Index.aspx")); // the page key's check on the first open
+        b.Post("Product/Index.aspx", new() { ["__EVENTTARGET"] = "LinkButton14" });
+        Assert.EndsWith("ChaiFen.aspx", b.Location);
+    }
+
+    [Fact]
+    public void SalesSheetIsExportedAsAnExcelFile()
+    {
+        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 经手人, 订单金额) VALUES ('XSE-1', '2026-12-06 00:00:00', '导出客户', '管理员', 30)");
+        site.Exec("INSERT INTO S_销售单_明细 (销售单号, 商品编号, 商品名称, 仓库, 数量, 销售价, 合计) VALUES ('XSE-1', 'E1', '导出商品', '总仓', 3, 10, 30)");
+        var b = Staff();
+        try { b.Get("Product/SellExcel.aspx?OrderNo=XSE-1"); } catch (AggregateException) { } // labelled gb2312, which .NET does not read
+        var html = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result);
+        Assert.Contains("导出商品", html);
+        Assert.Contains("导出客户", html);
+        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+    }
+}
