@@ -1,0 +1,106 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part014Tests
+{
+    readonly SiteFixture site;
+    public Part014Tests(SiteFixture site) { this.site = site; }
+
+    Browser Staff()
+    {
+        var b = new Browser(site);
+        var code = b.CheckCode();
+        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = code, ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        return b;
+    }
+
+    static Dictionary<string, string> Click(string button) => new() { [button + ".x"] = "1", [button + ".y"] = "1" };
+
+    [Fact]
+    public void StockCountRecordsTheCountedQuantitiesAndSavesTheSheet()
+    {
+        var b = Staff();
+        b.Get("Product/KcPdAdd.aspx"); // clears this user's unattached lines
+        var no = Regex.Match(b.Html, "PD-[0-9-]+").Value;
+        var empty = b.Html;
+        b.Post("Product/KcPdAdd.aspx", new() { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["Button1"] = "保存" });
+        Assert.Contains("未添加盘点商品", b.Html);
+        site.Exec("INSERT INTO S_盘点单_明细 (盘点单号, 商品编号, 商品名称, 仓库, 帐存数量, 经手人) VALUES ('', 'PD-P1', '盘点商品', '总仓', 10, '管理员')");
+        b.Html = empty;
+        b.Post("Product/KcPdAdd.aspx", Click("ImageButton3"));
+        Assert.Contains("盘点商品", b.Html);
+        var listed = b.Html;
+        b.Post("Product/KcPdAdd.aspx", new(Click("OrderList$ctl00$ibEdit")) { ["OrderList$ctl00$tbKcs"] = "" });
+        Assert.Contains("实盘数量不能为空", b.Html);
+        b.Html = listed;
+        b.Post("Product/KcPdAdd.aspx", new(Click("OrderList$ctl00$ibEdit")) { ["OrderList$ctl00$tbKcs"] = "7", ["OrderList$ctl00$tbBz"] = "破损" });
+        Assert.Equal(-3.0, site.Scalar("SELECT 差异数量 FROM S_盘点单_明细 WHERE 商品编号='PD-P1'"));
+        b.Post("Product/KcPdAdd.aspx", new() { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbMemo"] = "月底", ["OrderList$ctl00$tbKcs"] = "8", ["OrderList$ctl00$tbBz"] = "破损", ["Button1"] = "保存" });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal("月底", site.Scalar("SELECT 备注 FROM S_盘点单 WHERE 盘点单号=$1", no));
+        Assert.Equal(-2.0, site.Scalar("SELECT 差异数量 FROM S_盘点单_明细 WHERE 盘点单号=$1 AND 商品编号='PD-P1'", no));
+    }
+
+    [Fact]
+    public void SaleToPurchaseEditsItsLinesAndSavesThePurchaseOrder()
+    {
+        site.Exec("DELETE FROM T_进货明细 WHERE 经手人='管理员'");
+        site.Exec("INSERT INTO T_进货明细 (商品编号, 商品名称, 单位, 仓库, 数量, 进货价, 合计, 经手人) VALUES ('STB-1', '转采购商品', '件', '总仓', 2, 8, 16, '管理员')");
+        site.Exec("INSERT INTO 供应商 (公司, 姓名, 手机, 地址) VALUES ('转采购供应商', '李四', '13900000000', '北京')");
+        var b = Staff();
+        b.Get("Product/SellToBuy.aspx?Co=转采购供应商");
+        Assert.Contains("李四", b.Html);
+        Assert.Contains("转采购商品", b.Html);
+        var no = Regex.Match(b.Html, "JH-[0-9-]+").Value;
+        var page = b.Html;
+        b.Post("Product/SellToBuy.aspx?Co=转采购供应商", new(Click("OrderList$ctl00$ibEdit")) { ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$tbPrice"] = "0" });
+        Assert.Contains("商品进货价格不能小于0", b.Html);
+        b.Html = page;
+        b.Post("Product/SellToBuy.aspx?Co=转采购供应商", new(Click("OrderList$ctl00$ibEdit")) { ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$tbPrice"] = "8" });
+        Assert.Equal(24.0, site.Scalar("SELECT 合计 FROM T_进货明细 WHERE 商品编号='STB-1'"));
+        b.Post("Product/SellToBuy.aspx?Co=转采购供应商", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbFy"] = "0", ["Button1"] = "转采购单" });
+        Assert.Contains("转采购单成功", b.Html);
+        Assert.Equal(24.0, site.Scalar("SELECT 订单金额 FROM S_进货单 WHERE 进货单号=$1", no));
+        Assert.Equal("转采购供应商", site.Scalar("SELECT 供应商 FROM S_进货单_明细 WHERE 进货单号=$1", no));
+        site.Exec("DELETE FROM T_进货明细 WHERE 经手人='管理员'");
+    }
+
+    [Fact]
+    public void StockLossEditSavesTheDateHandlerAndReason()
+    {
+        site.Exec("INSERT INTO S_报损 (日期, 商品编号, 商品名称, 仓库, 报损数量, 经手人, 备注) VALUES ('2026-12-02 00:00:00', 'BS-1', '报损商品', '总仓', 2, '管理员', '')");
+        var id = site.Scalar("SELECT ID FROM S_报损 WHERE 商品编号='BS-1'");
+        var b = Staff();
+        b.Get("Product/KcBsEdit.aspx?ID=" + id);
+        Assert.Contains("报损商品", b.Html);
+        var page = b.Html;
+        b.Post("Product/KcBsEdit.aspx?ID=" + id, new() { ["ddlUser"] = " -- 选择经手人 -- ", ["Button1"] = "x" });
+        Assert.Contains("请选择经手人", b.Html);
+        b.Html = page;
+        b.Post("Product/KcBsEdit.aspx?ID=" + id, new() { ["ddlUser"] = "管理员", ["tbDate"] = "2026-12-03", ["tbMemo"] = "过期", ["Button1"] = "x" });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal("过期", site.Scalar("SELECT 备注 FROM S_报损 WHERE ID=$1", id));
+        Assert.StartsWith("2026-12-03", site.Scalar("SELECT 日期 FROM S_报损 WHERE ID=$1", id).ToString());
+    }
+
+    [Fact]
+    public void AssemblyPrintAndPurchaseExcelShowTheirOrders()
+    {
+        site.Exec("INSERT INTO C_商品组装 (订单号, 日期, 商品编号, 商品名称, 数量, 仓库, 经手人) VALUES ('ZZP-1', '2026-12-04 00:00:00', 'ZZ-SET', '礼盒', 1, '总仓', '管理员')");
+        site.Exec("INSERT INTO C_商品组装_明细 (订单号, 商品编号, 商品名称, 仓库, 数量, 总数) VALUES ('ZZP-1', 'ZZ-PART', '礼盒配件', '总仓', 2, 2)");
+        site.Exec("INSERT INTO S_进货单 (进货单号, 供应商, 进货日期, 经手人) VALUES ('JHX-1', 'Excel供应商', '2026-12-05 00:00:00', '管理员')");
+        site.Exec("INSERT INTO S_进货单_明细 (进货单号, 商品编号, 商品名称, 数量, 进货价, 合计) VALUES ('JHX-1', 'X1', 'Excel商品', 2, 6, 12)");
+        var b = Staff();
+        var html = b.Get("Product/ZuZhuangPrint.aspx?OrderNo=ZZP-1");
+        Assert.Contains("ZZ-SET", html);
+        Assert.Contains("礼盒配件", html);
+        try { b.Get("Product/BuyExcel.aspx?OrderNo=JHX-1"); } catch (AggregateException) { } // labelled gb2312, which .NET does not read
+        html = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result);
+        Assert.Contains("Excel商品", html);
+        Assert.Contains("12.00", html);
+        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+    }
+}
