@@ -445,6 +445,7 @@ public class Product_BuyJhTh : global::FunClass, global::System.Web.SessionState
     }
 }
 
+#if PART003_GETXSTHCOMM
 /// <summary>
 /// Product_GetXsThComm class.
 /// </summary>
@@ -744,5 +745,6 @@ public class Product_GetXsThComm : global::FunClass, global::System.Web.SessionS
         Response.Write("<script language=JavaScript>window.returnValue = 1; window.close();</script> ");
     }
 }
+#endif
 
 #pragma warning restore 1591

@@ -1,4 +1,4 @@
-public partial class Product_SellEdit
+public partial class ShopAdmin_SellEdit
 {
     protected global::System.Web.UI.WebControls.Label lbOrderIndex;
     protected global::System.Web.UI.WebControls.TextBox tbCo;

@@ -17,5 +17,6 @@ CREATE TABLE [S_订购单] (
   经手人 TEXT DEFAULT '',
   仓库 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
-  State TEXT DEFAULT '0'
+  State TEXT DEFAULT '0',
+  收货状态 TEXT DEFAULT ''
 );

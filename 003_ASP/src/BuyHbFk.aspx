@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BuyHbFk.aspx.cs" Inherits="Product_BuyHbFk"
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="BuyHbFk.aspx.cs" Inherits="Product_BuyHbFk"
     EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="../Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 
