@@ -79,4 +79,34 @@ public class Part004Tests
         Assert.Contains("导出客户", html);
         Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
     }
+
+    [Fact(Skip = "Waits for the pager ShowType value that its markup sets (asked of the lead)")]
+    public void PurchaseGoodsPickerAddsPickedAndCheckedGoodsAtCost()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ('GB-1', '采购选品', '总仓', 5, 7.5, '个'), ('GB-2', '采购选品二', '总仓', 5, 3, '个')");
+        var b = Staff();
+        b.Get("Product/ChaiFenAdd.aspx"); // an opener: it starts the picked list (SelectCp)
+        site.Exec("DELETE FROM T_进货明细 WHERE 经手人='管理员'");
+        var url = "Product/GetBuyComm2.aspx?CK=%E6%80%BB%E4%BB%93";
+        b.Get(url);
+        b.Post(url, new() { ["tbKey"] = "GB-1", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("采购选品", b.Html);
+        Assert.DoesNotContain("采购选品二", b.Html);
+        var one = b.Html;
+        b.Post(url, new() { ["GvData$ctl02$ibSetProd.x"] = "1", ["GvData$ctl02$ibSetProd.y"] = "1" });
+        Assert.Contains("window.returnValue = 1", b.Html);
+        Assert.Equal(7.5, site.Scalar("SELECT 进货价 FROM T_进货明细 WHERE 商品编号='GB-1' AND 经手人='管理员'"));
+        b.Html = one;
+        b.Post(url, new() { ["GvData$ctl02$ibSetProd.x"] = "1", ["GvData$ctl02$ibSetProd.y"] = "1" });
+        Assert.Contains("该商品已经添加过", b.Html);
+        b.Get(url);
+        b.Post(url, new() { ["Button4"] = "添加已选(0)" });
+        Assert.Contains("未选择添加商品", b.Html);
+        b.Post(url, new() { ["tbKey"] = "GB-", ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post(url, new() { ["__EVENTTARGET"] = "LinkButton3" }); // all of the page
+        Assert.Contains("添加已选(2)", b.Html);
+        b.Post(url, new() { ["GvData$ctl02$chkSelect"] = "on", ["GvData$ctl03$chkSelect"] = "on", ["Button4"] = "添加已选(2)" });
+        Assert.Equal(2L, site.Scalar("SELECT COUNT(*) FROM T_进货明细 WHERE 经手人='管理员'")); // GB-1 once
+        site.Exec("DELETE FROM T_进货明细 WHERE 经手人='管理员'");
+    }
 }

@@ -103,4 +103,29 @@ public class Part014Tests
         Assert.Contains("12.00", html);
         Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
     }
+
+    [Fact(Skip = "Waits for the pager ShowType value that its markup sets (asked of the lead)")]
+    public void OtherStockOutIsTakenOutAndBackAndOnlyOpenOnesDeleted()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('QC-1', '其它出库商品', '总仓', 10)");
+        site.Exec("INSERT INTO C_其它出库 (订单号, 日期, 类别, 仓库, 合计数量, 经手人, State) VALUES ('QC-9', $1, '领用出库', '总仓', 3, '管理员', '0')", DateTime.Now.ToString("yyyy-MM-01 00:00:00"));
+        site.Exec("INSERT INTO C_其它出库_明细 (订单号, 商品编号, 商品名称, 仓库, 数量, 价格, 合计) VALUES ('QC-9', 'QC-1', '其它出库商品', '总仓', 3, 2, 6)");
+        var b = Staff();
+        b.Get("Product/QiTaCuKu.aspx");
+        Assert.Contains("QC-9", b.Html);
+        var list = b.Html;
+        b.Post("Product/QiTaCuKu.aspx", new() { ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
+        Assert.Equal(7.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='QC-1'"));
+        Assert.Equal("1", site.Scalar("SELECT State FROM C_其它出库 WHERE 订单号='QC-9'").ToString());
+        b.Get("Product/QiTaCuKu.aspx");
+        var done = b.Html;
+        b.Post("Product/QiTaCuKu.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        Assert.Contains("已出库订单不允许删除", b.Html);
+        b.Html = done;
+        b.Post("Product/QiTaCuKu.aspx", new() { ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
+        Assert.Equal(10.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='QC-1'"));
+        b.Get("Product/QiTaCuKu.aspx");
+        b.Post("Product/QiTaCuKu.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM C_其它出库 WHERE 订单号='QC-9'"));
+    }
 }

@@ -111,4 +111,68 @@ public class Part016Tests
         Assert.Contains("打印供应商", html);
         Assert.Contains("24.00", html);
     }
+
+    [Fact(Skip = "Waits for the pager ShowType value that its markup sets (asked of the lead)")]
+    public void AssemblyListAndDeleteChecksTheStock()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('ZZ-KIT', '套装', '总仓', 0), ('ZZ-PC', '零件', '总仓', 0)");
+        site.Exec("INSERT INTO C_商品组装 (订单号, 日期, 商品编号, 商品名称, 数量, 仓库, 经手人) VALUES ('ZZ-9', $1, 'ZZ-KIT', '套装', 1, '总仓', '管理员')", DateTime.Now.ToString("yyyy-MM-01 00:00:00"));
+        site.Exec("INSERT INTO C_商品组装_明细 (订单号, 商品编号, 商品名称, 仓库, 数量, 总数) VALUES ('ZZ-9', 'ZZ-PC', '零件', '总仓', 4, 4)");
+        var b = Staff();
+        b.Get("Product/ZuZhuang.aspx");
+        Assert.Contains("ZZ-9", b.Html);
+        var list = b.Html;
+        b.Post("Product/ZuZhuang.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        Assert.Contains("库存不足", b.Html); // the kit is no longer in stock
+        site.Exec("UPDATE S_商品库存 SET 库存数=1 WHERE 商品编号='ZZ-KIT'");
+        b.Html = list;
+        b.Post("Product/ZuZhuang.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        Assert.Contains("组装商品删除成功", b.Html);
+        Assert.Equal(0.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='ZZ-KIT'"));
+        Assert.Equal(4.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='ZZ-PC'"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM C_商品组装 WHERE 订单号='ZZ-9'"));
+    }
+
+    [Fact(Skip = "Waits for the pager ShowType value that its markup sets (asked of the lead)")]
+    public void AssemblyPartsOfAProductAreAddedOnceAndRemoved()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('DR-KIT', '组合', '总仓'), ('DR-PC', '组件', '总仓')");
+        var kit = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='DR-KIT'");
+        var url = "Product/CommDr.aspx?CK=%E6%80%BB%E4%BB%93&CommID=" + kit;
+        var b = Staff();
+        b.Get(url);
+        var page = b.Html;
+        b.Post(url, new() { ["tbCommBh"] = "", ["__EVENTTARGET"] = "LinkButton1" });
+        Assert.Contains("未选择关联商品", b.Html);
+        b.Html = page;
+        b.Post(url, new() { ["tbCommBh"] = "DR-PC", ["tbCommMc"] = "组件", ["__EVENTTARGET"] = "LinkButton1" });
+        Assert.Contains("组件", b.Html);
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_商品组装 WHERE 商品ID=$1 AND 商品编号='DR-PC'", kit));
+        var added = b.Html;
+        b.Post(url, new() { ["tbCommBh"] = "DR-PC", ["tbCommMc"] = "组件", ["__EVENTTARGET"] = "LinkButton1" });
+        Assert.Contains("添加商品重复", b.Html);
+        b.Html = added;
+        b.Post(url, new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_商品组装 WHERE 商品ID=$1", kit));
+    }
+
+    [Fact(Skip = "Waits for the pager ShowType value that its markup sets (asked of the lead)")]
+    public void SalesGoodsPickerAddsThePickedGoodsOnce()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 成本价格, 计量单位) VALUES ('GS-1', '销售选品', '总仓', 5, 12, 8, '件')");
+        var b = Staff();
+        b.Get("Product/ChaiFenAdd.aspx"); // an opener: it starts the picked list (SelectCp) and clears the user's draft sale lines
+        var url = "Product/GetSellComm2.aspx?CK=%E6%80%BB%E4%BB%93";
+        b.Get(url);
+        b.Post(url, new() { ["tbKey"] = "GS-1", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("销售选品", b.Html);
+        var listed = b.Html;
+        b.Post(url, new() { ["GvData$ctl02$ibSetProd.x"] = "1", ["GvData$ctl02$ibSetProd.y"] = "1" });
+        Assert.Contains("window.returnValue = 1", b.Html);
+        Assert.Equal(12.0, site.Scalar("SELECT 销售价 FROM T_销售明细 WHERE 商品编号='GS-1' AND 经手人='管理员'"));
+        b.Html = listed;
+        b.Post(url, new() { ["GvData$ctl02$ibSetProd.x"] = "1", ["GvData$ctl02$ibSetProd.y"] = "1" });
+        Assert.Contains("该商品已经添加过", b.Html);
+        site.Exec("DELETE FROM T_销售明细 WHERE 经手人='管理员'");
+    }
 }
