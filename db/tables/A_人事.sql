@@ -12,8 +12,6 @@ CREATE TABLE [A_人事] (
   管理所有客户 BOOLEAN DEFAULT 1,
   供应商查看 BOOLEAN DEFAULT 1,
   员工编号 TEXT DEFAULT '',
-<<<<<<< HEAD
-=======
   手机 TEXT DEFAULT '',
   QQ TEXT DEFAULT '',
   Mail TEXT DEFAULT '',
@@ -48,28 +46,11 @@ CREATE TABLE [A_人事] (
   客户订单 BOOLEAN DEFAULT 1,
   客户销售统计 BOOLEAN DEFAULT 1,
   客户销售设置 BOOLEAN DEFAULT 1,
->>>>>>> main
   库存出入审核 BOOLEAN DEFAULT 1,
   库存删除 BOOLEAN DEFAULT 1,
   库存导出 BOOLEAN DEFAULT 1,
   库存打印 BOOLEAN DEFAULT 1,
   库存报损 BOOLEAN DEFAULT 1,
-<<<<<<< HEAD
-  库存查看 BOOLEAN DEFAULT 1,
-  库存添加 BOOLEAN DEFAULT 1,
-  库存调拨 BOOLEAN DEFAULT 1,
-  收款 BOOLEAN DEFAULT 1,
-  盘点单 BOOLEAN DEFAULT 1,
-  财务删除 BOOLEAN DEFAULT 1,
-  采购订单删除 BOOLEAN DEFAULT 1,
-  采购订单反审核 BOOLEAN DEFAULT 1,
-  采购订单审核 BOOLEAN DEFAULT 1,
-  采购订单查看 BOOLEAN DEFAULT 1,
-  采购订单添加 BOOLEAN DEFAULT 1,
-  采购退货 BOOLEAN DEFAULT 1,
-  采购订单打印 BOOLEAN DEFAULT 1,
-  销售订单添加 BOOLEAN DEFAULT 1
-=======
   库存报溢 BOOLEAN DEFAULT 1,
   库存来往记录 BOOLEAN DEFAULT 1,
   库存查看 BOOLEAN DEFAULT 1,
@@ -103,5 +84,4 @@ CREATE TABLE [A_人事] (
   销售退货 BOOLEAN DEFAULT 1,
   销售退货统计 BOOLEAN DEFAULT 1,
   部门销售统计 BOOLEAN DEFAULT 1
->>>>>>> main
 );

@@ -1,6 +1,6 @@
 CREATE TABLE [S_商品指定价] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
-<<<<<<< HEAD
+  CoName TEXT DEFAULT '',
   ClientID INTEGER DEFAULT 0,
   CommID INTEGER DEFAULT 0,
   商品编号 TEXT DEFAULT '',
@@ -8,9 +8,5 @@ CREATE TABLE [S_商品指定价] (
   规格 TEXT DEFAULT '',
   计量单位 TEXT DEFAULT '',
   指定价 REAL DEFAULT 0,
-  CoName TEXT DEFAULT '',
   Price REAL DEFAULT 0
-=======
-  CoName TEXT DEFAULT ''
->>>>>>> main
 );

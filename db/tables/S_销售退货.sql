@@ -1,17 +1,6 @@
 CREATE TABLE [S_销售退货] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   订单号 TEXT DEFAULT '',
-<<<<<<< HEAD
-  日期 DATETIME,
-  客户名称 TEXT DEFAULT '',
-  数量 REAL DEFAULT 0,
-  订单金额 REAL DEFAULT 0,
-  已退款 REAL DEFAULT 0,
-  经手人 TEXT DEFAULT '',
-  仓库 TEXT DEFAULT '',
-  备注 TEXT DEFAULT '',
-  State TEXT DEFAULT '0'
-=======
   客户名称 TEXT DEFAULT '',
   日期 DATETIME,
   仓库 TEXT DEFAULT '',
@@ -22,6 +11,8 @@ CREATE TABLE [S_销售退货] (
   State INTEGER DEFAULT 1,
   订单数量 REAL DEFAULT 0,
   订单成本 REAL DEFAULT 0,
-  部门 INTEGER DEFAULT 0
->>>>>>> main
+  部门 INTEGER DEFAULT 0,
+  数量 REAL DEFAULT 0,
+  已退款 REAL DEFAULT 0,
+  备注 TEXT DEFAULT ''
 );
