@@ -12,13 +12,19 @@ CREATE TABLE [S_订购单] (
   经手人 TEXT DEFAULT '',
   订单数量 REAL DEFAULT 0,
   部门 INTEGER DEFAULT 0,
-  联系人 TEXT DEFAULT '',
   客户电话 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
   交货地址 TEXT DEFAULT '',
-  已收款 REAL DEFAULT 0,
+  State INTEGER DEFAULT 0,
+  订单打印 BOOLEAN DEFAULT 0,
   快递公司 TEXT DEFAULT '',
   快递单号 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
-  State TEXT DEFAULT '0',
-  收货状态 TEXT DEFAULT ''
+  订货方备注 TEXT DEFAULT '',
+  评价等级 TEXT DEFAULT '',
+  评价内容 TEXT DEFAULT '',
+  收货状态 TEXT DEFAULT '',
+  评价人 TEXT DEFAULT '',
+  已收款 REAL DEFAULT 0,
+  费用 REAL DEFAULT 0
 );

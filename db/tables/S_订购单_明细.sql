@@ -15,5 +15,7 @@ CREATE TABLE [S_订购单_明细] (
   状态 TEXT DEFAULT '',
   销售价 REAL DEFAULT 0,
   折扣 REAL DEFAULT 0,
-  成本价 REAL DEFAULT 0
+  成本价 REAL DEFAULT 0,
+  经手人 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0
 );

@@ -13,6 +13,10 @@ CREATE TABLE [S_销售退货] (
   订单成本 REAL DEFAULT 0,
   部门 INTEGER DEFAULT 0,
   数量 REAL DEFAULT 0,
-  已退款 REAL DEFAULT 0,
-  备注 TEXT DEFAULT ''
+  合计 REAL DEFAULT 0,
+  状态 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  退货单号 TEXT DEFAULT '',
+  银行帐号 TEXT DEFAULT '',
+  已退款 REAL DEFAULT 0
 );
