@@ -22,7 +22,7 @@ namespace ASP {
             // The string resource and file dependency list are shared by every instance of the
             // page, so they are filled once on first construction and reused afterwards.
             if ((global::ASP.product_zuzhuangadd_aspx.@__initialized == false)) {
-                global::ASP.product_zuzhuangadd_aspx.@__stringResource = ((System.Web.UI.TemplateControl)(this)).ReadStringResource();
+                global::ASP.product_zuzhuangadd_aspx.@__stringResource = this.ReadStringResource();
                 dependencies = new string[2];
                 dependencies[0] = "~/Product/ZuZhuangAdd.aspx";
                 dependencies[1] = "~/Product/ZuZhuangAdd.aspx.cs";
