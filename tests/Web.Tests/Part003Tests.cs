@@ -65,7 +65,7 @@ public class Part003Tests
     }
 
     [Fact]
-    public void PurchaseReturnsAreListedAndSettled()
+    public void PurchaseReturnsAreListedSettledAndDeleted()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('JT-1', '退货商品', '总仓', 10)");
         site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('退货银行', 100)");
@@ -84,6 +84,15 @@ public class Part003Tests
         Assert.Equal(6.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='JT-1'"));
         Assert.Equal(140.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='退货银行'"));
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 订单号='JT-A'"));
+        // a settled return is not deleted; an open one is
+        var rows = Regex.Matches(b.Html, "name=\"(GvData\\$ctl\\d+)\\$chkDelete\"").Select(m => m.Groups[1].Value).ToList();
+        var form = new Dictionary<string, string> { ["tbCo"] = "退货商", ["Button4"] = "删除所选" };
+        foreach (var r in rows) form[r + "$chkDelete"] = "on";
+        b.Post("Product/BuyJhTh.aspx", form);
+        Assert.Contains("已结算订单，不允许直接删除", b.Html);
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_进货退货 WHERE 订单号='JT-A'"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_进货退货 WHERE 订单号='JT-B'"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_进货退货_明细 WHERE 订单号='JT-B'"));
     }
 
     [Fact]
