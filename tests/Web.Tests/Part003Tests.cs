@@ -166,4 +166,50 @@ public class Part003Tests
         Assert.Equal(6.0, site.Scalar("SELECT 合计金额 FROM C_其它出库 WHERE 订单号=$1", no));
         Assert.Equal(2.0, site.Scalar("SELECT 数量 FROM C_其它出库_明细 WHERE 订单号=$1", no));
     }
+
+    [Fact]
+    public void AssemblyAddBuildsTheKitOutOfItsParts()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('ZA-KIT', '礼包', '总仓', 0), ('ZA-PC', '配件', '总仓', 10)");
+        var b = Staff();
+        b.Get("Product/ZuZhuangAdd.aspx"); // clears this user's draft lines
+        var no = Regex.Match(b.Html, "ZZ-[0-9-]+").Value;
+        site.Exec("INSERT INTO T_销售明细 (商品编号, 商品名称, 单位, 仓库, 数量, 成本价, 经手人) VALUES ('ZA-PC', '配件', '个', '总仓', 2, 2, '管理员')");
+        b.Post("Product/ZuZhuangAdd.aspx", Click("ibUpdata"));
+        Assert.Contains("配件", b.Html);
+        var listed = b.Html;
+        b.Post("Product/ZuZhuangAdd.aspx", new() { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbCommBh"] = "", ["tbCfSn"] = "3", ["Button1"] = "x" });
+        Assert.Contains("未选择被组装商品", b.Html);
+        b.Html = listed;
+        b.Post("Product/ZuZhuangAdd.aspx", new() { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbCommBh"] = "ZA-KIT", ["tbCommMc"] = "礼包", ["tbCfSn"] = "3", ["Button1"] = "x" });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal(3.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='ZA-KIT'"));
+        Assert.Equal(4.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='ZA-PC'")); // 2 a kit
+        Assert.Equal(6.0, site.Scalar("SELECT 总数 FROM C_商品组装_明细 WHERE 订单号=$1", no));
+    }
+
+    [Fact]
+    public void StockCountEditRecountsItsLinesAndRefusesASettledSheet()
+    {
+        site.Exec("INSERT INTO S_盘点单 (盘点单号, 日期, 仓库, 经手人, State) VALUES ('PDE-1', '2026-12-01 00:00:00', '总仓', '管理员', '0'), ('PDE-2', '2026-12-01 00:00:00', '总仓', '管理员', '1')");
+        site.Exec("INSERT INTO S_盘点单_明细 (盘点单号, 商品编号, 商品名称, 仓库, 帐存数量, 实盘数量, 经手人) VALUES ('PDE-1', 'PE-1', '盘点编辑品', '总仓', 5, 5, '管理员')");
+        var b = Staff();
+        Assert.Contains("已结算订单不允许编辑", b.Get("Product/KcPdEdit.aspx?OrderNo=PDE-2"));
+        b.Get("Product/KcPdEdit.aspx?OrderNo=PDE-1");
+        Assert.Contains("盘点编辑品", b.Html);
+        b.Post("Product/KcPdEdit.aspx?OrderNo=PDE-1", new() { ["ddlUser"] = "管理员", ["tbMemo"] = "复盘", ["OrderList$ctl00$tbKcs"] = "3", ["OrderList$ctl00$tbBz"] = "丢失", ["Button1"] = "x" });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal(-2.0, site.Scalar("SELECT 差异数量 FROM S_盘点单_明细 WHERE 商品编号='PE-1'"));
+        Assert.Equal("复盘", site.Scalar("SELECT 备注 FROM S_盘点单 WHERE 盘点单号='PDE-1'"));
+    }
+
+    [Fact]
+    public void StockPrintListsTheGoodsAndTheirTotal()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格) VALUES ('PP-1', '打印库存品', '总仓', 6, 2)");
+        var b = Staff();
+        var html = b.Get("Product/ProdPrint.aspx");
+        Assert.Contains("打印库存品", html);
+        Assert.Contains("商品种类", html);
+    }
 }

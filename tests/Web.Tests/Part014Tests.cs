@@ -128,4 +128,47 @@ public class Part014Tests
         b.Post("Product/QiTaCuKu.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM C_其它出库 WHERE 订单号='QC-9'"));
     }
+
+    [Fact]
+    public void StockLossAddChecksTheStockAndTakesItOut()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('BSA-1', '报损品', '总仓', 4)");
+        var b = Staff();
+        b.Get("Product/KcBsAdd.aspx");
+        var page = b.Html;
+        var form = new Dictionary<string, string> { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbCommBh"] = "BSA-1", ["tbCommMc"] = "报损品", ["tbSn"] = "5", ["tbMemo"] = "过期", ["Button1"] = "x" };
+        b.Post("Product/KcBsAdd.aspx", form);
+        Assert.Contains("该商品库存数量不足", b.Html);
+        b.Html = page;
+        form["tbCommBh"] = "BSA-X";
+        b.Post("Product/KcBsAdd.aspx", form);
+        Assert.Contains("该仓库未找到报损商品", b.Html);
+        b.Html = page;
+        form["tbCommBh"] = "BSA-1"; form["tbSn"] = "3";
+        b.Post("Product/KcBsAdd.aspx", form);
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal(1.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='BSA-1'"));
+        Assert.Equal("过期", site.Scalar("SELECT 备注 FROM S_报损 WHERE 商品编号='BSA-1'"));
+    }
+
+    [Fact]
+    public void TransferEditChangesItsLinesAndRefusesASettledOne()
+    {
+        site.Exec("INSERT INTO S_调拨单 (订单号, 日期, 调出仓库, 调入仓库, 数量, 经手人, State) VALUES ('TD-1', '2026-12-01 00:00:00', '总仓', '分仓', 2, '管理员', '0'), ('TD-2', '2026-12-01 00:00:00', '总仓', '分仓', 1, '管理员', '1')");
+        site.Exec("INSERT INTO S_调拨单_明细 (订单号, 商品编号, 商品名称, 数量) VALUES ('TD-1', 'TD-P', '调拨品', 2)");
+        var b = Staff();
+        Assert.Contains("已结算完成调拨单不允许编辑", b.Get("Product/KcdbEdit.aspx?OrderNo=TD-2"));
+        b.Get("Product/KcdbEdit.aspx?OrderNo=TD-1");
+        Assert.Contains("调拨品", b.Html);
+        var page = b.Html;
+        b.Post("Product/KcdbEdit.aspx?OrderNo=TD-1", new(Click("OrderList$ctl00$ibEdit")) { ["OrderList$ctl00$tbSn"] = "0" });
+        Assert.Contains("商品数量不能小于0", b.Html);
+        b.Html = page;
+        b.Post("Product/KcdbEdit.aspx?OrderNo=TD-1", new(Click("OrderList$ctl00$ibEdit")) { ["OrderList$ctl00$tbSn"] = "5" });
+        Assert.Equal(5.0, site.Scalar("SELECT 数量 FROM S_调拨单_明细 WHERE 订单号='TD-1'"));
+        b.Post("Product/KcdbEdit.aspx?OrderNo=TD-1", new() { ["ddlUser"] = "管理员", ["tbMemo"] = "改数", ["OrderList$ctl00$tbSn"] = "5", ["Button1"] = "x" });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal(5.0, site.Scalar("SELECT 数量 FROM S_调拨单 WHERE 订单号='TD-1'"));
+        Assert.Equal("改数", site.Scalar("SELECT 备注 FROM S_调拨单 WHERE 订单号='TD-1'"));
+    }
 }

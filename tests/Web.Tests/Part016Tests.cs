@@ -175,4 +175,27 @@ public class Part016Tests
         Assert.Contains("该商品已经添加过", b.Html);
         site.Exec("DELETE FROM T_销售明细 WHERE 经手人='管理员'");
     }
+
+    [Fact]
+    public void PurchaseEditStopsAtTheLicenceAndItsPostbackSaveIsChecked()
+    {
+        site.Exec("INSERT INTO S_进货单 (进货单号, 供应商, 进货日期, 经手人, 仓库, State) VALUES ('JHE-1', '编辑供应商', '2026-12-05 00:00:00', '管理员', '总仓', '0')");
+        var b = Staff();
+        Assert.Contains("zalrolio.txt", b.Get("Product/BuyEdit.aspx?OrderNo=JHE-1")); // the page key is read on the first open
+        b.Post("Product/BuyEdit.aspx?OrderNo=JHE-1", new() { ["Button1"] = "x" });
+        Assert.Contains("请选出货仓库", b.Html); // behind the licence its form holds no warehouse
+        Assert.Equal("编辑供应商", site.Scalar("SELECT 供应商 FROM S_进货单 WHERE 进货单号='JHE-1'"));
+    }
+
+    [Fact]
+    public void OtherStockInPrintShowsTheSheet()
+    {
+        site.Exec("INSERT INTO C_其它入库 (订单号, 日期, 类别, 仓库, 经手人) VALUES ('QR-1', '2026-12-01 00:00:00', '赠品入库', '总仓', '管理员')");
+        site.Exec("INSERT INTO C_其它入库_明细 (订单号, 商品编号, 商品名称, 数量, 价格, 合计) VALUES ('QR-1', 'QR-P', '入库品', 3, 2, 6)");
+        var b = Staff();
+        var html = b.Get("Product/QiTaRuKuPrint.aspx?OrderNo=QR-1");
+        Assert.Contains("赠品入库", html);
+        Assert.Contains("入库品", html);
+        Assert.Contains("6.00", html);
+    }
 }
