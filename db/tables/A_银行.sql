@@ -5,5 +5,7 @@ CREATE TABLE [A_银行] (
   金额 REAL DEFAULT 0,
   序号 INTEGER DEFAULT 0,
   状态 TEXT DEFAULT '',
+  开户名 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0,
   银行帐号 TEXT DEFAULT ''
 );

@@ -26,5 +26,6 @@ CREATE TABLE [S_订购单] (
   收货状态 TEXT DEFAULT '',
   评价人 TEXT DEFAULT '',
   已收款 REAL DEFAULT 0,
-  费用 REAL DEFAULT 0
+  费用 REAL DEFAULT 0,
+  配送方式 TEXT DEFAULT ''
 );

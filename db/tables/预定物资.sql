@@ -1,0 +1,12 @@
+CREATE TABLE [预定物资] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  订单号 TEXT DEFAULT '',
+  日期 DATETIME,
+  客户名称 TEXT DEFAULT '',
+  部门 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
+  电话 TEXT DEFAULT '',
+  地址 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '',
+  备注 TEXT DEFAULT ''
+);
