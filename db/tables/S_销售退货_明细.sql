@@ -13,5 +13,7 @@ CREATE TABLE [S_销售退货_明细] (
   合计 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
   State INTEGER DEFAULT 1,
-  价格 REAL DEFAULT 0
+  价格 REAL DEFAULT 0,
+  客户名称 TEXT DEFAULT '',
+  备注 TEXT DEFAULT ''
 );

@@ -11,5 +11,6 @@ CREATE TABLE [T_销售明细] (
   经手人 TEXT DEFAULT '',
   订单号 TEXT DEFAULT '',
   折扣 REAL DEFAULT 1,
-  成本价 REAL DEFAULT 0
+  成本价 REAL DEFAULT 0,
+  CommID INTEGER DEFAULT 0
 );
