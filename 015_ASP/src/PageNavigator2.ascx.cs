@@ -42,7 +42,9 @@ public partial class usercontrol_PageNavigator2 : System.Web.UI.UserControl
         /// <summary>
         /// 首页上页方式分页
         /// </summary>
-        HalfHalf = 1
+        HalfHalf = 1,
+        // the values the other pages' markup sets
+        Alone, Templates, Default
     }
     private Display _ShowType = Display.Numeric;
     /// <summary>

@@ -80,7 +80,7 @@ public class Part004Tests
         Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
     }
 
-    [Fact(Skip = "Waits for the pager ShowType value that its markup sets (asked of the lead)")]
+    [Fact]
     public void PurchaseGoodsPickerAddsPickedAndCheckedGoodsAtCost()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ('GB-1', '采购选品', '总仓', 5, 7.5, '个'), ('GB-2', '采购选品二', '总仓', 5, 3, '个')");

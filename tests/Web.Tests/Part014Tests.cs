@@ -104,7 +104,7 @@ public class Part014Tests
         Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
     }
 
-    [Fact(Skip = "Waits for the pager ShowType value that its markup sets (asked of the lead)")]
+    [Fact]
     public void OtherStockOutIsTakenOutAndBackAndOnlyOpenOnesDeleted()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('QC-1', '其它出库商品', '总仓', 10)");

@@ -112,7 +112,7 @@ public class Part016Tests
         Assert.Contains("24.00", html);
     }
 
-    [Fact(Skip = "Waits for the pager ShowType value that its markup sets (asked of the lead)")]
+    [Fact]
     public void AssemblyListAndDeleteChecksTheStock()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('ZZ-KIT', '套装', '总仓', 0), ('ZZ-PC', '零件', '总仓', 0)");
@@ -133,7 +133,7 @@ public class Part016Tests
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM C_商品组装 WHERE 订单号='ZZ-9'"));
     }
 
-    [Fact(Skip = "Waits for the pager ShowType value that its markup sets (asked of the lead)")]
+    [Fact]
     public void AssemblyPartsOfAProductAreAddedOnceAndRemoved()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('DR-KIT', '组合', '总仓'), ('DR-PC', '组件', '总仓')");
@@ -156,7 +156,7 @@ public class Part016Tests
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_商品组装 WHERE 商品ID=$1", kit));
     }
 
-    [Fact(Skip = "Waits for the pager ShowType value that its markup sets (asked of the lead)")]
+    [Fact]
     public void SalesGoodsPickerAddsThePickedGoodsOnce()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 成本价格, 计量单位) VALUES ('GS-1', '销售选品', '总仓', 5, 12, 8, '件')");
