@@ -7,13 +7,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using SoltatroDbLib;
-using DevExpress;
-using DevExpress.Data;
-using DevExpress.Web.ASPxClasses;
-using DevExpress.Web.ASPxEditors;
-using DevExpress.Web.ASPxGridView;
-using DevExpress.Web.ASPxTreeList;
 
 public partial class Function_BjdEdit : FunClass
 {

@@ -8,7 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 
-public class Product_LiangCaiAdd : FunClass, System.Web.SessionState.IRequiresSessionState
+public class Product_LiangCaiEdit : FunClass, System.Web.SessionState.IRequiresSessionState
 {
     protected DropDownList ddlCk;
     protected TextBox tbCommBh;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Web.UI.WebControls;
+using System.Web.UI;
 
 public partial class Product_SMSAdd2 : FunClass
 {

@@ -4,7 +4,6 @@ namespace ASP {
     using System.Resources;
     using System.Web;
     using System.Web.Caching;
-    using System.Web.HtmlControls;
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;

@@ -1,0 +1,4 @@
+public partial class Function_BjdHtExcel
+{
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+}
