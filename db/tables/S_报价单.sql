@@ -1,4 +1,20 @@
 CREATE TABLE [S_报价单] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
-  仓库 TEXT DEFAULT ''
+  仓库 TEXT DEFAULT '',
+  报价单号 TEXT DEFAULT '',
+  日期 DATETIME,
+  经手人 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0,
+  数量 REAL DEFAULT 0,
+  订单金额 REAL DEFAULT 0,
+  合同编号 TEXT DEFAULT '',
+  xTo TEXT DEFAULT '',
+  To_Attn TEXT DEFAULT '',
+  To_Tel TEXT DEFAULT '',
+  To_Fax TEXT DEFAULT '',
+  xFrom TEXT DEFAULT '',
+  From_Attn TEXT DEFAULT '',
+  From_Tel TEXT DEFAULT '',
+  From_Fax TEXT DEFAULT ''
 );

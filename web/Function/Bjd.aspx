@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Bjd.aspx.cs" Inherits="Function_Bjd" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="1-____.aspx.cs" Inherits="Function_Bjd" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="pagenavigator" TagPrefix="uc3" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

@@ -1,0 +1,12 @@
+CREATE TABLE [A_报价条款] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  公司名称 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
+  电话 TEXT DEFAULT '',
+  传真 TEXT DEFAULT '',
+  条款 TEXT DEFAULT '',
+  开户银行 TEXT DEFAULT '',
+  帐号 TEXT DEFAULT '',
+  地址 TEXT DEFAULT '',
+  销售合同条款 TEXT DEFAULT ''
+);

@@ -1,0 +1,22 @@
+CREATE TABLE [S_维修单] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  订单号 TEXT DEFAULT '',
+  客户名称 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
+  电话 TEXT DEFAULT '',
+  地址 TEXT DEFAULT '',
+  商品编号 TEXT DEFAULT '',
+  商品名称 TEXT DEFAULT '',
+  返修日期 DATETIME,
+  销售日期 DATETIME,
+  返修原因 TEXT DEFAULT '',
+  处理结果 TEXT DEFAULT '',
+  经手人 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0,
+  快递费用 REAL DEFAULT 0,
+  快递公司 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT '',
+  维修费用 REAL DEFAULT 0,
+  快递单号 TEXT DEFAULT ''
+);
