@@ -17,5 +17,9 @@ CREATE TABLE [A_企业信息] (
   分批出入库 BOOLEAN DEFAULT 0,
   定时提醒 BOOLEAN DEFAULT 0,
   邮件提醒 BOOLEAN DEFAULT 0,
-  短信提醒 BOOLEAN DEFAULT 0
+  短信提醒 BOOLEAN DEFAULT 0,
+  寄件人 TEXT DEFAULT '',
+  单位名称 TEXT DEFAULT '',
+  寄件地址 TEXT DEFAULT '',
+  联系电话 TEXT DEFAULT ''
 );

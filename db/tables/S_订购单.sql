@@ -7,5 +7,7 @@ CREATE TABLE [S_订购单] (
   运费 REAL DEFAULT 0,
   优惠金额 REAL DEFAULT 0,
   客户名称 TEXT DEFAULT '',
-  仓库 TEXT DEFAULT ''
+  仓库 TEXT DEFAULT '',
+  快递公司 TEXT DEFAULT '',
+  快递打印 BOOLEAN DEFAULT 0
 );

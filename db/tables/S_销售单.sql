@@ -15,5 +15,6 @@ CREATE TABLE [S_销售单] (
   备注 TEXT DEFAULT '',
   仓库 TEXT DEFAULT '',
   已收款 REAL DEFAULT 0,
-  State TEXT DEFAULT ''
+  State TEXT DEFAULT '',
+  快递公司 TEXT DEFAULT ''
 );

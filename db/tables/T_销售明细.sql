@@ -12,5 +12,7 @@ CREATE TABLE [T_销售明细] (
   合计 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
   CommID INTEGER DEFAULT 0,
-  订单号 TEXT DEFAULT ''
+  订单号 TEXT DEFAULT '',
+  交货期 TEXT DEFAULT '',
+  备注 TEXT DEFAULT ''
 );

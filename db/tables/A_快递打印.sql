@@ -1,0 +1,13 @@
+CREATE TABLE [A_快递打印] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  物流公司 TEXT DEFAULT '',
+  jjr TEXT DEFAULT '0|0',
+  jjrco TEXT DEFAULT '0|0',
+  jjrdz TEXT DEFAULT '0|0',
+  jjrdh TEXT DEFAULT '0|0',
+  sjr TEXT DEFAULT '0|0',
+  sjrco TEXT DEFAULT '0|0',
+  sjrdz TEXT DEFAULT '0|0',
+  sjrdh TEXT DEFAULT '0|0',
+  comm TEXT DEFAULT '0|0'
+);
