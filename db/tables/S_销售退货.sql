@@ -3,5 +3,19 @@ CREATE TABLE [S_销售退货] (
   订单号 TEXT DEFAULT '',
   客户名称 TEXT DEFAULT '',
   日期 DATETIME,
-  仓库 TEXT DEFAULT ''
+  仓库 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
+  订单金额 REAL DEFAULT 0,
+  运费 REAL DEFAULT 0,
+  经手人 TEXT DEFAULT '',
+  State INTEGER DEFAULT 1,
+  订单数量 REAL DEFAULT 0,
+  订单成本 REAL DEFAULT 0,
+  部门 INTEGER DEFAULT 0,
+  数量 REAL DEFAULT 0,
+  合计 REAL DEFAULT 0,
+  状态 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  退货单号 TEXT DEFAULT '',
+  银行帐号 TEXT DEFAULT ''
 );
