@@ -16,7 +16,7 @@ public class Function_GetBjdClient : FunClass, IRequiresSessionState
     protected LinkButton LinkButton2;
     protected GridView GvData;
     protected Label lbError;
-    protected ASP.ascx_pagenavigator2_ascx MyPage;
+    protected usercontrol_PageNavigator2 MyPage;
     protected HtmlForm form1;
 
     public StringBuilder MyClientTree = new StringBuilder("");
