@@ -425,6 +425,8 @@ namespace System.Data.OleDb
                                 for (int i = 0; i < dcs.Count; i++)
                                 {
                                     if (tcs[i].Key && Equals(row[dcs[i], DataRowVersion.Current], row[dcs[i], DataRowVersion.Original])) continue;
+                                    // Jet's builder never writes the AutoNumber: a row copied from NewRow() keeps the record's key
+                                    if (tcs[i].Key && row[dcs[i], DataRowVersion.Current] == DBNull.Value) continue;
                                     if (any) sql.Append(", ");
                                     sql.Append(JetSql.QuoteName(tcs[i].Name)).Append(" = ").Append(AddParam(cmd, row[dcs[i], DataRowVersion.Current], tcs[i].Kind));
                                     any = true;
