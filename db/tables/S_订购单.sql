@@ -27,5 +27,6 @@ CREATE TABLE [S_订购单] (
   评价人 TEXT DEFAULT '',
   已收款 REAL DEFAULT 0,
   费用 REAL DEFAULT 0,
+  配送方式 TEXT DEFAULT '',
   快递打印 BOOLEAN DEFAULT 0
 );

@@ -15,5 +15,8 @@ CREATE TABLE [积分兑换] (
   数量 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
   状态 TEXT DEFAULT '',
-  备注 TEXT DEFAULT ''
+  备注 TEXT DEFAULT '',
+  规格 TEXT DEFAULT '',
+  单位 TEXT DEFAULT '',
+  State TEXT DEFAULT ''
 );
