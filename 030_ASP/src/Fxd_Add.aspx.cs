@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public class Product_FxdAdd : FunClass
+public class Function_FxdAdd : FunClass
 {
     protected TextBox tbCo;
     protected Label lbOrderIndex;

@@ -108,6 +108,22 @@ public class Part030Tests
     }
 
     [Fact]
+    public void RepairOrderAddWantsAHandler()
+    {
+        var b = Staff();
+        b.Get("Function/FxdAdd.aspx");
+        var form = new Dictionary<string, string> { ["ddlUser"] = "", ["ddlCk"] = "总仓", ["tbCo"] = "新修理公司", ["tbDate0"] = "2026-12-07", ["tbDate"] = "2026-11-01", ["tbMoney"] = "12", ["ddlState"] = "待处理", ["Button1"] = " 保 存 " };
+        b.Post("Function/FxdAdd.aspx", form);
+        Assert.Equal("请选择经手人", Alert(b.Html));
+        form["ddlUser"] = "管理员";
+        b.Post("Function/FxdAdd.aspx", form);
+        Assert.Contains("window.close()", b.Html);
+        Assert.StartsWith("WX", (string)site.Scalar("SELECT 订单号 FROM S_维修单 WHERE 客户名称='新修理公司'"));
+        Assert.Equal(12.0, site.Scalar("SELECT 维修费用 FROM S_维修单 WHERE 客户名称='新修理公司'"));
+        Assert.Equal(0L, site.Scalar("SELECT State FROM S_维修单 WHERE 客户名称='新修理公司'"));
+    }
+
+    [Fact]
     public void RepairOrderEditSavesTheOrder()
     {
         site.Exec("INSERT INTO S_维修单 (订单号, 客户名称, 经手人, 仓库, 状态, 返修日期, 销售日期) VALUES ('WX-3001', '修理公司', '管理员', '总仓', '待处理', '2026-12-05 00:00:00', '2026-11-01 00:00:00')");
