@@ -148,7 +148,7 @@ public class Product_BuyJhTh : global::FunClass, global::System.Web.SessionState
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::ASP.ascx_pagenavigator_ascx MyPage;
+    protected global::usercontrol_PageNavigator MyPage;
     
     /// <summary>
     /// Button4 control.
@@ -445,6 +445,7 @@ public class Product_BuyJhTh : global::FunClass, global::System.Web.SessionState
     }
 }
 
+#if PART003_GETXSTHCOMM
 /// <summary>
 /// Product_GetXsThComm class.
 /// </summary>
@@ -505,7 +506,7 @@ public class Product_GetXsThComm : global::FunClass, global::System.Web.SessionS
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::ASP.ascx_pagenavigator2_ascx MyPage;
+    protected global::usercontrol_PageNavigator2 MyPage;
     
     /// <summary>
     /// lbDw control.
@@ -744,5 +745,6 @@ public class Product_GetXsThComm : global::FunClass, global::System.Web.SessionS
         Response.Write("<script language=JavaScript>window.returnValue = 1; window.close();</script> ");
     }
 }
+#endif
 
 #pragma warning restore 1591

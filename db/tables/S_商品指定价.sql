@@ -3,5 +3,10 @@ CREATE TABLE [S_商品指定价] (
   CoName TEXT DEFAULT '',
   CommID INTEGER DEFAULT 0,
   ClientID INTEGER DEFAULT 0,
-  Price REAL DEFAULT 0
+  Price REAL DEFAULT 0,
+  商品编号 TEXT DEFAULT '',
+  商品名称 TEXT DEFAULT '',
+  规格 TEXT DEFAULT '',
+  计量单位 TEXT DEFAULT '',
+  指定价 REAL DEFAULT 0
 );

@@ -14,5 +14,8 @@ CREATE TABLE [S_进货单] (
   仓库 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
   已付款 REAL DEFAULT 0,
-  State TEXT DEFAULT ''
+  State TEXT DEFAULT '',
+  已交货 REAL DEFAULT 0,
+  付款方式 TEXT DEFAULT '',
+  银行帐号 TEXT DEFAULT ''
 );

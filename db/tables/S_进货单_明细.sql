@@ -12,5 +12,6 @@ CREATE TABLE [S_进货单_明细] (
   进货价 REAL DEFAULT 0,
   合计 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
-  State INTEGER DEFAULT 1
+  State INTEGER DEFAULT 1,
+  已交货 REAL DEFAULT 0
 );

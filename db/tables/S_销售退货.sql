@@ -18,5 +18,6 @@ CREATE TABLE [S_销售退货] (
   备注 TEXT DEFAULT '',
   退货单号 TEXT DEFAULT '',
   银行帐号 TEXT DEFAULT '',
-  金额 REAL DEFAULT 0
+  金额 REAL DEFAULT 0,
+  已退款 REAL DEFAULT 0
 );
