@@ -19,5 +19,6 @@ CREATE TABLE [S_销售单] (
   订单金额2 REAL DEFAULT 0,
   其它费用 REAL DEFAULT 0,
   成本 REAL DEFAULT 0,
-  利润 REAL DEFAULT 0
+  利润 REAL DEFAULT 0,
+  快递公司 TEXT DEFAULT ''
 );

@@ -8,5 +8,6 @@ CREATE TABLE [预定物资] (
   电话 TEXT DEFAULT '',
   地址 TEXT DEFAULT '',
   状态 TEXT DEFAULT '',
-  备注 TEXT DEFAULT ''
+  备注 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0
 );
