@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public class Wap_ShopEdit : FunClass, System.Web.SessionState.IRequiresSessionState
+public class Wap_CommState : FunClass, System.Web.SessionState.IRequiresSessionState
 {
     protected RadioButton RadioButton1;
     protected RadioButton RadioButton2;
@@ -15,7 +15,7 @@ public class Wap_ShopEdit : FunClass, System.Web.SessionState.IRequiresSessionSt
     protected Repeater OrderList;
     protected Label lbError;
     protected Wuqi.Webdiyer.AspNetPager AspNetPager;
-    protected ASP.wap_foot_ascx End1;
+    protected Wap_foot End1;
     protected HtmlForm form1;
 
     protected void Page_Load(object sender, EventArgs e)

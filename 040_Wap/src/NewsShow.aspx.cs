@@ -11,7 +11,7 @@ public class Wap_NewsShow : FunClass, System.Web.SessionState.IRequiresSessionSt
 {
     protected Label lbTitle;
     protected Label lbText;
-    protected ASP.wap_foot_ascx End1;
+    protected Wap_foot End1;
     protected HtmlForm form1;
 
     protected void Page_Load(object sender, EventArgs e)

@@ -11,7 +11,7 @@ using System.Web.UI.HtmlControls;
 /// </summary>
 public class Wap_Tree : FunClass, System.Web.SessionState.IRequiresSessionState
 {
-    protected ASP.wap_foot_ascx End1;
+    protected Wap_foot End1;
     protected HtmlForm form1;
 
     protected System.Web.Profile.DefaultProfile Profile

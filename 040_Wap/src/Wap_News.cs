@@ -2,10 +2,10 @@ public class Wap_News : FunClass , System.Web.SessionState.IRequiresSessionState
 {
     protected System.Web.UI.WebControls.Repeater OrderList;
     protected Wuqi.Webdiyer.AspNetPager AspNetPager;
-    protected ASP.wap_foot_ascx End1;
+    protected Wap_foot End1;
     protected System.Web.UI.HtmlControls.HtmlForm form1;
-    protected System.Web.Profile.DefaultProfile Profile { get {return (System.Web.Profile.DefaultProfile)((System.Web.UI.Control)this).Context.Profile;} }
-    protected ASP.global_asax ApplicationInstance { get {return (ASP.global_asax)((System.Web.UI.Control)this).Context.ApplicationInstance;} }
+    protected System.Web.Profile.DefaultProfile Profile { get {return (System.Web.Profile.DefaultProfile)this.Context.Profile;} }
+    protected ASP.global_asax ApplicationInstance { get {return (ASP.global_asax)this.Context.ApplicationInstance;} }
     protected void Page_Load(object sender, System.EventArgs e)
     {
 // The login check runs on every request, including postbacks, before any data is read.

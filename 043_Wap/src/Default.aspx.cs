@@ -67,7 +67,7 @@ public class Wap_Default : FunClass
                 ibLogin.Text = "登 录";
                 WebTitle = "手机订货系统";
             }
-            if (FunClass.SysTrue)
+            if (SysTrue)
             {
                 tbHyPassWord.TextMode = TextBoxMode.Password;
             }

@@ -20,7 +20,7 @@ public class Wap_HyZx : FunClass
         ChkWapLogin();
         if (!IsPostBack)
         {
-            if (Session["ShopClientID"].ToString() == FunClass.DemoID)
+            if (Session["ShopClientID"].ToString() == DemoID)
             {
                 Response.Redirect("Default.aspx?Type=Login");
                 Response.End();

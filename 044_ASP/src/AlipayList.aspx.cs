@@ -10,7 +10,7 @@ using System.Web.SessionState;
 using System.Data.OleDb;
 using Wuqi.Webdiyer;
 
-public partial class Wap_ShopEdit : FunClass
+public partial class Wap_AlipayList : FunClass
 {
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -14,7 +14,7 @@ public class Wap_Help : FunClass
 {
     protected Repeater OrderList;
     protected Wuqi.Webdiyer.AspNetPager AspNetPager;
-    protected ASP.wap_foot_ascx End1;
+    protected Wap_foot End1;
     protected HtmlForm form1;
 
     protected void Page_Load(object sender, EventArgs e)

@@ -18,7 +18,7 @@ public class Wap_JiFenMall : FunClass
     protected Label lbError0;
     protected DataList OrderList;
     protected Label lbError;
-    protected ASP.wap_foot_ascx End1;
+    protected Wap_foot End1;
     protected HtmlForm form1;
 
     protected void Page_Load(object sender, EventArgs e)

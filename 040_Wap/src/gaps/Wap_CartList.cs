@@ -1,0 +1,204 @@
+// Gap: the page logic behind the compiled page wap_cartlist_aspx (Wap/CartList.aspx, the cart and its order
+// form). No part holds its source; written from its caller, with the members the compiled page calls and
+// binds, in the form of the order edit page of the same shop (Wap_OrderEdit): the cart's lines in OrderList,
+// their quantity changed or removed, and the order form that turns the cart into an order (S_订购单 with its
+// lines in S_订购单_明细), then empties the cart and goes on to the order's payment page.
+using System;
+using System.Data;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+public class Wap_CartList : FunClass
+{
+    protected System.Web.UI.HtmlControls.HtmlForm form1;
+    protected Label lbSnCount;
+    protected Label lbMoneyOK;
+    protected Label lbMoney;
+    protected Image imBlank;
+    protected Repeater OrderList;
+    protected Label lb免运费金额;
+    protected DropDownList ddlEMS;
+    protected TextBox tbCo;
+    protected TextBox tbMan;
+    protected TextBox tbTel;
+    protected TextBox tbAddr;
+    protected TextBox tbMemo;
+    protected Button Button1;
+    protected Wap_foot End1;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        ChkWapLogin();
+        if (!IsPostBack)
+        {
+            DataRow dr1 = RunDataRow("Select 免运费金额 From 销售设置 Where ID=1");
+            if (StrToFloat(dr1["免运费金额"], 0) > 0)
+            {
+                lb免运费金额.Text = "订单满(" + dr1["免运费金额"] + ")元免运费！";
+                lb免运费金额.ToolTip = dr1["免运费金额"].ToString();
+            }
+            tbCo.Text = Convert.ToString(Session["公司"]);
+            tbMan.Text = Convert.ToString(Session["姓名"]);
+            tbTel.Text = Convert.ToString(Session["电话"]);
+            tbAddr.Text = Convert.ToString(Session["地址"]);
+            ddlEMS.Items.Clear();
+            foreach (DataRow m in RunDataTable("Select * From 配送方式 Order By ID").Rows)
+            {
+                ddlEMS.Items.Add(new ListItem(m["配送方式"].ToString() + " " + StrToFloat(m["运费"], 0).ToString("F2"), m["ID"].ToString()));
+                if (Convert.ToString(Session["默认物流"]) == m["配送方式"].ToString())
+                {
+                    ddlEMS.SelectedIndex = ddlEMS.Items.Count - 1;
+                }
+            }
+            if (ddlEMS.Items.Count == 0)
+            {
+                ddlEMS.Items.Add(new ListItem("免运费 ￥0.00", "0"));
+            }
+            GetInfo();
+        }
+    }
+
+    protected void GetInfo()
+    {
+        DataTable dt = RunDataTable("Select 购物车.*,S_商品库存.商品名称,S_商品库存.规格,S_商品库存.缩略图,S_商品库存.起订量 From 购物车,S_商品库存 Where 购物车.产品ID=S_商品库存.ID And 购物车.客户ID=" + StrToInt(Session["ShopClientID"]) + " Order By 购物车.ID");
+        OrderList.DataSource = dt;
+        OrderList.DataBind();
+        float sn = 0, smok = 0;
+        foreach (DataRow dr in dt.Rows)
+        {
+            sn += StrToFloat(dr["数量"], 0);
+            smok += StrToFloat(dr["合计金额"], 0);
+        }
+        lbSnCount.Text = sn.ToString();
+        lbMoneyOK.Text = smok.ToString("F2");
+        lbMoneyOK.ToolTip = smok.ToString();
+        imBlank.Visible = dt.Rows.Count == 0;
+    }
+
+    public string GetCartSn(string MySn, string MyQdl)
+    {
+        if (StrToFloat(MySn, 0) > 0)
+        {
+            return MySn;
+        }
+        return StrToFloat(MyQdl, 1).ToString();
+    }
+
+    public string GetColor(string MySn)
+    {
+        return StrToFloat(MySn, 0) > 0 ? "#E80000" : "#000000";
+    }
+
+    protected void ibEdit_Click(object sender, EventArgs e)
+    {
+        LinkButton lb = (LinkButton)sender;
+        TextBox tbSn = (TextBox)OrderList.Items[StrToInt(lb.CssClass)].FindControl("tbSn");
+        float sn = StrToFloat(tbSn.Text, 0);
+        if (sn <= 0)
+        {
+            MsgBox("商品数量不能小于0");
+            return;
+        }
+        DataRow dr = RunDataRow("Select 限购数量,起订量,计量单位 From S_商品库存 Where ID=" + StrToInt(lb.CommandArgument));
+        if (StrToFloat(dr["限购数量"], 0) > 0 && sn > StrToFloat(dr["限购数量"], 0))
+        {
+            MsgBox("该商品最大限购" + dr["限购数量"] + dr["计量单位"] + "，无法订购！");
+            return;
+        }
+        if (sn < StrToFloat(dr["起订量"], 1))
+        {
+            MsgBox("该商品最低起订量" + dr["起订量"] + dr["计量单位"] + "，订购数不足！");
+            return;
+        }
+        float price = StrToFloat(tbSn.ValidationGroup, 0);
+        RunSql("Update 购物车 Set 数量=" + sn + ",合计金额=" + sn * price + " Where ID=" + StrToInt(lb.CommandName) + " And 客户ID=" + StrToInt(Session["ShopClientID"]));
+        GetInfo();
+    }
+
+    protected void ibDel_Click(object sender, EventArgs e)
+    {
+        RunSql("Delete From 购物车 Where ID=" + StrToInt(((LinkButton)sender).CommandName) + " And 客户ID=" + StrToInt(Session["ShopClientID"]));
+        GetInfo();
+    }
+
+    protected void Button1_Click(object sender, EventArgs e)
+    {
+        if (Session["ShopClientID"].ToString() == DemoID)
+        {
+            MsgBoxUrl("未登录，不能订购下单！", "Default.aspx?Type=Login");
+            return;
+        }
+        if (tbMan.Text.Trim() == "" || tbTel.Text.Trim() == "" || tbAddr.Text.Trim() == "")
+        {
+            MsgBox("联系人、联系电话和送货地址不能为空！");
+            return;
+        }
+        DataTable dt = RunDataTable("Select 购物车.*,S_商品库存.商品编号,S_商品库存.商品名称,S_商品库存.规格,S_商品库存.仓库,S_商品库存.计量单位,S_商品库存.库存数,S_商品库存.成本价 From 购物车,S_商品库存 Where 购物车.产品ID=S_商品库存.ID And 购物车.客户ID=" + StrToInt(Session["ShopClientID"]) + " Order By 购物车.ID");
+        if (dt.Rows.Count == 0)
+        {
+            MsgBox("购物车中没有商品，订单不能为空！");
+            return;
+        }
+        foreach (DataRow d in dt.Rows)
+        {
+            if (Convert.ToString(Session["缺货处理"]) == "0" && StrToFloat(d["库存数"], 0) < StrToFloat(d["数量"], 0))
+            {
+                MsgBox(d["商品名称"] + "库存不足，无法订购！");
+                return;
+            }
+        }
+        string orderNo = GetOrderCode("DH");
+        string date = GetDateTime();
+        float sn = 0, money = 0;
+        string company = Convert.ToString(Session["公司"]);
+        foreach (DataRow d in dt.Rows)
+        {
+            DataRow line = RunDataTable("Select * From S_订购单_明细 Where ID=0").NewRow();
+            line["订单号"] = orderNo;
+            line["商品编号"] = d["商品编号"];
+            line["商品名称"] = d["商品名称"];
+            line["规格"] = d["规格"];
+            line["仓库"] = d["仓库"];
+            line["单位"] = d["计量单位"];
+            line["数量"] = StrToFloat(d["数量"], 0);
+            line["销售价"] = StrToFloat(d["价格"], 0);
+            line["折扣"] = 1;
+            line["合计"] = StrToFloat(d["合计金额"], 0);
+            line["成本价"] = StrToFloat(d["成本价"], 0);
+            line["客户"] = company;
+            line["日期"] = date;
+            RunDataAdapterInsert("Select * From S_订购单_明细 Where ID=0", line);
+            sn += StrToFloat(d["数量"], 0);
+            money += StrToFloat(d["合计金额"], 0);
+        }
+        DataRow ems = RunDataRow("Select 运费,配送方式 From 配送方式 Where ID=" + StrToInt(ddlEMS.SelectedValue));
+        float freight = ems == null ? 0 : StrToFloat(ems["运费"], 0);
+        if (StrToFloat(lb免运费金额.ToolTip, 0) > 0 && money >= StrToFloat(lb免运费金额.ToolTip, 0))
+        {
+            freight = 0;
+        }
+        string sql = "Select * From S_订购单 Where ID=0";
+        DataRow dr = RunDataTable(sql).NewRow();
+        dr["订单号"] = orderNo;
+        dr["客户名称"] = company;
+        dr["联系人"] = tbMan.Text;
+        dr["客户电话"] = tbTel.Text;
+        dr["交货地址"] = tbAddr.Text;
+        dr["销售日期"] = date;
+        dr["数量"] = sn;
+        dr["运费"] = freight;
+        dr["优惠金额"] = 0;
+        dr["订单金额"] = money + freight;
+        dr["快递公司"] = ems == null ? "" : ems["配送方式"].ToString();
+        dr["仓库"] = dt.Rows[0]["仓库"];
+        dr["经手人"] = Convert.ToString(Session["经手人"]);
+        dr["备注"] = tbMemo.Text;
+        dr["已收款"] = 0;
+        dr["状态"] = "待处理";
+        dr["收货状态"] = "未收货";
+        RunDataAdapterInsert(sql, dr);
+        RunSql("Insert Into S_订购单_状态 (订单号,日期,描述,经手人) values ('" + orderNo + "','" + date + "','您提交了订单，请等待系统确认','客户')");
+        RunSql("Delete From 购物车 Where 客户ID=" + StrToInt(Session["ShopClientID"]));
+        MsgBoxUrl("订单提交成功！", "OrderAlipay.aspx?OrderNo=" + orderNo);
+    }
+}
