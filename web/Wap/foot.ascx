@@ -1,4 +1,4 @@
-<%@ Control Language="C#" EnableViewState="false" AutoEventWireup="true" CodeFile="foot.ascx.cs"
+<%@ Control Language="C#" EnableViewState="false" AutoEventWireup="true" CodeBehind="foot.ascx.cs"
     Inherits="Wap_foot" %>
 <div data-role="footer" data-position="fixed" data-tap-toggle="false" data-transition="flow"
     data-theme="e">

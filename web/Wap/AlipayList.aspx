@@ -1,5 +1,6 @@
-<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" CodeFile="AlipayList.aspx.cs" Inherits="Wap_ShopEdit" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" CodeBehind="AlipayList.aspx.cs" Inherits="Wap_AlipayList" ViewStateEncryptionMode="Never" %>
 <%@ Register src="foot.ascx" tagname="end" tagprefix="uc1" %>
+<%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="wuqi" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -52,7 +53,7 @@
             </Columns>
         </asp:GridView>
             <asp:label id="lbError" runat="server" ForeColor="Red" Text="暂无付款记录！" Visible="False"></asp:label>
-          <wuqi:AspNetPager ID="AspNetPager" CurrentPageButtonPosition="Center" 
+          <wuqi:AspNetPager ID="AspNetPager" runat="server" CurrentPageButtonPosition="Center" 
                               CurrentPageIndex="1" FirstPageText="首页" LastPageText="尾页" NextPageText="下一页" 
                               PageSize="15" PrevPageText="上一页" UrlPaging="True" Width="100%" 
                               CssClass="paginator" CurrentPageButtonClass="cpb" NumericButtonCount="1" 

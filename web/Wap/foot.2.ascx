@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeFile="foot.ascx.cs" Inherits="Wap_foot" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="foot.ascx.cs" Inherits="Wap_foot" %>
 <footer id="foot" style="border-top:solid 1px #e3e1e7">
  <ul class="clearfix">
 <li class=""><a href="Index.aspx?t=1" id="header"><i class="icon">▇</i><span>首页</span></a></li>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="OrderAlipay.aspx.cs" Inherits="Wap_OrderAlipay" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="OrderAlipay.aspx.cs" Inherits="Wap_OrderAlipay" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="foot.ascx" TagName="foot" TagPrefix="uc1" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">

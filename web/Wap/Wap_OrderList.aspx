@@ -1,5 +1,6 @@
-<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" CodeFile="Wap_OrderList.aspx.cs" Inherits="Wap_OrderList" ViewStateEncryptionMode="Never"  %>
+<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" CodeBehind="Wap_OrderList.aspx.cs" Inherits="Wap_OrderList" ViewStateEncryptionMode="Never"  %>
 <%@ Register src="foot.ascx" tagname="end" tagprefix="uc1" %>
+<%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="wuqi" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -82,7 +83,7 @@
             <asp:label id="lbError" ForeColor="#3399FF" runat="server" Text="暂无订单信息！！" Visible="False"></asp:label>
             <asp:label ID="lbPageCount" runat="server" Visible="False"></asp:label>
             <asp:label ID="lbPageIndex" runat="server" Visible="False"></asp:label>
-            <wuqi:AspNetPager ID="AspNetPager"  CurrentPageButtonPosition="Center" 
+            <wuqi:AspNetPager ID="AspNetPager" runat="server"  CurrentPageButtonPosition="Center" 
                             CurrentPageIndex="1" FirstPageText="首页" LastPageText="尾页" NextPageText="下一页" 
                             PageSize="15" PrevPageText="上一页" UrlPaging="True" Width="100%" 
                             CssClass="paginator" CurrentPageButtonClass="cpb" NumericButtonCount="1" 

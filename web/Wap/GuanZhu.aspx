@@ -1,4 +1,4 @@
-<%@ Page title="" Language="C#" AutoEventWireup="true" CodeFile="GuanZhu.aspx.cs" EnableEventValidation="false" ViewStateEncryptionMode="Never"
+<%@ Page title="" Language="C#" AutoEventWireup="true" CodeBehind="GuanZhu.aspx.cs" EnableEventValidation="false" ViewStateEncryptionMode="Never"
     Inherits="Wap_GuanZhu" %>
 
 <%@ Register Src="foot.ascx" TagName="foot" TagPrefix="uc2" %>

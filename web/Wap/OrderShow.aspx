@@ -1,6 +1,6 @@
 <%@ import namespace="System.Data" %>
 
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="OrderShow.aspx.cs" Inherits="Wap_OrderShow" Debug="true"
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="OrderShow.aspx.cs" Inherits="Wap_OrderShow" Debug="true"
     EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
