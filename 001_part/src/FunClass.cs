@@ -26,6 +26,9 @@ using System.Web.UI.WebControls;
     public string keywords = ConfigurationManager.AppSettings["keywords"];
     public string description = ConfigurationManager.AppSettings["description"];
     public string DemoID = ConfigurationManager.AppSettings["DemoID"];
+    // The phone shop's login page (Wap/Default.aspx) shows the service phone and links the WeChat picture.
+    public static string KFPhone = ConfigurationManager.AppSettings["KFPhone"];
+    public static string WapWXImg = ConfigurationManager.AppSettings["WapWXImg"];
 
     public string Keys = "CHANGEME";//系统主密钥
 
