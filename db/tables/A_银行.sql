@@ -4,5 +4,6 @@ CREATE TABLE [A_银行] (
   帐号 TEXT DEFAULT '',
   金额 REAL DEFAULT 0,
   序号 INTEGER DEFAULT 0,
-  状态 TEXT DEFAULT ''
+  状态 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0
 );

@@ -13,5 +13,6 @@ CREATE TABLE [M_收付款] (
   经手人 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
   状态 TEXT DEFAULT '',
-  State INTEGER DEFAULT 1
+  State INTEGER DEFAULT 1,
+  凭证 TEXT DEFAULT ''
 );

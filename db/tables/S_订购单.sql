@@ -11,5 +11,14 @@ CREATE TABLE [S_订购单] (
   状态 TEXT DEFAULT '',
   经手人 TEXT DEFAULT '',
   订单数量 REAL DEFAULT 0,
-  部门 INTEGER DEFAULT 0
+  部门 INTEGER DEFAULT 0,
+  联系人 TEXT DEFAULT '',
+  客户电话 TEXT DEFAULT '',
+  交货地址 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  快递公司 TEXT DEFAULT '',
+  快递单号 TEXT DEFAULT '',
+  已收款 REAL DEFAULT 0,
+  收货状态 TEXT DEFAULT '',
+  订货方备注 TEXT DEFAULT ''
 );

@@ -13,5 +13,7 @@ CREATE TABLE [S_订购单_明细] (
   供应商 TEXT DEFAULT '',
   库存状态 TEXT DEFAULT '',
   状态 TEXT DEFAULT '',
-  销售价 REAL DEFAULT 0
+  销售价 REAL DEFAULT 0,
+  折扣 REAL DEFAULT 0,
+  成本价 REAL DEFAULT 0
 );

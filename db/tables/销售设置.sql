@@ -30,5 +30,11 @@ CREATE TABLE [销售设置] (
   Price5 TEXT DEFAULT '',
   Price6 TEXT DEFAULT '',
   底部内容 TEXT DEFAULT '',
-  默认风格 TEXT DEFAULT 'Skin/ns'
+  默认风格 TEXT DEFAULT 'Skin/ns',
+  免运费金额 REAL DEFAULT 0,
+  起始时间 TEXT DEFAULT '00',
+  结束时间 TEXT DEFAULT '00',
+  客服电话 TEXT DEFAULT '',
+  会员审核 BOOLEAN DEFAULT 0,
+  推荐积分 REAL DEFAULT 0
 );

@@ -1,0 +1,22 @@
+CREATE TABLE [积分兑换] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  名称 TEXT DEFAULT '',
+  积分 REAL DEFAULT 0,
+  图片 TEXT DEFAULT '',
+  详细介绍 TEXT DEFAULT '',
+  客户名称 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
+  电话 TEXT DEFAULT '',
+  地址 TEXT DEFAULT '',
+  商品编号 TEXT DEFAULT '',
+  商品名称 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT '',
+  日期 DATETIME,
+  数量 REAL DEFAULT 0,
+  经手人 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  规格 TEXT DEFAULT '',
+  单位 TEXT DEFAULT '',
+  State TEXT DEFAULT '0'
+);
