@@ -46,7 +46,7 @@
                 <asp:TemplateField HeaderText="编辑" ItemStyle-HorizontalAlign="Center" 
                     ItemStyle-Width="34px" Visible="False">
                 <ItemTemplate> 
-                  <asp:HyperLink ID="Hyperlink1" runat="server" NavigateUrl='<%# Convert.ToString("javascript:openwin('OrderFkEdit.aspx?OrderNo=" + Eval("流水账号") + "','680','468')") %>' Text="修改" ImageUrl="../www.shopweb.example/01/modify.gif" 
+                  <asp:HyperLink ID="Hyperlink1" runat="server" NavigateUrl='<%# Convert.ToString("javascript:openwin(\u0027OrderFkEdit.aspx?OrderNo=" + Eval("流水账号") + "\u0027,\u0027680\u0027,\u0027468\u0027)") %>' Text="修改" ImageUrl="../www.shopweb.example/01/modify.gif" 
                         align="absmiddle"></asp:HyperLink>
                 </ItemTemplate>
                 </asp:TemplateField>

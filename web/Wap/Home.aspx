@@ -1,3 +1,4 @@
+<%@ Import Namespace="System.Data" %>
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Home.aspx.cs" Inherits="Wap_Home" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="foot.ascx" TagName="foot" TagPrefix="uc1" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

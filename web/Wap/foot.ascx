@@ -1,5 +1,5 @@
 <%@ Control Language="C#" EnableViewState="false" AutoEventWireup="true" CodeBehind="foot.ascx.cs"
-    Inherits="Wap_foot" %>
+    Inherits="Wap_foot" ClassName="wap_foot_control" %>
 <div data-role="footer" data-position="fixed" data-tap-toggle="false" data-transition="flow"
     data-theme="e">
     <% int FY = 7; if (Request.QueryString["fy"] != null) { FY = Convert.ToInt32(Request.QueryString["fy"]); } %>

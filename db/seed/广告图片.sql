@@ -1,0 +1,2 @@
+-- The picture slots of the phone shop's home page (Wap/Home.aspx: 排序 11-15 the slides, 16 the banner); the back office fills them.
+INSERT INTO [广告图片] (图片, 链接, 排序) VALUES ('', '', 11), ('', '', 12), ('', '', 13), ('', '', 14), ('', '', 15), ('', '', 16);
