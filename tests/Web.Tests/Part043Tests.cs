@@ -106,7 +106,6 @@ public class Part043Tests
         Assert.Equal(15.0, site.Scalar("SELECT 会员积分 FROM Client WHERE 用户名='wreferrer'"));
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 积分明细 WHERE 客户名称='wreferrer公司' AND 类别='推荐客户'"));
         site.Exec("UPDATE 销售设置 SET 推荐积分=0 WHERE ID=1");
-        Wap.Login(site, "wnew");
     }
 
     [Fact]

@@ -28,6 +28,7 @@
         </div>
         <div class="container">
             <form id="form1" runat="server" class="login-form">
+<asp:ScriptManager ID="ScriptManager1" runat="server"></asp:ScriptManager>
                 <div class="input-group">
                     <label class="login-icon">
                         <img src="www.bravero.co/skin/default/login/login-name-icon.png"></label>

@@ -27,6 +27,7 @@
 
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server"></asp:ScriptManager>
 <div class="seaHeader">
     <a class="logo" href="Home.aspx"></a>
     <div class="seaIpt">

@@ -4,6 +4,7 @@
 <head runat="server"><title>积分商城</title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server"></asp:ScriptManager>
 我的积分：<asp:Label ID="lbJF" runat="server" Text="0"></asp:Label>
 <asp:DataList ID="OrderList" runat="server" OnItemDataBound="OrderList_ItemDataBound"><ItemTemplate>
 <div><%# Eval("商品名称") %> 积分：<%# Eval("积分") %>

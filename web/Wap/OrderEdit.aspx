@@ -4,6 +4,7 @@
 <head runat="server"><title>订单修改</title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server"></asp:ScriptManager>
 单号：<asp:Label ID="lbOrderNo" runat="server"></asp:Label>，日期：<asp:Label ID="lbDate" runat="server"></asp:Label>
 <asp:Repeater ID="OrderList" runat="server"><ItemTemplate>
 <div><%# Eval("商品名称") %>
