@@ -16,9 +16,20 @@ static class Wap
         return (long)site.Scalar("SELECT ID FROM Client WHERE 用户名=$1", user);
     }
 
-    public static Browser Login(SiteFixture site, string user)
+    // A phone's browser: it names itself (pages read its User-Agent) and has seen the product list,
+    // which sets the cookie cbPicShow that the cart and order pages read.
+    public static Browser Phone(SiteFixture site)
     {
         var b = new Browser(site);
+        var http = (HttpClient)typeof(Browser).GetField("http", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(b);
+        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (iPhone; CPU iPhone OS 16_0 like Mac OS X) Mobile");
+        b.SetCookie("cbPicShow", "True");
+        return b;
+    }
+
+    public static Browser Login(SiteFixture site, string user)
+    {
+        var b = Phone(site);
         b.Post("Wap/Default.aspx?Type=Login", new() { ["tbHyUserName"] = user, ["tbHyPassWord"] = "123456", ["ibLogin"] = "登 录" });
         Assert.EndsWith("/Wap/Home.aspx", b.Location);
         b.Html = "";
@@ -62,7 +73,7 @@ public class Part043Tests
     {
         Wap.NewMember(site, "wlogin");
         site.Exec("INSERT INTO Client (用户名, 密码, 公司, 会员等级, 状态) VALUES ('wpending', $1, 'wpending公司', '普通会员', '1')", Wap.Hash123456);
-        var b = new Browser(site);
+        var b = Wap.Phone(site);
         Assert.Contains("授权文件错误", b.Get("Wap/Default.aspx?Type=Login"));
         b.Post("Wap/Default.aspx?Type=Login", new() { ["tbHyUserName"] = "", ["tbHyPassWord"] = "123456", ["ibLogin"] = "登 录" });
         Assert.Contains("会员名称不能为空", b.Html);
@@ -115,7 +126,7 @@ public class Part043Tests
         var html = b.Get("Wap/HyZx.aspx");
         Assert.Contains("88.00", html);
         Assert.Contains(">12<", html);
-        var guest = new Browser(site);
+        var guest = Wap.Phone(site);
         guest.SetCookie("ShopClientID", "1");
         guest.Get("Wap/HyZx.aspx");
         Assert.EndsWith("Default.aspx?Type=Login", guest.Location);
@@ -164,7 +175,7 @@ public class Part043Tests
     public void GuestMayBrowseTheProductButNotBuyIt()
     {
         var id = Wap.NewGoods(site, "手机游客商品", 5);
-        var guest = new Browser(site);
+        var guest = Wap.Phone(site);
         guest.SetCookie("ShopClientID", "1");
         guest.Get($"Wap/ProductShow.aspx?ID={id}");
         guest.Post($"Wap/ProductShow.aspx?ID={id}", new() { ["prosum"] = "1", ["__EVENTTARGET"] = "toCart_goods" });

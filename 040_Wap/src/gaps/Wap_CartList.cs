@@ -148,7 +148,7 @@ public class Wap_CartList : FunClass
             }
         }
         string orderNo = GetOrderCode("DH");
-        string date = GetDateTime();
+        string date = GetDate();
         float sn = 0, money = 0;
         string company = Convert.ToString(Session["公司"]);
         foreach (DataRow d in dt.Rows)
