@@ -12,5 +12,6 @@ CREATE TABLE [S_销售退货_明细] (
   成本价 REAL DEFAULT 0,
   合计 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
-  State INTEGER DEFAULT 1
+  State INTEGER DEFAULT 1,
+  价格 REAL DEFAULT 0
 );

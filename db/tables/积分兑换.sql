@@ -18,5 +18,5 @@ CREATE TABLE [积分兑换] (
   备注 TEXT DEFAULT '',
   规格 TEXT DEFAULT '',
   单位 TEXT DEFAULT '',
-  State TEXT DEFAULT '0'
+  State TEXT DEFAULT ''
 );
