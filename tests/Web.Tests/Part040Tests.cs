@@ -37,6 +37,7 @@ public class Part040Tests
         var html = b.Get("Wap/CartList.aspx");
         Assert.Contains("购物车商品", html);
         Assert.Contains("16.00", html);
+        Assert.Contains("UsersManage.aspx", html); // the compiled page's footer control, built from Wap/foot.ascx
 
         b.Post("Wap/CartList.aspx", new() { ["OrderList$ctl00$tbSn"] = "1", ["__EVENTTARGET"] = "OrderList$ctl00$LinkButton1" });
         Assert.Contains("最低起订量2件", b.Html);
