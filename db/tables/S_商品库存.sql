@@ -50,5 +50,6 @@ CREATE TABLE [S_商品库存] (
   备注 TEXT DEFAULT '',
   库存上限 REAL DEFAULT 0,
   库存下限 REAL DEFAULT 0,
-  进货价 REAL DEFAULT 0
+  进货价 REAL DEFAULT 0,
+  重量 REAL DEFAULT 0
 );

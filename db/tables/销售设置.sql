@@ -36,5 +36,6 @@ CREATE TABLE [销售设置] (
   免运费金额 REAL DEFAULT 0,
   签到积分 REAL DEFAULT 0,
   推荐积分 REAL DEFAULT 0,
-  会员审核 BOOLEAN DEFAULT 0
+  会员审核 BOOLEAN DEFAULT 0,
+  客服电话 TEXT DEFAULT ''
 );

@@ -1,5 +1,6 @@
-<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" CodeFile="AlipayList.aspx.cs" Inherits="Wap_ShopEdit" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" CodeBehind="AlipayList.aspx.cs" Inherits="Wap_AlipayList" ViewStateEncryptionMode="Never" %>
 <%@ Register src="foot.ascx" tagname="end" tagprefix="uc1" %>
+<%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="wuqi" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -45,14 +46,14 @@
                 <asp:TemplateField HeaderText="编辑" ItemStyle-HorizontalAlign="Center" 
                     ItemStyle-Width="34px" Visible="False">
                 <ItemTemplate> 
-                  <asp:HyperLink ID="Hyperlink1" runat="server" NavigateUrl='<%# Convert.ToString("javascript:openwin('OrderFkEdit.aspx?OrderNo=" + Eval("流水账号") + "','680','468')") %>' Text="修改" ImageUrl="../www.shopweb.example/01/modify.gif" 
+                  <asp:HyperLink ID="Hyperlink1" runat="server" NavigateUrl='<%# Convert.ToString("javascript:openwin(\u0027OrderFkEdit.aspx?OrderNo=" + Eval("流水账号") + "\u0027,\u0027680\u0027,\u0027468\u0027)") %>' Text="修改" ImageUrl="../www.shopweb.example/01/modify.gif" 
                         align="absmiddle"></asp:HyperLink>
                 </ItemTemplate>
                 </asp:TemplateField>
             </Columns>
         </asp:GridView>
             <asp:label id="lbError" runat="server" ForeColor="Red" Text="暂无付款记录！" Visible="False"></asp:label>
-          <wuqi:AspNetPager ID="AspNetPager" CurrentPageButtonPosition="Center" 
+          <wuqi:AspNetPager ID="AspNetPager" runat="server" CurrentPageButtonPosition="Center" 
                               CurrentPageIndex="1" FirstPageText="首页" LastPageText="尾页" NextPageText="下一页" 
                               PageSize="15" PrevPageText="上一页" UrlPaging="True" Width="100%" 
                               CssClass="paginator" CurrentPageButtonClass="cpb" NumericButtonCount="1" 
