@@ -130,7 +130,7 @@ public partial class Product_SellEdit : FunClass
         foreach (DataRow dr in dt.Rows)
         {
             //为仓库盘点操作准备正在编辑的商品编号（ID）进行操作
-            Session["SelectCp"] = Session["SelectCp"] + dr["CommID"] + "|";
+            Session["SelectCp"] = Session["SelectCp"] + dr["CommID"].ToString() + "|";
             OrderCount = OrderCount + StrToFloat(dr["数量"],0);
             OrderPrice = OrderPrice + StrToFloat(dr["合计"], 0);
         }

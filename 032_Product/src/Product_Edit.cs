@@ -296,7 +296,7 @@ public class Product_Edit : FunClass, System.Web.SessionState.IRequiresSessionSt
             dr["缩略图"] = tbPic88.Value;
         }
 
-        if (RunDataAdapterUpdate(strSql, ref dr))
+        if (RunDataAdapterUpdate(strSql, dr))
         {
             if (cbSpzr.Checked == false)
             { RunSql("Delete From S_商品组装 Where 商品ID=" + QueryId()); }

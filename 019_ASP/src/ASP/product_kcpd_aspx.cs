@@ -1189,7 +1189,7 @@ namespace ASP {
             // Produces a javascript: URL that opens the print page for this sheet in an 850 by 520
             // window, for example "javascript:openwin2('KcPdPrint.aspx?OrderNo=X','850','520')"
             // for sheet X. The sheet number is inserted as-is, inside single quotes.
-            @__ctrl.NavigateUrl = System.Convert.ToString(((((global::System.Object)("javascript:openwin2(\'KcPdPrint.aspx?OrderNo=")) + (global::System.Object)(this.Eval("盘点单号"))) + (global::System.Object)("\',\'850\',\'520\')")), global::System.Globalization.CultureInfo.CurrentCulture);
+            @__ctrl.NavigateUrl = System.Convert.ToString(((((global::System.String)("javascript:openwin2(\'KcPdPrint.aspx?OrderNo=")) + (global::System.Object)(this.Eval("盘点单号"))) + (global::System.Object)("\',\'850\',\'520\')")), global::System.Globalization.CultureInfo.CurrentCulture);
             
             #line default
             #line hidden
@@ -1330,7 +1330,7 @@ namespace ASP {
             #line 152 "Product/KcPd.aspx"
             // Opens the edit page for this sheet in a 760 by 500 window, the same size as the add
             // popup, with the sheet number inserted as-is into the query string.
-            @__ctrl.NavigateUrl = System.Convert.ToString(((((global::System.Object)("javascript:openwin(\'KcPdEdit.aspx?OrderNo=")) + (global::System.Object)(this.Eval("盘点单号"))) + (global::System.Object)("\',\'760\',\'500\')")), global::System.Globalization.CultureInfo.CurrentCulture);
+            @__ctrl.NavigateUrl = System.Convert.ToString(((((global::System.String)("javascript:openwin(\'KcPdEdit.aspx?OrderNo=")) + (global::System.Object)(this.Eval("盘点单号"))) + (global::System.Object)("\',\'760\',\'500\')")), global::System.Globalization.CultureInfo.CurrentCulture);
             
             #line default
             #line hidden

@@ -1,0 +1,12 @@
+// Fields of the controls that Product_KcdbAdd uses (its markup or compiled page binds them by name).
+public partial class Product_KcdbAdd
+{
+    protected global::System.Web.UI.WebControls.Repeater OrderList;
+    protected global::System.Web.UI.WebControls.DropDownList ddlDcCk;
+    protected global::System.Web.UI.WebControls.DropDownList ddlDrCk;
+    protected global::System.Web.UI.WebControls.DropDownList ddlUser;
+    protected global::System.Web.UI.WebControls.Label lbOrderCount;
+    protected global::System.Web.UI.WebControls.Label lbOrderIndex;
+    protected global::System.Web.UI.WebControls.TextBox tbDate;
+    protected global::System.Web.UI.WebControls.TextBox tbMemo;
+}
