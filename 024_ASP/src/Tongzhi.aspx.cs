@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-public partial class Shop_TongZhi : FunClass
+public partial class Product_TongZhi : FunClass
 {
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -1,5 +1,5 @@
-// Fields of the controls that Shop_TongZhi uses (its markup or compiled page binds them by name).
-public partial class Shop_TongZhi
+// Fields of the controls that Product_TongZhi uses (its markup or compiled page binds them by name).
+public partial class Product_TongZhi
 {
     protected global::System.Web.UI.WebControls.Button Button1;
     protected global::System.Web.UI.WebControls.Button Button2;

@@ -5,7 +5,7 @@ using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 using System.Data;
 
-public partial class Product_KcBsEdit : FunClass
+public partial class Product_KcByEdit : FunClass
 {
     protected void Page_Load(object sender, EventArgs e)
     {

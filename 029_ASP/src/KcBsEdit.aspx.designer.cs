@@ -1,5 +1,5 @@
-// Fields of the controls that Product_KcBsEdit uses (its markup or compiled page binds them by name).
-public partial class Product_KcBsEdit
+// Fields of the controls that Product_KcByEdit uses (its markup or compiled page binds them by name).
+public partial class Product_KcByEdit
 {
     protected global::System.Web.UI.WebControls.Button Button1;
     protected global::System.Web.UI.WebControls.ImageButton ImageButton3;

@@ -10,11 +10,11 @@ namespace ASP {
     
     /// <summary>
     /// The page class handles requests for ~/Product/TongZhi.aspx. It builds the notification
-    /// dialog's control tree on top of Shop_TongZhi, which supplies the event handlers and the
+    /// dialog's control tree on top of Product_TongZhi, which supplies the event handlers and the
     /// control fields.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class product_tongzhi_aspx : global::Shop_TongZhi, System.Web.IHttpHandler {
+    public class product_tongzhi_aspx : global::Product_TongZhi, System.Web.IHttpHandler {
         /// <summary>
         /// This flag is shared by every instance in the application domain. The string resource and
         /// file dependencies below are loaded only on the first construction and then reused by all

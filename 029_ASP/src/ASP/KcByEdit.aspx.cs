@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 namespace ASP
 {
     //商品报溢 - 修改页面
-    public class product_kcbyedit_aspx : global::Product_KcBsEdit, IHttpHandler
+    public class product_kcbyedit_aspx : global::Product_KcByEdit, IHttpHandler
     {
         private static bool initialized;
         private static object stringResource;

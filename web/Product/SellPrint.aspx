@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="SellPrint.aspx.cs" Inherits="Product_SellPrint"  ValidateRequest="false"  EnableEventValidation="false"  ResponseEncoding="utf-8" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SellPrint.aspx.cs" Inherits="Product_SellPrint"  ValidateRequest="false"  EnableEventValidation="false"  ResponseEncoding="utf-8" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">

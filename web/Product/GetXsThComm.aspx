@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="GetXsThComm.aspx.cs" Inherits="Product_GetXsThComm" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetXsThComm.aspx.cs" Inherits="Product_GetXsThComm" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <%@ Register src="../Ascx/PageNavigator2.ascx" tagname="MyPage" tagprefix="uc1" %>
 

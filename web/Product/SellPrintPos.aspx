@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="SellPrintPos.aspx.cs" Inherits="Product_SellPrintPos"  ValidateRequest="false"  EnableEventValidation="false"  ResponseEncoding="utf-8" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SellPrintPos.aspx.cs" Inherits="Product_SellPrintPos"  ValidateRequest="false"  EnableEventValidation="false"  ResponseEncoding="utf-8" %>
 
 
 <html xmlns="http://www.w3.org/1999/xhtml">

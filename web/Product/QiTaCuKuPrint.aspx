@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="QiTaCuKuPrint.aspx.cs" Inherits="Product_QiTaCuKuPrint" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="QiTaCuKuPrint.aspx.cs" Inherits="Product_QiTaCuKuPrint" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Import Namespace="System.Data" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">

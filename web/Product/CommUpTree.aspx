@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="CommUpTree.aspx.cs" Inherits="Product_CommUpTree" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CommUpTree.aspx.cs" Inherits="Product_CommUpTree" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="KcdbPrint.aspx.cs" EnableEventValidation="false" ViewStateEncryptionMode="Never" Inherits="Product_SellPrint" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="KcdbPrint.aspx.cs" EnableEventValidation="false" ViewStateEncryptionMode="Never" Inherits="Product_SellPrint" %>
 <%@ Import Namespace="System.Data" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="product_CommUpdate.aspx.cs" Inherits="Product_CommUpdate" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="product_CommUpdate.aspx.cs" Inherits="Product_CommUpdate" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 

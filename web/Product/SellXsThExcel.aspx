@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="SellXsThExcel.aspx.cs" Inherits="Product_SellXsThExcel" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SellXsThExcel.aspx.cs" Inherits="Product_SellXsThExcel" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">

@@ -1,0 +1,31 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Product_KcBj2" EnableEventValidation="false" %>
+<%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
+<html>
+<head runat="server"><title></title></head>
+<body>
+<form id="form1" runat="server">
+<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" OnSorting="GvData_Sorting" AllowSorting="true" OnRowCreated="GvData_RowCreated" OnDataBound="GvData_DataBound" />
+<uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
+<asp:DropDownList ID="ddlCk" runat="server" OnSelectedIndexChanged="ddlCk_SelectedIndexChanged" AutoPostBack="true" />
+<asp:DropDownList ID="ddlPp" runat="server" />
+<asp:DropDownList ID="ddlType" runat="server" />
+<asp:Label ID="lbCount" runat="server" />
+<asp:Label ID="lbError" runat="server" />
+<asp:TextBox ID="tbCo" runat="server" />
+<asp:TextBox ID="tbKey" runat="server" />
+<asp:Button ID="Button4" runat="server" OnClick="Button4_Click" Text="Button4" />
+<asp:Button ID="Button1" runat="server" OnClick="Button1_Click" Text="Button1" />
+<asp:LinkButton ID="LinkButton7" runat="server" OnClick="LinkButton7_Click" Text="LinkButton7" />
+<asp:Button ID="ibUpdata" runat="server" OnClick="ibUpdata_Click" Text="ibUpdata" />
+<asp:LinkButton ID="LinkButton8" runat="server" OnClick="LinkButton8_Click" Text="LinkButton8" />
+<asp:LinkButton ID="LinkButton1" runat="server" OnClick="LinkButton1_Click" Text="LinkButton1" />
+<asp:LinkButton ID="LinkButton4" runat="server" OnClick="LinkButton4_Click" Text="LinkButton4" />
+<asp:LinkButton ID="LinkButton11" runat="server" OnClick="LinkButton11_Click" Text="LinkButton11" />
+<asp:LinkButton ID="LinkButton12" runat="server" OnClick="LinkButton12_Click" Text="LinkButton12" />
+<asp:LinkButton ID="LinkButton3" runat="server" OnClick="LinkButton3_Click" Text="LinkButton3" />
+<asp:LinkButton ID="LinkButton14" runat="server" OnClick="LinkButton14_Click" Text="LinkButton14" />
+<asp:LinkButton ID="LinkButton15" runat="server" OnClick="LinkButton15_Click" Text="LinkButton15" />
+<asp:LinkButton ID="LinkButton13" runat="server" OnClick="LinkButton13_Click" Text="LinkButton13" />
+</form>
+</body>
+</html>

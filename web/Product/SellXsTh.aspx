@@ -1,0 +1,24 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Product_SellXsTh" EnableEventValidation="false" %>
+<%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
+<html>
+<head runat="server"><title></title></head>
+<body>
+<form id="form1" runat="server">
+<asp:GridView ID="GvData" runat="server" OnDataBound="GvData_DataBound" OnRowDataBound="GvData_RowDataBound" />
+<uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
+<asp:DropDownList ID="ddlCk" runat="server" />
+<asp:Label ID="lbCount" runat="server" />
+<asp:Label ID="lbError" runat="server" />
+<asp:Label ID="lbMoney" runat="server" />
+<asp:TextBox ID="tbBeginDate" runat="server" />
+<asp:TextBox ID="tbCo" runat="server" />
+<asp:TextBox ID="tbEndDate" runat="server" />
+<asp:LinkButton ID="LinkButton2" runat="server" OnClick="LinkButton2_Click" Text="LinkButton2" />
+<asp:Button ID="Button4" runat="server" OnClick="Button4_Click" Text="Button4" />
+<asp:Button ID="ibUpdata" runat="server" OnClick="ibUpdata_Click" Text="ibUpdata" />
+<asp:LinkButton ID="LinkButton7" runat="server" OnClick="LinkButton7_Click" Text="LinkButton7" />
+<asp:LinkButton ID="LinkButton8" runat="server" OnClick="LinkButton8_Click" Text="LinkButton8" />
+<asp:LinkButton ID="LinkButton10" runat="server" OnClick="LinkButton10_Click" Text="LinkButton10" />
+</form>
+</body>
+</html>
