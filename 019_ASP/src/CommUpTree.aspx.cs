@@ -17,7 +17,7 @@ public partial class Product_CommUpTree : FunClass, System.Web.SessionState.IReq
     protected LinkButton LinkButton2;
     protected GridView GvData;
     protected Label lbError;
-    protected ASP.ascx_pagenavigator_ascx MyPage;
+    protected usercontrol_PageNavigator MyPage;
     protected HtmlForm form1;
 
     public StringBuilder MyTree = new StringBuilder("");

@@ -17,7 +17,7 @@ public partial class Product_CommUpdate : FunClass, System.Web.SessionState.IReq
     protected LinkButton LinkButton14;
     protected GridView GvData;
     protected Button Button3;
-    protected ASP.ascx_pagenavigator_ascx MyPage;
+    protected usercontrol_PageNavigator MyPage;
     protected HtmlForm form1;
 
     protected void Page_Load(object sender, EventArgs e)

@@ -16,5 +16,8 @@ CREATE TABLE [Client] (
   仓库 TEXT DEFAULT '',
   默认物流 TEXT DEFAULT '',
   登陆次数 INTEGER DEFAULT 0,
-  上次登陆 DATETIME
+  上次登陆 DATETIME,
+  邮件 TEXT DEFAULT '',
+  会员ID TEXT DEFAULT '',
+  折扣 REAL DEFAULT 0
 );

@@ -5,5 +5,17 @@ CREATE TABLE [S_订购单] (
   数量 REAL DEFAULT 0,
   订单金额 REAL DEFAULT 0,
   运费 REAL DEFAULT 0,
-  优惠金额 REAL DEFAULT 0
+  优惠金额 REAL DEFAULT 0,
+  客户名称 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
+  客户电话 TEXT DEFAULT '',
+  交货地址 TEXT DEFAULT '',
+  已收款 REAL DEFAULT 0,
+  状态 TEXT DEFAULT '',
+  快递公司 TEXT DEFAULT '',
+  快递单号 TEXT DEFAULT '',
+  经手人 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  State TEXT DEFAULT '0'
 );

@@ -3,5 +3,13 @@ CREATE TABLE [S_订购单_明细] (
   订单号 TEXT DEFAULT '',
   日期 DATETIME,
   数量 REAL DEFAULT 0,
-  合计 REAL DEFAULT 0
+  合计 REAL DEFAULT 0,
+  商品编号 TEXT DEFAULT '',
+  商品名称 TEXT DEFAULT '',
+  规格 TEXT DEFAULT '',
+  单位 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT '',
+  销售价 REAL DEFAULT 0,
+  折扣 REAL DEFAULT 0,
+  成本价 REAL DEFAULT 0
 );

@@ -106,7 +106,7 @@
             </tr>
             <tr>
               <td><asp:Label ID="lbError" runat="server" ForeColor="Red" Text="没有数据！" Visible="False"></asp:Label>
-                  <div align="center"> <uc1:PageNavigator2 ID="MyPage" runat="server" DataId="GvData" PageSize="0" ShowType="Normal" />
+                  <div align="center"> <uc1:PageNavigator2 ID="MyPage" runat="server" DataId="GvData" PageSize="0" ShowType="Numeric" />
                   </div>
               </td>
             </tr>

@@ -136,7 +136,7 @@
         </div>
             <asp:Label ID="lbError" runat="server" ForeColor="Red" Text="没有数据！" 
                   Visible="False"></asp:Label>
-                  <div align="center"> <uc1:MyPage ID="MyPage" runat="server" DataId="GvData" PageSize="0" ShowType="all" /></div>
+                  <div align="center"> <uc1:MyPage ID="MyPage" runat="server" DataId="GvData" PageSize="0" ShowType="Numeric" /></div>
                 </div>
                 </td>
             </tr>

@@ -215,7 +215,7 @@
             </asp:GridView> <asp:Label ID="lbError" runat="server" ForeColor="Red" Text="没有数据！" Visible="False"></asp:Label>
                       
                     <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" 
-                ShowType="Auto" />
+                ShowType="Default" />
                   
             <table width="100%" border="0" cellspacing="1" cellpadding="0">
               <tr height="30">

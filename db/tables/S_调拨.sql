@@ -1,0 +1,13 @@
+CREATE TABLE [S_调拨] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  日期 DATETIME,
+  商品编号 TEXT DEFAULT '',
+  商品名称 TEXT DEFAULT '',
+  规格 TEXT DEFAULT '',
+  单位 TEXT DEFAULT '',
+  调出仓库 TEXT DEFAULT '',
+  调入仓库 TEXT DEFAULT '',
+  数量 REAL DEFAULT 0,
+  经手人 TEXT DEFAULT '',
+  备注 TEXT DEFAULT ''
+);

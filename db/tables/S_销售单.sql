@@ -1,0 +1,18 @@
+CREATE TABLE [S_销售单] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  销售单号 TEXT DEFAULT '',
+  销售日期 DATETIME,
+  客户名称 TEXT DEFAULT '',
+  联系人 TEXT DEFAULT '',
+  客户电话 TEXT DEFAULT '',
+  交货地址 TEXT DEFAULT '',
+  数量 REAL DEFAULT 0,
+  订单金额 REAL DEFAULT 0,
+  费用 REAL DEFAULT 0,
+  优惠金额 REAL DEFAULT 0,
+  已收款 REAL DEFAULT 0,
+  经手人 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  State TEXT DEFAULT '0'
+);

@@ -1,0 +1,17 @@
+CREATE TABLE [S_销售退货_明细] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  订单号 TEXT DEFAULT '',
+  商品编号 TEXT DEFAULT '',
+  商品名称 TEXT DEFAULT '',
+  规格 TEXT DEFAULT '',
+  单位 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT '',
+  数量 REAL DEFAULT 0,
+  价格 REAL DEFAULT 0,
+  合计 REAL DEFAULT 0,
+  日期 DATETIME,
+  客户名称 TEXT DEFAULT '',
+  经手人 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  State TEXT DEFAULT '0'
+);
