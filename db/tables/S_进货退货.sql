@@ -9,5 +9,6 @@ CREATE TABLE [S_进货退货] (
   经手人 TEXT DEFAULT '',
   仓库 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
+  银行帐号 TEXT DEFAULT '',
   State TEXT DEFAULT '0'
 );
