@@ -9,6 +9,7 @@ CREATE TABLE [S_销售单] (
   数量 REAL DEFAULT 0,
   订单金额 REAL DEFAULT 0,
   费用 REAL DEFAULT 0,
+  运费 REAL DEFAULT 0,
   优惠金额 REAL DEFAULT 0,
   已收款 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',

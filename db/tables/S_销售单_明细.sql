@@ -4,6 +4,7 @@ CREATE TABLE [S_销售单_明细] (
   商品编号 TEXT DEFAULT '',
   商品名称 TEXT DEFAULT '',
   规格 TEXT DEFAULT '',
+  参数 TEXT DEFAULT '',
   单位 TEXT DEFAULT '',
   仓库 TEXT DEFAULT '',
   数量 REAL DEFAULT 0,

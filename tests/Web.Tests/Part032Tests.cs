@@ -1,0 +1,31 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part032Tests
+{
+    readonly SiteFixture site;
+    public Part032Tests(SiteFixture site) { this.site = site; }
+
+    static Browser Staff(SiteFixture site)
+    {
+        var b = new Browser(site);
+        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        return b;
+    }
+
+    [Fact]
+    public void SaleSlipPrintsOnA4AndOnThePosPrinter()
+    {
+        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 数量, 订单金额, 经手人, 仓库, State) VALUES ('XS32-1', '2026-12-01 10:00:00', '客户三二', 2, 30, '管理员', '总仓', '1')");
+        site.Exec("INSERT INTO S_销售单_明细 (销售单号, 商品编号, 商品名称, 仓库, 数量, 销售价, 折扣, 合计) VALUES ('XS32-1', 'S32-1', '打印品三二', '总仓', 2, 15, 1, 30)");
+        var b = Staff(site);
+        var a4 = b.Get("Product/SellPrint.aspx?OrderNo=XS32-1");
+        Assert.Contains("客户三二", a4);
+        Assert.Contains("打印品三二", a4);
+        var pos = b.Get("Product/SellPrintPos.aspx?OrderNo=XS32-1");
+        Assert.Contains("XS32-1", pos);
+        Assert.Contains("打印品三二", pos);
+    }
+}
