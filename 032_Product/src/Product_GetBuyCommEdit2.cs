@@ -18,7 +18,7 @@ public class Product_GetBuyCommEdit2 : FunClass, System.Web.SessionState.IRequir
     protected System.Web.UI.WebControls.GridView GvData;
     protected System.Web.UI.WebControls.Button Button4;
     protected System.Web.UI.WebControls.Label lbError;
-    protected ASP.ascx_pagenavigator2_ascx MyPage;
+    protected usercontrol_PageNavigator2 MyPage;
     protected System.Web.UI.UpdatePanel UpdatePanel1;
     protected System.Web.UI.HtmlControls.HtmlForm form1;
     

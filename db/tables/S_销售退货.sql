@@ -9,5 +9,6 @@ CREATE TABLE [S_销售退货] (
   经手人 TEXT DEFAULT '',
   仓库 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '待审核',
   State TEXT DEFAULT '0'
 );

@@ -28,4 +28,16 @@ public class Part032Tests
         Assert.Contains("XS32-1", pos);
         Assert.Contains("打印品三二", pos);
     }
+
+    [Fact]
+    public void SalesReturnOpensForEditUntilItIsSettled()
+    {
+        site.Exec("INSERT INTO S_销售退货 (订单号, 日期, 客户名称, 经手人, 仓库, State) VALUES ('XT32-1', '2026-12-01 10:00:00', '退货客户三二', '管理员', '总仓', '0'), ('XT32-2', '2026-12-01 10:00:00', '退货客户三二', '管理员', '总仓', '1')");
+        site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ('XT32-1', 'R32-1', '退货品三二', '总仓', 1)");
+        var b = Staff(site);
+        var html = b.Get("Product/SellXsThEdit.aspx?OrderNo=XT32-1");
+        Assert.Contains("XT32-1", html);
+        Assert.Contains("退货客户三二", html);
+        Assert.Contains("已结算订单不允许编辑", b.Get("Product/SellXsThEdit.aspx?OrderNo=XT32-2"));
+    }
 }

@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SellXsThExcel.aspx.cs" Inherits="Product_SellXsThExcel" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Import Namespace="System.Data" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
