@@ -174,13 +174,13 @@
                     <asp:TemplateField HeaderText="收款"><ItemTemplate> 
               <asp:HyperLink ID="HyperLink5" runat="server" 
                     ImageUrl='<%# Convert.ToString(FunClass.StrToFloat(Eval("订单金额").ToString(), 0) > FunClass.StrToFloat(Eval("已收款").ToString(), 0) ? "../www.bravero.co/01/pur_payment.gif" : "../www.bravero.co/01/pur_payment2.gif")%>' 
-                    NavigateUrl='<%# Convert.ToString("javascript:openwin(\'SellXsSk.aspx?OrderNo=" + Eval("销售单号") + "&Client=" + Eval("客户名称") + "&Money=" + Eval("订单金额") + "\',\'680\',\'468\')")%>' 
+                    NavigateUrl='<%# Convert.ToString("javascript:openwin(\u0027SellXsSk.aspx?OrderNo=" + Eval("销售单号") + "&Client=" + Eval("客户名称") + "&Money=" + Eval("订单金额") + "\u0027,\u0027680\u0027,\u0027468\u0027)")%>' 
                     Text="销售收款" align="absmiddle" ></asp:HyperLink> 
             </ItemTemplate><ItemStyle HorizontalAlign="Center" VerticalAlign="Middle" 
                             Width="30px" /> </asp:TemplateField> 
                     <asp:TemplateField HeaderText="提醒"><ItemTemplate> 
               <asp:HyperLink ID="HyperLink6" runat="server" 
-                    NavigateUrl='<%# Convert.ToString("javascript:openwin(\'TongZhi.aspx?OrderNo=" +  Eval("销售单号") + "\',\'620\',\'460\')")%>' 
+                    NavigateUrl='<%# Convert.ToString("javascript:openwin(\u0027TongZhi.aspx?OrderNo=" +  Eval("销售单号") + "\u0027,\u0027620\u0027,\u0027460\u0027)")%>' 
                     ImageUrl="../www.bravero.co/01/11.gif" ToolTip="短信/邮件通知" align="absmiddle" />
             </ItemTemplate><ItemStyle HorizontalAlign="Center" Width="30px" /> </asp:TemplateField> 
                     <asp:TemplateField HeaderText="打印"><ItemTemplate> 
@@ -198,12 +198,12 @@
             
             <asp:TemplateField HeaderText="配货" Visible="False"><ItemTemplate> 
               <asp:HyperLink ID="HyperLink8" runat="server" 
-                    NavigateUrl='<%# Convert.ToString("javascript:openwin2(\'SellPrintPhd.aspx?OrderNo=" +  Eval("销售单号") + "\',\'850\',\'520\')")%>' 
+                    NavigateUrl='<%# Convert.ToString("javascript:openwin2(\u0027SellPrintPhd.aspx?OrderNo=" +  Eval("销售单号") + "\u0027,\u0027850\u0027,\u0027520\u0027)")%>' 
                     Text="打印订单" ImageUrl="../www.bravero.co/01/icon_print.gif" align="absmiddle" />
             </ItemTemplate><ItemStyle HorizontalAlign="Center" Width="30px" /> </asp:TemplateField> 
                     <asp:TemplateField HeaderText="编辑"><ItemTemplate> 
               <asp:HyperLink ID="HyperLink2" runat="server" 
-                    NavigateUrl='<%# Convert.ToString("javascript:openwin(\'SellEdit.aspx?OrderNo=" + Eval("销售单号") + "\',\'823\',\'480\')")%>' 
+                    NavigateUrl='<%# Convert.ToString("javascript:openwin(\u0027SellEdit.aspx?OrderNo=" + Eval("销售单号") + "\u0027,\u0027823\u0027,\u0027480\u0027)")%>' 
                     Text="编辑" ImageUrl="../www.bravero.co/01/modify.gif" align="absmiddle" />
             </ItemTemplate><ItemStyle HorizontalAlign="Center" Width="30px" /> </asp:TemplateField> 
                     <asp:TemplateField HeaderText="选择"><ItemTemplate> 
