@@ -13,6 +13,8 @@ CREATE TABLE [S_商品库存] (
   库存数 REAL DEFAULT 0,
   库存上限 REAL DEFAULT 0,
   库存下限 REAL DEFAULT 0,
+  预订数量 REAL DEFAULT 0,
+  虚拟库存 REAL DEFAULT 0,
   成本价格 REAL DEFAULT 0,
   销售价格 REAL DEFAULT 0,
   进货价 REAL DEFAULT 0,

@@ -10,5 +10,6 @@ CREATE TABLE [S_销售退货] (
   仓库 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
   状态 TEXT DEFAULT '待审核',
+  财审 BOOLEAN DEFAULT 0,
   State TEXT DEFAULT '0'
 );

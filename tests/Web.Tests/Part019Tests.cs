@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Web.Tests;
@@ -31,5 +32,34 @@ public class Part019Tests
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 商品类别) VALUES ('C19-1', '分类品十九', '总仓', '')");
         Assert.Contains("分类品十九", Staff(site).Get("Product/CommUpTree.aspx"));
+    }
+
+    // The name of the button id in the grid row that shows key.
+    static string RowButton(string html, string key, string id) =>
+        Regex.Matches(html, "<tr.*?</tr>", RegexOptions.Singleline).Select(m => m.Value).Where(r => r.Contains(key))
+            .Select(r => Regex.Match(r, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value).First(n => n != "");
+
+    [Theory]
+    [InlineData(4, false, 6.0, 4.0, "1")]
+    [InlineData(12, true, 10.0, 0.0, "0")]
+    public void SettlingATransferMovesTheGoodsUnlessStockIsShort(int count, bool forbidNegative, double fromLeft, double toHas, string state)
+    {
+        var no = "DB19-" + count;
+        site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('分仓19')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ($1, '调拨品十九', '总仓', 10)", "T" + no);
+        site.Exec("INSERT INTO S_调拨单 (订单号, 日期, 调出仓库, 调入仓库, 数量, 经手人, State) VALUES ($1, $2, '总仓', '分仓19', $3, '管理员', '0')", no, DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 10:00:00"), count);
+        site.Exec("INSERT INTO S_调拨单_明细 (订单号, 商品编号, 商品名称, 数量) VALUES ($1, $2, '调拨品十九', $3)", no, "T" + no, count);
+        site.Exec("UPDATE A_企业信息 SET 负库存数=$1 WHERE ID=1", forbidNegative ? 1 : 0);
+        try
+        {
+            var b = Staff(site);
+            var button = RowButton(b.Get("Product/Kcdb.aspx"), no, "buttState");
+            b.Post("Product/Kcdb.aspx", new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+            Assert.Contains(forbidNegative ? "库存调拨失败，调出仓库库存不足" : "调拨完成", b.Html);
+        }
+        finally { site.Exec("UPDATE A_企业信息 SET 负库存数=0 WHERE ID=1"); }
+        Assert.Equal(fromLeft, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号=$1 AND 仓库='总仓'", "T" + no));
+        Assert.Equal(toHas, site.Scalar("SELECT IFNULL(SUM(库存数), 0.0) FROM S_商品库存 WHERE 商品编号=$1 AND 仓库='分仓19'", "T" + no));
+        Assert.Equal(state, site.Scalar("SELECT State FROM S_调拨单 WHERE 订单号=$1", no)?.ToString());
     }
 }

@@ -4,7 +4,11 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
-<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" />
+<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound">
+<Columns><asp:TemplateField><ItemTemplate>
+<asp:CheckBox ID="chkDelete" runat="server" CssClass='<%# Eval("ID") %>' />
+</ItemTemplate></asp:TemplateField></Columns>
+</asp:GridView>
 <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
 <asp:TextBox ID="tbBeginDate" runat="server" />
 <asp:TextBox ID="tbEndDate" runat="server" />

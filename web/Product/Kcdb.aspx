@@ -4,7 +4,13 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
-<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" />
+<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound">
+<Columns><asp:TemplateField><ItemTemplate>
+<asp:ImageButton ID="buttState" runat="server" CommandName='<%# Eval("订单号") %>' CommandArgument='<%# Eval("State") %>' OnClick="buttState_Click" />
+<asp:ImageButton ID="buttExcel" runat="server" CommandName='<%# Eval("订单号") %>' OnClick="buttExcel_Click" />
+<asp:CheckBox ID="chkDelete" runat="server" CssClass='<%# Eval("订单号") %>' ToolTip='<%# Eval("State") %>' />
+</ItemTemplate></asp:TemplateField></Columns>
+</asp:GridView>
 <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
 <asp:DropDownList ID="ddlCkDc" runat="server" />
 <asp:DropDownList ID="ddlCkDr" runat="server" />
@@ -16,7 +22,6 @@
 <asp:LinkButton ID="LinkButton2" runat="server" OnClick="LinkButton2_Click" Text="LinkButton2" />
 <asp:LinkButton ID="LinkButton4" runat="server" OnClick="LinkButton4_Click" Text="LinkButton4" />
 <asp:Button ID="ibUpdata" runat="server" OnClick="ibUpdata_Click" Text="ibUpdata" />
-<asp:Button ID="buttExcel" runat="server" OnClick="buttExcel_Click" Text="buttExcel" />
 <asp:LinkButton ID="LinkButton10" runat="server" OnClick="LinkButton10_Click" Text="LinkButton10" />
 </form>
 </body>

@@ -4,7 +4,12 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
-<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" />
+<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound">
+<Columns><asp:TemplateField><ItemTemplate>
+<asp:ImageButton ID="buttState" runat="server" CommandName='<%# Eval("订单号") %>' CommandArgument='<%# Eval("State") %>' OnClick="buttState_Click" />
+<asp:ImageButton ID="buttDel" runat="server" CommandName='<%# Eval("订单号") %>' CommandArgument='<%# Eval("State") %>' OnClick="buttDel_Click" />
+</ItemTemplate></asp:TemplateField></Columns>
+</asp:GridView>
 <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
 <asp:DropDownList ID="ddlCk" runat="server" />
 <asp:Label ID="lbOrderCount" runat="server" />

@@ -4,7 +4,13 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
-<asp:GridView ID="GvData" runat="server" OnDataBound="GvData_DataBound" OnRowDataBound="GvData_RowDataBound" />
+<asp:GridView ID="GvData" runat="server" OnDataBound="GvData_DataBound" OnRowDataBound="GvData_RowDataBound">
+<Columns><asp:TemplateField><ItemTemplate>
+<asp:ImageButton ID="buttState" runat="server" CommandName='<%# Eval("订单号") %>' CommandArgument='<%# Eval("State") %>' OnClick="buttState_Click" />
+<asp:ImageButton ID="buttCwState" runat="server" CommandName='<%# Eval("订单号") %>' CommandArgument='<%# Eval("财审") %>' OnClick="buttCwState_Click" />
+<asp:CheckBox ID="chkDelete" runat="server" CssClass='<%# Eval("订单号") %>' ToolTip='<%# Eval("State") %>' />
+</ItemTemplate></asp:TemplateField></Columns>
+</asp:GridView>
 <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
 <asp:DropDownList ID="ddlCk" runat="server" />
 <asp:Label ID="lbCount" runat="server" />
