@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Web.Tests;
@@ -38,5 +39,32 @@ public class Part027Tests
         b.Post("Product/BuyJhFk.aspx?OrderNo=JH27-2&Money=25", form);
         Assert.Contains(message, b.Html);
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 订单号='JH27-2'"));
+    }
+
+    static string RowButton(string html, string key, string id) =>
+        Regex.Matches(html, "<tr.*?</tr>", RegexOptions.Singleline).Select(m => m.Value).Where(r => r.Contains(key))
+            .Select(r => Regex.Match(r, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value).First(n => n != "");
+
+    static void Click(Browser b, string page, string button) => b.Post(page, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+
+    [Fact]
+    public void OtherStockInAddsTheGoodsAndThenCannotBeDeleted()
+    {
+        var day = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 10:00:00");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格) VALUES ('R27-1', '入库品二七', '总仓', 2, 5)");
+        site.Exec("INSERT INTO C_其它入库 (订单号, 日期, 仓库, 经手人, State) VALUES ('RK27-1', $1, '总仓', '管理员', '0'), ('RK27-2', $1, '总仓', '管理员', '0')", day);
+        site.Exec("INSERT INTO C_其它入库_明细 (订单号, 商品编号, 商品名称, 仓库, 数量, 价格) VALUES ('RK27-1', 'R27-1', '入库品二七', '总仓', 3, 10)");
+        var b = Staff(site);
+        Click(b, "Product/QiTaRuKu.aspx", RowButton(b.Get("Product/QiTaRuKu.aspx"), "RK27-1", "buttState"));
+        Assert.Contains("订单【入库】完成", b.Html);
+        Assert.Equal(5.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='R27-1'"));
+        Assert.Equal(8.0, site.Scalar("SELECT 成本价格 FROM S_商品库存 WHERE 商品编号='R27-1'")); // (2*5 + 3*10) / 5
+        Assert.Equal("1", site.Scalar("SELECT State FROM C_其它入库 WHERE 订单号='RK27-1'")?.ToString());
+
+        Click(b, "Product/QiTaRuKu.aspx", RowButton(b.Get("Product/QiTaRuKu.aspx"), "RK27-1", "buttDel"));
+        Assert.Contains("已入库订单不允许删除", b.Html);
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM C_其它入库 WHERE 订单号='RK27-1'"));
+        Click(b, "Product/QiTaRuKu.aspx", RowButton(b.Get("Product/QiTaRuKu.aspx"), "RK27-2", "buttDel"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM C_其它入库 WHERE 订单号='RK27-2'"));
     }
 }

@@ -3,6 +3,7 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:Button ID="Button1" runat="server" OnClick="Button1_Click" />
 <asp:GridView ID="GvData" runat="server" />
 <asp:CheckBox ID="cbFp" runat="server" />

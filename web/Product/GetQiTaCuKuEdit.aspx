@@ -4,6 +4,7 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:Button ID="Button4" runat="server" OnClick="Button4_Click" />
 <asp:GridView ID="GvData" runat="server" OnSorting="GvData_Sorting" AllowSorting="true" OnRowCreated="GvData_RowCreated" OnDataBound="GvData_DataBound" OnRowDataBound="GvData_RowDataBound" />
 <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />

@@ -4,6 +4,7 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" OnSorting="GvData_Sorting" AllowSorting="true" OnRowCreated="GvData_RowCreated" OnDataBound="GvData_DataBound" />
 <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
 <asp:DropDownList ID="ddlCk" runat="server" OnSelectedIndexChanged="ddlCk_SelectedIndexChanged" AutoPostBack="true" />

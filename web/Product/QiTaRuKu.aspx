@@ -4,6 +4,7 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound">
 <Columns><asp:TemplateField><ItemTemplate>
 <asp:ImageButton ID="buttState" runat="server" CommandName='<%# Eval("订单号") %>' CommandArgument='<%# Eval("State") %>' OnClick="buttState_Click" />

@@ -3,6 +3,7 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:LinkButton ID="LinkButton1" runat="server" OnClick="LinkButton1_Click" />
 <asp:Repeater ID="OrderList" runat="server" OnItemDataBound="OrderList_ItemDataBound"></asp:Repeater>
 <asp:DropDownList ID="ddlCk" runat="server" />
