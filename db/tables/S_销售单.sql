@@ -15,5 +15,6 @@ CREATE TABLE [S_销售单] (
   经手人 TEXT DEFAULT '',
   仓库 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
+  财审 BOOLEAN DEFAULT 0,
   State TEXT DEFAULT '0'
 );

@@ -10,6 +10,7 @@ CREATE TABLE [S_销售退货] (
   仓库 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
   状态 TEXT DEFAULT '待审核',
+  银行帐号 TEXT DEFAULT '',
   财审 BOOLEAN DEFAULT 0,
   State TEXT DEFAULT '0'
 );

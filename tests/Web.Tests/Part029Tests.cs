@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Web.Tests;
@@ -37,5 +38,31 @@ public class Part029Tests
     {
         var b = Staff(site);
         Assert.Matches("JT-\\d{12}-\\d+", b.Get("Product/BuyJhThAdd.aspx"));
+    }
+
+    static string RowButton(string html, string key, string id) =>
+        Regex.Matches(html, "<tr.*?</tr>", RegexOptions.Singleline).Select(m => m.Value).Where(r => r.Contains(key))
+            .Select(r => Regex.Match(r, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value).First(n => n != "");
+
+    // The sales return list checks its page key on the first GET; it is driven by its search postback.
+    static string SalesReturns(Browser b) =>
+        b.Post("Product/SellXsTh.aspx", new() { ["tbBeginDate"] = DateTime.Now.AddDays(-5).ToString("yyyy-MM-dd"), ["tbEndDate"] = DateTime.Now.ToString("yyyy-MM-dd"), ["__EVENTTARGET"] = "LinkButton2" });
+
+    [Theory]
+    [InlineData("", 100.0, "销售退货单结算完成", 7.0, "1")]
+    [InlineData("工行29", 5.0, "付款银行账号余额不足", 5.0, "0")]
+    public void SettlingASalesReturnPutsTheGoodsBackAndPaysFromTheBank(string bank, double balance, string message, double stock, string state)
+    {
+        var no = "XT29-" + (bank == "" ? "1" : "2");
+        site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('工行29', $1)", balance);
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ($1, '退回品二九', '总仓', 5)", "R" + no);
+        site.Exec("INSERT INTO S_销售退货 (订单号, 日期, 客户名称, 订单金额, 经手人, 仓库, 银行帐号, State) VALUES ($1, $2, '客户二九', 30, '管理员', '总仓', $3, '0')", no, DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 10:00:00"), bank);
+        site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ($1, $2, '退回品二九', '总仓', 2)", no, "R" + no);
+        var b = Staff(site);
+        var button = RowButton(SalesReturns(b), no, "buttState");
+        b.Post("Product/SellXsTh.aspx", new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        Assert.Contains(message, b.Html);
+        Assert.Equal(stock, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号=$1", "R" + no));
+        Assert.Equal(state, site.Scalar("SELECT State FROM S_销售退货 WHERE 订单号=$1", no)?.ToString());
     }
 }
