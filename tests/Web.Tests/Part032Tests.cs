@@ -40,4 +40,13 @@ public class Part032Tests
         Assert.Contains("退货客户三二", html);
         Assert.Contains("已结算订单不允许编辑", b.Get("Product/SellXsThEdit.aspx?OrderNo=XT32-2"));
     }
+
+    [Fact]
+    public void SecondSaleSlipRefusesAnUnshippedSale()
+    {
+        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 经手人, 仓库, State) VALUES ('XS32-0', '2026-12-01 10:00:00', '客户三二', '管理员', '总仓', '0'), ('XS32-2', '2026-12-01 10:00:00', '客户三二', '管理员', '总仓', '1')");
+        var b = Staff(site);
+        Assert.Contains("订单状态未出库，不允许打印", b.Get("Product/SellPrint2.aspx?OrderNo=XS32-0"));
+        Assert.Contains("form1", b.Get("Product/SellPrint2.aspx?OrderNo=XS32-2"));
+    }
 }
