@@ -67,4 +67,21 @@ public class Part027Tests
         Click(b, "Product/QiTaRuKu.aspx", RowButton(b.Get("Product/QiTaRuKu.aspx"), "RK27-2", "buttDel"));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM C_其它入库 WHERE 订单号='RK27-2'"));
     }
+
+    [Fact]
+    public void PurchaseImportAddsTheScannedGoodsOrRefusesTheWholeList()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 条码, 仓库, 成本价格) VALUES ('I27-1', '导入品二七', '690027', '总仓', 2.5)");
+        var b = Staff(site);
+        const string page = "Product/BuyDrComm.aspx?CK=%E6%80%BB%E4%BB%93"; // CK=总仓
+        b.Get(page);
+        b.Post(page, new() { ["tbDr"] = "I27-1,3\nI27-404,1", ["Button1"] = " 导 入 " });
+        Assert.Contains("该商品不存在", b.Html);
+        b.Post(page, new() { ["tbDr"] = "I27-1,x", ["Button1"] = " 导 入 " });
+        Assert.Contains("导入数量类型错误", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_进货明细 WHERE 商品编号='I27-1'"));
+        b.Post(page, new() { ["tbDr"] = "I27-1,3\n690027", ["Button1"] = " 导 入 " });
+        Assert.Equal(4.0, site.Scalar("SELECT SUM(数量) FROM T_进货明细 WHERE 商品编号='I27-1'"));
+        Assert.Equal(10.0, site.Scalar("SELECT SUM(合计) FROM T_进货明细 WHERE 商品编号='I27-1'"));
+    }
 }

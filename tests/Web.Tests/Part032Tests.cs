@@ -49,4 +49,18 @@ public class Part032Tests
         Assert.Contains("订单状态未出库，不允许打印", b.Get("Product/SellPrint2.aspx?OrderNo=XS32-0"));
         Assert.Contains("form1", b.Get("Product/SellPrint2.aspx?OrderNo=XS32-2"));
     }
+
+    [Fact]
+    public void SalesImportAddsTheScannedGoodsAtTheirPrice()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 条码, 仓库, 销售价格, 成本价格) VALUES ('I32-1', '导入品三二', '690032', '总仓', 4, 1)");
+        var b = Staff(site);
+        const string page = "Product/SellDrComm.aspx?CK=%E6%80%BB%E4%BB%93"; // CK=总仓
+        b.Get(page);
+        b.Post(page, new() { ["tbDr"] = "I32-404", ["Button1"] = "x" });
+        Assert.Contains("I32-404", b.Html);
+        b.Post(page, new() { ["tbDr"] = "690032,2\nI32-1", ["Button1"] = "x" });
+        Assert.Equal(3.0, site.Scalar("SELECT SUM(数量) FROM T_销售明细 WHERE 商品编号='I32-1'"));
+        Assert.Equal(12.0, site.Scalar("SELECT SUM(合计) FROM T_销售明细 WHERE 商品编号='I32-1'"));
+    }
 }
