@@ -65,4 +65,19 @@ public class Part029Tests
         Assert.Equal(stock, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号=$1", "R" + no));
         Assert.Equal(state, site.Scalar("SELECT State FROM S_销售退货 WHERE 订单号=$1", no)?.ToString());
     }
+
+    [Fact]
+    public void CountImportRecordsBookAndCountedQuantities()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 条码, 仓库, 库存数) VALUES ('C29-1', '盘点品二九', '690029', '总仓', 7)");
+        var b = Staff(site);
+        b.Get("Product/KcPdDrComm.aspx");
+        b.Post("Product/KcPdDrComm.aspx", new() { ["tbDr"] = "690029,5", ["Button1"] = "x" });
+        Assert.Contains("未选择仓库", b.Html);
+        const string page = "Product/KcPdDrComm.aspx?CK=%E6%80%BB%E4%BB%93"; // CK=总仓
+        b.Get(page);
+        b.Post(page, new() { ["tbDr"] = "690029,5", ["Button1"] = "x" });
+        Assert.Equal(7.0, site.Scalar("SELECT 帐存数量 FROM S_盘点单_明细 WHERE 商品编号='C29-1'"));
+        Assert.Equal(5.0, site.Scalar("SELECT 实盘数量 FROM S_盘点单_明细 WHERE 商品编号='C29-1'"));
+    }
 }
