@@ -80,4 +80,19 @@ public class Part029Tests
         Assert.Equal(7.0, site.Scalar("SELECT 帐存数量 FROM S_盘点单_明细 WHERE 商品编号='C29-1'"));
         Assert.Equal(5.0, site.Scalar("SELECT 实盘数量 FROM S_盘点单_明细 WHERE 商品编号='C29-1'"));
     }
+
+    [Fact]
+    public void CopyingAWarehouseReplacesTheTargetsGoodsWithTheSourcesOnes()
+    {
+        site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('源仓29'), ('目标仓29')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 组装) VALUES ('K29-1', '复制品二九', '源仓29', 3, 9, 0), ('K29-2', '组装品二九', '源仓29', 1, 1, 1), ('K29-3', '旧品二九', '目标仓29', 1, 1, 0)");
+        var b = Staff(site);
+        b.Get("Product/CommCopy.aspx");
+        b.Post("Product/CommCopy.aspx", new() { ["ddlCkA"] = "源仓29", ["ddlCkB"] = "源仓29", ["Button3"] = "x" });
+        Assert.Contains("复制仓库不能是同一个", b.Html);
+        b.Post("Product/CommCopy.aspx", new() { ["ddlCkA"] = "源仓29", ["ddlCkB"] = "目标仓29", ["Button3"] = "x" });
+        Assert.Contains("批量复制完成", b.Html);
+        Assert.Equal("K29-1", site.Scalar("SELECT group_concat(商品编号) FROM S_商品库存 WHERE 仓库='目标仓29'"));
+        Assert.Equal(9.0, site.Scalar("SELECT 销售价格 FROM S_商品库存 WHERE 仓库='目标仓29'"));
+    }
 }
