@@ -11,5 +11,6 @@ CREATE TABLE [S_订购单_明细] (
   仓库 TEXT DEFAULT '',
   销售价 REAL DEFAULT 0,
   折扣 REAL DEFAULT 0,
-  成本价 REAL DEFAULT 0
+  成本价 REAL DEFAULT 0,
+  State INTEGER DEFAULT 0
 );

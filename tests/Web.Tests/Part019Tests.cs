@@ -62,4 +62,20 @@ public class Part019Tests
         Assert.Equal(toHas, site.Scalar("SELECT IFNULL(SUM(库存数), 0.0) FROM S_商品库存 WHERE 商品编号=$1 AND 仓库='分仓19'", "T" + no));
         Assert.Equal(state, site.Scalar("SELECT State FROM S_调拨单 WHERE 订单号=$1", no)?.ToString());
     }
+
+    [Fact]
+    public void StockWarningsCountOpenOrdersAgainstTheLowerLimit()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 库存下限) VALUES ('W19-1', '预警品十九', '总仓', 10, 5), ('W19-2', '充足品十九', '总仓', 10, 0)");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 仓库, 数量, State) VALUES ('DD19-1', 'W19-1', '总仓', 8, 0), ('DD19-1', 'W19-2', '总仓', 1, 0)");
+        var b = Staff(site);
+        b.Get("Product/KcBj2.aspx");
+        b.Post("Product/KcBj2.aspx", new() { ["__EVENTTARGET"] = "LinkButton1" });
+        Assert.Contains("批量更新虚拟库存完成", b.Html);
+        Assert.Equal(2.0, site.Scalar("SELECT 虚拟库存 FROM S_商品库存 WHERE 商品编号='W19-1'"));
+        Assert.Equal(8.0, site.Scalar("SELECT 预订数量 FROM S_商品库存 WHERE 商品编号='W19-1'"));
+        b.Post("Product/KcBj2.aspx", new() { ["ddlType"] = "低于库存下限", ["Button1"] = "x" });
+        Assert.Contains("预警品十九", b.Html);
+        Assert.DoesNotContain("充足品十九", b.Html);
+    }
 }

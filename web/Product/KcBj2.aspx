@@ -9,7 +9,7 @@
 <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
 <asp:DropDownList ID="ddlCk" runat="server" OnSelectedIndexChanged="ddlCk_SelectedIndexChanged" AutoPostBack="true" />
 <asp:DropDownList ID="ddlPp" runat="server" />
-<asp:DropDownList ID="ddlType" runat="server" />
+<asp:DropDownList ID="ddlType" runat="server"><asp:ListItem>-所有商品-</asp:ListItem><asp:ListItem>低于库存下限</asp:ListItem><asp:ListItem>有预订货商品</asp:ListItem></asp:DropDownList>
 <asp:Label ID="lbCount" runat="server" />
 <asp:Label ID="lbError" runat="server" />
 <asp:TextBox ID="tbCo" runat="server" />
