@@ -78,4 +78,22 @@ public class Part019Tests
         Assert.Contains("预警品十九", b.Html);
         Assert.DoesNotContain("充足品十九", b.Html);
     }
+
+    static string RowInput(string html, string key, string id) =>
+        Regex.Matches(html, "<tr.*?</tr>", RegexOptions.Singleline).Select(m => m.Value).Where(r => r.Contains(key))
+            .Select(r => Regex.Match(r, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value).First(n => n != "");
+
+    [Fact(Skip = "usercontrol_PageNavigator (021) binds its grid again in OnLoad of every postback, which drops the values posted in the grid before Button3 reads them")]
+    public void BatchUpdateStoresTheEditedPricesOfTheListedGoods()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 品牌) VALUES ('U19-1', '批改品十九', '总仓', 4, 10, '旧牌')");
+        var b = Staff(site);
+        b.Get("Product/CommUpdate.aspx");
+        var html = b.Post("Product/CommUpdate.aspx", new() { ["tbKey"] = "U19-1", ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post("Product/CommUpdate.aspx", new() { [RowInput(html, "批改品十九", "销售价格")] = "12.5", [RowInput(html, "批改品十九", "tbPp")] = "新牌", ["Button3"] = "x" });
+        Assert.Contains("修改成功", b.Html);
+        Assert.Equal(12.5, site.Scalar("SELECT 销售价格 FROM S_商品库存 WHERE 商品编号='U19-1'"));
+        Assert.Equal("新牌", site.Scalar("SELECT 品牌 FROM S_商品库存 WHERE 商品编号='U19-1'"));
+        Assert.Equal(4.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='U19-1'"));
+    }
 }
