@@ -84,4 +84,20 @@ public class Part027Tests
         Assert.Equal(4.0, site.Scalar("SELECT SUM(数量) FROM T_进货明细 WHERE 商品编号='I27-1'"));
         Assert.Equal(10.0, site.Scalar("SELECT SUM(合计) FROM T_进货明细 WHERE 商品编号='I27-1'"));
     }
+
+    [Fact]
+    public void PurchasePaymentIsBookedFromTheBankAndCanBeTakenBack()
+    {
+        site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('建行27', 100)");
+        var b = Staff(site);
+        const string page = "Product/BuyJhFk.aspx?OrderNo=JH27-3&Money=25";
+        b.Get(page);
+        b.Post(page, new() { ["ddlBank"] = "建行27", ["tbMoney"] = "10", ["Button1"] = "x" });
+        Assert.Equal(90.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='建行27'"));
+        Assert.Equal("采购付款", site.Scalar("SELECT 收付方式 FROM M_收付款 WHERE 订单号='JH27-3'"));
+        Assert.Contains("15.00", b.Html); // still due
+        Click(b, page, RowButton(b.Html, "建行27", "ibDel"));
+        Assert.Equal(100.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='建行27'"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 订单号='JH27-3'"));
+    }
 }

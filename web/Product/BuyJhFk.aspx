@@ -5,7 +5,11 @@
 <form id="form1" runat="server">
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:Button ID="Button1" runat="server" OnClick="Button1_Click" />
-<asp:GridView ID="GvData" runat="server" />
+<asp:GridView ID="GvData" runat="server">
+<Columns><asp:TemplateField><ItemTemplate>
+<asp:ImageButton ID="ibDel" runat="server" CommandName='<%# Eval("ID") %>' CommandArgument='<%# Eval("银行") %>' CssClass='<%# Eval("金额") %>' OnClick="ibDel_Click" />
+</ItemTemplate></asp:TemplateField></Columns>
+</asp:GridView>
 <asp:CheckBox ID="cbFp" runat="server" />
 <asp:DropDownList ID="ddlBank" runat="server" />
 <asp:DropDownList ID="ddlUser" runat="server" />
