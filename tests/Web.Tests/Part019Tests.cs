@@ -96,4 +96,19 @@ public class Part019Tests
         Assert.Equal("新牌", site.Scalar("SELECT 品牌 FROM S_商品库存 WHERE 商品编号='U19-1'"));
         Assert.Equal(4.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='U19-1'"));
     }
+
+    [Theory]
+    [InlineData("退货客户十九", "")]
+    [InlineData("无此客户十九", "该客户不存在")]
+    public void SalesReturnRefundToTheClientsDepositNeedsAKnownClient(string client, string message)
+    {
+        if (message == "") site.Exec("INSERT INTO Client (公司, 预存款) VALUES ($1, 20)", client);
+        var b = Staff(site);
+        var page = "Product/SellXsThFk.aspx?OrderNo=XT19-" + client + "&Money=30&Client=" + Uri.EscapeDataString(client);
+        b.Get(page);
+        b.Post(page, new() { ["ddlBank"] = "客户预存款", ["tbMoney"] = "8", ["Button1"] = "x" });
+        if (message == "") Assert.Equal(28.0, site.Scalar("SELECT 预存款 FROM Client WHERE 公司=$1", client));
+        else Assert.Contains(message, b.Html);
+        Assert.Equal(message == "" ? 1L : 0L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 订单号=$1 AND 收付方式='销售退货'", "XT19-" + client));
+    }
 }
