@@ -100,4 +100,18 @@ public class Part027Tests
         Assert.Equal(100.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='建行27'"));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 订单号='JH27-3'"));
     }
+
+    [Fact]
+    public void PurchaseReturnRefundIsReceivedIntoTheBank()
+    {
+        site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('农行27', 50)");
+        var b = Staff(site);
+        const string page = "Product/BuyJhThFk.aspx?OrderNo=JT27-1&Money=20";
+        b.Get(page);
+        b.Post(page, new() { ["ddlBank"] = "农行27", ["tbMoney"] = "25", ["Button1"] = "x" });
+        Assert.Contains("收款金额错误，大于未收款金额", b.Html);
+        b.Post(page, new() { ["ddlBank"] = "农行27", ["tbMoney"] = "20", ["Button1"] = "x" });
+        Assert.Equal(70.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='农行27'"));
+        Assert.Equal("收入", site.Scalar("SELECT 类别 FROM M_收付款 WHERE 订单号='JT27-1' AND 收付方式='采购退货'"));
+    }
 }
