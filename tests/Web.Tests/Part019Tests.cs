@@ -111,4 +111,20 @@ public class Part019Tests
         else Assert.Contains(message, b.Html);
         Assert.Equal(message == "" ? 1L : 0L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 订单号=$1 AND 收付方式='销售退货'", "XT19-" + client));
     }
+
+    [Fact]
+    public void MergedReceiptBooksTheChosenSalesOfTheClient()
+    {
+        site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('合并行19', 0)");
+        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 订单金额, 已收款, 经手人, 仓库, State) VALUES ('HB19-1', '2026-12-01 10:00:00', '合并客户十九', 30, 10, '管理员', '总仓', '1'), ('HB19-2', '2026-12-02 10:00:00', '合并客户十九', 5, 0, '管理员', '总仓', '1')");
+        var b = Staff(site);
+        var page = "Product/SellHbSk.aspx?Co=" + Uri.EscapeDataString("合并客户十九");
+        var html = b.Get(page);
+        b.Post(page, new() { [RowInput(html, "HB19-1", "chkSelect")] = "on", ["ddlBank"] = "合并行19", ["Button1"] = "x" });
+        Assert.Contains("客户订单合并收款完成", b.Html);
+        Assert.Equal(30.0, site.Scalar("SELECT 已收款 FROM S_销售单 WHERE 销售单号='HB19-1'"));
+        Assert.Equal(0.0, site.Scalar("SELECT 已收款 FROM S_销售单 WHERE 销售单号='HB19-2'"));
+        Assert.Equal(20.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='合并行19'"));
+        Assert.Equal(20.0, site.Scalar("SELECT 金额 FROM M_收付款 WHERE 订单号='HB19-1' AND 收付方式='销售收款'"));
+    }
 }

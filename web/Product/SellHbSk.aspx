@@ -3,8 +3,16 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
-<asp:GridView ID="GvData" runat="server" />
-<asp:GridView ID="GvData0" runat="server" />
+<asp:GridView ID="GvData" runat="server">
+<Columns><asp:TemplateField><ItemTemplate>
+<asp:CheckBox ID="chkSelect" runat="server" AutoPostBack="true" OnCheckedChanged="chkSelect_CheckedChanged" CssClass='<%# Eval("销售单号") %>' ToolTip='<%# Eval("未收款") %>' ValidationGroup='<%# Eval("订单金额") %>' />
+</ItemTemplate></asp:TemplateField></Columns>
+</asp:GridView>
+<asp:GridView ID="GvData0" runat="server">
+<Columns><asp:TemplateField><ItemTemplate>
+<asp:CheckBox ID="chkSelect0" runat="server" AutoPostBack="true" OnCheckedChanged="chkSelect0_CheckedChanged" CssClass='<%# Eval("订单号") %>' ToolTip='<%# Eval("未付款") %>' ValidationGroup='<%# Eval("订单金额") %>' />
+</ItemTemplate></asp:TemplateField></Columns>
+</asp:GridView>
 <asp:ImageButton ID="ImageButton2" runat="server" />
 <asp:CheckBox ID="cbYck" runat="server" OnCheckedChanged="cbYck_CheckedChanged" AutoPostBack="true" />
 <asp:DropDownList ID="ddlBank" runat="server" />
@@ -18,6 +26,7 @@
 <asp:Button ID="Button1" runat="server" OnClick="Button1_Click" Text="Button1" />
 <asp:LinkButton ID="LinkButton1" runat="server" OnClick="LinkButton1_Click" Text="LinkButton1" />
 <asp:LinkButton ID="LinkButton4" runat="server" OnClick="LinkButton4_Click" Text="LinkButton4" />
+<asp:LinkButton ID="LinkButton3" runat="server" OnClick="LinkButton3_Click1" Text="LinkButton3" />
 </form>
 </body>
 </html>
