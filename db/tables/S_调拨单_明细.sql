@@ -6,5 +6,7 @@ CREATE TABLE [S_调拨单_明细] (
   规格 TEXT DEFAULT '',
   单位 TEXT DEFAULT '',
   数量 REAL DEFAULT 0,
+  调出仓库 TEXT DEFAULT '',
+  调入仓库 TEXT DEFAULT '',
   日期 DATETIME
 );

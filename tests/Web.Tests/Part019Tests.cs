@@ -127,4 +127,12 @@ public class Part019Tests
         Assert.Equal(20.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='合并行19'"));
         Assert.Equal(20.0, site.Scalar("SELECT 金额 FROM M_收付款 WHERE 订单号='HB19-1' AND 收付方式='销售收款'"));
     }
+
+    [Fact]
+    public void NewTransferAsksForItsWarehouses()
+    {
+        var b = Staff(site);
+        b.Post("Product/KcdbAdd.aspx", new() { ["Button1"] = "x" }); // the page checks its key on GET: driven by postbacks
+        Assert.Contains("请选择调出(发货)仓库", b.Html);
+    }
 }

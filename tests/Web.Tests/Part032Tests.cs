@@ -63,4 +63,35 @@ public class Part032Tests
         Assert.Equal(3.0, site.Scalar("SELECT SUM(数量) FROM T_销售明细 WHERE 商品编号='I32-1'"));
         Assert.Equal(12.0, site.Scalar("SELECT SUM(合计) FROM T_销售明细 WHERE 商品编号='I32-1'"));
     }
+
+    // Posts the form of the page last read back to path as multipart/form-data, with one file.
+    static string PostFile(SiteFixture site, Browser b, string path, Dictionary<string, string> fields, string fileField, string fileName, byte[] file)
+    {
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies, AllowAutoRedirect = false });
+        var form = new MultipartFormDataContent();
+        foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(b.Html, "<input[^>]*type=\"hidden\"[^>]*>"))
+        {
+            var name = System.Text.RegularExpressions.Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value;
+            var value = System.Text.RegularExpressions.Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value;
+            if (name != "" && !fields.ContainsKey(name)) form.Add(new StringContent(System.Net.WebUtility.HtmlDecode(value)), name);
+        }
+        foreach (var kv in fields) form.Add(new StringContent(kv.Value), kv.Key);
+        form.Add(new ByteArrayContent(file), fileField, fileName);
+        return b.Html = http.PostAsync(site.Url(path), form).Result.Content.ReadAsStringAsync().Result;
+    }
+
+    [Fact]
+    public void ProductEditUploadsAPictureWithItsThumbnail()
+    {
+        var b = Staff(site);
+        b.Post("Product/Edit.aspx?ID=0", new() { ["Button2"] = "x" }); // the page checks its key on GET: driven by postbacks
+        Assert.Contains("未选择上传图片文件", b.Html);
+        var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+        var html = PostFile(site, b, "Product/Edit.aspx?ID=0", new() { ["Button2"] = "x" }, "FileUpload1", "p.png", png);
+        Assert.Contains("上传成功", html);
+        var thumb = System.Text.RegularExpressions.Regex.Match(html, "name=\"tbPic88\"[^>]*value=\"([^\"]+)\"|value=\"([^\"]+)\"[^>]*name=\"tbPic88\"");
+        var path = thumb.Groups[1].Value + thumb.Groups[2].Value;
+        Assert.StartsWith("UploadFiles/", path);
+        Assert.True(File.Exists(Path.Combine(site.Site, path)));
+    }
 }
