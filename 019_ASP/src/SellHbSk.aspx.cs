@@ -52,20 +52,20 @@ public partial class Product_SellHbSk : FunClass
     protected void Button1_Click(object sender, EventArgs e)
     {
         
-        if (StrToFloat(lbTkMoney.Text, 0)>StrToFloat(lbXsMoney.Text, 0))
+        if (StrToFloat(lbTkMoney.Text)>StrToFloat(lbXsMoney.Text))
         {
             MsgBox("退款金额不能大于收款金额，可单独在退货管理中退款。");
             return; 
         }
         if (cbYck.Checked)
         {
-            if (StrToFloat(lbYck.Text, 0) <= 0)
+            if (StrToFloat(lbYck.Text) <= 0)
             {
                 MsgBox("预存款金额不能小于0！");
                 tbMoney.Focus();
                 return;
             }
-            if (StrToFloat(lbYck.Text, 0) < StrToFloat(lbMoney.Text, 0))
+            if (StrToFloat(lbYck.Text) < StrToFloat(lbMoney.Text))
             {
                 MsgBox("预存款金额不能小于合计未收款金额！");
                 tbMoney.Focus();
@@ -74,13 +74,13 @@ public partial class Product_SellHbSk : FunClass
         }
         else
         {
-            if (StrToFloat(tbMoney.Text, 0) <= 0)
+            if (StrToFloat(tbMoney.Text) <= 0)
             {
                 MsgBox("收款金额不能小于0！");
                 tbMoney.Focus();
                 return;
             }
-            if (StrToFloat(tbMoney.Text, 0) < StrToFloat(lbMoney.Text, 0))
+            if (StrToFloat(tbMoney.Text) < StrToFloat(lbMoney.Text))
             {
                 MsgBox("收款金额不能小于合计未收款金额！");
                 tbMoney.Focus();
@@ -167,9 +167,9 @@ public partial class Product_SellHbSk : FunClass
                 }
             }
         }
-        if ((!cbYck.Checked) && (StrToFloat(tbMoney.Text, 0) > StrToFloat(lbMoney.Text, 0)))
+        if ((!cbYck.Checked) && (StrToFloat(tbMoney.Text) > StrToFloat(lbMoney.Text)))
         {
-            float zje=StrToFloat(tbMoney.Text, 0) - StrToFloat(lbMoney.Text, 0);
+            float zje=StrToFloat(tbMoney.Text) - StrToFloat(lbMoney.Text);
             //多付款转客户的预存款
             RunSql("Update Client Set 预存款=预存款+" + zje+ " Where 公司='" + SqlQuote(tbCo.Text.Trim()) + "'");
             
@@ -211,7 +211,7 @@ public partial class Product_SellHbSk : FunClass
         }
         else
         {
-            lbYck.Text=StrToFloat(dr["预存款"].ToString(), 0).ToString("F2").Replace("¥","");
+            lbYck.Text=StrToFloat(dr["预存款"].ToString()).ToString("F2").Replace("¥","");
         }
         GvData.DataSource = RunDataTable("Select *,订单金额-已收款 As 未收款 From S_销售单 Where 订单金额>已收款 And 客户名称='"+SqlQuote(tbCo.Text.Trim())+"' Order By 销售日期 Desc");
         GvData.DataBind();
@@ -233,11 +233,11 @@ public partial class Product_SellHbSk : FunClass
             CheckBox chk = (CheckBox)GvData.Rows[i].Cells[0].FindControl("chkSelect");
             if (chk.Checked)
             {
-                sum = sum + StrToFloat(chk.ToolTip, 0);
+                sum = sum + StrToFloat(chk.ToolTip);
             }            
         }
         lbXsMoney.Text = sum.ToString("F2");
-        lbMoney.Text= (StrToFloat(lbXsMoney.Text, 0)-StrToFloat(lbTkMoney.Text, 0)).ToString("F2");
+        lbMoney.Text= (StrToFloat(lbXsMoney.Text)-StrToFloat(lbTkMoney.Text)).ToString("F2");
         tbMoney.Text = lbMoney.Text;
     }
     protected void chkSelect0_CheckedChanged(object sender, EventArgs e)
@@ -248,11 +248,11 @@ public partial class Product_SellHbSk : FunClass
             CheckBox chk = (CheckBox)GvData0.Rows[i].Cells[0].FindControl("chkSelect0");
             if (chk.Checked)
             {
-                sum = sum + StrToFloat(chk.ToolTip, 0);
+                sum = sum + StrToFloat(chk.ToolTip);
             }
         }
         lbTkMoney.Text = sum.ToString("F2");
-        lbMoney.Text = (StrToFloat(lbXsMoney.Text, 0) - StrToFloat(lbTkMoney.Text, 0)).ToString("F2");
+        lbMoney.Text = (StrToFloat(lbXsMoney.Text) - StrToFloat(lbTkMoney.Text)).ToString("F2");
         tbMoney.Text = lbMoney.Text;
     }
     protected void LinkButton3_Click1(object sender, EventArgs e)
@@ -262,10 +262,10 @@ public partial class Product_SellHbSk : FunClass
         {
             CheckBox chk = (CheckBox)GvData.Rows[i].Cells[0].FindControl("chkSelect");
             chk.Checked = true;
-            sum = sum + StrToFloat(chk.ToolTip, 0);            
+            sum = sum + StrToFloat(chk.ToolTip);            
         }
         lbXsMoney.Text = sum.ToString("F2");
-        lbMoney.Text = (StrToFloat(lbXsMoney.Text, 0) - StrToFloat(lbTkMoney.Text, 0)).ToString("F2");
+        lbMoney.Text = (StrToFloat(lbXsMoney.Text) - StrToFloat(lbTkMoney.Text)).ToString("F2");
         tbMoney.Text = lbMoney.Text;
     }
     protected void cbYck_CheckedChanged(object sender, EventArgs e)
@@ -283,10 +283,10 @@ public partial class Product_SellHbSk : FunClass
         {
             CheckBox chk = (CheckBox)GvData0.Rows[i].Cells[0].FindControl("chkSelect0");
             chk.Checked = true;
-            sum = sum + StrToFloat(chk.ToolTip, 0);
+            sum = sum + StrToFloat(chk.ToolTip);
         }
         lbTkMoney.Text = sum.ToString("F2");
-        lbMoney.Text = (StrToFloat(lbXsMoney.Text, 0) - StrToFloat(lbTkMoney.Text, 0)).ToString("F2");
+        lbMoney.Text = (StrToFloat(lbXsMoney.Text) - StrToFloat(lbTkMoney.Text)).ToString("F2");
         tbMoney.Text = lbMoney.Text;
     }
 }

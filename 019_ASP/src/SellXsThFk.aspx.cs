@@ -22,7 +22,7 @@ public partial class Product_SellXsThFk : FunClass
             lbOrderNo.Text = Request["OrderNo"];
             lbClient.Text = Request["Client"];
             tbDate.Text = GetDate();
-            lbZje.Text = StrToFloat(Request["Money"].ToString(), 0).ToString("c").Replace("¥", "");
+            lbZje.Text = StrToFloat(Request["Money"].ToString()).ToString("c").Replace("¥", "");
             tbType.Text = "销售退货";
             GetInfo();
         }
@@ -54,11 +54,11 @@ public partial class Product_SellXsThFk : FunClass
         GvData.DataBind();
         DataRow dr ;
         dr = RunDataRow("Select IIF(IsNULL(Sum(金额)),0,Sum(金额)) From M_收付款 Where 订单号='"+SqlQuote(Request["OrderNo"])+"'");
-        lbEsk.Text = StrToFloat(dr[0].ToString(), 0).ToString("c").Replace("¥", "");
-        lbWsk.Text = (StrToFloat(Request["Money"].ToString(), 0) - StrToFloat(dr[0].ToString(), 0)).ToString("c").Replace("¥", "");
-        lbWsk.CssClass =  (StrToFloat(Request["Money"].ToString(), 0) - StrToFloat(dr[0].ToString(), 0)).ToString();
+        lbEsk.Text = StrToFloat(dr[0].ToString()).ToString("c").Replace("¥", "");
+        lbWsk.Text = (StrToFloat(Request["Money"].ToString()) - StrToFloat(dr[0].ToString())).ToString("c").Replace("¥", "");
+        lbWsk.CssClass =  (StrToFloat(Request["Money"].ToString()) - StrToFloat(dr[0].ToString())).ToString();
         tbMoney.Text = lbWsk.CssClass;
-        if (StrToFloat(lbWsk.CssClass, 0) <= 0)
+        if (StrToFloat(lbWsk.CssClass) <= 0)
         {
             Button1.Enabled = false;
         }
@@ -77,12 +77,12 @@ public partial class Product_SellXsThFk : FunClass
             ddlBank.Focus();
             return;
         }
-        if (StrToFloat(tbMoney.Text, 0) <= 0)
+        if (StrToFloat(tbMoney.Text) <= 0)
         {
             MsgBox("付款金额不能为0");
             return;
         }
-        if (StrToFloat(tbMoney.Text, 0) > StrToFloat(lbWsk.CssClass, 0))
+        if (StrToFloat(tbMoney.Text) > StrToFloat(lbWsk.CssClass))
         {
             MsgBox("付款金额错误，大于未付款金额！");                
             return;
@@ -126,17 +126,17 @@ public partial class Product_SellXsThFk : FunClass
                     MsgBox("该客户不存在！");
                     return;
                 }
-                RunSql("Update Client Set 预存款=预存款+"+StrToFloat(tbMoney.Text, 0)+" Where 公司='"+SqlQuote(lbClient.Text)+"'");                    
+                RunSql("Update Client Set 预存款=预存款+"+StrToFloat(tbMoney.Text)+" Where 公司='"+SqlQuote(lbClient.Text)+"'");                    
             }
             else
             {
                 tmp = RunDataRow("Select 金额 From A_银行 Where 银行='" + SqlQuote(ddlBank.SelectedValue) + "'");
-                if (StrToFloat(tmp[0].ToString(), 0) - StrToFloat(tbMoney.Text, 0) < 0)
+                if (StrToFloat(tmp[0].ToString()) - StrToFloat(tbMoney.Text) < 0)
                 {
-                    MsgBox("付款银行账号余额不足！\\r\\r" + ddlBank.SelectedValue + "余额：" + StrToFloat(tmp[0].ToString(), 0).ToString("c").Replace("¥", ""));
+                    MsgBox("付款银行账号余额不足！\\r\\r" + ddlBank.SelectedValue + "余额：" + StrToFloat(tmp[0].ToString()).ToString("c").Replace("¥", ""));
                     return;
                 }
-                RunSql("Update A_银行 Set 金额=金额-" + StrToFloat(tbMoney.Text, 0) + " Where 银行='" + SqlQuote(ddlBank.SelectedValue) + "'");                    
+                RunSql("Update A_银行 Set 金额=金额-" + StrToFloat(tbMoney.Text) + " Where 银行='" + SqlQuote(ddlBank.SelectedValue) + "'");                    
             }
         }
         RunDataAdapterInsert(SqlStr, dr);

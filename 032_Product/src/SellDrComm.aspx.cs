@@ -108,16 +108,16 @@ public partial class Product_SellDrComm : FunClass
                         switch (drUserLevel["会员ID"].ToString())
                         {
                             case "1":
-                                num2 = StrToFloat(drK["会员价格1"].ToString(), 0) == 0 ? drK["销售价格"].ToString() : drK["会员价格1"].ToString();
+                                num2 = StrToFloat(drK["会员价格1"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格1"].ToString();
                                 break;
                             case "2":
-                                num2 = StrToFloat(drK["会员价格2"].ToString(), 0) == 0 ? drK["销售价格"].ToString() : drK["会员价格2"].ToString();
+                                num2 = StrToFloat(drK["会员价格2"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格2"].ToString();
                                 break;
                             case "3":
-                                num2 = StrToFloat(drK["会员价格3"].ToString(), 0) == 0 ? drK["销售价格"].ToString() : drK["会员价格3"].ToString();
+                                num2 = StrToFloat(drK["会员价格3"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格3"].ToString();
                                 break;
                             case "4":
-                                num2 = StrToFloat(drK["会员价格4"].ToString(), 0) == 0 ? drK["销售价格"].ToString() : drK["会员价格4"].ToString();
+                                num2 = StrToFloat(drK["会员价格4"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格4"].ToString();
                                 break;
                             default:
                                 num2 = drK["销售价格"].ToString();
@@ -127,7 +127,7 @@ public partial class Product_SellDrComm : FunClass
                     }
                     else
                     {
-                        p = (StrToFloat(drK["销售价格"].ToString(), 0) * StrToFloat(drUserLevel["折扣"].ToString(), 0)).ToString();
+                        p = (StrToFloat(drK["销售价格"].ToString()) * StrToFloat(drUserLevel["折扣"].ToString())).ToString();
                     }
                 }
 
@@ -144,7 +144,7 @@ public partial class Product_SellDrComm : FunClass
                     drN["数量"] = ds[1].Trim();
                     drN["销售价"] = p;
                     drN["折扣"] = 1;
-                    drN["合计"] = StrToFloat(ds[1].Trim(), 0) * StrToFloat(p, 0);
+                    drN["合计"] = StrToFloat(ds[1].Trim()) * StrToFloat(p);
                     drN["成本价"] = drK["成本价格"].ToString();
                     drN["经手人"] = Session["UserName"];
                     RunDataAdapterInsert(Sql, drN);
