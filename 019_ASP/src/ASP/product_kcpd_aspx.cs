@@ -1821,7 +1821,7 @@ namespace ASP {
             #line hidden
             
             #line 177 "Product/KcPd.aspx"
-            @__ctrl.ShowType = global::usercontrol_PageNavigator.Display.Default;
+            @__ctrl.ShowType = global::usercontrol_PageNavigator.Display.Normal;
             
             #line default
             #line hidden
