@@ -1,13 +1,9 @@
 CREATE TABLE [A_银行] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   银行 TEXT DEFAULT '',
-<<<<<<< HEAD
   银行帐号 TEXT DEFAULT '',
-  金额 REAL DEFAULT 0
-=======
-  帐号 TEXT DEFAULT '',
   金额 REAL DEFAULT 0,
+  帐号 TEXT DEFAULT '',
   序号 INTEGER DEFAULT 0,
   状态 TEXT DEFAULT ''
->>>>>>> main
 );

@@ -17,11 +17,9 @@ CREATE TABLE [Client] (
   默认物流 TEXT DEFAULT '',
   登陆次数 INTEGER DEFAULT 0,
   上次登陆 DATETIME,
-<<<<<<< HEAD
   邮件 TEXT DEFAULT '',
   会员ID TEXT DEFAULT '',
-  折扣 REAL DEFAULT 0
-=======
+  折扣 REAL DEFAULT 0,
   QQ TEXT DEFAULT '',
   传真 TEXT DEFAULT '',
   分组 TEXT DEFAULT '',
@@ -31,8 +29,6 @@ CREATE TABLE [Client] (
   旺旺 TEXT DEFAULT '',
   电话 TEXT DEFAULT '',
   网址 TEXT DEFAULT '',
-  邮件 TEXT DEFAULT '',
   部门 TEXT DEFAULT '',
   录入日期 DATETIME DEFAULT CURRENT_TIMESTAMP
->>>>>>> main
 );

@@ -1,6 +1,5 @@
 CREATE TABLE [S_商品库存] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
-<<<<<<< HEAD
   商品编号 TEXT DEFAULT '',
   商品名称 TEXT DEFAULT '',
   商品类别 TEXT DEFAULT '',
@@ -41,12 +40,7 @@ CREATE TABLE [S_商品库存] (
   新品 BOOLEAN DEFAULT 0,
   促销 BOOLEAN DEFAULT 0,
   组装 BOOLEAN DEFAULT 0,
-  隐藏组 TEXT DEFAULT ''
-=======
-  仓库 TEXT DEFAULT '',
-  计量单位 TEXT DEFAULT '',
-  图片 TEXT DEFAULT '',
-  缩略图 TEXT DEFAULT '',
+  隐藏组 TEXT DEFAULT '',
   图2小 TEXT DEFAULT '',
   图2大 TEXT DEFAULT '',
   图3小 TEXT DEFAULT '',
@@ -55,14 +49,7 @@ CREATE TABLE [S_商品库存] (
   图4大 TEXT DEFAULT '',
   图5小 TEXT DEFAULT '',
   图5大 TEXT DEFAULT '',
-  供应商 TEXT DEFAULT '',
-  商品编号 TEXT DEFAULT '',
-  商品名称 TEXT DEFAULT '',
-  规格 TEXT DEFAULT '',
   单位 TEXT DEFAULT '',
-  商品类别 TEXT DEFAULT '',
-  品牌 TEXT DEFAULT '',
   数量 REAL DEFAULT 0,
   成本价 REAL DEFAULT 0
->>>>>>> main
 );

@@ -1,6 +1,5 @@
 CREATE TABLE [S_商品指定价] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
-<<<<<<< HEAD
   ClientID INTEGER DEFAULT 0,
   CommID INTEGER DEFAULT 0,
   商品编号 TEXT DEFAULT '',
@@ -10,7 +9,4 @@ CREATE TABLE [S_商品指定价] (
   指定价 REAL DEFAULT 0,
   CoName TEXT DEFAULT '',
   Price REAL DEFAULT 0
-=======
-  CoName TEXT DEFAULT ''
->>>>>>> main
 );

@@ -1,6 +1,5 @@
 CREATE TABLE [S_报溢] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
-<<<<<<< HEAD
   日期 DATETIME,
   商品编号 TEXT DEFAULT '',
   商品名称 TEXT DEFAULT '',
@@ -11,7 +10,4 @@ CREATE TABLE [S_报溢] (
   成本价 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
   备注 TEXT DEFAULT ''
-=======
-  仓库 TEXT DEFAULT ''
->>>>>>> main
 );

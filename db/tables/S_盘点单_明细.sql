@@ -1,6 +1,5 @@
 CREATE TABLE [S_盘点单_明细] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
-<<<<<<< HEAD
   盘点单号 TEXT DEFAULT '',
   商品编号 TEXT DEFAULT '',
   商品名称 TEXT DEFAULT '',
@@ -14,7 +13,4 @@ CREATE TABLE [S_盘点单_明细] (
   原因 TEXT DEFAULT '',
   经手人 TEXT DEFAULT '',
   日期 DATETIME
-=======
-  仓库 TEXT DEFAULT ''
->>>>>>> main
 );

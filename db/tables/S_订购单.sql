@@ -7,7 +7,6 @@ CREATE TABLE [S_订购单] (
   运费 REAL DEFAULT 0,
   优惠金额 REAL DEFAULT 0,
   客户名称 TEXT DEFAULT '',
-<<<<<<< HEAD
   联系人 TEXT DEFAULT '',
   客户电话 TEXT DEFAULT '',
   交货地址 TEXT DEFAULT '',
@@ -18,12 +17,7 @@ CREATE TABLE [S_订购单] (
   经手人 TEXT DEFAULT '',
   仓库 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
-  State TEXT DEFAULT '0'
-=======
-  仓库 TEXT DEFAULT '',
-  状态 TEXT DEFAULT '',
-  经手人 TEXT DEFAULT '',
+  State TEXT DEFAULT '0',
   订单数量 REAL DEFAULT 0,
   部门 INTEGER DEFAULT 0
->>>>>>> main
 );

@@ -2,7 +2,6 @@ CREATE TABLE [S_进货退货] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   订单号 TEXT DEFAULT '',
   日期 DATETIME,
-<<<<<<< HEAD
   供应商 TEXT DEFAULT '',
   数量 REAL DEFAULT 0,
   订单金额 REAL DEFAULT 0,
@@ -12,7 +11,4 @@ CREATE TABLE [S_进货退货] (
   备注 TEXT DEFAULT '',
   银行帐号 TEXT DEFAULT '',
   State TEXT DEFAULT '0'
-=======
-  仓库 TEXT DEFAULT ''
->>>>>>> main
 );

@@ -1,7 +1,6 @@
 CREATE TABLE [S_进货退货_明细] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   订单号 TEXT DEFAULT '',
-<<<<<<< HEAD
   商品编号 TEXT DEFAULT '',
   商品名称 TEXT DEFAULT '',
   规格 TEXT DEFAULT '',
@@ -11,7 +10,4 @@ CREATE TABLE [S_进货退货_明细] (
   价格 REAL DEFAULT 0,
   合计 REAL DEFAULT 0,
   日期 DATETIME
-=======
-  仓库 TEXT DEFAULT ''
->>>>>>> main
 );

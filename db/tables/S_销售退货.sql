@@ -1,7 +1,6 @@
 CREATE TABLE [S_销售退货] (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,
   订单号 TEXT DEFAULT '',
-<<<<<<< HEAD
   日期 DATETIME,
   客户名称 TEXT DEFAULT '',
   数量 REAL DEFAULT 0,
@@ -13,18 +12,10 @@ CREATE TABLE [S_销售退货] (
   状态 TEXT DEFAULT '待审核',
   银行帐号 TEXT DEFAULT '',
   财审 BOOLEAN DEFAULT 0,
-  State TEXT DEFAULT '0'
-=======
-  客户名称 TEXT DEFAULT '',
-  日期 DATETIME,
-  仓库 TEXT DEFAULT '',
-  联系人 TEXT DEFAULT '',
-  订单金额 REAL DEFAULT 0,
-  运费 REAL DEFAULT 0,
-  经手人 TEXT DEFAULT '',
   State INTEGER DEFAULT 1,
+  联系人 TEXT DEFAULT '',
+  运费 REAL DEFAULT 0,
   订单数量 REAL DEFAULT 0,
   订单成本 REAL DEFAULT 0,
   部门 INTEGER DEFAULT 0
->>>>>>> main
 );
