@@ -83,7 +83,7 @@ public class Part019Tests
         Regex.Matches(html, "<tr.*?</tr>", RegexOptions.Singleline).Select(m => m.Value).Where(r => r.Contains(key))
             .Select(r => Regex.Match(r, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value).First(n => n != "");
 
-    [Fact(Skip = "usercontrol_PageNavigator (021) binds its grid again in OnLoad of every postback, which drops the values posted in the grid before Button3 reads them")]
+    [Fact]
     public void BatchUpdateStoresTheEditedPricesOfTheListedGoods()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 品牌) VALUES ('U19-1', '批改品十九', '总仓', 4, 10, '旧牌')");
