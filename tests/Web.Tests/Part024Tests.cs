@@ -53,4 +53,45 @@ public class Part024Tests
         Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
         Assert.Contains(".xls", string.Join(";", b.Response.Content.Headers.GetValues("Content-Disposition")));
     }
+
+    [Fact]
+    public void StockOverflowIsAddedAndRaisesTheStock()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('Y24-1', '报溢品二四', '总仓', 3)");
+        var b = Staff(site);
+        b.Get("Product/KcByAdd.aspx");
+        var form = new Dictionary<string, string> { ["tbCommBh"] = "Y24-1", ["tbCommMc"] = "报溢品二四", ["tbSn"] = "2", ["tbMemo"] = "盘盈", ["ddlCk"] = "", ["Button1"] = "x" };
+        b.Post("Product/KcByAdd.aspx", form);
+        Assert.Contains("请选择商品仓库", b.Html);
+        form["ddlCk"] = "总仓";
+        b.Post("Product/KcByAdd.aspx", form);
+        Assert.Equal(5.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='Y24-1'"));
+        Assert.Equal(2.0, site.Scalar("SELECT 报溢数量 FROM S_报溢 WHERE 商品编号='Y24-1' AND 备注='盘盈'"));
+    }
+
+    [Fact]
+    public void OtherStockInOrderOpensForEditUntilItIsStockedIn()
+    {
+        site.Exec("INSERT INTO C_其它入库 (订单号, 日期, 仓库, 经手人, 合计数量, State) VALUES ('RK24-1', '2026-12-01 10:00:00', '总仓', '管理员', 0, '0'), ('RK24-2', '2026-12-01 10:00:00', '总仓', '管理员', 1, '1')");
+        var b = Staff(site);
+        Assert.Contains("RK24-1", b.Get("Product/QiTaRuKuEdit.aspx?OrderNo=RK24-1"));
+        b.Post("Product/QiTaRuKuEdit.aspx?OrderNo=RK24-1", new() { ["Button2"] = "x" });
+        Assert.Contains("订单为空，不能保存", b.Html);
+        Assert.Contains("【已入库】订单不允许编辑", b.Get("Product/QiTaRuKuEdit.aspx?OrderNo=RK24-2"));
+    }
+
+    [Fact]
+    public void ClientPricesNeedAKnownClient()
+    {
+        site.Exec("INSERT INTO Client (公司) VALUES ('价格客户二四')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('P24-1', '价格品二四', '总仓')");
+        var b = Staff(site);
+        b.Get("Product/CommClientPrice2.aspx");
+        b.Post("Product/CommClientPrice2.aspx", new() { ["tbCo"] = "", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("未选择客户名称", b.Html);
+        b.Post("Product/CommClientPrice2.aspx", new() { ["tbCo"] = "无此客户二四", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("客户资料错误", b.Html);
+        b.Post("Product/CommClientPrice2.aspx", new() { ["tbCo"] = "价格客户二四", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("价格品二四", b.Html);
+    }
 }
