@@ -94,4 +94,37 @@ public class Part024Tests
         b.Post("Product/CommClientPrice2.aspx", new() { ["tbCo"] = "价格客户二四", ["__EVENTTARGET"] = "LinkButton2" });
         Assert.Contains("价格品二四", b.Html);
     }
+
+    [Fact]
+    public void OrderNoticeGoesOutBySmsWithTheShopsSignature()
+    {
+        var smsDb = "Data Source=" + Path.Combine(site.Site, "App_Data", "app_db.sqlite");
+        using (var c = new Microsoft.Data.Sqlite.SqliteConnection(smsDb))
+        {
+            c.Open();
+            using var cmd = c.CreateCommand();
+            cmd.CommandText = "INSERT INTO SmsUser (KeyCode, SmsCount) VALUES ('KEY-TONGZHI-24', 10)";
+            cmd.ExecuteNonQuery();
+        }
+        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 联系人, 客户电话, 经手人, 仓库, State) VALUES ('XS24-T', '2026-12-01 10:00:00', '通知客户二四', '张三', '13800000024', '管理员', '总仓', '1')");
+        site.Exec("UPDATE A_企业信息 SET 短信Key='KEY-TONGZHI-24' WHERE ID=1");
+        try
+        {
+            var b = Staff(site); // the login reads the SMS key into the session
+            Assert.Contains("13800000024", b.Get("Product/TongZhi.aspx?OrderNo=XS24-T"));
+            b.Post("Product/TongZhi.aspx?OrderNo=XS24-T", new() { ["tbSmsText"] = "您的订单XS24-T已发货，请查收。", ["Button2"] = "x" });
+            Assert.Contains("短信内容后面必须加上签名", b.Html);
+            b.Post("Product/TongZhi.aspx?OrderNo=XS24-T", new() { ["tbSmsText"] = "您的订单XS24-T已发货，请查收。【蓝海商行】", ["Button2"] = "x" });
+            Assert.Contains("短信提醒发送成功", b.Html);
+        }
+        finally { site.Exec("UPDATE A_企业信息 SET 短信Key='' WHERE ID=1"); }
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 短信记录 WHERE 短信内容 LIKE '%XS24-T%'"));
+        using (var c = new Microsoft.Data.Sqlite.SqliteConnection(smsDb))
+        {
+            c.Open();
+            using var cmd = c.CreateCommand();
+            cmd.CommandText = "SELECT SmsCount FROM SmsUser WHERE KeyCode='KEY-TONGZHI-24'";
+            Assert.Equal(9L, cmd.ExecuteScalar());
+        }
+    }
 }
