@@ -135,4 +135,12 @@ public class Part019Tests
         b.Post("Product/KcdbAdd.aspx", new() { ["Button1"] = "x" }); // the page checks its key on GET: driven by postbacks
         Assert.Contains("请选择调出(发货)仓库", b.Html);
     }
+
+    [Fact]
+    public void SalesReturnSlipPrintsItsLines()
+    {
+        site.Exec("INSERT INTO S_销售退货 (订单号, 日期, 客户名称, 经手人, 仓库, State) VALUES ('XT19-P', '2026-12-01 10:00:00', '客户十九', '管理员', '总仓', '1')");
+        site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ('XT19-P', 'P19-1', '退印品十九', '总仓', 1)");
+        Assert.Contains("退印品十九", Staff(site).Get("Product/SellXsThPrint.aspx?OrderNo=XT19-P"));
+    }
 }

@@ -114,4 +114,31 @@ public class Part027Tests
         Assert.Equal(70.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='农行27'"));
         Assert.Equal("收入", site.Scalar("SELECT 类别 FROM M_收付款 WHERE 订单号='JT27-1' AND 收付方式='采购退货'"));
     }
+
+    [Fact]
+    public void OtherStockOutPrintsItsLines()
+    {
+        site.Exec("INSERT INTO C_其它出库 (订单号, 日期, 仓库, 经手人) VALUES ('CK27-1', '2026-12-01 10:00:00', '总仓', '管理员')");
+        site.Exec("INSERT INTO C_其它出库_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ('CK27-1', 'O27-1', '出库品二七', '总仓', 2)");
+        Assert.Contains("出库品二七", Staff(site).Get("Product/QiTaCuKuPrint.aspx?OrderNo=CK27-1"));
+    }
+
+    [Fact]
+    public void SalesReturnExportsAsExcelWithItsLines()
+    {
+        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance); // the export is labelled gb2312
+        site.Exec("INSERT INTO S_销售退货 (订单号, 日期, 客户名称, 经手人, 仓库, State) VALUES ('XT27-1', '2026-12-01 10:00:00', '客户二七', '管理员', '总仓', '0')");
+        site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ('XT27-1', 'E27-1', '导出品二七', '总仓', 1)");
+        var b = Staff(site);
+        b.Get("Product/SellXsThExcel.aspx?OrderNo=XT27-1");
+        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+        Assert.Contains("导出品二七", System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result));
+    }
+
+    [Fact]
+    public void SplitPrintOpensOnlyForStaff()
+    {
+        Assert.Contains("会话过期", new Browser(site).Get("Product/ChaiFenPrint.aspx?OrderNo=CF27-1"));
+        Assert.Contains("form1", Staff(site).Get("Product/ChaiFenPrint.aspx?OrderNo=CF27-1"));
+    }
 }

@@ -95,4 +95,23 @@ public class Part029Tests
         Assert.Equal("K29-1", site.Scalar("SELECT group_concat(商品编号) FROM S_商品库存 WHERE 仓库='目标仓29'"));
         Assert.Equal(9.0, site.Scalar("SELECT 销售价格 FROM S_商品库存 WHERE 仓库='目标仓29'"));
     }
+
+    [Fact]
+    public void TransferAndCountSlipsPrintTheirLines()
+    {
+        site.Exec("INSERT INTO S_调拨单 (订单号, 日期, 调出仓库, 调入仓库, 经手人, State) VALUES ('DB29-1', '2026-12-01 10:00:00', '总仓', '分仓', '管理员', '0')");
+        site.Exec("INSERT INTO S_调拨单_明细 (订单号, 商品编号, 商品名称, 数量) VALUES ('DB29-1', 'D29-1', '调拨印品二九', 4)");
+        site.Exec("INSERT INTO S_盘点单 (盘点单号, 日期, 仓库, 经手人, State) VALUES ('PD29-1', '2026-12-01 10:00:00', '总仓', '管理员', '0')");
+        site.Exec("INSERT INTO S_盘点单_明细 (盘点单号, 商品编号, 商品名称, 仓库, 帐存数量, 实盘数量) VALUES ('PD29-1', 'D29-2', '盘点印品二九', '总仓', 10, 8)");
+        var b = Staff(site);
+        Assert.Contains("调拨印品二九", b.Get("Product/KcdbPrint.aspx?OrderNo=DB29-1"));
+        Assert.Contains("盘点印品二九", b.Get("Product/KcPdPrint.aspx?OrderNo=PD29-1"));
+    }
+
+    [Fact]
+    public void PurchaseReturnPrintOpensOnlyForStaff()
+    {
+        Assert.Contains("会话过期", new Browser(site).Get("Product/BuyJhThPrint.aspx?OrderNo=JT29-1"));
+        Assert.Contains("form1", Staff(site).Get("Product/BuyJhThPrint.aspx?OrderNo=JT29-1"));
+    }
 }
