@@ -141,4 +141,17 @@ public class Part027Tests
         Assert.Contains("会话过期", new Browser(site).Get("Product/ChaiFenPrint.aspx?OrderNo=CF27-1"));
         Assert.Contains("form1", Staff(site).Get("Product/ChaiFenPrint.aspx?OrderNo=CF27-1"));
     }
+
+    [Fact]
+    public void DeletingALossRecordPutsItsQuantityBackInStock()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('L27-1', '报损品二七', '总仓', 1)");
+        site.Exec("INSERT INTO S_报损 (日期, 商品编号, 商品名称, 仓库, 报损数量, 经手人) VALUES ($1, 'L27-1', '报损品二七', '总仓', 3, '管理员')", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 10:00:00"));
+        var b = Staff(site);
+        var html = b.Get("Product/KcBs.aspx");
+        Assert.Contains("报损品二七", html);
+        b.Post("Product/KcBs.aspx", new() { [RowButton(html, "L27-1", "chkDelete")] = "on", ["Button5"] = "x" });
+        Assert.Equal(4.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='L27-1'"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_报损 WHERE 商品编号='L27-1'"));
+    }
 }
