@@ -114,4 +114,19 @@ public class Part029Tests
         Assert.Contains("会话过期", new Browser(site).Get("Product/BuyJhThPrint.aspx?OrderNo=JT29-1"));
         Assert.Contains("form1", Staff(site).Get("Product/BuyJhThPrint.aspx?OrderNo=JT29-1"));
     }
+
+    [Fact]
+    public void StockOverflowEditKeepsTheQuantityAndStoresTheNote()
+    {
+        var id = site.Scalar("INSERT INTO S_报溢 (日期, 商品编号, 商品名称, 仓库, 报溢数量, 经手人, 备注) VALUES ('2026-12-01 10:00:00', 'Y29-1', '报溢改品二九', '总仓', 3, '管理员', '旧注') RETURNING ID");
+        var page = "Product/KcByEdit.aspx?ID=" + id;
+        var b = Staff(site);
+        var html = b.Get(page);
+        Assert.Contains("报溢改品二九", html);
+        b.Post(page, new() { ["ddlUser"] = "", ["tbMemo"] = "新注", ["Button1"] = "x" });
+        Assert.Contains("请选择经手人", b.Html);
+        b.Post(page, new() { ["ddlUser"] = "管理员", ["tbMemo"] = "新注", ["tbSn"] = "99", ["Button1"] = "x" });
+        Assert.Equal("新注", site.Scalar("SELECT 备注 FROM S_报溢 WHERE ID=$1", id));
+        Assert.Equal(3.0, site.Scalar("SELECT 报溢数量 FROM S_报溢 WHERE ID=$1", id));
+    }
 }
