@@ -143,4 +143,25 @@ public class Part019Tests
         site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ('XT19-P', 'P19-1', '退印品十九', '总仓', 1)");
         Assert.Contains("退印品十九", Staff(site).Get("Product/SellXsThPrint.aspx?OrderNo=XT19-P"));
     }
+
+    [Fact]
+    public void PostingAStockCountSetsTheStockToTheCountedQuantityOnce()
+    {
+        var day = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 10:00:00");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('K19-1', '盘点品十九', '总仓', 10)");
+        site.Exec("INSERT INTO S_盘点单 (盘点单号, 日期, 仓库, 经手人, State) VALUES ('PD19-1', $1, '总仓', '管理员', '0')", day);
+        site.Exec("INSERT INTO S_盘点单_明细 (盘点单号, 商品编号, 商品名称, 仓库, 帐存数量, 实盘数量) VALUES ('PD19-1', 'K19-1', '盘点品十九', '总仓', 10, 7)");
+        var b = Staff(site);
+        // The count list checks its page key on the first GET; it is driven by its search postback.
+        var search = new Dictionary<string, string> { ["tbBeginDate"] = DateTime.Now.AddDays(-5).ToString("yyyy-MM-dd"), ["tbEndDate"] = DateTime.Now.ToString("yyyy-MM-dd"), ["__EVENTTARGET"] = "LinkButton2" };
+        var button = RowInput(b.Post("Product/KcPd.aspx", search), "PD19-1", "buttState");
+        b.Post("Product/KcPd.aspx", new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        Assert.Equal(7.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='K19-1'"));
+        Assert.Equal("1", site.Scalar("SELECT State FROM S_盘点单 WHERE 盘点单号='PD19-1'")?.ToString());
+        site.Exec("UPDATE S_商品库存 SET 库存数=9 WHERE 商品编号='K19-1'");
+        button = RowInput(b.Post("Product/KcPd.aspx", search), "PD19-1", "buttState");
+        b.Post("Product/KcPd.aspx", new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        Assert.Contains("已更新完成盘点单，不允许再反结算单据", b.Html);
+        Assert.Equal(9.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='K19-1'"));
+    }
 }
