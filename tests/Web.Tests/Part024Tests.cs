@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Web.Tests;
@@ -126,5 +127,29 @@ public class Part024Tests
             cmd.CommandText = "SELECT SmsCount FROM SmsUser WHERE KeyCode='KEY-TONGZHI-24'";
             Assert.Equal(9L, cmd.ExecuteScalar());
         }
+    }
+
+    static string RowField(string html, string key, string id) =>
+        Regex.Matches(html, "<tr.*?</tr>", RegexOptions.Singleline).Select(m => m.Value).Where(r => r.Contains(key))
+            .Select(r => Regex.Match(r, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value).First(n => n != "");
+
+    [Fact]
+    public void BatchPicturePageUploadsAGoodsPicture()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('U24-1', '传图品二四', '总仓')");
+        var b = Staff(site);
+        b.Get("Product/CommUpPic.aspx");
+        var html = b.Post("Product/CommUpPic.aspx", new() { ["tbKey"] = "U24-1", ["__EVENTTARGET"] = "LinkButton2" });
+        var form = new MultipartFormDataContent();
+        foreach (Match m in Regex.Matches(html, "<input[^>]*type=\"hidden\"[^>]*>"))
+            form.Add(new StringContent(System.Net.WebUtility.HtmlDecode(Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value)), Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value);
+        form.Add(new StringContent("x"), RowField(html, "U24-1", "buttUpFile"));
+        var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+        form.Add(new ByteArrayContent(png), RowField(html, "U24-1", "FileUpload1"), "u.png");
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies, AllowAutoRedirect = false });
+        http.PostAsync(site.Url("Product/CommUpPic.aspx"), form).Result.EnsureSuccessStatusCode();
+        var thumb = site.Scalar("SELECT 缩略图 FROM S_商品库存 WHERE 商品编号='U24-1'")?.ToString() ?? "";
+        Assert.StartsWith("UploadFiles/", thumb);
+        Assert.True(File.Exists(Path.Combine(site.Site, thumb)));
     }
 }
