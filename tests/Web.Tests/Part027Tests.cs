@@ -154,4 +154,19 @@ public class Part027Tests
         Assert.Equal(4.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='L27-1'"));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_报损 WHERE 商品编号='L27-1'"));
     }
+
+    [Fact]
+    public void CountPickerAddsTheChosenGoodsToTheOpenCount()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('G27-1', '盘选品二七甲', '总仓', 6), ('G27-2', '盘选品二七乙', '总仓', 2)");
+        var b = Staff(site);
+        b.Get("Product/BuyJhThAdd.aspx"); // an order page: it starts the session's choice of goods
+        const string page = "Product/GetKcPdComm.aspx?CK=%E6%80%BB%E4%BB%93&OrderNo=PD27-1";
+        var html = b.Get(page);
+        Click(b, page, RowButton(html, "G27-1", "buttState"));
+        Assert.Equal(6.0, site.Scalar("SELECT 帐存数量 FROM S_盘点单_明细 WHERE 商品编号='G27-1' AND 盘点单号='' AND 经手人='管理员'"));
+        html = b.Get(page);
+        b.Post(page, new() { [RowButton(html, "G27-2", "chkSelect")] = "on", ["Button4"] = "x" });
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_盘点单_明细 WHERE 商品编号='G27-2'"));
+    }
 }

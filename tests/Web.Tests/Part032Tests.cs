@@ -94,4 +94,29 @@ public class Part032Tests
         Assert.StartsWith("UploadFiles/", path);
         Assert.True(File.Exists(Path.Combine(site.Site, path)));
     }
+
+    static string RowField(string html, string key, string id) =>
+        System.Text.RegularExpressions.Regex.Matches(html, "<tr.*?</tr>", System.Text.RegularExpressions.RegexOptions.Singleline).Select(m => m.Value).Where(r => r.Contains(key))
+            .Select(r => System.Text.RegularExpressions.Regex.Match(r, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value).First(n => n != "");
+
+    [Theory]
+    [InlineData("GetQiTaCuKuEdit", "C_其它出库_明细", "订单号", "价格")]
+    [InlineData("GetBuyCommEdit2", "S_进货单_明细", "进货单号", "进货价")]
+    public void GoodsPickerAddsALineOnceToTheOrder(string picker, string table, string orderColumn, string priceColumn)
+    {
+        var code = "S32-" + picker;
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ($1, '选品三二', '总仓', 3, 2.5, '个')", code);
+        var b = Staff(site);
+        b.Get("Product/BuyJhThAdd.aspx"); // an order page: it starts the session's choice of goods
+        var page = "Product/" + picker + ".aspx?CK=%E6%80%BB%E4%BB%93&OrderNo=O32-" + picker;
+        for (int i = 0; i < 2; i++)
+        {
+            var button = RowField(b.Get(page), code, "ibSetProd");
+            b.Post(page, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        }
+        Assert.Contains("该商品已经添加过", b.Html);
+        Assert.Equal(1L, site.Scalar($"SELECT COUNT(*) FROM {table} WHERE 商品编号=$1 AND {orderColumn}=$2", code, "O32-" + picker));
+        Assert.Equal(2.5, site.Scalar($"SELECT {priceColumn} FROM {table} WHERE 商品编号=$1", code));
+        Assert.Equal("个", site.Scalar($"SELECT 单位 FROM {table} WHERE 商品编号=$1", code));
+    }
 }
