@@ -152,4 +152,19 @@ public class Part024Tests
         Assert.StartsWith("UploadFiles/", thumb);
         Assert.True(File.Exists(Path.Combine(site.Site, thumb)));
     }
+
+    [Fact]
+    public void PurchaseGoodsPickerAddsTheChosenGoodsWithItsQuantity()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ('B24-1', '进货选品二四', '总仓', 3, 12.5, '箱')");
+        var b = Staff(site);
+        const string page = "Product/GetBuyCommEdit.aspx?CK=%E6%80%BB%E4%BB%93&OrderNo=JH24-1";
+        var button = RowField(b.Get(page), "进货选品二四", "ibSetProd");
+        b.Post(page, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        b.Post(page, new() { ["lbCount"] = "0", ["__EVENTTARGET"] = "LinkButton3" });
+        Assert.Contains("商品进货数量不能为0", b.Html);
+        b.Post(page, new() { ["lbCount"] = "3", ["__EVENTTARGET"] = "LinkButton3" });
+        Assert.Equal(37.5, site.Scalar("SELECT 合计 FROM S_进货单_明细 WHERE 进货单号='JH24-1' AND 商品编号='B24-1'"));
+        Assert.Equal("箱", site.Scalar("SELECT 单位 FROM S_进货单_明细 WHERE 进货单号='JH24-1'"));
+    }
 }
