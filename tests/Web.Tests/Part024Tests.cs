@@ -27,10 +27,17 @@ public class Part024Tests
     }
 
     [Fact]
-    public void SalesReturnPickerListsTheGoodsOfTheWarehouse()
+    public void SalesReturnPickerAddsTheGoodsAtItsSalePrice()
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('G24-3', '退货选品二四', '总仓')");
-        Assert.Contains("退货选品二四", Staff(site).Get("Product/GetXsThComm.aspx?OrderNo=X24&CK=" + Uri.EscapeDataString("总仓")));
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 销售价格, 成本价格) VALUES ('G24-3', '退货选品二四', '总仓', 8, 5)");
+        var b = Staff(site);
+        const string page = "Product/GetXsThComm.aspx?OrderNo=XT24-1&CK=%E6%80%BB%E4%BB%93";
+        var html = b.Get(page);
+        Assert.Contains("退货选品二四", html);
+        var button = RowField(html, "退货选品二四", "buttState");
+        b.Post(page, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        Assert.Equal(8.0, site.Scalar("SELECT 价格 FROM S_销售退货_明细 WHERE 订单号='XT24-1' AND 商品编号='G24-3'"));
+        Assert.Equal(5.0, site.Scalar("SELECT 成本价 FROM S_销售退货_明细 WHERE 订单号='XT24-1'"));
     }
 
     [Fact]
