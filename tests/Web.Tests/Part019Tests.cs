@@ -31,7 +31,11 @@ public class Part019Tests
     public void CategoryTreePageShowsTheWarehouseGoods()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 商品类别) VALUES ('C19-1', '分类品十九', '总仓', '')");
-        Assert.Contains("分类品十九", Staff(site).Get("Product/CommUpTree.aspx"));
+        var b = Staff(site);
+        var html = b.Get("Product/CommUpTree.aspx");
+        Assert.Contains("分类品十九", html);
+        b.Post("Product/CommUpTree.aspx", new() { [RowInput(html, "分类品十九", "chkDelete")] = "on", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("提醒，你未选择新商品分类", b.Html);
     }
 
     // The name of the button id in the grid row that shows key.

@@ -169,4 +169,12 @@ public class Part027Tests
         b.Post(page, new() { [RowButton(html, "G27-2", "chkSelect")] = "on", ["Button4"] = "x" });
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_盘点单_明细 WHERE 商品编号='G27-2'"));
     }
+
+    [Fact]
+    public void SalesEditAsksForItsWarehouse()
+    {
+        var b = Staff(site);
+        b.Post("Product/SellEdit.aspx?OrderNo=XS27-1", new() { ["Button1"] = "x" }); // the page checks its key on GET: driven by postbacks
+        Assert.Contains("请选出货仓库", b.Html);
+    }
 }
