@@ -34,10 +34,22 @@ public class Part029Tests
     }
 
     [Fact]
-    public void NewPurchaseReturnGetsAnOrderNumber()
+    public void NewPurchaseReturnIsSavedFromTheImportedLines()
     {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 成本价格) VALUES ('N29-1', '退货新品二九', '总仓', 3)");
         var b = Staff(site);
-        Assert.Matches("JT-\\d{12}-\\d+", b.Get("Product/BuyJhThAdd.aspx"));
+        var page = b.Get("Product/BuyJhThAdd.aspx"); // opening it clears the staff member's scratch lines
+        var no = System.Text.RegularExpressions.Regex.Match(page, "JT-\\d{12}-\\d+").Value;
+        b.Post("Product/BuyJhThAdd.aspx", new() { ["Button1"] = "x" });
+        Assert.Contains("订单数量不能为空", b.Html);
+        b.Get("Product/BuyDrComm.aspx?CK=%E6%80%BB%E4%BB%93");
+        b.Post("Product/BuyDrComm.aspx?CK=%E6%80%BB%E4%BB%93", new() { ["tbDr"] = "N29-1,2", ["Button1"] = "x" });
+        b.Html = page;
+        b.Post("Product/BuyJhThAdd.aspx", new() { ["ibUpdata"] = "x" });
+        b.Post("Product/BuyJhThAdd.aspx", new() { ["tbCo"] = "供应商二九", ["Button1"] = "x" });
+        Assert.Equal("供应商二九", site.Scalar("SELECT 供应商 FROM S_进货退货 WHERE 订单号=$1", no));
+        Assert.Equal(6.0, site.Scalar("SELECT 合计 FROM S_进货退货_明细 WHERE 订单号=$1 AND 商品编号='N29-1'", no));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_进货明细 WHERE 经手人='管理员'"));
     }
 
     static string RowButton(string html, string key, string id) =>
