@@ -51,5 +51,6 @@ CREATE TABLE [S_商品库存] (
   图5大 TEXT DEFAULT '',
   单位 TEXT DEFAULT '',
   数量 REAL DEFAULT 0,
-  成本价 REAL DEFAULT 0
+  成本价 REAL DEFAULT 0,
+  类别 TEXT DEFAULT ''
 );

@@ -19,5 +19,13 @@ CREATE TABLE [S_订购单] (
   备注 TEXT DEFAULT '',
   State TEXT DEFAULT '0',
   订单数量 REAL DEFAULT 0,
-  部门 INTEGER DEFAULT 0
+  部门 INTEGER DEFAULT 0,
+  订单打印 BOOLEAN DEFAULT 0,
+  订货方备注 TEXT DEFAULT '',
+  评价等级 TEXT DEFAULT '',
+  评价内容 TEXT DEFAULT '',
+  收货状态 TEXT DEFAULT '',
+  评价人 TEXT DEFAULT '',
+  费用 REAL DEFAULT 0,
+  配送方式 TEXT DEFAULT ''
 );

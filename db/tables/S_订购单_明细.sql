@@ -16,5 +16,8 @@ CREATE TABLE [S_订购单_明细] (
   State INTEGER DEFAULT 0,
   供应商 TEXT DEFAULT '',
   库存状态 TEXT DEFAULT '',
-  状态 TEXT DEFAULT ''
+  状态 TEXT DEFAULT '',
+  经手人 TEXT DEFAULT '',
+  品牌 TEXT DEFAULT '',
+  计量单位 TEXT DEFAULT ''
 );
