@@ -6,10 +6,10 @@ CREATE TABLE [C_其它入库_明细] (
   商品名称 TEXT DEFAULT '',
   规格 TEXT DEFAULT '',
   单位 TEXT DEFAULT '',
-  仓库 TEXT DEFAULT '',
   数量 REAL DEFAULT 0,
-  价格 REAL DEFAULT 0,
-  合计 REAL DEFAULT 0,
+  仓库 TEXT DEFAULT '',
   经手人 TEXT DEFAULT '',
-  State INTEGER DEFAULT 1
+  State INTEGER DEFAULT 1,
+  价格 REAL DEFAULT 0,
+  合计 REAL DEFAULT 0
 );

@@ -10,14 +10,14 @@ CREATE TABLE [S_订购单_明细] (
   商品名称 TEXT DEFAULT '',
   规格 TEXT DEFAULT '',
   单位 TEXT DEFAULT '',
-  销售价 REAL DEFAULT 0,
-  折扣 REAL DEFAULT 0,
-  成本价 REAL DEFAULT 0,
-  State INTEGER DEFAULT 0,
   供应商 TEXT DEFAULT '',
   库存状态 TEXT DEFAULT '',
   状态 TEXT DEFAULT '',
+  销售价 REAL DEFAULT 0,
+  折扣 REAL DEFAULT 0,
+  成本价 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0,
   品牌 TEXT DEFAULT '',
   计量单位 TEXT DEFAULT ''
 );

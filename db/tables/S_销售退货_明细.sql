@@ -9,11 +9,11 @@ CREATE TABLE [S_销售退货_明细] (
   规格 TEXT DEFAULT '',
   单位 TEXT DEFAULT '',
   数量 REAL DEFAULT 0,
-  价格 REAL DEFAULT 0,
   成本价 REAL DEFAULT 0,
   合计 REAL DEFAULT 0,
-  客户名称 TEXT DEFAULT '',
   经手人 TEXT DEFAULT '',
-  备注 TEXT DEFAULT '',
-  State INTEGER DEFAULT 1
+  State INTEGER DEFAULT 1,
+  价格 REAL DEFAULT 0,
+  客户名称 TEXT DEFAULT '',
+  备注 TEXT DEFAULT ''
 );
