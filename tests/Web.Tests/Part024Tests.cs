@@ -166,7 +166,8 @@ public class Part024Tests
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ('B24-1', '进货选品二四', '总仓', 3, 12.5, '箱')");
         var b = Staff(site);
         const string page = "Product/GetBuyCommEdit.aspx?CK=%E6%80%BB%E4%BB%93&OrderNo=JH24-1";
-        var button = RowField(b.Get(page), "进货选品二四", "ibSetProd");
+        b.Get(page);
+        var button = RowField(b.Post(page, new() { ["tbKey"] = "B24-1", ["__EVENTTARGET"] = "LinkButton2" }), "进货选品二四", "ibSetProd");
         b.Post(page, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
         b.Post(page, new() { ["lbCount"] = "0", ["__EVENTTARGET"] = "LinkButton3" });
         Assert.Contains("商品进货数量不能为0", b.Html);
