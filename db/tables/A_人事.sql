@@ -83,5 +83,6 @@ CREATE TABLE [A_人事] (
   销售订单添加 BOOLEAN DEFAULT 1,
   销售退货 BOOLEAN DEFAULT 1,
   销售退货统计 BOOLEAN DEFAULT 1,
-  部门销售统计 BOOLEAN DEFAULT 1
+  部门销售统计 BOOLEAN DEFAULT 1,
+  批量修改商品分类 BOOLEAN DEFAULT 1
 );

@@ -20,5 +20,6 @@ CREATE TABLE [S_销售单] (
   其它费用 REAL DEFAULT 0,
   成本 REAL DEFAULT 0,
   利润 REAL DEFAULT 0,
-  快递公司 TEXT DEFAULT ''
+  快递公司 TEXT DEFAULT '',
+  财审 BOOLEAN DEFAULT 0
 );

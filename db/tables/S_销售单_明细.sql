@@ -18,5 +18,6 @@ CREATE TABLE [S_销售单_明细] (
   State INTEGER DEFAULT 1,
   折扣 REAL DEFAULT 1,
   图片 TEXT DEFAULT '',
-  缩略图 TEXT DEFAULT ''
+  缩略图 TEXT DEFAULT '',
+  参数 TEXT DEFAULT ''
 );
