@@ -36,8 +36,8 @@ public partial class Gys_BuyJhTh : FunClass
         float sum = 0, sum1 = 0;
         foreach (DataRow dr in DT.Rows)
         {
-            sum += FunClass.StrToFloat(dr["数量"].ToString());
-            sum1 += FunClass.StrToFloat(dr["订单金额"].ToString());
+            sum += FunClass.StrToFloat(dr["数量"].ToString(), 0);
+            sum1 += FunClass.StrToFloat(dr["订单金额"].ToString(), 0);
         }
         lbCount.Text = sum.ToString();
         lbMoney.Text = sum1.ToString("F2").Replace("¥", "");
@@ -113,9 +113,9 @@ public partial class Gys_BuyJhTh : FunClass
             foreach (DataRow dr1 in DT.Rows)
             {
                 DataRow dr2 = base.RunDataRow("Select 库存数 From S_商品库存  Where 仓库='" + dr1["仓库"] + "' And 商品编号='" + dr1["商品编号"] + "'");
-                if (dr2!=null && FunClass.StrToFloat(dr2["库存数"])<FunClass.StrToFloat(dr1["数量"]))
+                if (dr2!=null && FunClass.StrToFloat(dr2["库存数"], 0)<FunClass.StrToFloat(dr1["数量"], 0))
                 {
-                    YJ += "(" + dr1["商品名称"] + ")库存数不足：" + (FunClass.StrToFloat(dr2["库存数"]) - FunClass.StrToFloat(dr1["数量"])).ToString() + dr1["单位"] + "\\r\\r";
+                    YJ += "(" + dr1["商品名称"] + ")库存数不足：" + (FunClass.StrToFloat(dr2["库存数"], 0) - FunClass.StrToFloat(dr1["数量"], 0)).ToString() + dr1["单位"] + "\\r\\r";
                 }
             }
             if (Convert.ToBoolean(Session["负库存数"]) && YJ.Trim()!="")
@@ -126,7 +126,7 @@ public partial class Gys_BuyJhTh : FunClass
 
             if (帐号 != "")//，更新账户金额、收付款记录
             {
-                base.RunSql("Update A_银行 Set 金额=金额+" + FunClass.StrToFloat(金额) + " Where 银行='" + 帐号 + "'");
+                base.RunSql("Update A_银行 Set 金额=金额+" + FunClass.StrToFloat(金额, 0) + " Where 银行='" + 帐号 + "'");
                 string Sql = "Select * From M_收付款 Where ID=0";DataRow dr3 = base.RunDataTable(Sql).NewRow();
                 dr3["流水账号"] = FunClass.GetOrderCode("MO");
                 dr3["订单号"] = OrderNo;
@@ -134,7 +134,7 @@ public partial class Gys_BuyJhTh : FunClass
                 dr3["类别"] = "收入";
                 dr3["收付方式"] = "采购退货";
                 dr3["日期"] = dr["日期"].ToString();
-                dr3["金额"] = FunClass.StrToFloat(金额);
+                dr3["金额"] = FunClass.StrToFloat(金额, 0);
                 dr3["银行"] = 帐号;
                 dr3["备注"] = "采购退货单(" + OrderNo + ")";
                 dr3["经手人"] = dr["经手人"].ToString();
@@ -155,7 +155,7 @@ public partial class Gys_BuyJhTh : FunClass
             #region 取消结算
             if (帐号 != "")//更新账户金额,取消收付款记录
             {
-                base.RunSql("Update A_银行 Set 金额=金额-" + FunClass.StrToFloat(金额) + " Where 银行='" + 帐号 + "'");
+                base.RunSql("Update A_银行 Set 金额=金额-" + FunClass.StrToFloat(金额, 0) + " Where 银行='" + 帐号 + "'");
                 base.RunSql("Delete From M_收付款 Where 订单号='" + OrderNo + "'");
             }
             foreach (DataRow dr1 in DT.Rows)

@@ -24,7 +24,7 @@ public class Gys_Index : FunClass, System.Web.SessionState.IRequiresSessionState
     protected Label lbSum;
     protected Label lbCb;
     protected Label lbError;
-    protected ASP.ascx_pagenavigator_ascx MyPage;
+    protected usercontrol_PageNavigator MyPage;
     protected Button Button4;
     protected System.Web.UI.HtmlControls.HtmlForm form1;
 

@@ -3,5 +3,17 @@ CREATE TABLE [S_订购单_明细] (
   订单号 TEXT DEFAULT '',
   日期 DATETIME,
   数量 REAL DEFAULT 0,
-  合计 REAL DEFAULT 0
+  合计 REAL DEFAULT 0,
+  仓库 TEXT DEFAULT '',
+  商品编号 TEXT DEFAULT '',
+  商品名称 TEXT DEFAULT '',
+  规格 TEXT DEFAULT '',
+  单位 TEXT DEFAULT '',
+  成本价 REAL DEFAULT 0,
+  客户 TEXT DEFAULT '',
+  供应商 TEXT DEFAULT '',
+  库存状态 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '待处理',
+  State INTEGER DEFAULT 0,
+  经手人 TEXT DEFAULT ''
 );

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Gys_Index" CodeFile="Index.aspx.cs" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Gys_Index" CodeBehind="Index.aspx.cs" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register src="../Ascx/PageNavigator.ascx" tagname="PageNavigator" tagprefix="uc1" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

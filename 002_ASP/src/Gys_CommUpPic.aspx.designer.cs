@@ -1,0 +1,10 @@
+public partial class Gys_CommUpPic {
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    protected global::System.Web.UI.WebControls.DropDownList ddlGroup;
+    protected global::System.Web.UI.WebControls.DropDownList ddlPp;
+    protected global::System.Web.UI.WebControls.TextBox tbKey;
+    protected global::System.Web.UI.WebControls.LinkButton LinkButton2;
+    protected global::System.Web.UI.WebControls.GridView GvData;
+    protected global::System.Web.UI.WebControls.Button Button3;
+    protected global::usercontrol_PageNavigator MyPage;
+}

@@ -1,0 +1,17 @@
+CREATE TABLE [S_进货单] (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  进货单号 TEXT DEFAULT '',
+  进货日期 DATETIME,
+  供应商 TEXT DEFAULT '',
+  数量 REAL DEFAULT 0,
+  订单金额 REAL DEFAULT 0,
+  已付款 REAL DEFAULT 0,
+  经手人 TEXT DEFAULT '',
+  备注 TEXT DEFAULT '',
+  State INTEGER DEFAULT 0,
+  状态 TEXT DEFAULT '待处理',
+  物流公司 TEXT DEFAULT '',
+  物流单号 TEXT DEFAULT '',
+  供应商备注 TEXT DEFAULT '',
+  发货日期 DATETIME
+);
