@@ -7,7 +7,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public class Gys_EditInfo : FunClass, System.Web.SessionState.IRequiresSessionState
+public partial class Gys_EditInfo : FunClass, System.Web.SessionState.IRequiresSessionState
 {
     protected TextBox 公司;
     protected TextBox 姓名;

@@ -6,5 +6,13 @@ CREATE TABLE [供应商] (
   状态 TEXT DEFAULT '0',
   仓库 TEXT DEFAULT '',
   登陆次数 INTEGER DEFAULT 0,
-  上次登陆 DATETIME
+  上次登陆 DATETIME,
+  姓名 TEXT DEFAULT '',
+  手机 TEXT DEFAULT '',
+  电话 TEXT DEFAULT '',
+  传真 TEXT DEFAULT '',
+  邮件 TEXT DEFAULT '',
+  地址 TEXT DEFAULT '',
+  网址 TEXT DEFAULT '',
+  QQ TEXT DEFAULT ''
 );

@@ -96,7 +96,7 @@
                               <ItemTemplate> 
               <asp:HyperLink ID="HyperLink5" runat="server" Text="销售收款" 
                                       ImageUrl="../Images/01/pur_payment.gif" align="absmiddle" 
-                                      NavigateUrl='<%# "javascript:openwin(\'BuyJhFk.aspx?OrderNo=" + Eval("进货单号") + "&Client=" + Eval("供应商") + "&Money=" + Eval("订单金额") + "\',\'680\',\'468\')" %>'></asp:HyperLink>
+                                      NavigateUrl='<%# "javascript:openwin(\u0027BuyJhFk.aspx?OrderNo=" + Eval("进货单号") + "&Client=" + Eval("供应商") + "&Money=" + Eval("订单金额") + "\u0027,\u0027680\u0027,\u0027468\u0027)" %>'></asp:HyperLink>
             </ItemTemplate> 
                             </asp:TemplateField> 
                             <asp:TemplateField HeaderText="打印" ItemStyle-Width="30px" 
@@ -104,14 +104,14 @@
                               <ItemTemplate>
               <asp:HyperLink ID="HyperLink4" runat="server" Text="打印订单" 
                                       ImageUrl="../Images/01/icon_print.gif" align="absmiddle" 
-                                      NavigateUrl='<%# "javascript:openwin2(\'../Product/BuyPrint.aspx?OrderNo=" + Eval("进货单号") + "\',\'850\',\'520\')" %>'></asp:HyperLink>
+                                      NavigateUrl='<%# "javascript:openwin2(\u0027../Product/BuyPrint.aspx?OrderNo=" + Eval("进货单号") + "\u0027,\u0027850\u0027,\u0027520\u0027)" %>'></asp:HyperLink>
             </ItemTemplate> 
                             </asp:TemplateField> 
                             <asp:TemplateField HeaderText="编辑" Visible="False" ItemStyle-Width="30px" ItemStyle-HorizontalAlign="Center">
                               <ItemTemplate> 
               <asp:HyperLink ID="HyperLink2" runat="server" Text="编辑" 
                                       ImageUrl="../Images/01/modify.gif" align="absmiddle" 
-                                      NavigateUrl='<%# "javascript:openwin(\'BuyEdit.aspx?OrderNo=" + Eval("进货单号") + "\',\'820\',\'480\')" %>'></asp:HyperLink>
+                                      NavigateUrl='<%# "javascript:openwin(\u0027BuyEdit.aspx?OrderNo=" + Eval("进货单号") + "\u0027,\u0027820\u0027,\u0027480\u0027)" %>'></asp:HyperLink>
             </ItemTemplate> 
                             </asp:TemplateField> 
                             <asp:TemplateField HeaderText="选择" Visible="False" ItemStyle-Width="30px" ItemStyle-HorizontalAlign="Center">
@@ -124,7 +124,7 @@
                               <ItemTemplate>
               <asp:HyperLink ID="HyperLink8" runat="server" Text="打印订单" 
                                       ImageUrl="../Images/01/09.gif" align="absmiddle" 
-                                      NavigateUrl='<%# "javascript:openwin2(\'BuyMsg.aspx?OrderNo=" + Eval("进货单号") + "\',\'550\',\'520\')" %>'></asp:HyperLink>
+                                      NavigateUrl='<%# "javascript:openwin2(\u0027BuyMsg.aspx?OrderNo=" + Eval("进货单号") + "\u0027,\u0027550\u0027,\u0027520\u0027)" %>'></asp:HyperLink>
             </ItemTemplate> 
                             </asp:TemplateField> 
                         </columns> 
