@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 /// </summary>
 public partial class usercontrol_PageNavigator : ascx_PageNavigator
 {
-    public enum Display { Default, ShowArrow, PageNumber, None, Numbers, TwoBar, SimplyNumber }
+    public enum Display { Default, ShowArrow, PageNumber, None, Numbers, TwoBar, SimplyNumber, Digital, Total, NextLast }
 
     public string DataId { get; set; }
     public int PageSize { get; set; }

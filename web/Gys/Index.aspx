@@ -152,7 +152,7 @@
                     </strong>&nbsp;&nbsp; &nbsp;<asp:Label ID="lbError" runat="server" 
                     ForeColor="Red" Text="没有数据！" Visible="False"></asp:Label>
                     <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" 
-                        ShowType="PageNumber" />
+                        ShowType="Digital" />
                     <asp:Button ID="Button4" runat="server" CssClass="buttOut" Text=" 删 除 " 
                     onmouseover="this.className='buttOver'" onmouseout="this.className='buttOut'" 
                     onclick="Button4_Click" UseSubmitBehavior="False" 
