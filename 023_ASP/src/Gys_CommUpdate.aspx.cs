@@ -7,7 +7,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public class Gys_CommUpdate : FunClass
+public partial class Gys_CommUpdate : FunClass
 {
     protected DropDownList ddlGroup;
     protected DropDownList ddlPp;

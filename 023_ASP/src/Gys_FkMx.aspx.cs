@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 
-public class Gys_FkMx : FunClass
+public partial class Gys_FkMx : FunClass
 {
     protected TextBox tbBeginDate;
     protected TextBox tbEndDate;

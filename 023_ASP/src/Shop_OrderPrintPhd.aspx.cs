@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 
-public class Shop_OrderPrintPhd : FunClass
+public class Gys_OrderPrintPhd : FunClass
 {
     protected ImageButton MyPrint;
     protected CheckBox cbPic;

@@ -25,7 +25,6 @@ namespace ASP {
     #line hidden
     
     #line 4 "CommUpdate.aspx"
-    using usercontrol;
     
     #line default
     #line hidden

@@ -1,4 +1,4 @@
-<%@ page language="C#" autoeventwireup="true" inherits="Shop_OrderPrintPhd, App_Web_ykwgv5e1" maintainscrollpositiononpostback="true" enableEventValidation="false" validaterequest="false" %>
+<%@ page language="C#" autoeventwireup="true" inherits="Gys_OrderPrintPhd" maintainscrollpositiononpostback="true" enableEventValidation="false" validaterequest="false" %>
 <%@ Import Namespace="System.Data" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">

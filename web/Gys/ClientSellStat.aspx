@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ClientSellStat.aspx.cs" Inherits="Gys_ClientSellStat" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ClientSellStat.aspx.cs" Inherits="Gys_ClientSellStat" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="usercontrol" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
