@@ -110,6 +110,7 @@ function menuMouseOut()
     }
     menuMouseStatus = 0;
 }
+//-->
 </script>
         <table height="100%" cellpadding="0" cellspacing="0" width="200">
             <tr style="COLOR: #ffffff;"> 

@@ -9,7 +9,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data;
 using System.IO;
 
-public class Gys_Edit : System.Web.UI.Page
+public partial class Gys_Edit : System.Web.UI.Page
 {
     protected TreeView tvTree;
     protected CheckBox cbSpzr;

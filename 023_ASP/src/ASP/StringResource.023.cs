@@ -17,3 +17,8 @@ public partial class Gys_FkMx : System.Web.SessionState.IRequiresSessionState
     protected new object ReadStringResource() { return null; }
     protected new LiteralControl CreateResourceBasedLiteralControl(int offset, int size, bool fAsciiOnly) { return new LiteralControl(); }
 }
+
+// Gys_Edit builds its own controls and is served as it stands (web.config); it reads the session.
+public partial class Gys_Edit : System.Web.SessionState.IRequiresSessionState
+{
+}
