@@ -5,5 +5,9 @@ CREATE TABLE [S_订购单] (
   数量 REAL DEFAULT 0,
   订单金额 REAL DEFAULT 0,
   运费 REAL DEFAULT 0,
-  优惠金额 REAL DEFAULT 0
+  优惠金额 REAL DEFAULT 0,
+  备注 TEXT DEFAULT '',
+  订货方备注 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '待处理',
+  State INTEGER DEFAULT 0
 );

@@ -87,8 +87,8 @@ function preview() {
               if (DrUser1["供应商"].ToString() == Session["BraveroGysName"].ToString())
               {
                   i++;
-                  fzj += FunClass.StrToFloat(DrUser1["合计"].ToString());
-                  zsl += FunClass.StrToFloat(DrUser1["数量"].ToString());
+                  fzj += FunClass.StrToFloat(DrUser1["合计"].ToString(), 0);
+                  zsl += FunClass.StrToFloat(DrUser1["数量"].ToString(), 0);
               
        %>
       <tr> 
@@ -119,7 +119,7 @@ function preview() {
             <% Response.Write(DrUser1["数量"].ToString()); %>
             </strong> </div></td>
          <td class="L2" align="center"> 
-          <% Response.Write(FunClass.StrToFloat(DrUser1["合计"].ToString()).ToString("F2")); %>
+          <% Response.Write(FunClass.StrToFloat(DrUser1["合计"].ToString(), 0).ToString("F2")); %>
           </td> 
       </tr>
       <%} } for (;i<5;i++)
