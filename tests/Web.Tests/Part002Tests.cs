@@ -1,0 +1,198 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Web.Tests;
+
+// Part 002: the supplier portal (Gys/): stock, stock warnings, pictures, contact details, purchase
+// returns and payables. A supplier logs in through MallGysLogin.aspx (its company is the session's
+// BraveroGysName, its 仓库 the warehouse it sees).
+[Collection("site")]
+public class Part002Tests
+{
+    readonly SiteFixture site;
+    public Part002Tests(SiteFixture site) { this.site = site; }
+
+    const string Hash = "e10adc3949ba59abbe56e057f20f883e"; // md5("123456", 32)
+
+    Browser Supplier(string company, string user)
+    {
+        site.Exec("INSERT INTO 供应商 (公司, 用户名, 密码, 状态, 仓库) VALUES ($1, $2, $3, '0', 'W002')", company, user, Hash);
+        var b = new Browser(site);
+        b.Post("MallGysLogin.aspx", new() { ["tbUserName"] = user, ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        Assert.NotNull(b.Cookie("LoginGysName"));
+        b.Html = "";
+        return b;
+    }
+
+    // The category tree (UploadFiles/ProdTree.xml) that the goods pages read is written by the back office
+    // when staff open it.
+    void ProdTree()
+    {
+        var s = new Browser(site);
+        s.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = s.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        s.SetCookie("Bravero_CoName", "x");
+        s.Get("BraveroLoginPage.aspx");
+        Assert.True(File.Exists(Path.Combine(site.Site, "UploadFiles", "ProdTree.xml")));
+    }
+
+    void Goods(string supplier, string code, string name, double stock, double upper, double lower, string brand = "")
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 计量单位, 库存数, 库存上限, 库存下限, 销售价格, 成本价格, 供应商, 品牌) VALUES ($1, $2, 'W002', '个', $3, $4, $5, 10, 6, $6, $7)",
+            code, name, stock, upper, lower, supplier, brand);
+    }
+
+    [Fact]
+    public void PagesAskForTheSuppliersLogin()
+    {
+        var b = new Browser(site);
+        foreach (var page in new[] { "Gys/Index.aspx", "Gys/KcBj.aspx", "Gys/EditInfo.aspx", "Gys/YFuKuan.aspx" })
+            Assert.Contains("会话过期", b.Get(page));
+    }
+
+    [Fact]
+    public void StockListShowsTheSuppliersGoodsAndSearches()
+    {
+        ProdTree();
+        Goods("供应商002A", "S002-1", "苹果002", 5, 0, 0);
+        Goods("供应商002A", "S002-2", "香蕉002", 7, 0, 0);
+        Goods("供应商002X", "S002-9", "别家002", 9, 0, 0);
+        var b = Supplier("供应商002A", "gys002a");
+        var html = b.Get("Gys/Index.aspx");
+        Assert.Contains("S002-1", html);
+        Assert.Contains("S002-2", html);
+        Assert.DoesNotContain("S002-9", html);
+        b.Post("Gys/Index.aspx", new() { ["tbKey"] = "香蕉002", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("S002-2", b.Html);
+        Assert.DoesNotContain("S002-1", b.Html);
+    }
+
+    [Fact]
+    public void StockShelfSwitchesAndDeletingNeedsTheStaffRight()
+    {
+        ProdTree();
+        Goods("供应商002B", "S002-3", "梨002", 5, 0, 0);
+        var b = Supplier("供应商002B", "gys002b");
+        Assert.Contains("S002-3", b.Get("Gys/Index.aspx"));
+        b.Post("Gys/Index.aspx", new() { ["__EVENTTARGET"] = "GvData$ctl02$lbState" });
+        Assert.Equal(1L, site.Scalar("SELECT 上架 FROM S_商品库存 WHERE 商品编号='S002-3'"));
+        b.Post("Gys/Index.aspx", new() { ["__EVENTTARGET"] = "GvData$ctl02$lbState" });
+        Assert.Equal(0L, site.Scalar("SELECT 上架 FROM S_商品库存 WHERE 商品编号='S002-3'"));
+        // deleting is a staff right (A_人事 库存删除); the supplier has none
+        b.Post("Gys/Index.aspx", new() { ["GvData$ctl02$chkDelete"] = "on", ["__EVENTTARGET"] = "Button4" });
+        Assert.Contains("没有使用权限", b.Html);
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_商品库存 WHERE 商品编号='S002-3'"));
+    }
+
+    [Fact]
+    public void StockWarningListsGoodsOutsideTheirLimits()
+    {
+        ProdTree();
+        Goods("供应商002C", "S002-L", "少002", 2, 100, 10, "牌002");
+        Goods("供应商002C", "S002-H", "多002", 300, 100, 0, "牌002");
+        Goods("供应商002C", "S002-N", "正常002", 50, 100, 10, "牌002");
+        var b = Supplier("供应商002C", "gys002c");
+        var html = b.Get("Gys/KcBj.aspx");
+        Assert.Matches("S002-L.*?低于库存下限", Regex.Replace(html, "\\s+", " "));
+        Assert.Matches("S002-H.*?超过库存上限", Regex.Replace(html, "\\s+", " "));
+        Assert.DoesNotContain("S002-N", html);
+        Assert.Contains("<option value=\"牌002\">", html);
+    }
+
+    [Fact]
+    public void PicturesPageSwitchesFlagsAndUploadsAPicture()
+    {
+        ProdTree();
+        Goods("供应商002D", "S002-P", "图002", 1, 0, 0);
+        var b = Supplier("供应商002D", "gys002d");
+        Assert.Contains("S002-P", b.Get("Gys/CommUpPic.aspx"));
+        b.Post("Gys/CommUpPic.aspx", new() { ["__EVENTTARGET"] = "GvData$ctl02$lbTcState" });
+        Assert.Equal(1L, site.Scalar("SELECT 推荐 FROM S_商品库存 WHERE 商品编号='S002-P'"));
+
+        PostFile(b, "Gys/CommUpPic.aspx", new() { ["GvData$ctl02$buttUpFile"] = "上传" }, "GvData$ctl02$FileUpload1", "a.txt", new byte[] { 1, 2, 3 });
+        Assert.Contains("提示", b.Html);
+        Assert.Equal("", site.Scalar("SELECT 图片 FROM S_商品库存 WHERE 商品编号='S002-P'"));
+
+        PostFile(b, "Gys/CommUpPic.aspx", new() { ["GvData$ctl02$buttUpFile"] = "上传" }, "GvData$ctl02$FileUpload1", "a.gif", Gif);
+        var pic = (string)site.Scalar("SELECT 图片 FROM S_商品库存 WHERE 商品编号='S002-P'");
+        Assert.StartsWith("UploadFiles/", pic);
+        Assert.True(File.Exists(Path.Combine(site.Site, pic)));
+        Assert.StartsWith("UploadFiles/", (string)site.Scalar("SELECT 缩略图 FROM S_商品库存 WHERE 商品编号='S002-P'"));
+    }
+
+    [Fact]
+    public void EditInfoSavesTheSuppliersContactDetails()
+    {
+        var b = Supplier("供应商002E", "gys002e");
+        Assert.Contains("name=\"姓名\"", b.Get("Gys/EditInfo.aspx"));
+        b.Post("Gys/EditInfo.aspx", new() { ["姓名"] = "张三", ["手机"] = "13900000002", ["地址"] = "东路2号", ["Button1"] = " 保 存 " });
+        Assert.Contains("资料修改成功", b.Html);
+        Assert.Equal("张三", site.Scalar("SELECT 姓名 FROM 供应商 WHERE 公司='供应商002E'"));
+        Assert.Equal("13900000002", site.Scalar("SELECT 手机 FROM 供应商 WHERE 公司='供应商002E'"));
+        Assert.Equal("东路2号", site.Scalar("SELECT 地址 FROM 供应商 WHERE 公司='供应商002E'"));
+    }
+
+    [Fact]
+    public void PurchaseReturnsListSearchAndStateChange()
+    {
+        var day = DateTime.Today.ToString("yyyy-MM-01") + " 00:00:00"; // within the default range, the month so far
+        site.Exec("INSERT INTO S_进货退货 (订单号, 日期, 供应商, 数量, 订单金额, State, 状态) VALUES ('TH002-1', $1, '供应商002F', 2, 20, 0, '退回发货'), ('TH002-2', $1, '供应商002F', 3, 30, 0, '待处理'), ('TH002-9', $1, '供应商002Y', 1, 10, 0, '待处理')", day);
+        var b = Supplier("供应商002F", "gys002f");
+        var html = b.Get("Gys/BuyJhTh.aspx");
+        Assert.Contains("TH002-1", html);
+        Assert.Contains("TH002-2", html);
+        Assert.DoesNotContain("TH002-9", html);
+        Assert.Contains("id=\"lbCount\">5<", html); // 合计数量
+        b.Post("Gys/BuyJhTh.aspx", new() { ["tbCo"] = "TH002-1", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.DoesNotContain("TH002-2", b.Html);
+        // the supplier moves the return on: 退回发货 -> 退回收货
+        b.Post("Gys/BuyJhTh.aspx", new() { ["GvData$ctl02$ddlState"] = "退回收货", ["__EVENTTARGET"] = "GvData$ctl02$ddlState" });
+        Assert.Equal("退回收货", site.Scalar("SELECT 状态 FROM S_进货退货 WHERE 订单号='TH002-1'"));
+    }
+
+    [Fact]
+    public void PayablesShowWhatIsStillOwed()
+    {
+        var day = DateTime.Today.ToString("yyyy-MM-01") + " 00:00:00"; // within the default range, the month so far
+        site.Exec("INSERT INTO S_进货单 (进货单号, 进货日期, 供应商, 订单金额, 已付款, State) VALUES ('JH002-1', $1, '供应商002G', 100, 30, 1), ('JH002-2', $1, '供应商002G', 50, 0, 0)", day);
+        site.Exec("INSERT INTO M_收付款 (流水账号, 客户名称, 收付方式, 类别, 日期, 金额) VALUES ('MO002-1', '供应商002G', '采购付款', '支出', $1, 30)", day);
+        var b = Supplier("供应商002G", "gys002g");
+        var html = b.Get("Gys/YFuKuan.aspx");
+        Assert.Contains("供应商002G", html);
+        Assert.Contains("70.00", html); // 100 settled, 30 paid; the unsettled order does not count
+        Assert.DoesNotContain("150.00", html);
+    }
+
+    [Fact]
+    public void PagesOfAnotherProgramEndInTheirErrors()
+    {
+        var b = Supplier("供应商002H", "gys002h");
+        // Add.aspx reads that program's login (Session["uid"]), which nothing here sets
+        b.Get("Gys/Add.aspx");
+        Assert.Equal(HttpStatusCode.InternalServerError, b.Response.StatusCode);
+        // Buy.aspx binds a column (状态) that its own query does not select: it hands on to its error page
+        b.Get("Gys/Buy.aspx");
+        Assert.EndsWith("/Error.aspx", b.Location);
+    }
+
+    static readonly byte[] Gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAICRAEAOw==");
+
+    // Posts the page last read back as multipart/form-data with one file.
+    void PostFile(Browser b, string path, Dictionary<string, string> fields, string fileField, string fileName, byte[] data)
+    {
+        var content = new MultipartFormDataContent();
+        var form = new Dictionary<string, string> { ["__EVENTTARGET"] = "", ["__EVENTARGUMENT"] = "" };
+        foreach (Match m in Regex.Matches(b.Html, "<input[^>]*type=\"hidden\"[^>]*>"))
+        {
+            var name = Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value;
+            var value = Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value;
+            if (name != "") form[name] = WebUtility.HtmlDecode(value);
+        }
+        foreach (var kv in fields) form[kv.Key] = kv.Value;
+        foreach (var kv in form) content.Add(new StringContent(kv.Value), kv.Key);
+        content.Add(new ByteArrayContent(data), fileField, fileName);
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies, AllowAutoRedirect = false });
+        b.Response = http.PostAsync(site.Url(path), content).Result;
+        b.Html = b.Response.Content.ReadAsStringAsync().Result;
+    }
+}
