@@ -14,5 +14,6 @@ CREATE TABLE [M_收付款] (
   备注 TEXT DEFAULT '',
   状态 TEXT DEFAULT '',
   State INTEGER DEFAULT 1,
+  帐号 TEXT DEFAULT '',
   凭证 TEXT DEFAULT ''
 );

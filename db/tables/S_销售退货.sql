@@ -17,5 +17,6 @@ CREATE TABLE [S_销售退货] (
   状态 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
   退货单号 TEXT DEFAULT '',
-  银行帐号 TEXT DEFAULT ''
+  银行帐号 TEXT DEFAULT '',
+  金额 REAL DEFAULT 0
 );
