@@ -38,7 +38,7 @@ public class Part002Tests
 
     void Goods(string supplier, string code, string name, double stock, double upper, double lower, string brand = "")
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 计量单位, 库存数, 库存上限, 库存下限, 销售价格, 成本价格, 供应商, 品牌) VALUES ($1, $2, 'W002', '个', $3, $4, $5, 10, 6, $6, $7)",
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 计量单位, 库存数, 库存上限, 库存下限, 销售价格, 成本价格, 供应商, 品牌, 上架, 推荐) VALUES ($1, $2, 'W002', '个', $3, $4, $5, 10, 6, $6, $7, 0, 0)",
             code, name, stock, upper, lower, supplier, brand);
     }
 
