@@ -97,6 +97,13 @@ public class Part002Tests
         Assert.Matches("S002-H.*?超过库存上限", Regex.Replace(html, "\\s+", " "));
         Assert.DoesNotContain("S002-N", html);
         Assert.Contains("<option value=\"牌002\">", html);
+        // the export lists only the goods under their lower limit (an Excel sheet as HTML, charset gb2312 in
+        // its header and written in UTF-8)
+        try { b.Post("Gys/KcBj.aspx", new() { ["__EVENTTARGET"] = "LinkButton7" }); } catch (AggregateException) { }
+        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+        var sheet = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result);
+        Assert.Contains("S002-L", sheet);
+        Assert.DoesNotContain("S002-H", sheet);
     }
 
     [Fact]
