@@ -49,5 +49,6 @@ CREATE TABLE [S_商品库存] (
   成本价格 REAL DEFAULT 0,
   备注 TEXT DEFAULT '',
   库存上限 REAL DEFAULT 0,
-  库存下限 REAL DEFAULT 0
+  库存下限 REAL DEFAULT 0,
+  进货价 REAL DEFAULT 0
 );

@@ -6,9 +6,11 @@ CREATE TABLE [S_进货退货] (
   供应商 TEXT DEFAULT '',
   数量 REAL DEFAULT 0,
   订单金额 REAL DEFAULT 0,
-  银行帐号 TEXT DEFAULT '',
+  已退款 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
-  State INTEGER DEFAULT 0,
+  State TEXT DEFAULT '0',
+  付款方式 TEXT DEFAULT '',
+  银行帐号 TEXT DEFAULT '',
   状态 TEXT DEFAULT '待处理'
 );

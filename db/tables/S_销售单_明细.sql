@@ -16,5 +16,7 @@ CREATE TABLE [S_销售单_明细] (
   经手人 TEXT DEFAULT '',
   换货 BOOLEAN DEFAULT 0,
   State INTEGER DEFAULT 1,
-  折扣 REAL DEFAULT 1
+  折扣 REAL DEFAULT 1,
+  图片 TEXT DEFAULT '',
+  缩略图 TEXT DEFAULT ''
 );
