@@ -17,5 +17,10 @@ CREATE TABLE [S_进货单] (
   State TEXT DEFAULT '',
   已交货 REAL DEFAULT 0,
   付款方式 TEXT DEFAULT '',
-  银行帐号 TEXT DEFAULT ''
+  银行帐号 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '待处理',
+  物流公司 TEXT DEFAULT '',
+  物流单号 TEXT DEFAULT '',
+  供应商备注 TEXT DEFAULT '',
+  发货日期 DATETIME
 );

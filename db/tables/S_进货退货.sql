@@ -11,5 +11,6 @@ CREATE TABLE [S_进货退货] (
   备注 TEXT DEFAULT '',
   State TEXT DEFAULT '0',
   付款方式 TEXT DEFAULT '',
-  银行帐号 TEXT DEFAULT ''
+  银行帐号 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '待处理'
 );
