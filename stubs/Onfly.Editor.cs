@@ -10,5 +10,8 @@ namespace Onfly.Editor
         {
             TextMode = TextBoxMode.MultiLine;
         }
+
+        /// <summary>Where the editor's scripts and pictures lie; the stand-in needs none.</summary>
+        public string BasePath { get; set; }
     }
 }

@@ -15,5 +15,8 @@ CREATE TABLE [S_维修单] (
   状态 TEXT DEFAULT '',
   State INTEGER DEFAULT 0,
   快递费用 REAL DEFAULT 0,
-  快递公司 TEXT DEFAULT ''
+  快递公司 TEXT DEFAULT '',
+  仓库 TEXT DEFAULT '',
+  维修费用 REAL DEFAULT 0,
+  快递单号 TEXT DEFAULT ''
 );

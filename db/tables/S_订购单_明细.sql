@@ -18,5 +18,7 @@ CREATE TABLE [S_订购单_明细] (
   成本价 REAL DEFAULT 0,
   经手人 TEXT DEFAULT '',
   State INTEGER DEFAULT 0,
+  品牌 TEXT DEFAULT '',
+  计量单位 TEXT DEFAULT '',
   已发货 REAL DEFAULT 0
 );

@@ -5,5 +5,7 @@ CREATE TABLE [S_调拨单] (
   订单号 TEXT DEFAULT '',
   日期 DATETIME,
   经手人 TEXT DEFAULT '',
-  State INTEGER DEFAULT 1
+  State INTEGER DEFAULT 1,
+  数量 REAL DEFAULT 0,
+  备注 TEXT DEFAULT ''
 );

@@ -16,5 +16,7 @@ CREATE TABLE [积分兑换] (
   经手人 TEXT DEFAULT '',
   状态 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
-  State INTEGER DEFAULT 0
+  规格 TEXT DEFAULT '',
+  单位 TEXT DEFAULT '',
+  State TEXT DEFAULT ''
 );

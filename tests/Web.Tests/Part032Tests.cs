@@ -1,0 +1,122 @@
+using Xunit;
+
+namespace Web.Tests;
+
+[Collection("site")]
+public class Part032Tests
+{
+    readonly SiteFixture site;
+    public Part032Tests(SiteFixture site) { this.site = site; }
+
+    static Browser Staff(SiteFixture site)
+    {
+        var b = new Browser(site);
+        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        return b;
+    }
+
+    [Fact]
+    public void SaleSlipPrintsOnA4AndOnThePosPrinter()
+    {
+        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 数量, 订单金额, 经手人, 仓库, State) VALUES ('XS32-1', '2026-12-01 10:00:00', '客户三二', 2, 30, '管理员', '总仓', '1')");
+        site.Exec("INSERT INTO S_销售单_明细 (销售单号, 商品编号, 商品名称, 仓库, 数量, 销售价, 折扣, 合计) VALUES ('XS32-1', 'S32-1', '打印品三二', '总仓', 2, 15, 1, 30)");
+        var b = Staff(site);
+        var a4 = b.Get("Product/SellPrint.aspx?OrderNo=XS32-1");
+        Assert.Contains("客户三二", a4);
+        Assert.Contains("打印品三二", a4);
+        var pos = b.Get("Product/SellPrintPos.aspx?OrderNo=XS32-1");
+        Assert.Contains("XS32-1", pos);
+        Assert.Contains("打印品三二", pos);
+    }
+
+    [Fact]
+    public void SalesReturnOpensForEditUntilItIsSettled()
+    {
+        site.Exec("INSERT INTO S_销售退货 (订单号, 日期, 客户名称, 经手人, 仓库, State) VALUES ('XT32-1', '2026-12-01 10:00:00', '退货客户三二', '管理员', '总仓', '0'), ('XT32-2', '2026-12-01 10:00:00', '退货客户三二', '管理员', '总仓', '1')");
+        site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ('XT32-1', 'R32-1', '退货品三二', '总仓', 1)");
+        var b = Staff(site);
+        var html = b.Get("Product/SellXsThEdit.aspx?OrderNo=XT32-1");
+        Assert.Contains("XT32-1", html);
+        Assert.Contains("退货客户三二", html);
+        Assert.Contains("已结算订单不允许编辑", b.Get("Product/SellXsThEdit.aspx?OrderNo=XT32-2"));
+    }
+
+    [Fact]
+    public void SecondSaleSlipRefusesAnUnshippedSale()
+    {
+        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 经手人, 仓库, State) VALUES ('XS32-0', '2026-12-01 10:00:00', '客户三二', '管理员', '总仓', '0'), ('XS32-2', '2026-12-01 10:00:00', '客户三二', '管理员', '总仓', '1')");
+        var b = Staff(site);
+        Assert.Contains("订单状态未出库，不允许打印", b.Get("Product/SellPrint2.aspx?OrderNo=XS32-0"));
+        Assert.Contains("form1", b.Get("Product/SellPrint2.aspx?OrderNo=XS32-2"));
+    }
+
+    [Fact]
+    public void SalesImportAddsTheScannedGoodsAtTheirPrice()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 条码, 仓库, 销售价格, 成本价格) VALUES ('I32-1', '导入品三二', '690032', '总仓', 4, 1)");
+        var b = Staff(site);
+        const string page = "Product/SellDrComm.aspx?CK=%E6%80%BB%E4%BB%93"; // CK=总仓
+        b.Get(page);
+        b.Post(page, new() { ["tbDr"] = "I32-404", ["Button1"] = "x" });
+        Assert.Contains("I32-404", b.Html);
+        b.Post(page, new() { ["tbDr"] = "690032,2\nI32-1", ["Button1"] = "x" });
+        Assert.Equal(3.0, site.Scalar("SELECT SUM(数量) FROM T_销售明细 WHERE 商品编号='I32-1'"));
+        Assert.Equal(12.0, site.Scalar("SELECT SUM(合计) FROM T_销售明细 WHERE 商品编号='I32-1'"));
+    }
+
+    // Posts the form of the page last read back to path as multipart/form-data, with one file.
+    static string PostFile(SiteFixture site, Browser b, string path, Dictionary<string, string> fields, string fileField, string fileName, byte[] file)
+    {
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies, AllowAutoRedirect = false });
+        var form = new MultipartFormDataContent();
+        foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(b.Html, "<input[^>]*type=\"hidden\"[^>]*>"))
+        {
+            var name = System.Text.RegularExpressions.Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value;
+            var value = System.Text.RegularExpressions.Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value;
+            if (name != "" && !fields.ContainsKey(name)) form.Add(new StringContent(System.Net.WebUtility.HtmlDecode(value)), name);
+        }
+        foreach (var kv in fields) form.Add(new StringContent(kv.Value), kv.Key);
+        form.Add(new ByteArrayContent(file), fileField, fileName);
+        return b.Html = http.PostAsync(site.Url(path), form).Result.Content.ReadAsStringAsync().Result;
+    }
+
+    [Fact]
+    public void ProductEditUploadsAPictureWithItsThumbnail()
+    {
+        var b = Staff(site);
+        b.Post("Product/Edit.aspx?ID=0", new() { ["Button2"] = "x" }); // the page checks its key on GET: driven by postbacks
+        Assert.Contains("未选择上传图片文件", b.Html);
+        var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+        var html = PostFile(site, b, "Product/Edit.aspx?ID=0", new() { ["Button2"] = "x" }, "FileUpload1", "p.png", png);
+        Assert.Contains("上传成功", html);
+        var thumb = System.Text.RegularExpressions.Regex.Match(html, "name=\"tbPic88\"[^>]*value=\"([^\"]+)\"|value=\"([^\"]+)\"[^>]*name=\"tbPic88\"");
+        var path = thumb.Groups[1].Value + thumb.Groups[2].Value;
+        Assert.StartsWith("UploadFiles/", path);
+        Assert.True(File.Exists(Path.Combine(site.Site, path)));
+    }
+
+    static string RowField(string html, string key, string id) =>
+        System.Text.RegularExpressions.Regex.Matches(html, "<tr.*?</tr>", System.Text.RegularExpressions.RegexOptions.Singleline).Select(m => m.Value).Where(r => r.Contains(key))
+            .Select(r => System.Text.RegularExpressions.Regex.Match(r, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value).First(n => n != "");
+
+    [Theory]
+    [InlineData("GetQiTaCuKuEdit", "C_其它出库_明细", "订单号", "价格")]
+    [InlineData("GetBuyCommEdit2", "S_进货单_明细", "进货单号", "进货价")]
+    public void GoodsPickerAddsALineOnceToTheOrder(string picker, string table, string orderColumn, string priceColumn)
+    {
+        var code = "S32-" + picker;
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ($1, '选品三二', '总仓', 3, 2.5, '个')", code);
+        var b = Staff(site);
+        b.Get("Product/BuyJhThAdd.aspx"); // an order page: it starts the session's choice of goods
+        var page = "Product/" + picker + ".aspx?CK=%E6%80%BB%E4%BB%93&OrderNo=O32-" + picker;
+        for (int i = 0; i < 2; i++)
+        {
+            var button = RowField(b.Get(page), code, "ibSetProd");
+            b.Post(page, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        }
+        Assert.Contains("该商品已经添加过", b.Html);
+        Assert.Equal(1L, site.Scalar($"SELECT COUNT(*) FROM {table} WHERE 商品编号=$1 AND {orderColumn}=$2", code, "O32-" + picker));
+        Assert.Equal(2.5, site.Scalar($"SELECT {priceColumn} FROM {table} WHERE 商品编号=$1", code));
+        Assert.Equal("个", site.Scalar($"SELECT 单位 FROM {table} WHERE 商品编号=$1", code));
+    }
+}

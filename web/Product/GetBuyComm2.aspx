@@ -1,0 +1,136 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetBuyComm2.aspx.cs" Inherits="Product_GetBuyComm2" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
+
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+<title>选择商品　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　</title>
+<link href="../www.bravero.co_CSS/style2.css" rel="stylesheet" type="text/css" />
+<script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script>
+<script language="JavaScript" src="../www.bravero.co_CSS/dtree.js"></script>
+<meta http-equiv="pragram" content="no-cache" />
+<meta http-equiv="cache-control" content="no-cache" />
+<meta http-equiv="expires" content="0" />
+<base target="_self" />
+</head>
+<script language="JavaScript">
+    if (window.dialogArguments == null) parent.location.href = '../Exit.aspx';
+</script>
+<body>
+    <form id="form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server">
+    </asp:ScriptManager>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server">
+        <ContentTemplate>
+      <table width="100%" border="0" cellpadding="0" cellspacing="0">
+        <tr>
+          <td valign="top">
+            <asp:TreeView ID="tvTree" runat="server" ImageSet="Arrows" OnSelectedNodeChanged="tvTree_SelectedNodeChanged">
+                <SelectedNodeStyle Font-Bold="True" ForeColor="Red" />
+            </asp:TreeView>
+          </td>
+          <td valign="top">
+        <table width="100%" border="0" cellpadding="0" cellspacing="0">
+          <tr>
+            <td colspan="2">
+                <asp:Label ID="lbChck" runat="server" Font-Bold="True" ForeColor="Red"></asp:Label>
+                &nbsp; <asp:TextBox ID="tbKey" runat="server" CssClass="input2" Width="126px" ToolTip="输入商品编号、名称、规格等"></asp:TextBox>
+          &nbsp;<asp:LinkButton ID="LinkButton2" runat="server" CssClass="ButtLink" OnClick="LinkButton2_Click"><img src="../www.bravero.co/01/search.gif" alt="" width="16" height="16" border="0" align="absmiddle"/> 
+          搜 索</asp:LinkButton>
+            </td>
+          </tr>
+          <tr>
+            <td colspan="2">
+                <asp:GridView ID="GvData" runat="server" Width="100%" AutoGenerateColumns="False" CssClass="gridview"
+                    EnableModelValidation="True" AllowSorting="True"
+                    OnRowDataBound="GvData_RowDataBound" OnSorting="GvData_Sorting"
+                    OnRowCreated="GvData_RowCreated" OnDataBound="GvData_DataBound">
+                    <Columns>
+                        <asp:TemplateField HeaderText="序号">
+                            <ItemTemplate>
+                                <asp:CheckBox ID="chkSelect" runat="server" ToolTip="" AutoPostBack="True"
+                                    CssClass='<%# Eval("ID") %>' OnCheckedChanged="chkSelect_CheckedChanged" />
+                            </ItemTemplate>
+                            <ItemStyle HorizontalAlign="Center" Width="30px" />
+                        </asp:TemplateField>
+                        <asp:TemplateField HeaderText="商品编号" SortExpression="商品编号">
+                            <ItemTemplate>
+                                <asp:Label ID="Label2" runat="server" Text='<%# SubStr(Eval("商品编号").ToString(), 9) %>' ToolTip='<%# Eval("商品编号") %>'></asp:Label>
+                            </ItemTemplate>
+                            <ItemStyle HorizontalAlign="Left" />
+                        </asp:TemplateField>
+                        <asp:TemplateField HeaderText="商品名称" SortExpression="商品名称">
+                            <ItemTemplate>
+                                <asp:Label ID="Label3" runat="server" Text='<%# SubStr(Eval("商品名称").ToString(), 18) %>' ToolTip='<%# Eval("商品名称") %>'></asp:Label>
+                            </ItemTemplate>
+                        </asp:TemplateField>
+                        <asp:TemplateField HeaderText="规格/型号">
+                            <ItemTemplate>
+                                <asp:Label ID="Label4" runat="server" Text='<%# SubStr(Eval("规格").ToString(), 9) %>' ToolTip='<%# Eval("规格") %>'></asp:Label>
+                            </ItemTemplate>
+                            <ItemStyle Width="100px" />
+                        </asp:TemplateField>
+                        <asp:BoundField DataField="计量单位" HeaderText="单位" SortExpression="计量单位" NullDisplayText=" ">
+                            <ItemStyle HorizontalAlign="Center" Width="34px" />
+                        </asp:BoundField>
+                        <asp:BoundField DataField="成本价格" HeaderText="成本价格" SortExpression="成本价格" DataFormatString="{0:F2}" NullDisplayText="0">
+                            <ItemStyle Width="70px" />
+                        </asp:BoundField>
+                        <asp:BoundField DataField="库存数" HeaderText="库存数" SortExpression="库存数" NullDisplayText="0">
+                            <ItemStyle Width="50px" />
+                        </asp:BoundField>
+                        <asp:TemplateField HeaderText="选择">
+                            <ItemTemplate>
+              <asp:ImageButton ID="ibSetProd" runat="server" Width="22px" Height="21px" ImageUrl="~/Images/01/check.gif"
+                  ToolTip="选择商品" OnClick="ibSetProd_Click" />
+            </ItemTemplate>
+                            <ItemStyle HorizontalAlign="Center" Width="34px" />
+                        </asp:TemplateField>
+                        <asp:BoundField DataField="成本价格" NullDisplayText="0">
+                            <ItemStyle Width="0px" />
+                        </asp:BoundField>
+                        <asp:BoundField DataField="仓库" HeaderText="仓库">
+                            <ItemStyle Width="0px" />
+                        </asp:BoundField>
+                        <asp:BoundField DataField="规格" NullDisplayText=" ">
+                            <ItemStyle Width="0px" />
+                        </asp:BoundField>
+                        <asp:BoundField DataField="商品编号">
+                            <ItemStyle Width="0px" />
+                        </asp:BoundField>
+                        <asp:BoundField DataField="商品名称">
+                            <ItemStyle Width="0px" />
+                        </asp:BoundField>
+                    </Columns>
+                    <PagerSettings NextPageText="" />
+                    <RowStyle Font-Size="12pt" Height="24px" />
+                    <SelectedRowStyle BackColor="Red" BorderStyle="Solid" />
+                </asp:GridView>
+            </td>
+          </tr>
+          <tr>
+            <td width="26%">
+              <asp:LinkButton ID="LinkButton3" runat="server" ToolTip="全选本页商品" OnClick="LinkButton3_Click1">全选</asp:LinkButton> &nbsp;
+              <asp:Button ID="Button4" runat="server" CssClass="buttOut" OnClientClick="document.getElementById('Button4').style.display='none'"
+                  onMouseOver="this.className='buttOver'" onMouseOut="this.className='buttOut'"
+                  Text="添加已选" UseSubmitBehavior="false" OnClick="Button4_Click" /> 
+            </td>
+            <td width="74%"> <div align="center"> 
+                <asp:Label ID="lbError" runat="server" ForeColor="Red" Text="没有数据！" Visible="false"></asp:Label>
+                <div align="center"> <uc1:PageNavigator2 ID="MyPage" runat="server" DataId="GvData" PageSize="0" ShowType="Default" /></div>
+              </div></td>
+          </tr>
+        </table></td>
+        </tr>
+      </table>
+        </ContentTemplate>
+    </asp:UpdatePanel>
+    </form>
+</body>
+</html>
+<script language="javascript">
+	<% if (GvData.Rows.Count > 0) { %>
+    senfe("GvData", "#ECF9FC", "#FFFFFF", "#D6F1F8");
+	<% } %>
+</script>
