@@ -2,11 +2,11 @@
 public partial class Mall_Product2
 {
     protected global::Wuqi.Webdiyer.AspNetPager AspNetPager;
-    protected global::mall_end_ascx End1;
+    protected global::ASP.mall_end_ascx End1;
     protected global::System.Web.UI.WebControls.HyperLink HyperLink1;
     protected global::System.Web.UI.WebControls.DataList OrderList;
     protected global::System.Web.UI.ScriptManager ScriptManager1;
-    protected global::mall_top_ascx Top1;
+    protected global::ASP.mall_top_ascx Top1;
     protected global::System.Web.UI.UpdatePanel UpdatePanel1;
     protected global::System.Web.UI.WebControls.DataList dListPp;
     protected global::System.Web.UI.WebControls.DataList ddlNews;

@@ -20,7 +20,7 @@ public class Part033Tests
     [Fact]
     public void ReturnIsMadeOfTheGoodsPickedAndSaved()
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 规格, 计量单位, 仓库, 成本价格, 销售价格, 排序) VALUES ('TH-P', '退货螺母', 'M5', '个', '总仓', 1, 3, 2000)");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 规格, 计量单位, 仓库, 成本价格, 销售价格) VALUES ('TH-P', '退货螺母', 'M5', '个', '总仓', 1, 3)");
         var ret = Guest(site, "Shop/SellXsThAdd2.aspx");
         var returnForm = ret.Html;
         // the goods picker (a dialog of the return page) adds the ticked goods to the return's lines

@@ -34,10 +34,10 @@ public class Part034Tests
         var row = Row(b.Get("ShopAdmin/JiFen.aspx"), "兑换客户");
         b.Post("ShopAdmin/JiFen.aspx", new() { [row + "$buttState.x"] = "1", [row + "$buttState.y"] = "1" });
         Assert.Contains("操作完成", b.Html);
-        Assert.Equal(1L, site.Scalar("SELECT State FROM 积分兑换 WHERE ID=$1", id));
+        Assert.Equal(1L, site.Scalar("SELECT CAST(State AS INTEGER) FROM 积分兑换 WHERE ID=$1", id));
         Assert.Equal(1.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='JF-GIFT'"));
         b.Post("ShopAdmin/JiFen.aspx", new() { [row + "$buttState.x"] = "1", [row + "$buttState.y"] = "1" });
-        Assert.Equal(0L, site.Scalar("SELECT State FROM 积分兑换 WHERE ID=$1", id));
+        Assert.Equal(0L, site.Scalar("SELECT CAST(State AS INTEGER) FROM 积分兑换 WHERE ID=$1", id));
         Assert.Equal(3.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='JF-GIFT'"));
     }
 
@@ -52,7 +52,7 @@ public class Part034Tests
         var row = Row(b.Get("ShopAdmin/JiFen.aspx"), goods);
         b.Post("ShopAdmin/JiFen.aspx", new() { [row + "$buttState.x"] = "1", [row + "$buttState.y"] = "1" });
         Assert.Contains(message, b.Html);
-        Assert.Equal(0L, site.Scalar("SELECT State FROM 积分兑换 WHERE 客户名称=$1", goods));
+        Assert.Equal(0L, site.Scalar("SELECT CAST(State AS INTEGER) FROM 积分兑换 WHERE 客户名称=$1", goods));
         if (stock != null) Assert.Equal(stock, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号=$1", goods));
     }
 
@@ -76,6 +76,9 @@ public class Part034Tests
     [Fact]
     public void ShopSettingsAreSavedFromTheForm()
     {
+        // the shop pages of the other tests read these settings: they are kept aside and put back at the end
+        const string Saved = "网站名称,网站公告,底部内容,库存显示,图片显示,每页数量,缺货处理,目录显示,在线客服,积分设置,积分兑换,会员注册,会员审核,起始时间,结束时间,Key1,Key2,Key3,Key4,Key5,Key6,Price1,Price2,Price3,Price4,Price5,Price6,商品积分,最大积分,直接减库存,默认风格,推荐积分,推荐消费积分,签到积分,排列方式";
+        site.Exec($"INSERT INTO 销售设置 (ID, {Saved}) SELECT 934, {Saved} FROM 销售设置 WHERE ID=1");
         var b = Staff(site);
         // the first visit stops at the page key (no licence file ships); the form is posted back
         Assert.DoesNotContain("tbWzmc", b.Get("ShopAdmin/ShopConfig.aspx"));
@@ -88,7 +91,7 @@ public class Part034Tests
         Assert.Contains("保存成功", b.Html);
         Assert.Equal("QQ-34|<b>公告</b>|螺丝|Skin/ls|0", site.Scalar("SELECT 在线客服 || '|' || 网站公告 || '|' || Key1 || '|' || 默认风格 || '|' || 排列方式 FROM 销售设置 WHERE ID=1"));
         Assert.Equal("8", site.Scalar("SELECT 起始时间 FROM 销售设置 WHERE ID=1"));
-        // the settings go back to the seeded ones: the shop pages of other tests read them
-        site.Exec("UPDATE 销售设置 SET 默认风格='Skin/ns', 在线客服='', 网站公告='', Key1='', Price1='', 缺货处理='', 排列方式='', 起始时间='', 结束时间='', 最大积分=0 WHERE ID=1");
+        site.Exec($"UPDATE 销售设置 SET ({Saved}) = (SELECT {Saved} FROM 销售设置 WHERE ID=934) WHERE ID=1");
+        site.Exec("DELETE FROM 销售设置 WHERE ID=934");
     }
 }

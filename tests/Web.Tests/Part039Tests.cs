@@ -19,7 +19,7 @@ public class Part039Tests
     public void MergedReceiptBooksEachOrderAndTheBank()
     {
         site.Exec("INSERT INTO Client (公司, 用户名, 预存款) VALUES ('合并收款客户', 'hbsk', 0)");
-        site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('合并收款银行', 1000)");
+        site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('039收款银行', 1000)");
         site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 订单金额, 已收款) VALUES ('HB-1', $1, '合并收款客户', 100, 0), ('HB-2', $1, '合并收款客户', 50, 20)", "2026-06-01 08:00:00");
         var b = Staff(site);
         b.Get("ShopAdmin/SellHbSk.aspx");
@@ -29,23 +29,23 @@ public class Part039Tests
         // ticking an order posts back and fills in the amount to receive
         b.Post("ShopAdmin/SellHbSk.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["GvData$ctl03$chkSelect"] = "on", ["__EVENTTARGET"] = "GvData$ctl03$chkSelect" });
         Assert.Contains("value=\"130.00\"", b.Html);
-        b.Post("ShopAdmin/SellHbSk.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["GvData$ctl03$chkSelect"] = "on", ["tbMoney"] = "150", ["ddlBank"] = "合并收款银行", ["Button1"] = "确认收款" });
+        b.Post("ShopAdmin/SellHbSk.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["GvData$ctl03$chkSelect"] = "on", ["tbMoney"] = "150", ["ddlBank"] = "039收款银行", ["Button1"] = "确认收款" });
         Assert.Contains("客户订单合并收款完成", b.Html);
         Assert.Equal(100.0, site.Scalar("SELECT 已收款 FROM S_订购单 WHERE 订单号='HB-1'"));
         Assert.Equal(50.0, site.Scalar("SELECT 已收款 FROM S_订购单 WHERE 订单号='HB-2'"));
         Assert.Equal(130.0, site.Scalar("SELECT SUM(金额) FROM M_收付款 WHERE 客户名称='合并收款客户' AND 收付方式='销售收款'"));
         // the 20 paid over goes to the client's deposit
         Assert.Equal(20.0, site.Scalar("SELECT 预存款 FROM Client WHERE 公司='合并收款客户'"));
-        Assert.Equal(1150.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='合并收款银行'"));
+        Assert.Equal(1150.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='039收款银行'"));
     }
 
     [Theory]
-    [InlineData("", "合并收款银行2", "收款金额不能小于0")]
-    [InlineData("10", "合并收款银行2", "收款金额不能小于合计未收款金额")]
+    [InlineData("", "039收款银行2", "收款金额不能小于0")]
+    [InlineData("10", "039收款银行2", "收款金额不能小于合计未收款金额")]
     [InlineData("60", "", "未选择收款银行帐号")]
     public void MergedReceiptRefusesShortOrMissingPayment(string money, string bank, string message)
     {
-        site.Exec("INSERT OR IGNORE INTO A_银行 (ID, 银行, 金额) VALUES (902, '合并收款银行2', 0)");
+        site.Exec("INSERT OR IGNORE INTO A_银行 (ID, 银行, 金额) VALUES (902, '039收款银行2', 0)");
         site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 订单金额, 已收款) VALUES ($1, $2, $3, 60, 0)", "HBX-" + message.Length + money, "2026-06-01 08:00:00", "拒收客户" + message);
         var b = Staff(site);
         b.Get("ShopAdmin/SellHbSk.aspx");

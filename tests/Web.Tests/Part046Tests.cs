@@ -28,9 +28,17 @@ public class Part046Tests
         }
     }
 
+    // The item of the goods list (e.g. "OrderList$ctl03") whose row shows the goods' name.
+    static string Item(string html, string name)
+    {
+        var at = html.IndexOf(name);
+        Assert.True(at >= 0, name + " is not listed");
+        return System.Text.RegularExpressions.Regex.Match(html.Substring(at), "name=\"(OrderList\\$ctl\\d+)\\$tbSn\"").Groups[1].Value;
+    }
+
     int AddGoods(string name, double minQty, double maxQty)
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 库存数, 起订量, 限购数量, 排序) VALUES ($1, $1, '个', '总仓', 2, 100, $2, $3, 1000)", name, minQty, maxQty);
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 库存数, 起订量, 限购数量) VALUES ($1, $1, '个', '总仓', 2, 100, $2, $3)", name, minQty, maxQty);
         return (int)(long)site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号=$1", name);
     }
 
@@ -40,12 +48,13 @@ public class Part046Tests
         var id = AddGoods("列表商品", 0, 0);
         var b = Guest(site, "Mall/Product2.aspx");
         Assert.Contains("列表商品", b.Html);
-        b.Post("Mall/Product2.aspx", new() { ["OrderList$ctl00$tbSn"] = "3", ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
+        var item = Item(b.Html, "列表商品");
+        b.Post("Mall/Product2.aspx", new() { [item + "$tbSn"] = "3", ["__EVENTTARGET"] = item + "$buttBuy" });
         Assert.Contains("已加入购物车", b.Html);
         Assert.Equal(3.0, site.Scalar("SELECT 数量 FROM 购物车 WHERE 客户ID=1 AND 产品ID=$1", id));
         Assert.Equal(6.0, site.Scalar("SELECT 合计金额 FROM 购物车 WHERE 客户ID=1 AND 产品ID=$1", id));
         // a quantity of 0 takes the goods out of the cart again
-        b.Post("Mall/Product2.aspx", new() { ["OrderList$ctl00$tbSn"] = "0", ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
+        b.Post("Mall/Product2.aspx", new() { [item + "$tbSn"] = "0", ["__EVENTTARGET"] = item + "$buttBuy" });
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 产品ID=$1", id));
     }
 
@@ -57,7 +66,8 @@ public class Part046Tests
         var id = AddGoods("限量商品" + message, minQty, maxQty);
         var b = Guest(site, "Mall/Product2.aspx");
         Assert.Contains("限量商品" + message, b.Html);
-        b.Post("Mall/Product2.aspx", new() { ["OrderList$ctl00$tbSn"] = qty, ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
+        var item = Item(b.Html, "限量商品" + message);
+        b.Post("Mall/Product2.aspx", new() { [item + "$tbSn"] = qty, ["__EVENTTARGET"] = item + "$buttBuy" });
         Assert.Contains(message, b.Html);
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 产品ID=$1", id));
     }
@@ -80,9 +90,10 @@ public class Part046Tests
         var id = AddGoods("目录商品", 0, 0);
         var b = Guest(site, "Mall/Product.aspx");
         Assert.Contains("目录商品", b.Html);
-        b.Post("Mall/Product.aspx", new() { ["OrderList$ctl00$tbSn"] = "2", ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
+        var item = Item(b.Html, "目录商品");
+        b.Post("Mall/Product.aspx", new() { [item + "$tbSn"] = "2", ["__EVENTTARGET"] = item + "$buttBuy" });
         Assert.Contains("未登陆，不允许订购产品", b.Html);
-        b.Post("Mall/Product.aspx", new() { ["OrderList$ctl00$tbSn"] = "2", ["ibPlDg.x"] = "1", ["ibPlDg.y"] = "1" });
+        b.Post("Mall/Product.aspx", new() { [item + "$tbSn"] = "2", ["ibPlDg.x"] = "1", ["ibPlDg.y"] = "1" });
         Assert.Contains("未登陆，不允许订购产品", b.Html);
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 产品ID=$1", id));
     }
@@ -123,7 +134,8 @@ public class Part046Tests
     {
         var id = AddGoods("购物车列表件", 0, 0);
         var b = Guest(site, "Mall/Product2.aspx");
-        b.Post("Mall/Product2.aspx", new() { ["OrderList$ctl00$tbSn"] = "4", ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
+        var item = Item(b.Html, "购物车列表件");
+        b.Post("Mall/Product2.aspx", new() { [item + "$tbSn"] = "4", ["__EVENTTARGET"] = item + "$buttBuy" });
         var html = b.Get("Mall/CartList.aspx");
         Assert.Contains("购物车列表件", html);
         Assert.Contains("8.00", html);

@@ -79,12 +79,12 @@ namespace ASP
                     "</script> \r\n");
         }
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::mall_top_ascx @__BuildControlTop1()
+        private global::ASP.mall_top_ascx @__BuildControlTop1()
         {
-            global::mall_top_ascx @__ctrl;
-            @__ctrl = new global::mall_top_ascx();
+            global::ASP.mall_top_ascx @__ctrl;
+            @__ctrl = new global::ASP.mall_top_ascx();
             this.Top1 = @__ctrl;
-            ((global::mall_top_ascx)(@__ctrl)).InitializeAsUserControl(((global::System.Web.UI.Control)(this)).Page);
+            ((global::ASP.mall_top_ascx)(@__ctrl)).InitializeAsUserControl(((global::System.Web.UI.Control)(this)).Page);
             @__ctrl.ID = "Top1";
             return @__ctrl;
         }
@@ -737,12 +737,12 @@ namespace ASP
             return @__ctrl;
         }
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private global::mall_end_ascx @__BuildControlEnd1()
+        private global::ASP.mall_end_ascx @__BuildControlEnd1()
         {
-            global::mall_end_ascx @__ctrl;
-            @__ctrl = new global::mall_end_ascx();
+            global::ASP.mall_end_ascx @__ctrl;
+            @__ctrl = new global::ASP.mall_end_ascx();
             this.End1 = @__ctrl;
-            ((global::mall_end_ascx)(@__ctrl)).InitializeAsUserControl(((global::System.Web.UI.Control)(this)).Page);
+            ((global::ASP.mall_end_ascx)(@__ctrl)).InitializeAsUserControl(((global::System.Web.UI.Control)(this)).Page);
             @__ctrl.ID = "End1";
             return @__ctrl;
         }
@@ -753,7 +753,7 @@ namespace ASP
             @__ctrl = new System.Web.UI.HtmlControls.HtmlForm();
             this.form1 = @__ctrl;
             @__ctrl.ID = "form1";
-            global::mall_top_ascx @__ctrl1 = this.@__BuildControlTop1();
+            global::ASP.mall_top_ascx @__ctrl1 = this.@__BuildControlTop1();
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(@__ctrl1);
             global::System.Web.UI.WebControls.DataList @__ctrl2 = this.@__BuildControlddlNews();
@@ -796,7 +796,7 @@ namespace ASP
             @__parser.AddParsedSubObject(@__ctrl20);
             Wuqi.Webdiyer.AspNetPager @__ctrl21 = this.@__BuildControlAspNetPager();
             @__parser.AddParsedSubObject(@__ctrl21);
-            global::mall_end_ascx @__ctrl22 = this.@__BuildControlEnd1();
+            global::ASP.mall_end_ascx @__ctrl22 = this.@__BuildControlEnd1();
             @__parser.AddParsedSubObject(@__ctrl22);
             @__ctrl.SetRenderMethodDelegate(new System.Web.UI.RenderMethod(this.@__Renderform1));
             return @__ctrl;
