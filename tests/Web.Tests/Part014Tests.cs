@@ -104,6 +104,14 @@ public class Part014Tests
         Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
     }
 
+    // The image button's click in the grid row that shows key (other tests leave rows too).
+    static Dictionary<string, string> Click(string html, string key, string id)
+    {
+        var row = System.Text.RegularExpressions.Regex.Matches(html, "<tr.*?</tr>", System.Text.RegularExpressions.RegexOptions.Singleline).Select(m => m.Value).First(r => r.Contains(key));
+        var name = System.Text.RegularExpressions.Regex.Match(row, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value;
+        return new() { [name + ".x"] = "1", [name + ".y"] = "1" };
+    }
+
     [Fact]
     public void OtherStockOutIsTakenOutAndBackAndOnlyOpenOnesDeleted()
     {
@@ -114,18 +122,18 @@ public class Part014Tests
         b.Get("Product/QiTaCuKu.aspx");
         Assert.Contains("QC-9", b.Html);
         var list = b.Html;
-        b.Post("Product/QiTaCuKu.aspx", new() { ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
+        b.Post("Product/QiTaCuKu.aspx", Click(b.Html, "QC-9", "buttState"));
         Assert.Equal(7.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='QC-1'"));
         Assert.Equal("1", site.Scalar("SELECT State FROM C_其它出库 WHERE 订单号='QC-9'").ToString());
         b.Get("Product/QiTaCuKu.aspx");
         var done = b.Html;
-        b.Post("Product/QiTaCuKu.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        b.Post("Product/QiTaCuKu.aspx", Click(b.Html, "QC-9", "buttDel"));
         Assert.Contains("已出库订单不允许删除", b.Html);
         b.Html = done;
-        b.Post("Product/QiTaCuKu.aspx", new() { ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
+        b.Post("Product/QiTaCuKu.aspx", Click(b.Html, "QC-9", "buttState"));
         Assert.Equal(10.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='QC-1'"));
         b.Get("Product/QiTaCuKu.aspx");
-        b.Post("Product/QiTaCuKu.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        b.Post("Product/QiTaCuKu.aspx", Click(b.Html, "QC-9", "buttDel"));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM C_其它出库 WHERE 订单号='QC-9'"));
     }
 

@@ -105,7 +105,7 @@ public class Part023Tests
         Assert.StartsWith("2026-12-02", site.Scalar("SELECT 发货日期 FROM S_进货单 WHERE 进货单号='JH023-1'").ToString());
     }
 
-    [Fact(Skip = "the database stand-in does not yet turn Jet's select-list aliases (销售总额/合计数量) into SQLite")]
+    [Fact]
     public void GoodsSalesStatSumsTheSuppliersGoods()
     {
         OrderLine("DD023-8", "供应商023E", "客户023戊", "G023-8", 4, 40);

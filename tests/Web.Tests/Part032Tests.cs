@@ -106,6 +106,7 @@ public class Part032Tests
     {
         var code = "S32-" + picker;
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ($1, '选品三二', '总仓', 3, 2.5, '个')", code);
+        for (int k = 0; k < 12; k++) site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ($1, 'x', '总仓')", "ZX32-" + picker + k);
         var b = Staff(site);
         b.Get("Product/BuyJhThAdd.aspx"); // an order page: it starts the session's choice of goods
         var page = "Product/" + picker + ".aspx?CK=%E6%80%BB%E4%BB%93&OrderNo=O32-" + picker;
