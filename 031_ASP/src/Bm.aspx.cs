@@ -15,7 +15,7 @@ public class System_Bm : FunClass, System.Web.SessionState.IRequiresSessionState
     protected TextBox tbJndw;
     protected Button btnAdd;
     protected Button btnCancel;
-    protected usercontrol_PageNavigator2 MyPage;
+    protected ASP.ascx_pagenavigator2_ascx MyPage;
     protected HiddenField hdID;
     protected HiddenField hdBmName;
     protected HtmlForm form1;

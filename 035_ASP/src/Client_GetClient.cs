@@ -7,7 +7,7 @@ public class Client_GetClient : FunClass, System.Web.SessionState.IRequiresSessi
     protected System.Web.UI.WebControls.LinkButton LinkButton2;
     protected System.Web.UI.WebControls.GridView GvData;
     protected System.Web.UI.WebControls.Label lbError;
-    protected usercontrol_PageNavigator2 MyPage;
+    protected ASP.ascx_pagenavigator2_ascx MyPage;
     protected System.Web.UI.UpdatePanel UpdatePanel1;
     protected System.Web.UI.HtmlControls.HtmlForm form1;
     protected System.Web.Profile.DefaultProfile Profile {

@@ -14,7 +14,7 @@ public partial class Client_GysIndex {
     
     protected global::System.Web.UI.WebControls.GridView GvData;
     
-    protected usercontrol_PageNavigator MyPage;
+    protected global::ASP.ascx_pagenavigator_ascx MyPage;
     
     protected global::System.Web.UI.WebControls.Button Button4;
     

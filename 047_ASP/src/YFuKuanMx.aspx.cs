@@ -13,7 +13,7 @@ public class Money_YFuKuanMx : FunClass
     protected Label lbDate;
     protected GridView GvData;
     protected Label lbError;
-    protected usercontrol_PageNavigator2 MyPage;
+    protected ASP.ascx_pagenavigator2_ascx MyPage;
     protected LinkButton LinkButton7;
     protected System.Web.UI.HtmlControls.HtmlForm form1;
 

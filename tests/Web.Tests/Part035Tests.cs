@@ -81,7 +81,7 @@ public class Part035Tests
     }
 
     [Fact]
-    public void SupplierAddEditAndSearch()
+    public void SupplierAddAndEdit()
     {
         var b = Staff();
         b.Get("Client/GysAdd.aspx");
@@ -94,12 +94,29 @@ public class Part035Tests
         b.Get("Client/GysEdit.aspx?ID=" + id);
         b.Post("Client/GysEdit.aspx?ID=" + id, new() { ["tbCoName"] = "丙供应商二", ["tbName"] = "孙七", ["ddlCk"] = "总仓", ["Button1"] = "Button1" });
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 供应商 WHERE 公司='丙供应商二'"));
+    }
+
+    [Fact]
+    public void SupplierListSearchesLocksAndDeletesTheCheckedRows()
+    {
+        site.Exec("INSERT INTO 供应商 (公司, 姓名, 状态) VALUES ('列表供应商甲', '甲', 0), ('列表供应商乙', '乙', 0)");
+        var b = Staff();
+        b.Get("Client/GysIndex.aspx");
+        b.Post("Client/GysIndex.aspx", new() { ["tbSo"] = "列表供应商甲", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("列表供应商甲", b.Html);
+        Assert.DoesNotContain("列表供应商乙", b.Html);
 
         b.Get("Client/GysIndex.aspx");
-        b.Post("Client/GysIndex.aspx", new() { ["tbSo"] = "丙供应商", ["Button1"] = "Button1" });
-        Assert.Contains("丙供应商二", b.Html);
-        Assert.DoesNotContain("挑选供应商", b.Html);
+        b.Post("Client/GysIndex.aspx", new() { ["__EVENTTARGET"] = InRow(b.Html, "列表供应商甲", "lbState") });
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 供应商 WHERE 公司='列表供应商甲' AND 状态=1"));
+        b.Post("Client/GysIndex.aspx", new() { [InRow(b.Html, "列表供应商乙", "chkDelete")] = "on", ["Button4"] = " 删 除 " });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 供应商 WHERE 公司='列表供应商乙'"));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 供应商 WHERE 公司='列表供应商甲'"));
     }
+
+    // The name of a control of the grid row that shows text.
+    static string InRow(string html, string text, string control) =>
+        html.Split("<tr").Where(r => r.Contains(">" + text + "<")).Select(r => System.Text.RegularExpressions.Regex.Match(r, "name=\"([^\"]*\\$" + control + ")\"|__doPostBack\\(&#39;([^&]*\\$" + control + ")&#39;")).Select(m => m.Groups[1].Value + m.Groups[2].Value).First();
 
     [Fact]
     public void PickersListAndSearch()

@@ -46,6 +46,25 @@ public class Part047Tests
         Assert.Contains("2026-05-01 至 2026-05-31", html);
     }
 
+    // The two exports of the purchase statement: an Excel sheet as HTML, charset gb2312 in its header
+    // and written in UTF-8; done orders of the supplier in the range, with the unpaid total.
+    [Fact]
+    public void PurchaseStatementExportsListTheSuppliersDoneOrders()
+    {
+        site.Exec("INSERT INTO S_进货单 (进货单号, 供应商, 进货日期, 订单金额, 已付款, State) VALUES ('DZ-1', '对帐供应商', '2026-06-03 00:00:00', 300, 100, '1'), ('DZ-2', '对帐供应商', '2026-06-04 00:00:00', 40, 0, '0'), ('DZ-3', '对帐供应商', '2026-07-01 00:00:00', 50, 0, '1')");
+        var b = Staff();
+        foreach (var page in new[] { "Money/BuyDuiZhangExcel.aspx", "Money/BuyDuiZhangExcelMx.aspx" })
+        {
+            try { b.Get(page + "?CoName=对帐供应商&BegDate=2026-06-01&EndDate=2026-06-30"); } catch (AggregateException) { }
+            Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+            var sheet = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result);
+            Assert.Contains("DZ-1", sheet);
+            Assert.DoesNotContain("DZ-2", sheet);
+            Assert.DoesNotContain("DZ-3", sheet);
+            Assert.Contains("200.00", sheet);
+        }
+    }
+
     [Fact]
     public void IncomeAndSpendingChartsByDayAndMonth()
     {
