@@ -104,12 +104,15 @@ public class Part032Tests
     [InlineData("GetBuyCommEdit2", "S_进货单_明细", "进货单号", "进货价")]
     public void GoodsPickerAddsALineOnceToTheOrder(string picker, string table, string orderColumn, string priceColumn)
     {
+        // A warehouse of its own: the picker lists the warehouse's goods by code, newest first, and only
+        // the first 10 rows get a working add button, so goods that other tests put in 总仓 must not
+        // push this row down the list.
         var code = "S32-" + picker;
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ($1, '选品三二', '总仓', 3, 2.5, '个')", code);
-        for (int k = 0; k < 12; k++) site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ($1, 'x', '总仓')", "ZX32-" + picker + k);
+        var store = "选品仓32-" + picker;
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ($1, '选品三二', $2, 3, 2.5, '个')", code, store);
         var b = Staff(site);
         b.Get("Product/BuyJhThAdd.aspx"); // an order page: it starts the session's choice of goods
-        var page = "Product/" + picker + ".aspx?CK=%E6%80%BB%E4%BB%93&OrderNo=O32-" + picker;
+        var page = "Product/" + picker + ".aspx?CK=" + Uri.EscapeDataString(store) + "&OrderNo=O32-" + picker;
         for (int i = 0; i < 2; i++)
         {
             var button = RowField(b.Get(page), code, "ibSetProd");
