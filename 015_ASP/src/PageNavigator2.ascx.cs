@@ -44,7 +44,7 @@ public partial class usercontrol_PageNavigator2 : System.Web.UI.UserControl
         /// </summary>
         HalfHalf = 1,
         // the values the other pages' markup sets
-        Alone, Templates, Default
+        Alone, Templates, Default, All
     }
     private Display _ShowType = Display.Numeric;
     /// <summary>

@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 /// </summary>
 public partial class usercontrol_PageNavigator : ascx_PageNavigator
 {
-    public enum Display { Default, ShowArrow, PageNumber, None, Numbers, TwoBar, SimplyNumber, Digital, Total, NextLast, Show, Full, Btn_Label_Txt_List, Footing, BottomWithTotaling, Normal, AspNetPager, LHB, Number, Both, Middle }
+    public enum Display { Default, ShowArrow, PageNumber, None, Numbers, TwoBar, SimplyNumber, Digital, Total, NextLast, Show, Full, Btn_Label_Txt_List, Footing, BottomWithTotaling, Normal, AspNetPager, LHB, Number, Both, Middle, Num, Next_Num, Simple, SmallView }
 
     public string DataId { get; set; }
     public int PageSize { get; set; }
