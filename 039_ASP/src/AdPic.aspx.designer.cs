@@ -2,6 +2,6 @@
 public partial class Shop_AdPic
 {
     protected global::System.Web.UI.WebControls.GridView GvData;
-    protected global::System.Web.UI.WebControls.Label lbTab6;
-    protected global::System.Web.UI.WebControls.Label lbTab7;
+    protected global::System.Web.UI.WebControls.LinkButton lbTab6;
+    protected global::System.Web.UI.WebControls.LinkButton lbTab7;
 }

@@ -94,4 +94,21 @@ public class Part039Tests
         Assert.Contains("积分客户甲", sheet);
         Assert.DoesNotContain("积分客户乙", sheet);
     }
+
+    [Fact]
+    public void AdPicturesListByTabAndSaveTheirLinks()
+    {
+        site.Exec("INSERT INTO 广告图片 (图片, 链接, 类别, 说明) VALUES ('', '', 'pc', '电脑横幅039'), ('', '', 'wap', '手机横幅039')");
+        var b = Staff(site);
+        b.Get("Mall/AdPic.aspx");
+        Assert.Contains("电脑横幅039", b.Html);
+        Assert.DoesNotContain("手机横幅039", b.Html);
+        b.Post("Mall/AdPic.aspx", new() { ["__EVENTTARGET"] = "lbTab7" });
+        Assert.Contains("手机横幅039", b.Html);
+        Assert.DoesNotContain("电脑横幅039", b.Html);
+        var row = System.Text.RegularExpressions.Regex.Matches(b.Html, "<tr.*?</tr>", System.Text.RegularExpressions.RegexOptions.Singleline).Select(m => m.Value).First(r => r.Contains("手机横幅039"));
+        var save = System.Text.RegularExpressions.Regex.Match(row, "name=\"([^\"]*\\$ibSave)\"").Groups[1].Value;
+        b.Post("Mall/AdPic.aspx", new() { [save.Replace("ibSave", "tbLinks")] = "http://shop.example/039", [save + ".x"] = "1", [save + ".y"] = "1" });
+        Assert.Equal("http://shop.example/039", site.Scalar("SELECT 链接 FROM 广告图片 WHERE 说明='手机横幅039'"));
+    }
 }

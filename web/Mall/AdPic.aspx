@@ -24,7 +24,8 @@
             </td>
         </tr>
     </table>
-    
+    <asp:LinkButton ID="lbTab6" runat="server" CssClass="ClassSet" OnClick="lbTab1_Click">电脑端</asp:LinkButton>
+    <asp:LinkButton ID="lbTab7" runat="server" CssClass="ClassLink" OnClick="lbTab1_Click">手机端</asp:LinkButton>
     <asp:GridView ID="GvData" runat="server" Width="100%" AutoGenerateColumns="False" 
         CssClass="gridview" EmptyDataText="没有数据" 
         EnableModelValidation="True" AllowSorting="True" 
