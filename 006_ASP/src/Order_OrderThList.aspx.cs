@@ -18,7 +18,7 @@ public class Shop_OrderThList : FunClass
     protected Repeater OrderList;
     protected Label lbError;
     protected Wuqi.Webdiyer.AspNetPager AspNetPager;
-    protected Mall_End End1;
+    protected Shop_End End1;
     protected HtmlForm form1;
 
     protected void Page_Load(object sender, EventArgs e)

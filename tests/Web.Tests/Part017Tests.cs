@@ -28,4 +28,14 @@ public class Part017Tests
         Assert.Contains("P17列表正文", b.Html);
         Assert.Equal(1L, site.Scalar("SELECT 点击量 FROM News WHERE ID=" + id));
     }
+
+    [Fact]
+    public void ShopReturnsListTotalsAndLinksEachPrint()
+    {
+        var b = ShopMember.LogIn(site, "m17th", out _, out var co);
+        site.Exec("INSERT INTO S_销售退货 (订单号, 客户名称, 日期, 数量, 订单金额, 状态) VALUES ('TH17-1', $1, '2026-12-01 10:00:00', 2, 20, '待审核')", co);
+        var html = b.Get("Shop/OrderThList.aspx");
+        Assert.Contains("SellXsThPrint.aspx?OrderNo=TH17-1", html);
+        Assert.Contains("￥20.00", html);
+    }
 }

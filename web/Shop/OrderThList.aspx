@@ -86,11 +86,11 @@
                                 <td class="GridBottom"> <div align="center"> 
                                     <asp:Hyperlink id="Hyperlink1" runat="server" Text="修改" ImageUrl="../www.vendor.example/01/modify.gif" 
                                         align="absmiddle" 
-                                        NavigateUrl='<%#"javascript:openwin(\'SellXsThEdit.aspx?OrderNo="+Eval("订单号")+"\',\'723\',\'468\')"%>' 
+                                        NavigateUrl='<%#"javascript:openwin(\x27SellXsThEdit.aspx?OrderNo="+Eval("订单号")+"\x27,\x27723\x27,\x27468\x27)"%>' 
                                         Visible="False"></asp:Hyperlink>
                                     <asp:hyperlink id="Hyperlink2" runat="server" Text="打印" ImageUrl="../www.vendor.example/01/icon_print.gif" 
                                         align="absmiddle" 
-                                         NavigateUrl='<%#"javascript:OpenWin(\' 退货单明细\',\'../Product/SellXsThPrint.aspx?OrderNo="+Eval("订单号")+"\',850,520)"%>'></asp:hyperlink>
+                                         NavigateUrl='<%#"javascript:OpenWin(\x27 退货单明细\x27,\x27../Product/SellXsThPrint.aspx?OrderNo="+Eval("订单号")+"\x27,850,520)"%>'></asp:hyperlink>
                                     <asp:ImageButton ID="ibDel" runat="server" Width="16px" Height="16px" 
                                         ImageUrl="~/Images/01/del.gif" ToolTip="删除" 
                                         OnClientClick="return confirm('确认删除退货单吗？');" CssClass='<%#Eval("状态")%>' 

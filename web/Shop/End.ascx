@@ -1,0 +1,1 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="ASP.shop_end_ascx" ClassName="ShopEndControl" %>
