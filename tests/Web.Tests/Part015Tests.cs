@@ -201,4 +201,12 @@ public class Part015Tests
         Assert.Contains("form1", b.Get("Shop/WzGg.aspx"));
         Assert.Contains("form1", b.Get("Shop/QueHuoPrint.aspx"));
     }
+
+    [Fact]
+    public void GoodsPickerListsTheWarehousesGoodsToChoose()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 计量单位) VALUES ('GC15-1', '挑选商品15', '挑选仓15', 4, '只')");
+        var html = Staff(site).Get("Product/GetComm.aspx?CK=" + Uri.EscapeDataString("挑选仓15"));
+        Assert.Contains("javascript:SetComm(&#39;GC15-1&#39;,&#39;挑选商品15&#39;,&#39;只&#39;)", html);
+    }
 }

@@ -102,7 +102,7 @@
                                                                                     <asp:TemplateField HeaderText="选择">
                                                                                         <ItemTemplate>
               <asp:HyperLink ID="HyperLink3" align ="absmiddle" runat="server" ImageUrl="../www.bravero.co/01/check.gif"
-                Text ="选择商品" NavigateUrl='<%#"javascript:SetComm('"+HttpUtility.JavaScriptStringEncode(Convert.ToString(Eval("商品编号"))).Replace("%", "\\u0025")+"','"+HttpUtility.JavaScriptStringEncode(Convert.ToString(Eval("商品名称"))).Replace("%", "\\u0025")+"','"+HttpUtility.JavaScriptStringEncode(Convert.ToString(Eval("计量单位"))).Replace("%", "\\u0025")+"')"%>'></asp:HyperLink>
+                Text ="选择商品" NavigateUrl='<%#"javascript:SetComm(\x27"+HttpUtility.JavaScriptStringEncode(Convert.ToString(Eval("商品编号"))).Replace("%", "\\u0025")+"\x27,\x27"+HttpUtility.JavaScriptStringEncode(Convert.ToString(Eval("商品名称"))).Replace("%", "\\u0025")+"\x27,\x27"+HttpUtility.JavaScriptStringEncode(Convert.ToString(Eval("计量单位"))).Replace("%", "\\u0025")+"\x27)"%>'></asp:HyperLink>
             </ItemTemplate>
                                                                                         <ItemStyle HorizontalAlign="Center" Width="34px" />
                                                                                     </asp:TemplateField>
