@@ -160,7 +160,7 @@ public partial class Product_GetComm : FunClass
                 }
             }
 
-            strQuery = "Select * From S_商品库存 Where " + strQueryTmp + "仓库='" + SqlText(lbChck.Text) + "' Order By " + OrderByClause();
+            strQuery = "Select * From S_商品库存 Where " + strQueryTmp + (lbChck.Text == "所有仓库" ? "上架" : "仓库='" + SqlText(lbChck.Text) + "'") + " Order By " + OrderByClause();
             MyPage.Total = 1;
             MyPage.Query = strQuery;
         }

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public partial class Product_GetComm : FunClass
+public partial class Shop_GetComm : FunClass
 {
     public System.Text.StringBuilder MyTree = new System.Text.StringBuilder("");
     

@@ -1,5 +1,5 @@
 // Controls of the page that its class uses and does not declare (from its markup or compiled page).
-public partial class Product_GetComm
+public partial class Shop_GetComm
 {
     protected global::System.Web.UI.WebControls.Button Button4;
     protected global::System.Web.UI.WebControls.GridView GvData;

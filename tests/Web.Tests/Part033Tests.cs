@@ -130,4 +130,19 @@ public class Part033Tests
         Assert.Contains("产品已加入购物车", b.Html);
         Assert.Equal(12.0, site.Scalar("SELECT 合计金额 FROM 购物车 WHERE 客户ID=1 AND 产品ID=$1", id));
     }
+
+    [Fact]
+    public void MemberTicksGoodsAndAddsThemToTheCart()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格) VALUES ('GC33-1', '购物挑选33', '只', '挑选仓33', 8)");
+        var b = ShopMember.LogIn(site, "m33gc", out var id, out _);
+        b.Get("Shop/GetComm.aspx?CK=" + Uri.EscapeDataString("挑选仓33"));
+        Assert.Contains("购物挑选33", b.Html);
+        var box = "GvData$ctl02$chkSelect";
+        b.Post("Shop/GetComm.aspx", new() { [box] = "on", ["__EVENTTARGET"] = box });
+        Assert.Contains("添加已选(1)", b.Html);
+        b.Post("Shop/GetComm.aspx", new() { [box] = "on", ["Button4"] = "添加已选(1)" });
+        Assert.Contains("parent.CloseReflesh()", b.Html);
+        Assert.Equal(8.0, site.Scalar("SELECT 价格 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=(SELECT ID FROM S_商品库存 WHERE 商品编号='GC33-1')", id));
+    }
 }
