@@ -1125,6 +1125,7 @@ namespace System.Data.OleDb
         //   'x' + a, a + 'x'              -> 'x' || a, a || 'x'
         //   a Mod b                       -> a % b                           (Jet)
         //   DISTINCTROW                   -> DISTINCT                        (Jet)
+        //   Now (no parentheses)          -> now()                           (Jet)
         //   @name, ?                      -> ? positional                    (Jet: OleDb binds by position)
         //   Left( Right( IsNull(          -> jet_left( jet_right( jet_isnull(  (keywords in SQLite)
         //   @@IDENTITY, SCOPE_IDENTITY()  -> last_insert_rowid()
@@ -1178,6 +1179,7 @@ namespace System.Data.OleDb
                     }
                     else if (jet && !call && k.S.Equals("Mod", StringComparison.OrdinalIgnoreCase) && prev >= 0 && (t[prev].K == T.Word || t[prev].K == T.Number || t[prev].K == T.Bracket || Is(t, prev, ")"))) k.S = "%";
                     else if (jet && k.S.Equals("DISTINCTROW", StringComparison.OrdinalIgnoreCase)) k.S = "DISTINCT";
+                    else if (jet && !call && k.S.Equals("Now", StringComparison.OrdinalIgnoreCase) && !Is(t, prev, ".")) k.S = "now()";
                     else if (!jet && k.S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].S == ".") { k.S = ""; t[i + 1].S = ""; }
                     else if (!jet && k.S.Equals("WITH", StringComparison.OrdinalIgnoreCase) && call)
                     {
