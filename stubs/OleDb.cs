@@ -1131,6 +1131,7 @@ namespace System.Data.OleDb
         //   DateDiff(day, ...)            -> DateDiff('d', ...)              (bare interval names)
         //   N'text', dbo.T, WITH (NOLOCK) -> 'text', T, (nothing)            (T-SQL)
         //   convert(varchar(10), x, 23)   -> tsql_convert('varchar(10)', x, 23)  (T-SQL)
+        //   SELECT a.col, ... ORDER BY col -> SELECT a.col AS col, ...       (T-SQL: see NameBareColumns)
         internal static string Rewrite(string sql, SqlDialect dialect)
         {
             List<Tok> t = Tokenize(sql, dialect);
@@ -1196,6 +1197,7 @@ namespace System.Data.OleDb
                 }
             RewriteTop(t);
             if (jet) RewriteAliases(t);
+            else NameBareColumns(t);
             StringBuilder sb = new StringBuilder(sql.Length + 16);
             foreach (Tok k in t) sb.Append(k.S);
             return jet ? RewriteUpdateJoin(sb.ToString()) : sb.ToString();
@@ -1285,6 +1287,60 @@ namespace System.Data.OleDb
                 }
             }
         }
+
+        // SQL Server binds a bare ORDER BY name to the select item of that name, so ORDER BY col finds
+        // a.col even when several joined tables hold col; SQLite binds it to aliases only, and else
+        // calls it ambiguous. So a select item that is a bare qualified column (a.col, a.[col]) gets
+        // AS col (its result name stays col), where no other item of the list is named col (then
+        // SQL Server too calls it ambiguous).
+        static void NameBareColumns(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!IsWord(t, i, "SELECT")) continue;
+                var items = new List<List<int>>();   // the significant tokens of each item
+                var item = new List<int>();
+                int depth = 0;
+                for (int k = i + 1; k < t.Count; k++)
+                {
+                    Tok x = t[k];
+                    if (x.K == T.Space || x.K == T.Comment || x.S.Length == 0) continue;
+                    if (depth == 0 && (x.S == ")" || x.S == ";" || (x.K == T.Word && Regex.IsMatch(x.S, "^(FROM|INTO|UNION|EXCEPT|INTERSECT|ORDER|LIMIT)$", RegexOptions.IgnoreCase)))) break;
+                    if (x.S == "(") depth++;
+                    else if (x.S == ")") depth--;
+                    if (depth == 0 && x.S == ",") { items.Add(item); item = new List<int>(); continue; }
+                    if (items.Count == 0 && item.Count == 0 && x.K == T.Word && Regex.IsMatch(x.S, "^(DISTINCT|ALL)$", RegexOptions.IgnoreCase)) continue;
+                    item.Add(k);
+                }
+                items.Add(item);
+                var names = new List<string>();
+                foreach (List<int> it in items) names.Add(ItemName(t, it));
+                for (int n = 0; n < items.Count; n++)
+                {
+                    List<int> it = items[n];
+                    if (it.Count != 3 || t[it[1]].S != "." || (t[it[0]].K != T.Word && t[it[0]].K != T.Bracket) || (t[it[2]].K != T.Word && t[it[2]].K != T.Bracket)) continue;
+                    string name = names[n];
+                    if (names.FindAll(m => string.Equals(m, name, StringComparison.OrdinalIgnoreCase)).Count != 1) continue;
+                    t[it[2]].S += " AS " + t[it[2]].S;
+                }
+            }
+        }
+
+        // The result name of a select item (its significant tokens), or null where none is seen.
+        static string ItemName(List<Tok> t, List<int> it)
+        {
+            if (it.Count == 0) return null;
+            Tok last = t[it[it.Count - 1]];
+            if (it.Count >= 3 && t[it[1]].S == "=" && (t[it[0]].K == T.Word || t[it[0]].K == T.Bracket)) return Unquote(t[it[0]].S);   // name = expr
+            if (last.K != T.Word && last.K != T.Bracket && last.K != T.Str && last.K != T.DqStr) return null;
+            string name = last.K == T.Str ? last.S.Trim('\'') : Unquote(last.S);
+            if (it.Count == 1) return last.K == T.Str ? null : name;
+            Tok before = t[it[it.Count - 2]];
+            if (before.S == "." || IsWordAs(before) || before.S == ")" || before.K == T.Word || before.K == T.Bracket || before.K == T.Str || before.K == T.Number) return name;
+            return null;
+        }
+
+        static bool IsWordAs(Tok k) { return k.K == T.Word && k.S.Equals("AS", StringComparison.OrdinalIgnoreCase); }
 
         // The one table a SELECT reads (for the command builder), or null when it reads several.
         internal static string SingleTableOf(string sql, SqlDialect dialect)
