@@ -8,13 +8,7 @@ public class Part004Tests
     readonly SiteFixture site;
     public Part004Tests(SiteFixture site) { this.site = site; }
 
-    Browser Staff()
-    {
-        var b = new Browser(site);
-        var code = b.CheckCode();
-        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = code, ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        return b;
-    }
+    Browser Staff() => new Browser(site).Staff();
 
     static Dictionary<string, string> Click(string button) => new() { [button + ".x"] = "1", [button + ".y"] = "1" };
 

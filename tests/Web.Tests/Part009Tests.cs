@@ -10,12 +10,7 @@ public class Part009Tests
 
     static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd 00:00:00");
 
-    Browser Staff(string user = "管理员")
-    {
-        var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = user, ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        return b;
-    }
+    Browser Staff(string user = "管理员") => new Browser(site).Staff(user);
 
     // An export: an Excel sheet as HTML, sent with the charset gb2312 in its header and written in UTF-8.
     static string Export(Browser b, string path, Dictionary<string, string> form)

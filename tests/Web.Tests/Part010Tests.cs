@@ -9,12 +9,7 @@ public class Part010Tests
     public Part010Tests(SiteFixture site) { this.site = site; }
 
     // The order list reads the staff session (Session["UserName"]): log in at Login.aspx first.
-    Browser Staff()
-    {
-        var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        return b;
-    }
+    Browser Staff() => new Browser(site).Staff();
 
     [Fact]
     public void OrderListNeedsASession()

@@ -8,12 +8,7 @@ public class Part015Tests
     readonly SiteFixture site;
     public Part015Tests(SiteFixture site) { this.site = site; }
 
-    internal static Browser Staff(SiteFixture site)
-    {
-        var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        return b;
-    }
+    internal static Browser Staff(SiteFixture site) => new Browser(site).Staff();
 
     // The shop's guest: the first visit of a shop page sets the ShopClientID cookie, the next one goes in.
     internal static Browser Guest(SiteFixture site, string page)

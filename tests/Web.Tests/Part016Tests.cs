@@ -8,13 +8,7 @@ public class Part016Tests
     readonly SiteFixture site;
     public Part016Tests(SiteFixture site) { this.site = site; }
 
-    Browser Staff()
-    {
-        var b = new Browser(site);
-        var code = b.CheckCode();
-        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = code, ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        return b;
-    }
+    Browser Staff() => new Browser(site).Staff();
 
     void PurchaseReturn(string no, string state, double refunded)
     {

@@ -9,12 +9,7 @@ public class Part019Tests
     readonly SiteFixture site;
     public Part019Tests(SiteFixture site) { this.site = site; }
 
-    static Browser Staff(SiteFixture site)
-    {
-        var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        return b;
-    }
+    static Browser Staff(SiteFixture site) => new Browser(site).Staff();
 
     [Fact]
     public void StockOverflowListShowsTheRecentRows()

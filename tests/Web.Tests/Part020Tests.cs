@@ -8,12 +8,7 @@ public class Part020Tests
     readonly SiteFixture site;
     public Part020Tests(SiteFixture site) { this.site = site; }
 
-    Browser Staff(string user = "管理员")
-    {
-        var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = user, ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        return b;
-    }
+    Browser Staff(string user = "管理员") => new Browser(site).Staff(user);
 
     static string Sale(string day, string client, string code, string name, double qty, double total, double cost, string user = "管理员") =>
         $"('{day}','{client}','{code}','{name}',{qty},{total},{cost},'总仓','{user}',0,1)";

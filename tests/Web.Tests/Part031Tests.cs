@@ -10,8 +10,7 @@ public class Part031Tests
 
     Browser Staff(string user = "管理员")
     {
-        var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = user, ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        var b = new Browser(site).Staff(user);
         b.Html = "";
         return b;
     }

@@ -8,12 +8,7 @@ public class Part037Tests
     readonly SiteFixture site;
     public Part037Tests(SiteFixture site) { this.site = site; }
 
-    Browser Staff()
-    {
-        var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        return b;
-    }
+    Browser Staff() => new Browser(site).Staff();
 
     // An export: an Excel sheet as HTML, sent with the charset gb2312 in its header and written in UTF-8.
     static string Export(Browser b, string path, Dictionary<string, string> form)

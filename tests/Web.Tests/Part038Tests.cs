@@ -8,12 +8,7 @@ public class Part038Tests
     readonly SiteFixture site;
     public Part038Tests(SiteFixture site) { this.site = site; }
 
-    Browser Staff(string user = "管理员")
-    {
-        var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = user, ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        return b;
-    }
+    Browser Staff(string user = "管理员") => new Browser(site).Staff(user);
 
     // An export: an Excel sheet as HTML, sent with the charset gb2312 in its header and written in UTF-8.
     static string Export(Browser b, string path, Dictionary<string, string> form)

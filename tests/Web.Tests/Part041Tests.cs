@@ -12,8 +12,7 @@ public class Part041Tests
 
     Browser Staff(string user = "管理员", string pass = "123456")
     {
-        var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = user, ["tbPassWord"] = pass, ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        var b = new Browser(site).Staff(user, pass);
         b.Html = "";
         return b;
     }

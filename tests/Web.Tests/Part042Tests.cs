@@ -10,8 +10,7 @@ public class Part042Tests
 
     Browser Staff()
     {
-        var b = new Browser(site);
-        b.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = b.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        var b = new Browser(site).Staff();
         b.Html = "";
         return b;
     }

@@ -114,6 +114,14 @@ public sealed class Browser
     // The check code of GetImageCode.aspx, as the picture shows it (kept in its cookie).
     public string CheckCode() { Get("GetImageCode.aspx"); return Cookie("CheckCode"); }
 
+    // Logs a staff member in by posting the login form back with the check code (the licence check
+    // stops the login page's first GET only).
+    public Browser Staff(string user = "管理员", string pass = "123456")
+    {
+        Post("Login.aspx", new() { ["tbUserName"] = user, ["tbPassWord"] = pass, ["tbCode"] = CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        return this;
+    }
+
     // Posts the form of the page last read back to path. A page that stopped its first GET (the
     // licence check) showed no form: a bare postback gets it first, as the check runs on GET only.
     public string Post(string path, Dictionary<string, string> fields)
