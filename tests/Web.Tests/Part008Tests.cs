@@ -33,7 +33,7 @@ public class Part008Tests
     public void FollowedProductIsBoughtAndUnfollowed()
     {
         var b = ShopMember.LogIn(site, "m08gz", out var id, out _);
-        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格, 会员价格1, 库存数, 起订量) VALUES ('关注品08', 9, 6, 10, 2)");
+        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格, 会员价格1, 库存数, 起订量, 仓库) VALUES ('关注品08', 9, 6, 10, 2, '总仓')");
         var pid = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品名称='关注品08'");
         site.Exec("INSERT INTO 关注商品 (客户ID, 产品ID) VALUES ($1, $2)", id, pid);
         Assert.Contains("关注品08", b.Get("Shop/GuanZhu.aspx"));

@@ -94,4 +94,28 @@ public class Part039Tests
         Assert.Contains("积分客户甲", sheet);
         Assert.DoesNotContain("积分客户乙", sheet);
     }
+
+    [Fact]
+    public void GiftPickerAddsTheGoodsToTheOrderAtNoCharge()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 规格, 计量单位, 仓库, 销售价格, 成本价格, 库存数) VALUES ('ZP-P1', '赠品杯', '小', '个', '039赠品仓', 8, 3, 10), ('ZP-P2', '赠品盘', '大', '个', '039赠品仓', 9, 4, 10)");
+        var page = "ShopAdmin/GetXsCommZp.aspx?CK=" + Uri.EscapeDataString("039赠品仓") + "&OrderNo=ZP-DD";
+        var b = Staff(site);
+        Assert.Contains("赠品杯", b.Get(page));
+        b.Post(page, new() { ["tbKey"] = "盘", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.DoesNotContain("赠品杯", b.Html);
+        b.Post(page, new() { ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
+        Assert.Contains("window.returnValue = 1", b.Html);
+        Assert.Equal("ZP-P2|【赠】赠品盘|1.0|0.0|0.0|4.0", site.Scalar("SELECT 商品编号 || '|' || 商品名称 || '|' || 数量 || '|' || 销售价 || '|' || 合计 || '|' || 成本价 FROM S_订购单_明细 WHERE 订单号='ZP-DD'"));
+    }
+
+    [Fact]
+    public void FreightMethodIsAddedByPostbackBehindThePageKey()
+    {
+        var b = Staff(site);
+        Assert.DoesNotContain("__VIEWSTATE", b.Get("ShopAdmin/YunFei.aspx")); // no key file: the first visit shows nothing
+        var before = (long)site.Scalar("SELECT COUNT(*) FROM 配送方式 WHERE 配送方式='新建配送方式'");
+        b.Post("ShopAdmin/YunFei.aspx", new() { ["__EVENTTARGET"] = "LinkButton3" });
+        Assert.Equal(before + 1, site.Scalar("SELECT COUNT(*) FROM 配送方式 WHERE 配送方式='新建配送方式'"));
+    }
 }

@@ -72,4 +72,81 @@ public class Part045Tests
         Assert.Contains("window.returnValue = 1", b.Html);
         Assert.Equal("XH-P1|2.5|选货仓", site.Scalar("SELECT 商品编号 || '|' || 销售价 || '|' || 仓库 FROM S_订购单_明细 WHERE 订单号='XH-DD'"));
     }
+
+    // The name of the field id (e.g. "chkDelete") in the grid row that shows key.
+    static string RowField(string html, string key, string id) =>
+        System.Text.RegularExpressions.Regex.Matches(html, "<tr.*?</tr>", System.Text.RegularExpressions.RegexOptions.Singleline).Select(m => m.Value).Where(r => r.Contains(key))
+            .Select(r => System.Text.RegularExpressions.Regex.Match(r, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value).First(n => n != "");
+
+    [Fact]
+    public void NewsIsAddedEditedListedByKindAndDeleted()
+    {
+        var b = Staff(site);
+        b.Get("ShopAdmin/NewsAdd.aspx");
+        b.Post("ShopAdmin/NewsAdd.aspx", new() { ["tbTitle"] = "045新闻", ["xType"] = "购物指南", ["tbOrder"] = "3", ["content1"] = "正文", ["Button1"] = "保存" });
+        Assert.Contains("添加完成", b.Html);
+        var id = site.Scalar("SELECT ID FROM News WHERE 标题='045新闻'");
+        b.Get("ShopAdmin/NewsAdd.aspx?ID=" + id);
+        Assert.Contains("value=\"045新闻\"", b.Html);
+        b.Post("ShopAdmin/NewsAdd.aspx?ID=" + id, new() { ["tbTitle"] = "045新闻改", ["xType"] = "售后服务", ["tbOrder"] = "5", ["content1"] = "改", ["Button1"] = "保存" });
+        Assert.Equal("售后服务|5.0", site.Scalar("SELECT 类别 || '|' || 排序 FROM News WHERE ID=$1", id));
+        Assert.DoesNotContain("045新闻改", b.Get("ShopAdmin/News.aspx")); // the first kind, 新闻资讯, is listed
+        b.Post("ShopAdmin/News.aspx", new() { ["RadioButtonList1"] = "售后服务", ["__EVENTTARGET"] = "RadioButtonList1$5" });
+        Assert.Contains("045新闻改", b.Html);
+        b.Post("ShopAdmin/News.aspx", new() { ["RadioButtonList1"] = "售后服务", [RowField(b.Html, "045新闻改", "chkDelete")] = "on", ["__EVENTTARGET"] = "Button4" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM News WHERE ID=$1", id));
+    }
+
+    static void ListKdd(Browser b, string client)
+    {
+        b.Get("ShopAdmin/OrderKdd.aspx");
+        b.Post("ShopAdmin/OrderKdd.aspx", new() { ["tbCo"] = client, ["tbBeginDate"] = "2026-01-01", ["tbEndDate"] = "2030-12-31", ["__EVENTTARGET"] = "LinkButton2" });
+    }
+
+    [Fact]
+    public void ExpressOrdersGetTheirCarrierAndAreShippedAndTakenBack()
+    {
+        site.Exec("INSERT INTO 配送方式 (配送方式, 运费) VALUES ('045快递', 10)");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 库存数, 组装) VALUES ('KDD-P', '快递货', '个', '快递仓', 5, 20, 0)");
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态, 订单金额, 数量, State) VALUES ('KDD-1', '2026-06-05 10:00:00', '快递单客户', '已审核', 50, 10, 0)");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 仓库, 数量, 销售价, 合计) VALUES ('KDD-1', 'KDD-P', '快递仓', 10, 5, 50)");
+        var b = Staff(site);
+        ListKdd(b, "快递单客户");
+        Assert.Contains("KDD-1", b.Html);
+        b.Post("ShopAdmin/OrderKdd.aspx", new() { [RowField(b.Html, "KDD-1", "ddlEms")] = "045快递", [RowField(b.Html, "KDD-1", "tbKddh")] = "SF045", ["Button4"] = " 保存 " });
+        Assert.Contains("快递单号修改完成", b.Html);
+        Assert.Equal("045快递|SF045", site.Scalar("SELECT 快递公司 || '|' || 快递单号 FROM S_订购单 WHERE 订单号='KDD-1'"));
+        var ship = RowField(b.Html, "KDD-1", "buttState");
+        b.Post("ShopAdmin/OrderKdd.aspx", new() { [ship + ".x"] = "1", [ship + ".y"] = "1" });
+        Assert.Contains("订单出库完成", b.Html);
+        Assert.Equal("已发货|1", site.Scalar("SELECT 状态 || '|' || State FROM S_订购单 WHERE 订单号='KDD-1'"));
+        Assert.Equal(10.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='KDD-P'"));
+        ListKdd(b, "快递单客户"); // shipped: the button now takes the goods back into stock
+        ship = RowField(b.Html, "KDD-1", "buttState");
+        b.Post("ShopAdmin/OrderKdd.aspx", new() { [ship + ".x"] = "1", [ship + ".y"] = "1" });
+        Assert.Equal("已审核|0", site.Scalar("SELECT 状态 || '|' || State FROM S_订购单 WHERE 订单号='KDD-1'"));
+        Assert.Equal(20.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='KDD-P'"));
+    }
+
+    [Fact]
+    public void ExpressOrderWithGoodsOutOfStockIsNotShipped()
+    {
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态, State) VALUES ('KDD-Q', '2026-06-05 10:00:00', '缺货单客户', '已审核', 0)");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 数量, 库存状态) VALUES ('KDD-Q', 'KDD-QP', 1, '缺货')");
+        var b = Staff(site);
+        ListKdd(b, "缺货单客户");
+        var ship = RowField(b.Html, "KDD-Q", "buttState");
+        b.Post("ShopAdmin/OrderKdd.aspx", new() { [ship + ".x"] = "1", [ship + ".y"] = "1" });
+        Assert.Contains("订单有缺货商品，不允许出库", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT State FROM S_订购单 WHERE 订单号='KDD-Q'"));
+    }
+
+    [Fact]
+    public void SalesOrdersStopAtThePageKeyOnTheFirstVisit()
+    {
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称) VALUES ('SO-KEY', '2026-06-05 10:00:00', '钥匙客户')");
+        var html = Staff(site).Get("ShopAdmin/SellOrder.aspx");
+        Assert.DoesNotContain("__VIEWSTATE", html); // no key file: the page shows no orders
+        Assert.DoesNotContain("SO-KEY", html);
+    }
 }

@@ -149,4 +149,32 @@ public class Part046Tests
         b.Get("Mall/Fxd.aspx");
         Assert.EndsWith("/Mall/Login.aspx", b.Location);
     }
+
+    [Fact]
+    public void FollowedGoodsCartKeepsToTheGoodsLimitsAndIsEmptied()
+    {
+        var b = ShopMember.LogIn(site, "m46gz", out var client, out _);
+        var id = AddGoods("关注限量046", 2, 5);
+        site.Exec("INSERT INTO 关注商品 (客户ID, 产品ID) VALUES ($1, $2)", client, id);
+        var item = Item(b.Get("Shop/GuanZhu.aspx"), "关注限量046");
+        b.Post("Shop/GuanZhu.aspx", new() { [item + "$tbSn"] = "3", ["__EVENTTARGET"] = item + "$buttBuy" });
+        Assert.Contains("已加入购物车", b.Html);
+        // the cart beside the list: its quantities are edited within 起订量 and 限购数量
+        b.Post("Shop/GuanZhu.aspx", new() { ["CartList$ctl00$tbSn"] = "7", ["ibCartEdit.x"] = "1", ["ibCartEdit.y"] = "1" });
+        Assert.Contains("该商品最大限购5", b.Html);
+        b.Post("Shop/GuanZhu.aspx", new() { ["CartList$ctl00$tbSn"] = "1", ["ibCartEdit.x"] = "1", ["ibCartEdit.y"] = "1" });
+        Assert.Contains("该商品最低起订量2", b.Html);
+        b.Post("Shop/GuanZhu.aspx", new() { ["CartList$ctl00$tbSn"] = "4", ["ibCartEdit.x"] = "1", ["ibCartEdit.y"] = "1" });
+        Assert.Equal("4.0|8.0", site.Scalar("SELECT 数量 || '|' || 合计金额 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=$2", client, id));
+        b.Post("Shop/GuanZhu.aspx", new() { ["CartList$ctl00$ibDel.x"] = "1", ["CartList$ctl00$ibDel.y"] = "1" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 客户ID=$1", client));
+    }
+
+    [Fact]
+    public void FollowedGoodsAreForMembersOnly()
+    {
+        var b = Guest(site, "Mall/Product2.aspx");
+        b.Get("Shop/GuanZhu.aspx");
+        Assert.EndsWith("/Shop/Login.aspx", b.Location);
+    }
 }
