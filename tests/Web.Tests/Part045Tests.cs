@@ -110,7 +110,12 @@ public class Part045Tests
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 库存数, 组装) VALUES ('KDD-P', '快递货', '个', '快递仓', 5, 20, 0)");
         site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态, 订单金额, 数量, State) VALUES ('KDD-1', '2026-06-05 10:00:00', '快递单客户', '已审核', 50, 10, 0)");
         site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 仓库, 数量, 销售价, 合计) VALUES ('KDD-1', 'KDD-P', '快递仓', 10, 5, 50)");
+        site.Exec("INSERT INTO Client (公司, 用户名, 会员积分, 累计消费) VALUES ('快递单客户', 'kdd045', 0, 0)");
+        // one point for each 10 of the order (积分设置, read at login), put back as found
+        var points = site.Scalar("SELECT 积分设置 FROM 销售设置 WHERE ID=1");
+        site.Exec("UPDATE 销售设置 SET 积分设置='10' WHERE ID=1");
         var b = Staff(site);
+        site.Exec("UPDATE 销售设置 SET 积分设置=$1 WHERE ID=1", points);
         ListKdd(b, "快递单客户");
         Assert.Contains("KDD-1", b.Html);
         b.Post("ShopAdmin/OrderKdd.aspx", new() { [RowField(b.Html, "KDD-1", "ddlEms")] = "045快递", [RowField(b.Html, "KDD-1", "tbKddh")] = "SF045", ["Button4"] = " 保存 " });
@@ -121,11 +126,13 @@ public class Part045Tests
         Assert.Contains("订单出库完成", b.Html);
         Assert.Equal("已发货|1", site.Scalar("SELECT 状态 || '|' || State FROM S_订购单 WHERE 订单号='KDD-1'"));
         Assert.Equal(10.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='KDD-P'"));
+        Assert.Equal("5.0|50.0", site.Scalar("SELECT 会员积分 || '|' || 累计消费 FROM Client WHERE 公司='快递单客户'"));
         ListKdd(b, "快递单客户"); // shipped: the button now takes the goods back into stock
         ship = RowField(b.Html, "KDD-1", "buttState");
         b.Post("ShopAdmin/OrderKdd.aspx", new() { [ship + ".x"] = "1", [ship + ".y"] = "1" });
         Assert.Equal("已审核|0", site.Scalar("SELECT 状态 || '|' || State FROM S_订购单 WHERE 订单号='KDD-1'"));
         Assert.Equal(20.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='KDD-P'"));
+        Assert.Equal("0.0|0.0", site.Scalar("SELECT 会员积分 || '|' || 累计消费 FROM Client WHERE 公司='快递单客户'"));
     }
 
     [Fact]
