@@ -1120,6 +1120,7 @@ namespace System.Data.OleDb
         //   SELECT [DISTINCT] TOP n ...   -> SELECT [DISTINCT] ... LIMIT n  (at the end of its statement
         //                                    or of the parentheses it stands in)
         //   #2026-01-02#                  -> '2026-01-02 00:00:00'           (Jet)
+        //   '2026/1/2 3:04:05'            -> '2026-01-02 03:04:05'           (dates as the culture writes them)
         //   "text"                        -> 'text'                          (Jet)
         //   a & b                         -> a || b                          (Jet)
         //   'x' + a, a + 'x'              -> 'x' || a, a || 'x'
@@ -1133,6 +1134,8 @@ namespace System.Data.OleDb
         //   N'text', dbo.T, WITH (NOLOCK) -> 'text', T, (nothing)            (T-SQL)
         //   convert(varchar(10), x, 23)   -> tsql_convert('varchar(10)', x, 23)  (T-SQL)
         //   SELECT a.col, ... ORDER BY col -> SELECT a.col AS col, ...       (T-SQL: see NameBareColumns)
+        static readonly Regex SlashDate = new Regex(@"^'\d{4}/\d{1,2}/\d{1,2}( \d{1,2}:\d{1,2}(:\d{1,2})?)?'$");
+
         internal static string Rewrite(string sql, SqlDialect dialect)
         {
             List<Tok> t = Tokenize(sql, dialect);
@@ -1145,6 +1148,12 @@ namespace System.Data.OleDb
                     string inner = k.S.Substring(1, k.S.Length - 2);
                     DateTime d;
                     k.S = TryParseDate(inner, out d) ? Quote(FormatDate(d)) : Quote(inner);
+                }
+                else if (k.K == T.Str && SlashDate.IsMatch(k.S))
+                {
+                    // a date as this culture writes it (2026/12/5 10:00:00): stored as the engine stores dates
+                    DateTime d;
+                    if (TryParseDate(k.S.Substring(1, k.S.Length - 2), out d)) k.S = Quote(FormatDate(d));
                 }
                 else if (k.K == T.DqStr && jet)
                 {

@@ -121,6 +121,7 @@ public class Part045Tests
         Assert.Contains("订单出库完成", b.Html);
         Assert.Equal("已发货|1", site.Scalar("SELECT 状态 || '|' || State FROM S_订购单 WHERE 订单号='KDD-1'"));
         Assert.Equal(10.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='KDD-P'"));
+        Assert.Equal("2026-06-05 10:00:00", site.Scalar("SELECT 日期 FROM S_订购单_明细 WHERE 订单号='KDD-1'")); // the order's date, stored as a date
         Assert.Equal("5.0|50.0", site.Scalar("SELECT 会员积分 || '|' || 累计消费 FROM Client WHERE 公司='快递单客户'"));
         ListKdd(b, "快递单客户"); // shipped: the button now takes the goods back into stock
         ship = RowField(b.Html, "KDD-1", "buttState");
