@@ -19,29 +19,88 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public sealed class OleDbConnection : DbConnection, IJetConnection
+    public sealed class OleDbConnection : JetConnection
     {
+        // Data Source must name an existing file: a missing database is an error, never a new file.
+        public OleDbConnection() : base("OleDb", SqlDialect.Jet, true) { }
+        public OleDbConnection(string connectionString) : this() { ConnectionString = connectionString; }
+
+        public override string Database { get { return ""; } }
+        public override string DataSource { get { try { return FilePath; } catch (ArgumentException) { return ""; } } }
+        internal override string FilePath { get { return JetSql.AccessFilePath(ConnectionString); } }
+        public new OleDbCommand CreateCommand() { return new OleDbCommand("", this); }
+        protected override DbCommand CreateDbCommand() { return CreateCommand(); }
+    }
+
+    public sealed class OleDbCommand : JetCommand<OleDbConnection, OleDbParameter, OleDbParameterCollection, OleDbDataReader>
+    {
+        public OleDbCommand() { }
+        public OleDbCommand(string cmdText) { CommandText = cmdText; }
+        public OleDbCommand(string cmdText, OleDbConnection connection) { CommandText = cmdText; Connection = connection; }
+
+        internal override OleDbDataReader NewReader(JetReaderCore core) { return new OleDbDataReader(core); }
+    }
+
+    public sealed class OleDbDataReader : JetDataReader
+    {
+        internal OleDbDataReader(JetReaderCore core) : base(core) { }
+    }
+
+    public sealed class OleDbDataAdapter : JetDataAdapter<OleDbCommand>
+    {
+        public OleDbDataAdapter() { }
+        public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
+        public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection) { SelectCommand = new OleDbCommand(selectCommandText, selectConnection); }
+        public OleDbDataAdapter(string selectCommandText, string selectConnectionString) : this(selectCommandText, new OleDbConnection(selectConnectionString)) { }
+    }
+
+    public sealed class OleDbCommandBuilder : JetCommandBuilder<OleDbDataAdapter, OleDbCommand>
+    {
+        public OleDbCommandBuilder() { }
+        public OleDbCommandBuilder(OleDbDataAdapter adapter) { DataAdapter = adapter; }
+    }
+
+    public sealed class OleDbParameter : JetParameter
+    {
+        public OleDbParameter() { }
+        public OleDbParameter(string name, object value) : this() { ParameterName = name; Value = value; }
+        public OleDbParameter(string name, OleDbType dataType) : this() { ParameterName = name; OleDbType = dataType; }
+        public OleDbParameter(string name, OleDbType dataType, int size) : this(name, dataType) { Size = size; }
+
+        public OleDbType OleDbType { get; set; }
+    }
+
+    public sealed class OleDbParameterCollection : JetParameterCollection<OleDbParameter>
+    {
+        public OleDbParameter Add(string name, OleDbType dataType) { return Add(new OleDbParameter(name, dataType)); }
+        public OleDbParameter Add(string name, OleDbType dataType, int size) { return Add(new OleDbParameter(name, dataType, size)); }
+        public OleDbParameter AddWithValue(string name, object value) { return Add(new OleDbParameter(name, value)); }
+    }
+
+    // The connection of both stand-ins: one SQLite connection on the file the stand-in names.
+    public abstract class JetConnection : DbConnection, IJetConnection
+    {
+        readonly string standIn;
+        readonly SqlDialect dialect;
+        readonly bool mustExist;
         string connectionString = "";
         SqliteConnection inner;
 
-        public OleDbConnection() { }
-        public OleDbConnection(string connectionString) { this.connectionString = connectionString ?? ""; }
+        internal JetConnection(string standIn, SqlDialect dialect, bool mustExist) { this.standIn = standIn; this.dialect = dialect; this.mustExist = mustExist; }
 
         public override string ConnectionString
         {
             get { return connectionString; }
             set { connectionString = value ?? ""; }
         }
-        public override string Database { get { return ""; } }
-        public override string DataSource { get { try { return JetSql.AccessFilePath(connectionString); } catch (ArgumentException) { return ""; } } }
+        internal abstract string FilePath { get; }
         public override string ServerVersion { get { return "SQLite " + SqliteConnection.SQLiteVersion; } }
         public override ConnectionState State { get { return inner == null ? ConnectionState.Closed : ConnectionState.Open; } }
 
-        // Data Source must name an existing file: a missing database is an error, never a new file.
         public override void Open()
         {
             if (inner != null) return;
-            inner = JetEngine.OpenSqlite(JetSql.AccessFilePath(connectionString), true);
+            inner = JetEngine.OpenSqlite(FilePath, mustExist);
         }
 
         public override void Close()
@@ -50,42 +109,41 @@ namespace System.Data.OleDb
             try { inner.Close(); inner.Dispose(); } finally { inner = null; }
         }
 
-        public override void ChangeDatabase(string databaseName) { throw new NotSupportedException("ChangeDatabase is not supported by the OleDb stand-in."); }
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException("Transactions are not supported by the OleDb stand-in."); }
-        public new OleDbCommand CreateCommand() { return new OleDbCommand("", this); }
-        protected override DbCommand CreateDbCommand() { return CreateCommand(); }
+        public override void ChangeDatabase(string databaseName) { throw new NotSupportedException("ChangeDatabase is not supported by the " + standIn + " stand-in."); }
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException("Transactions are not supported by the " + standIn + " stand-in."); }
         protected override void Dispose(bool disposing) { if (disposing) Close(); base.Dispose(disposing); }
 
         SqliteConnection IJetConnection.Inner { get { return inner; } }
-        SqlDialect IJetConnection.Dialect { get { return SqlDialect.Jet; } }
+        SqlDialect IJetConnection.Dialect { get { return dialect; } }
     }
 
-    public sealed class OleDbCommand : DbCommand
+    // The command of both stand-ins.
+    public abstract class JetCommand<TConnection, TParameter, TParameters, TReader> : DbCommand
+        where TConnection : JetConnection
+        where TParameter : DbParameter, new()
+        where TParameters : JetParameterCollection<TParameter>, new()
+        where TReader : JetDataReader
     {
-        readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
+        readonly TParameters parameters = new TParameters();
         string commandText = "";
         int timeout = 30;
         CommandType commandType = CommandType.Text;
 
-        public OleDbCommand() { }
-        public OleDbCommand(string cmdText) { CommandText = cmdText; }
-        public OleDbCommand(string cmdText, OleDbConnection connection) { CommandText = cmdText; Connection = connection; }
-
         public override string CommandText { get { return commandText; } set { commandText = value ?? ""; } }
         public override int CommandTimeout { get { return timeout; } set { timeout = value; } }
         public override CommandType CommandType { get { return commandType; } set { commandType = value; } }
-        public new OleDbConnection Connection { get; set; }
-        public new OleDbParameterCollection Parameters { get { return parameters; } }
+        public new TConnection Connection { get; set; }
+        public new TParameters Parameters { get { return parameters; } }
         public override UpdateRowSource UpdatedRowSource { get; set; }
         public override bool DesignTimeVisible { get; set; }
-        protected override DbConnection DbConnection { get { return Connection; } set { Connection = (OleDbConnection)value; } }
+        protected override DbConnection DbConnection { get { return Connection; } set { Connection = (TConnection)value; } }
         protected override DbParameterCollection DbParameterCollection { get { return parameters; } }
         protected override DbTransaction DbTransaction { get { return null; } set { } }
 
         // The results are read in full when the command runs, so there is nothing left to stop.
         public override void Cancel() { }
         public override void Prepare() { }
-        public new OleDbParameter CreateParameter() { return new OleDbParameter(); }
+        public new TParameter CreateParameter() { return new TParameter(); }
         protected override DbParameter CreateDbParameter() { return CreateParameter(); }
 
         public override int ExecuteNonQuery()
@@ -96,51 +154,44 @@ namespace System.Data.OleDb
         {
             return JetEngine.ExecuteReader(Connection, commandText, commandType, parameters.List, timeout, CommandBehavior.Default).Scalar();
         }
-        public new OleDbDataReader ExecuteReader() { return ExecuteReader(CommandBehavior.Default); }
-        public new OleDbDataReader ExecuteReader(CommandBehavior behavior)
+        public new TReader ExecuteReader() { return ExecuteReader(CommandBehavior.Default); }
+        public new TReader ExecuteReader(CommandBehavior behavior)
         {
-            return new OleDbDataReader(JetEngine.ExecuteReader(Connection, commandText, commandType, parameters.List, timeout, behavior));
+            return NewReader(JetEngine.ExecuteReader(Connection, commandText, commandType, parameters.List, timeout, behavior));
         }
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return ExecuteReader(behavior); }
+        internal abstract TReader NewReader(JetReaderCore core);
     }
 
-    public sealed class OleDbDataReader : JetDataReader
+    // The data adapter of both stand-ins.
+    public abstract class JetDataAdapter<TCommand> : DbDataAdapter where TCommand : DbCommand
     {
-        internal OleDbDataReader(JetReaderCore core) : base(core) { }
-    }
+        internal Component Builder;
 
-    public sealed class OleDbDataAdapter : DbDataAdapter
-    {
-        internal OleDbCommandBuilder Builder;
-
-        public OleDbDataAdapter() { }
-        public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
-        public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection) { SelectCommand = new OleDbCommand(selectCommandText, selectConnection); }
-        public OleDbDataAdapter(string selectCommandText, string selectConnectionString) : this(selectCommandText, new OleDbConnection(selectConnectionString)) { }
-
-        public new OleDbCommand SelectCommand { get { return (OleDbCommand)base.SelectCommand; } set { base.SelectCommand = value; } }
-        public new OleDbCommand InsertCommand { get { return (OleDbCommand)base.InsertCommand; } set { base.InsertCommand = value; } }
-        public new OleDbCommand UpdateCommand { get { return (OleDbCommand)base.UpdateCommand; } set { base.UpdateCommand = value; } }
-        public new OleDbCommand DeleteCommand { get { return (OleDbCommand)base.DeleteCommand; } set { base.DeleteCommand = value; } }
+        public new TCommand SelectCommand { get { return (TCommand)base.SelectCommand; } set { base.SelectCommand = value; } }
+        public new TCommand InsertCommand { get { return (TCommand)base.InsertCommand; } set { base.InsertCommand = value; } }
+        public new TCommand UpdateCommand { get { return (TCommand)base.UpdateCommand; } set { base.UpdateCommand = value; } }
+        public new TCommand DeleteCommand { get { return (TCommand)base.DeleteCommand; } set { base.DeleteCommand = value; } }
 
         // Update(DataSet, string), Update(DataTable) and Update(DataRow[]) all come here. With a
         // command builder the INSERT/UPDATE/DELETE statements are made from the table of the SELECT.
         protected override int Update(DataRow[] dataRows, DataTableMapping tableMapping)
         {
             if (Builder == null) return base.Update(dataRows, tableMapping);
-            OleDbCommand select = SelectCommand;
+            TCommand select = SelectCommand;
             if (select == null || select.Connection == null) throw new InvalidOperationException("Update requires a SelectCommand with a Connection.");
-            return JetEngine.UpdateRows(select.Connection, select.CommandText, dataRows, tableMapping, AcceptChangesDuringUpdate);
+            return JetEngine.UpdateRows((IJetConnection)select.Connection, select.CommandText, dataRows, tableMapping, AcceptChangesDuringUpdate);
         }
     }
 
-    public sealed class OleDbCommandBuilder : Component
+    // The command builder of both stand-ins: it only marks its adapter (see JetDataAdapter.Update).
+    public abstract class JetCommandBuilder<TAdapter, TCommand> : Component
+        where TAdapter : JetDataAdapter<TCommand>
+        where TCommand : DbCommand
     {
-        OleDbDataAdapter adapter;
-        public OleDbCommandBuilder() { }
-        public OleDbCommandBuilder(OleDbDataAdapter adapter) { DataAdapter = adapter; }
+        TAdapter adapter;
 
-        public OleDbDataAdapter DataAdapter
+        public TAdapter DataAdapter
         {
             get { return adapter; }
             set
@@ -152,16 +203,13 @@ namespace System.Data.OleDb
         }
     }
 
-    public sealed class OleDbParameter : DbParameter
+    // The parameter of both stand-ins.
+    public abstract class JetParameter : DbParameter
     {
         string name = "";
         string sourceColumn = "";
-        public OleDbParameter() { SourceVersion = DataRowVersion.Current; Direction = ParameterDirection.Input; }
-        public OleDbParameter(string name, object value) : this() { ParameterName = name; Value = value; }
-        public OleDbParameter(string name, OleDbType dataType) : this() { ParameterName = name; OleDbType = dataType; }
-        public OleDbParameter(string name, OleDbType dataType, int size) : this(name, dataType) { Size = size; }
+        internal JetParameter() { SourceVersion = DataRowVersion.Current; Direction = ParameterDirection.Input; }
 
-        public OleDbType OleDbType { get; set; }
         public override DbType DbType { get; set; }
         public override ParameterDirection Direction { get; set; }
         public override bool IsNullable { get; set; }
@@ -172,13 +220,6 @@ namespace System.Data.OleDb
         public override DataRowVersion SourceVersion { get; set; }
         public override object Value { get; set; }
         public override void ResetDbType() { DbType = DbType.Object; }
-    }
-
-    public sealed class OleDbParameterCollection : JetParameterCollection<OleDbParameter>
-    {
-        public OleDbParameter Add(string name, OleDbType dataType) { return Add(new OleDbParameter(name, dataType)); }
-        public OleDbParameter Add(string name, OleDbType dataType, int size) { return Add(new OleDbParameter(name, dataType, size)); }
-        public OleDbParameter AddWithValue(string name, object value) { return Add(new OleDbParameter(name, value)); }
     }
 
     // The data reader of both stand-ins, over results read in full.
