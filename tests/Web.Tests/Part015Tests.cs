@@ -201,7 +201,13 @@ public class Part015Tests
     public void GoodsPickerListsTheWarehousesGoodsToChoose()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 计量单位) VALUES ('GC15-1', '挑选商品15', '挑选仓15', 4, '只')");
-        var html = Staff(site).Get("Product/GetComm.aspx?CK=" + Uri.EscapeDataString("挑选仓15"));
+        var b = Staff(site);
+        b.SetCookie("Bravero_CoName", "x");
+        b.Get("BraveroLoginPage.aspx"); // the back office, opened first, writes the category tree the picker shows
+        var html = b.Get("Product/GetComm.aspx?CK=" + Uri.EscapeDataString("挑选仓15"));
         Assert.Contains("javascript:SetComm(&#39;GC15-1&#39;,&#39;挑选商品15&#39;,&#39;只&#39;)", html);
+        b.Get("Product/GetComm.aspx?CK="); // all warehouses: the search finds the goods of each
+        b.Post("Product/GetComm.aspx", new() { ["tbKey"] = "挑选商品15", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("GC15-1", b.Html);
     }
 }
