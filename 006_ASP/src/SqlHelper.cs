@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.OleDb;
 using System.Web;
 using System.Web.UI.WebControls;
 
@@ -11,12 +10,7 @@ public static partial class SqlHelper
 {
     public static void FillDataList(DataList dl, string sql, Wuqi.Webdiyer.AspNetPager pager)
     {
-        string strPath = HttpContext.Current.Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.vendor.example_Data#.mdb";
-        DataTable dt = new DataTable();
-        using (OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Jet OLEDB:Database Password=DB_PASSWORD;Data Source=" + strPath))
-        {
-            new OleDbDataAdapter(sql, conn).Fill(dt);
-        }
+        DataTable dt = Dal.SqlHelper.Query(sql);
         PagedDataSource pds = new PagedDataSource();
         pds.DataSource = dt.DefaultView;
         pds.AllowPaging = true;

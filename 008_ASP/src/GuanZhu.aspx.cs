@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -37,18 +36,11 @@ public partial class Shop_GuanZhu
         return StrToInt(Session["ShopClientID"], 0);
     }
 
-    // Runs SQL with its values as parameters; a SELECT gives its rows.
+    // Runs SQL with its values as parameters (the data layer Dal); a SELECT gives its rows.
     DataTable Query(string sql, params object[] values)
     {
-        string strPath = System.Web.HttpContext.Current.Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.vendor.example_Data#.mdb";
-        using (OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Jet OLEDB:Database Password=DB_PASSWORD;Data Source=" + strPath))
-        {
-            OleDbCommand cmd = new OleDbCommand(sql, conn);
-            for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-            DataTable dt = new DataTable();
-            if (sql.TrimStart().StartsWith("Select", StringComparison.OrdinalIgnoreCase)) new OleDbDataAdapter(cmd).Fill(dt);
-            else { conn.Open(); cmd.ExecuteNonQuery(); }
-            return dt;
-        }
+        if (sql.TrimStart().StartsWith("Select", StringComparison.OrdinalIgnoreCase)) return Dal.SqlHelper.Query(sql, values);
+        Dal.SqlHelper.ExecuteSql(sql, values);
+        return new DataTable();
     }
 }

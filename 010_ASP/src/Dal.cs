@@ -3,7 +3,8 @@ using System.Data;
 using System.Data.OleDb;
 using System.Web;
 
-// The data layer that Shop_OrderList (Mall/OrderList.aspx) calls, written from its calls: the orders of
+// The data layer that Shop_OrderList (Mall/OrderList.aspx) calls, written from its calls (its SqlHelper also runs
+// the parameterized SQL of the other written pages and helpers): the orders of
 // the table orders that the page's own SQL names, on the program's database.
 namespace Dal
 {

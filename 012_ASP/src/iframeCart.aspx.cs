@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
@@ -43,16 +42,9 @@ public partial class Shop_iframeCart : FunClass
     // Runs the cart SQL with the client's ID as parameter: a query, or with the row's ID a statement.
     DataTable CartTable(string sql, object rowId)
     {
-        string strPath = System.Web.HttpContext.Current.Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.vendor.example_Data#.mdb";
-        using (OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Jet OLEDB:Database Password=DB_PASSWORD;Data Source=" + strPath))
-        {
-            OleDbCommand cmd = new OleDbCommand(sql, conn);
-            cmd.Parameters.AddWithValue("@客户ID", StrToInt(Session["ShopClientID"], 0));
-            if (rowId != null) cmd.Parameters.AddWithValue("@ID", rowId);
-            DataTable dt = new DataTable();
-            if (rowId == null) new OleDbDataAdapter(cmd).Fill(dt);
-            else { conn.Open(); cmd.ExecuteNonQuery(); }
-            return dt;
-        }
+        int clientId = StrToInt(Session["ShopClientID"], 0);
+        if (rowId == null) return Dal.SqlHelper.Query(sql, clientId);
+        Dal.SqlHelper.ExecuteSql(sql, clientId, rowId);
+        return new DataTable();
     }
 }

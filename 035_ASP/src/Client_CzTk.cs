@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
@@ -93,15 +92,8 @@ public class Client_CzTk : FunClass
     // its first value (null when no row).
     object Exec(bool query, string sql, params object[] values)
     {
-        string path = Request.PhysicalApplicationPath + "\\App_Data\\#www.vendor.example_Data#.mdb";
-        using (OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path))
-        {
-            conn.Open();
-            OleDbCommand cmd = new OleDbCommand(sql, conn);
-            foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
-            if (query) return cmd.ExecuteScalar();
-            cmd.ExecuteNonQuery();
-            return null;
-        }
+        if (!query) { Dal.SqlHelper.ExecuteSql(sql, values); return null; }
+        DataTable dt = Dal.SqlHelper.Query(sql, values);
+        return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
     }
 }

@@ -63,15 +63,9 @@ public partial class Stat_DhdPhStat : FunClass
         if (ddlGys.SelectedValue != "") { sql += " And 供应商=?"; cmd.Parameters.AddWithValue("g", ddlGys.SelectedValue); }
         if (tbCo.Text.Trim() != "") { sql += " And 客户=?"; cmd.Parameters.AddWithValue("k", tbCo.Text.Trim()); }
         cmd.CommandText = sql + " Order By 日期 Desc";
-        string strPath = Request.PhysicalApplicationPath + "\\App_Data\\#www.vendor.example_Data#.mdb";
-        using (OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Data Source=" + strPath))
-        {
-            cmd.Connection = conn;
-            conn.Open();
-            DataTable dt = new DataTable();
-            new OleDbDataAdapter(cmd).Fill(dt);
-            return dt;
-        }
+        object[] values = new object[cmd.Parameters.Count];
+        for (int i = 0; i < values.Length; i++) values[i] = cmd.Parameters[i].Value;
+        return Dal.SqlHelper.Query(cmd.CommandText, values);
     }
 
     protected void GetInfo()

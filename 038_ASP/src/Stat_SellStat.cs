@@ -53,15 +53,9 @@ public partial class Stat_SellStat : FunClass
         if (ddlUser.SelectedIndex > 0) { sql += " And 经手人=?"; cmd.Parameters.AddWithValue("h", ddlUser.SelectedValue); }
         if (tbCo.Text.Trim() != "") { sql += " And 客户名称 Like ?"; cmd.Parameters.AddWithValue("k", "%" + tbCo.Text.Trim() + "%"); }
         cmd.CommandText = sql + " Order By 销售日期 Desc,ID Desc";
-        string strPath = Request.PhysicalApplicationPath + "\\App_Data\\#www.vendor.example_Data#.mdb";
-        using (OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Data Source=" + strPath))
-        {
-            cmd.Connection = conn;
-            conn.Open();
-            DataTable dt = new DataTable();
-            new OleDbDataAdapter(cmd).Fill(dt);
-            return dt;
-        }
+        object[] values = new object[cmd.Parameters.Count];
+        for (int i = 0; i < values.Length; i++) values[i] = cmd.Parameters[i].Value;
+        return Dal.SqlHelper.Query(cmd.CommandText, values);
     }
 
     protected void GetInfo()
