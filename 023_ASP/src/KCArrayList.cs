@@ -1,6 +1,5 @@
 using System.Data;
 using System.Data.OleDb;
-using System.Web;
 
 /// <summary>
 /// KCArrayList and CreateClass.CommClass: the data helpers that Edit.aspx.cs (Gys_Edit) calls and no
@@ -9,12 +8,10 @@ using System.Web;
 /// </summary>
 public static class KCArrayList
 {
+    // the program's database, opened as DBHelper (002) opens it
     internal static OleDbConnection Open()
     {
-        string path = HttpContext.Current.Request.PhysicalApplicationPath + "\\App_Data\\#www.vendor.example_Data#.mdb";
-        OleDbConnection con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Jet OLEDB:Database Password=DB_PASSWORD;Data Source=" + path);
-        con.Open();
-        return con;
+        return DBHelper.Open();
     }
 
     public static DataSet Query(string sql)
