@@ -149,7 +149,10 @@ public class Part043Tests
         var id = Wap.NewGoods(site, "手机商品页", 12.5, stock: 3, min: 2, max: 6);
         var b = Wap.Member(site, "wshow");
         var client = site.Scalar("SELECT ID FROM Client WHERE 用户名='wshow'");
-        b.Get($"Wap/ProductShow.aspx?ID={id}");
+        var html = b.Get($"Wap/ProductShow.aspx?ID={id}");
+        Assert.Contains("<h3>手机商品页</h3>", html);
+        Assert.Contains("￥12.50/件", html);
+        Assert.Contains("库存：3", html);
         Assert.Equal(1L, site.Scalar("SELECT 点击量 FROM S_商品库存 WHERE ID=$1", id));
         b.Post($"Wap/ProductShow.aspx?ID={id}", new() { ["prosum"] = "1", ["__EVENTTARGET"] = "toCart_goods" });
         Assert.Contains("最低起订量2件", b.Html);
