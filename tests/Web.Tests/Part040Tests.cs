@@ -9,7 +9,7 @@ public class Part040Tests
     public Part040Tests(SiteFixture site) { this.site = site; }
 
     [Fact]
-    public void ProductListShowsGoodsOnSaleAndSearchesThem()
+    public void ProductListShowsGoodsOnSaleSearchesThemAndFillsTheCart()
     {
         Wap.NewGoods(site, "列表红茶", 30, tree: "|0701");
         Wap.NewGoods(site, "列表绿茶", 20, tree: "|0702");
@@ -24,6 +24,8 @@ public class Part040Tests
         b.Post("Wap/ProductCart.aspx", new() { ["tbKeys"] = "绿茶", ["__EVENTTARGET"] = "lbSo" });
         Assert.Contains("列表绿茶", b.Html);
         Assert.DoesNotContain("列表红茶", b.Html);
+        b.Post("Wap/ProductCart.aspx", new() { ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$ibBuy.x"] = "1", ["OrderList$ctl00$ibBuy.y"] = "1" });
+        Assert.Equal(60.0, site.Scalar("SELECT 合计金额 FROM 购物车 WHERE 客户ID=(SELECT ID FROM Client WHERE 用户名='wlist')"));
     }
 
     [Fact]

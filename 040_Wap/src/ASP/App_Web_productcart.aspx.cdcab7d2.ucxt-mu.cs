@@ -225,6 +225,7 @@ namespace ASP {
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(30, System.Web.UI.WebControls.UnitType.Pixel);
             @__ctrl.Attributes["style"] = "margin-left:8px;";
             @__ctrl.DataBinding += new System.EventHandler(this.@__DataBinding__control10);
+            @__ctrl.Click += new System.Web.UI.ImageClickEventHandler(this.ibEdit_Click);
             return @__ctrl;
         }
         
@@ -237,6 +238,7 @@ namespace ASP {
             // the usual command fields.
             @__ctrl.CommandName = System.Convert.ToString(this.Eval("ID"), System.Globalization.CultureInfo.CurrentCulture);
             @__ctrl.CommandArgument = System.Convert.ToString(this.Eval("数量"), System.Globalization.CultureInfo.CurrentCulture);
+            @__ctrl.CssClass = System.Convert.ToString(Container.ItemIndex, System.Globalization.CultureInfo.CurrentCulture);
         }
         
         /// <summary>
