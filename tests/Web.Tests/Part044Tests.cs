@@ -87,6 +87,8 @@ public class Part044Tests
         b.Post("Wap/OrderList.aspx", new() { ["rbType"] = "已付款", ["__EVENTTARGET"] = "rbType$4" });
         Assert.Contains("WL-B", b.Html);
         Assert.DoesNotContain("WL-C", b.Html);
+        b.Get("Wap/Wap_OrderList.aspx"); // another program's copy of this page, left out
+        Assert.Equal(404, (int)b.Response.StatusCode);
     }
 
     [Fact]
@@ -131,6 +133,7 @@ public class Part044Tests
         Assert.Equal("新地址", site.Scalar("SELECT 交货地址 FROM S_订购单 WHERE 订单号='WE-1'"));
         Assert.Equal("改单快递", site.Scalar("SELECT 快递公司 FROM S_订购单 WHERE 订单号='WE-1'"));
         Assert.Equal(28.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号='WE-1'"));
+        Assert.Contains("改了", b.Get("Wap/OrderEdit.aspx?OrderNo=WE-1")); // the note saved is the note shown
     }
 
     [Fact]
@@ -141,6 +144,5 @@ public class Part044Tests
         var html = b.Get("Wap/AlipayList.aspx");
         Assert.Contains("付款列表银行", html);
         Assert.Contains("77.50", html);
-        Assert.Contains("暂无订单信息", b.Get("Wap/Wap_OrderList.aspx")); // the order list's markup page, with no orders
     }
 }
