@@ -218,7 +218,7 @@ public partial class Wap_OrderEdit : FunClass
             dr["客户电话"] = tbTel.Text;
             dr["交货地址"] = tbAddr.Text;
             dr["数量"] = lbSnCount.Text;
-            dr["订货方备注"] = tbMemo.Text;
+            dr["备注"] = tbMemo.Text;
             dr["优惠金额"] = 0;
             dr["快递公司"] = ddlEMS.SelectedValue;
             DataRow dr2 = RunDataRow("Select 运费,配送方式 From 配送方式 Where ID=" + ddlEMS.SelectedValue);
