@@ -38,7 +38,7 @@
             <td style="padding-left:0px"><div class="tableborder" id="GoodsList">
 
                   <asp:GridView ID="GvData" runat="server" AutoGenerateColumns="False" 
-                    CssClass="gridview" EmptyDataText="没有数据" EnableModelValidation="True" 
+                    CssClass="gridview" EnableModelValidation="True" 
                       onrowdatabound="GvData_RowDataBound" onsorting="GvData_Sorting" 
                       Width="100%" onrowcreated="GvData_RowCreated">
                       <Columns>
