@@ -167,7 +167,7 @@ public partial class System_ClientTree : FunClass,  IRequiresSessionState
         TreeNode tnuser2;
         if (tbTree2Code.Value.Length == 2)
         {
-            dr = RunDataTable("Select  max(编号) as Numbers From A_客户分组 where len(编号)=4 and left(编号,2)=" + StrToInt(tbTree2Code.Value).ToString()).Rows[0];
+            dr = RunDataTable("Select  max(编号) as Numbers From A_客户分组 where len(编号)=4 and left(编号,2)='" + SqlStr(tbTree2Code.Value) + "'").Rows[0];
             if (dr["Numbers"].ToString().Trim() == "")
             {
                 n1 = tbTree2Code.Value + "01";
@@ -200,7 +200,7 @@ public partial class System_ClientTree : FunClass,  IRequiresSessionState
         }
         if (tbTree2Code.Value.Length == 4)
         {
-            dr2 = RunDataTable("Select  max(编号) as Numbers From A_客户分组 where len(编号)=6 and left(编号,4)=" + StrToInt(tbTree2Code.Value).ToString()).Rows[0];
+            dr2 = RunDataTable("Select  max(编号) as Numbers From A_客户分组 where len(编号)=6 and left(编号,4)='" + SqlStr(tbTree2Code.Value) + "'").Rows[0];
             if (dr2["Numbers"].ToString().Trim() == "")
             {
                 n1 = tbTree2Code.Value + "01";
