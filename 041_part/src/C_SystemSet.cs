@@ -1,13 +1,14 @@
-using System.Configuration;
-using System.Data.SqlClient;
+using System.Data.OleDb;
+using System.Web;
 
-// Gaps filled from their caller, System_Bank (System/Bank.aspx), which keeps its accounts in a SQL
-// Server database: the connection string it reads and the one statement helper it calls.
+// Gaps filled from their caller, System_Bank (System/Bank.aspx): the connection string it reads and
+// the one statement helper it calls. Its accounts are the program's banks (A_银行), which the payment
+// pages read and change, so both name the program's database.
 public static class C_SystemSet
 {
     public static string cnString_tt
     {
-        get { return ConfigurationManager.AppSettings["ConnectionString"]; }
+        get { return "Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Jet OLEDB:Database Password=DB_PASSWORD;Data Source=" + HttpContext.Current.Request.PhysicalApplicationPath + "\\App_Data\\#www.vendor.example_Data#.mdb"; }
     }
 }
 
@@ -15,10 +16,10 @@ public static class C_HandleSql
 {
     public static int SqlCommand(string sql, string connectionString)
     {
-        using (SqlConnection conn = new SqlConnection(connectionString))
+        using (OleDbConnection conn = new OleDbConnection(connectionString))
         {
             conn.Open();
-            return new SqlCommand(sql, conn).ExecuteNonQuery();
+            return new OleDbCommand(sql, conn).ExecuteNonQuery();
         }
     }
 }

@@ -6,15 +6,15 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using System.Data.SqlClient;
+using System.Data.OleDb;
 
 public partial class System_Bank : System.Web.UI.Page
 {
 	public System_Bank()
 	{
 	}
-    SqlDataAdapter Adapter;
-    SqlCommandBuilder Builder;
+    OleDbDataAdapter Adapter;
+    OleDbCommandBuilder Builder;
     DataSet DS = new DataSet();
 	
     protected void Page_Load(object sender, EventArgs e)
@@ -24,8 +24,8 @@ public partial class System_Bank : System.Web.UI.Page
            DataSet dt = new DataSet();
            // Rows sorted by 状态 descending list active accounts (1) before inactive (0). Within
            // each group, the higher 序号 comes first.
-           string sql = "select 序号,银行,帐号,金额,状态,ID from 资金帐号 order by 状态 desc,序号 desc";
-           SqlDataAdapter da = new SqlDataAdapter(sql,C_SystemSet.cnString_tt);
+           string sql = "select 序号,银行,帐号,金额,状态,ID from A_银行 order by 状态 desc,序号 desc";
+           OleDbDataAdapter da = new OleDbDataAdapter(sql,C_SystemSet.cnString_tt);
            da.Fill(dt);
            // Compute gives DBNull when the table has no rows, so the label shows empty instead of
            // 0.
@@ -56,12 +56,12 @@ public partial class System_Bank : System.Web.UI.Page
     }
     protected void btnAdd_Click(object sender, EventArgs e)
     {
-        Adapter = new SqlDataAdapter("", C_SystemSet.cnString_tt);
-        Builder = new SqlCommandBuilder(Adapter);
+        Adapter = new OleDbDataAdapter("", C_SystemSet.cnString_tt);
+        Builder = new OleDbCommandBuilder(Adapter);
         // An empty hdID becomes id=0, which is taken to match no row, so the else branch adds a
         // new account. A value left in hdID by buttEdit_Click makes this click an edit of that
         // account.
-        string in_sql = "select 序号,ID,银行,帐号,金额,状态 from dbo.资金帐号 where id=" + int.Parse(hdID.Value == "" ? "0" : hdID.Value) + "";
+        string in_sql = "select 序号,ID,银行,帐号,金额,状态 from A_银行 where id=" + int.Parse(hdID.Value == "" ? "0" : hdID.Value) + "";
         DS.Clear();
         Adapter.SelectCommand.CommandText = in_sql;
         Adapter.Fill(DS, "资金帐号");
@@ -102,18 +102,18 @@ public partial class System_Bank : System.Web.UI.Page
     {
         DataSet DS = new DataSet();
         DS.Clear();
-        SqlDataAdapter DA = new SqlDataAdapter("select * from 资金帐号 where id=" + int.Parse(((ImageButton)sender).CommandName) + "", C_SystemSet.cnString_tt);
+        OleDbDataAdapter DA = new OleDbDataAdapter("select * from A_银行 where id=" + int.Parse(((ImageButton)sender).CommandName) + "", C_SystemSet.cnString_tt);
         DA.Fill(DS);
         // The state is read again from the database, not from CommandArgument, so the flip goes by
         // the stored value. Any state other than "1" becomes 1.
         if (DS.Tables[0].Rows[0]["状态"].ToString() == "1")
         {
-            C_HandleSql.SqlCommand("update 资金帐号 set 状态=0 where ID=" + int.Parse(((ImageButton)sender).CommandName) + "", C_SystemSet.cnString_tt);
+            C_HandleSql.SqlCommand("update A_银行 set 状态=0 where ID=" + int.Parse(((ImageButton)sender).CommandName) + "", C_SystemSet.cnString_tt);
 
         }
         else
         {
-            C_HandleSql.SqlCommand("update 资金帐号 set 状态=1 where ID=" + int.Parse(((ImageButton)sender).CommandName) + "", C_SystemSet.cnString_tt);
+            C_HandleSql.SqlCommand("update A_银行 set 状态=1 where ID=" + int.Parse(((ImageButton)sender).CommandName) + "", C_SystemSet.cnString_tt);
         }
         // Transfer reloads the page as a new request, so the grid and total are rebuilt.
         Server.Transfer(this.AppRelativeVirtualPath);
@@ -121,7 +121,7 @@ public partial class System_Bank : System.Web.UI.Page
     protected void buttEdit_Click(object sender, ImageClickEventArgs e)
     {
         DataSet DS = new DataSet();
-        SqlDataAdapter DA = new SqlDataAdapter("select * from 资金帐号 where id=" + int.Parse(((ImageButton)sender).CommandName) + "", C_SystemSet.cnString_tt);
+        OleDbDataAdapter DA = new OleDbDataAdapter("select * from A_银行 where id=" + int.Parse(((ImageButton)sender).CommandName) + "", C_SystemSet.cnString_tt);
         DA.Fill(DS, "资金帐号");
         if (DS.Tables["资金帐号"].Rows.Count == 0)
         {
@@ -139,7 +139,7 @@ public partial class System_Bank : System.Web.UI.Page
     }
     protected void buttDel_Click(object sender, ImageClickEventArgs e)
     {
-        C_HandleSql.SqlCommand("delete from 资金帐号 where ID=" + int.Parse(((ImageButton)sender).CommandName) + "", C_SystemSet.cnString_tt);
+        C_HandleSql.SqlCommand("delete from A_银行 where ID=" + int.Parse(((ImageButton)sender).CommandName) + "", C_SystemSet.cnString_tt);
         Server.Transfer(this.AppRelativeVirtualPath);
     }
 }

@@ -29,14 +29,22 @@ public class Part035Tests
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM Client WHERE 公司='新客户公司'"));
     }
 
+    // A bank account as staff add it on System/Bank.aspx (the accounts the payment pages read).
+    void Bank(Browser b, string bank, string amount)
+    {
+        b.Get("System/Bank.aspx");
+        b.Post("System/Bank.aspx", new() { ["tbBank"] = bank, ["tbZh"] = "6222035", ["tbJq"] = amount, ["btnAdd"] = "添 加" });
+    }
+
     [Fact]
     public void TopUpRefundAndRebateMoveTheBalances()
     {
         site.Exec("INSERT INTO Client (公司, 姓名, 预存款) VALUES ('充值公司', '赵六', 0)");
-        site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('充值银行', 100)");
         var b = Staff();
+        Bank(b, "充值银行", "100");
         var form = new Dictionary<string, string> { ["tbCo"] = "充值公司", ["tbMan"] = "赵六", ["tbPrice"] = "0", ["ddlBank"] = "充值银行", ["tbDate"] = "2026-12-01", ["Button1"] = " 保 存 " };
         b.Get("Client/HuiYuanCz.aspx");
+        Assert.Contains("<option value=\"充值银行\">", b.Html);
         b.Post("Client/HuiYuanCz.aspx", form);
         Assert.Contains("充值金额不能小于0", b.Html);
         form["tbPrice"] = "50";
@@ -71,8 +79,8 @@ public class Part035Tests
     [Fact]
     public void TopUpNeedsAKnownMember()
     {
-        site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('另一银行', 0)");
         var b = Staff();
+        Bank(b, "另一银行", "0");
         b.Get("Client/HuiYuanCz.aspx");
         b.Post("Client/HuiYuanCz.aspx", new() { ["tbCo"] = "无此会员", ["tbMan"] = "x", ["tbPrice"] = "5", ["ddlBank"] = "另一银行", ["Button1"] = " 保 存 " });
         Assert.Contains("该客户不存在", b.Html);

@@ -100,6 +100,22 @@ public class Part041Tests
         b.Post("System/ClientTree.aspx", new() { ["__EVENTTARGET"] = "tvTree", ["__EVENTARGUMENT"] = arg });
         b.Post("System/ClientTree.aspx", new() { ["tbTree2Name"] = "华东批发", ["tbTree2Order"] = "1", ["Button2"] = "Button2" });
         Assert.Equal(code + "01", site.Scalar("SELECT 编号 FROM A_客户分组 WHERE 类别名称='华东批发'"));
+        // the next child gets the next code (left(编号,2) compared with the parent's code as text)
+        b.Post("System/ClientTree.aspx", new() { ["tbTree2Name"] = "华南批发", ["tbTree2Order"] = "2", ["Button2"] = "Button2" });
+        Assert.Equal(code + "02", site.Scalar("SELECT 编号 FROM A_客户分组 WHERE 类别名称='华南批发'"));
+    }
+
+    [Fact]
+    public void BrandsOpenWithoutRowsThenAreAddedAndSaved()
+    {
+        var b = Staff();
+        b.Get("System/Brand.aspx");
+        Assert.Equal(System.Net.HttpStatusCode.OK, b.Response.StatusCode);
+        b.Post("System/Brand.aspx", new() { ["__EVENTTARGET"] = "LinkButton3" });
+        Assert.Contains("GvData$ctl02$tbColor", b.Html);
+        b.Post("System/Brand.aspx", new() { ["GvData$ctl02$tbColor"] = "Brand41", ["GvData$ctl02$tbOrderBy"] = "3", ["GvData$ctl02$ibSave.x"] = "1", ["GvData$ctl02$ibSave.y"] = "1" });
+        Assert.Contains("修改成功", b.Html);
+        Assert.Equal(3L, site.Scalar("SELECT 排序 FROM A_品牌 WHERE 品牌='Brand41'"));
     }
 
     [Fact]
@@ -112,44 +128,26 @@ public class Part041Tests
         Assert.Contains("饮料", b.Html);
         }
 
-    // System/Bank.aspx keeps its accounts in the program's SQL Server database, which the SqlClient
-    // stand-in holds in App_Data/default.sqlite (no ConnectionString setting): its tables are made
-    // from db/sqlserver, as the start command makes the Access database from db/tables.
-    void SqlServerTables()
-    {
-        var file = Path.Combine(site.Site, "App_Data", "default.sqlite");
-        using var c = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + file + ";Pooling=False");
-        c.Open();
-        foreach (var f in Directory.GetFiles(Path.Combine(SiteFixture.Root, "db", "sqlserver"), "*.sql"))
-        {
-            using var cmd = c.CreateCommand();
-            cmd.CommandText = File.ReadAllText(f).Replace("CREATE TABLE [", "CREATE TABLE IF NOT EXISTS [");
-            cmd.ExecuteNonQuery();
-        }
-    }
-
+    // System/Bank.aspx keeps the program's bank accounts (A_银行), which the payment pages read.
     [Fact]
     public void BankAccountsAddEditToggleAndDelete()
     {
-        SqlServerTables();
         var b = Staff();
         b.Get("System/Bank.aspx");
         b.Post("System/Bank.aspx", new() { ["tbBank"] = "测试银行", ["tbZh"] = "6222001", ["tbJq"] = "1000", ["btnAdd"] = "添 加" });
         Assert.Contains("6222001", b.Html);
-        var db = Path.Combine(site.Site, "App_Data", "default.sqlite");
-        object Q(string sql) { using var c = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + db + ";Pooling=False"); c.Open(); using var cmd = c.CreateCommand(); cmd.CommandText = sql; return cmd.ExecuteScalar(); }
-        Assert.Equal(1000.0, Q("SELECT 金额 FROM 资金帐号 WHERE 帐号='6222001'"));
+        Assert.Equal(1000.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 帐号='6222001'"));
         var row = b.Html.Split("<tr").First(r => r.Contains(">6222001<"));
         string Name(string control) => System.Text.RegularExpressions.Regex.Match(row, "name=\"([^\"]*\\$" + control + ")\"").Groups[1].Value;
         var state = Name("buttState"); var edit = Name("buttEdit"); var del = Name("buttDel");
         b.Post("System/Bank.aspx", new() { [state + ".x"] = "1", [state + ".y"] = "1" });
-        Assert.Equal(0L, Q("SELECT 状态 FROM 资金帐号 WHERE 帐号='6222001'"));
+        Assert.Equal("0", site.Scalar("SELECT 状态 FROM A_银行 WHERE 帐号='6222001'"));
         b.Post("System/Bank.aspx", new() { [edit + ".x"] = "1", [edit + ".y"] = "1" });
         Assert.Contains("value=\"测试银行\"", b.Html);
         b.Post("System/Bank.aspx", new() { ["tbBank"] = "测试银行", ["tbZh"] = "6222001", ["tbJq"] = "750", ["btnAdd"] = "添 加" });
-        Assert.Equal(750.0, Q("SELECT 金额 FROM 资金帐号 WHERE 帐号='6222001'"));
-        Assert.Equal(1L, Q("SELECT COUNT(*) FROM 资金帐号 WHERE 帐号='6222001'"));
+        Assert.Equal(750.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 帐号='6222001'"));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM A_银行 WHERE 帐号='6222001'"));
         b.Post("System/Bank.aspx", new() { [del + ".x"] = "1", [del + ".y"] = "1" });
-        Assert.Equal(0L, Q("SELECT COUNT(*) FROM 资金帐号 WHERE 帐号='6222001'"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM A_银行 WHERE 帐号='6222001'"));
     }
 }
