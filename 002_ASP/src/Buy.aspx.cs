@@ -19,7 +19,7 @@ public partial class Gys_Buy : System.Web.UI.Page
         {
             try
             {
-                Makeman = ckCookie.GetCookie("UserID");
+                Makeman = ckCookie.GetCookie("LoginGysName");
                 ViewState["OrderDesc"] = " 进货单号 DESC";
                 ViewState["OrderColumn"] = "进货单号";
                 Session["GetTime"] = dateHelper.Get_SqlDateTime();
@@ -78,7 +78,7 @@ public partial class Gys_Buy : System.Web.UI.Page
         try
         {
             DataTable myDataTable = null;
-            string mySql = "select 进货单号,进货日期,SUM(数量) AS 数量,SUM(金额) AS 订单金额,SUM(已付款) as 已付款,经手人,供应商,备注,State from Q_进货管理 where " + WhereSql + " Group By 进货单号,进货日期,经手人,供应商,备注,State";
+            string mySql = "select 进货单号,进货日期,SUM(数量) AS 数量,SUM(金额) AS 订单金额,SUM(已付款) as 已付款,经手人,供应商,备注,State,状态 from Q_进货管理 where " + WhereSql + " Group By 进货单号,进货日期,经手人,供应商,备注,State,状态";
             myDataTable = DataBaseClass.GetTwoTable("*", mySql, null);
             GvData.DataSource = myDataTable;
             GvData.DataBind();

@@ -42,11 +42,12 @@ public static class DataBaseClass
 
 public static class SynData
 {
-    /// <summary>The records a user may see: "all", or a condition on them. The program keeps no such
-    /// rights per user, so every user sees all.</summary>
+    /// <summary>The records a user may see: "all", or a condition on them. Its callers are the supplier
+    /// portal's purchase list (Gys/Buy.aspx), whose user is the logged-in supplier (the company of the
+    /// LoginGysName cookie): the supplier sees its own purchases.</summary>
     public static string GetQx(string user)
     {
-        return "all";
+        return "供应商='" + user.Replace("'", "''") + "'";
     }
 
     /// <summary>Whether the stock holds every line of the purchase order (so that the order can be

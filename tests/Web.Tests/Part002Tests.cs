@@ -171,15 +171,29 @@ public class Part002Tests
     }
 
     [Fact]
-    public void PagesOfAnotherProgramEndInTheirErrors()
+    public void AddPageOfAnotherProgramEndsInItsError()
     {
         var b = Supplier("供应商002H", "gys002h");
         // Add.aspx reads that program's login (Session["uid"]), which nothing here sets
         b.Get("Gys/Add.aspx");
         Assert.Equal(HttpStatusCode.InternalServerError, b.Response.StatusCode);
-        // Buy.aspx binds a column (状态) that its own query does not select: it hands on to its error page
-        b.Get("Gys/Buy.aspx");
-        Assert.EndsWith("/Error.aspx", b.Location);
+    }
+
+    // The purchase list shows the logged-in supplier's own purchases (SynData.GetQx) with the state the
+    // supplier gives them on BuyMsg.aspx (its link in the list).
+    [Fact]
+    public void PurchaseListShowsTheSuppliersPurchasesAndTheirState()
+    {
+        site.Exec("INSERT INTO S_进货单 (进货单号, 进货日期, 供应商, 数量, 订单金额, State) VALUES ('JH002-B1', '2026-05-01 00:00:00', '供应商002I', 2, 20, '1'), ('JH002-B9', '2026-05-01 00:00:00', '供应商002Z', 1, 10, '0')");
+        var b = Supplier("供应商002I", "gys002i");
+        var html = b.Get("Gys/Buy.aspx");
+        Assert.Contains(">JH002-B1<", html);
+        Assert.DoesNotContain("JH002-B9", html);
+        Assert.Contains(">待处理<", html);
+        Assert.Contains("BuyMsg.aspx?OrderNo=JH002-B1", html);
+        b.Get("Gys/BuyMsg.aspx?OrderNo=JH002-B1");
+        b.Post("Gys/BuyMsg.aspx?OrderNo=JH002-B1", new() { ["ddlState"] = "已发货", ["物流公司"] = "快递002", ["Button1"] = " 保 存 " });
+        Assert.Contains(">已发货<", b.Get("Gys/Buy.aspx"));
     }
 
     static readonly byte[] Gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAICRAEAOw==");
