@@ -72,7 +72,7 @@ public partial class Gys_ClientSellStat : FunClass
         }
         else
         {
-            MyQuery = "SELECT 客户,Sum(数量) AS 合计数量, Sum(合计) AS 销售额, Sum(数量*成本价) AS 成本额 FROM S_销售单_明细 Where 经手人='" + Convert.ToString(Session["UserName"]).Replace("'", "''") + "' And 日期>=#" + ToAccessDate(tbBeginDate.Text) + "# And 日期<=#" + ToAccessDate(tbEndDate.Text) + "# And State=1 And 换货=False " + MyWhere + " GROUP BY 客户 Order By Sum(合计) Desc";
+            MyQuery = "SELECT 客户,Sum(数量) AS 合计数量, Sum(合计) AS 销售额, Sum(数量*成本价) AS 成本额 FROM S_销售单_明细 Where 商品编号 In (Select 商品编号 From S_商品库存 Where 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "') And 日期>=#" + ToAccessDate(tbBeginDate.Text) + "# And 日期<=#" + ToAccessDate(tbEndDate.Text) + "# And State=1 And 换货=False " + MyWhere + " GROUP BY 客户 Order By Sum(合计) Desc";
         }
         DataTable tmpDataTable = RunDataTable(MyQuery);
         foreach (DataRow CurrentRow in tmpDataTable.Rows)

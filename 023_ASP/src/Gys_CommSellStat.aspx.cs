@@ -86,14 +86,14 @@ public partial class Gys_CommSellStat : FunClass
         }
 
         string MyUser = "";
-        // When AllRecord is false, the export covers only sales handled by the logged-in user.
+        // When AllRecord is false, the export covers only the sales of the logged-in supplier's goods.
         if (Convert.ToBoolean(Session["AllRecord"]))
         {
             MyUser = "SELECT 商品编号,商品名称,Sum(数量) As 合计数量,Sum(合计) As 销售总额,(销售总额/合计数量) As 平均售价,Sum(成本价 * 数量) As 成本总额,(销售总额-成本总额) As 利润 From S_销售单_明细 Where State=1 And (日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#) " + MySelect + " Group By 商品编号,商品名称 Order By Sum(数量) Desc";
         }
         else
         {
-            MyUser = "SELECT 商品编号,商品名称,Sum(数量) As 合计数量,Sum(合计) As 销售总额,(销售总额/合计数量) As 平均售价,Sum(成本价 * 数量) As 成本总额,(销售总额-成本总额) As 利润 From S_销售单_明细 Where 经手人='" + SqlText(Session["UserName"]) + "' And State=1 And (日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#) " + MySelect + " Group By 商品编号,商品名称 Order By Sum(数量) Desc";
+            MyUser = "SELECT 商品编号,商品名称,Sum(数量) As 合计数量,Sum(合计) As 销售总额,(销售总额/合计数量) As 平均售价,Sum(成本价 * 数量) As 成本总额,(销售总额-成本总额) As 利润 From S_销售单_明细 Where 商品编号 In (Select 商品编号 From S_商品库存 Where 供应商='" + SqlText(Session["BraveroGysName"]) + "') And State=1 And (日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#) " + MySelect + " Group By 商品编号,商品名称 Order By Sum(数量) Desc";
         }
 
         DataTable DT = RunDataTable(MyUser);
