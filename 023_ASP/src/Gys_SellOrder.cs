@@ -77,7 +77,7 @@ public class Gys_SellOrder : FunClass, System.Web.SessionState.IRequiresSessionS
         string vKey = " 供应商='" + Session["BraveroGysName"] + "' And ";
         if (ddlState.SelectedValue == "未收款订单")
         {
-            vKey += " 订单金额>已收款 And ";
+            vKey += " 订单号 In (Select 订单号 From S_订购单 Where 订单金额>已收款) And ";
         }
         else if (ddlState.SelectedIndex > 0)
             vKey = vKey + " 状态='" + ddlState.SelectedValue + "' And ";

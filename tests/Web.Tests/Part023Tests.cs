@@ -51,6 +51,20 @@ public class Part023Tests
         Assert.DoesNotContain("客户023乙", html);
         Assert.Contains("42.00", html);
         Assert.Contains("id=\"lbMoney\">4<", html); // 合计数量
+        // the export: the customers' sales (shipped sales lines) of the supplier's goods
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 供应商) VALUES ('G023-1', 'G023-1', 'W023', '供应商023A'), ('G023-9', 'G023-9', 'W023', '供应商023Z')");
+        site.Exec("INSERT INTO S_销售单_明细 (销售单号, 客户, 日期, 商品编号, 数量, 合计, 成本价, State) VALUES ('XS023-1', '客户023甲', $1, 'G023-1', 3, 30, 1, 1), ('XS023-9', '客户023乙', $1, 'G023-9', 5, 50, 1, 1)", Day);
+        var sheet = Export(b, "Gys/ClientSellStat.aspx");
+        Assert.Contains("客户023甲", sheet);
+        Assert.DoesNotContain("客户023乙", sheet);
+    }
+
+    // The page's Excel export (LinkButton7): an Excel sheet as HTML, charset gb2312 in its header and written in UTF-8.
+    static string Export(Browser b, string page)
+    {
+        try { b.Post(page, new() { ["__EVENTTARGET"] = "LinkButton7" }); } catch (AggregateException) { }
+        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+        return System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result);
     }
 
     [Fact]
@@ -67,6 +81,11 @@ public class Part023Tests
         b.Post("Gys/SellOrder.aspx", new() { ["__EVENTTARGET"] = "lbTab5" }); // 已发货
         Assert.Contains("DD023-5", b.Html);
         Assert.DoesNotContain("DD023-4", b.Html);
+        // 未收款订单: the orders (S_订购单) not paid in full
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 订单金额, 已收款) VALUES ('DD023-4', $1, 20, 5), ('DD023-5', $1, 10, 10)", Day);
+        b.Post("Gys/SellOrder.aspx", new() { ["__EVENTTARGET"] = "lbTab7" });
+        Assert.Contains("DD023-4", b.Html);
+        Assert.DoesNotContain("DD023-5", b.Html);
     }
 
     [Fact]
@@ -113,6 +132,11 @@ public class Part023Tests
         var html = b.Get("Gys/CommSellStat.aspx");
         Assert.Contains("G023-8", html);
         Assert.Contains("10.00", html); // 平均售价
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 供应商) VALUES ('G023-8', 'G023-8', 'W023', '供应商023E'), ('G023-8Z', 'G023-8Z', 'W023', '供应商023V')");
+        site.Exec("INSERT INTO S_销售单_明细 (销售单号, 客户, 日期, 商品编号, 商品名称, 数量, 合计, 成本价, State) VALUES ('XS023-8', '客户023戊', $1, 'G023-8', 'G023-8', 4, 40, 1, 1), ('XS023-8Z', '客户023戊', $1, 'G023-8Z', 'G023-8Z', 1, 9, 1, 1)", Day);
+        var sheet = Export(b, "Gys/CommSellStat.aspx");
+        Assert.Contains("G023-8<", sheet);
+        Assert.DoesNotContain("G023-8Z", sheet);
     }
 
     [Fact]
