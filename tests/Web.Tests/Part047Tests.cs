@@ -84,38 +84,20 @@ public class Part047Tests
         Assert.Contains("<title>3月: 1</title>", b.Html);
     }
 
-    // The purchase statement's purchases are in the program's SQL Server database (the SqlClient
-    // stand-in's App_Data/default.sqlite), made from db/sqlserver; then sql runs there.
-    void SqlServerExec(string sql = null)
-    {
-        var file = Path.Combine(site.Site, "App_Data", "default.sqlite");
-        using var c = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + file + ";Pooling=False");
-        c.Open();
-        foreach (var text in Directory.GetFiles(Path.Combine(SiteFixture.Root, "db", "sqlserver"), "*.sql")
-            .Select(f => File.ReadAllText(f).Replace("CREATE TABLE [", "CREATE TABLE IF NOT EXISTS [")).Append(sql).OfType<string>())
-        {
-            using var cmd = c.CreateCommand();
-            cmd.CommandText = text;
-            cmd.ExecuteNonQuery();
-        }
-    }
-
     [Fact]
     public void PurchaseStatementPageOpensOnTheLastThirtyDays()
     {
-        SqlServerExec();
         var html = Staff().Get("Money/BuyDuiZhang.aspx");
         Assert.Contains("value=\"" + DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd") + "\"", html);
         Assert.Contains("value=\"" + DateTime.Now.ToString("yyyy-MM-dd") + "\"", html);
     }
 
-    // The search lists the supplier's purchases in the range by order number (ORDER BY 进货单号, which
-    // the joined returns also hold), paid less returns, and the payable total.
+    // The search lists the supplier's done purchases (S_进货单, State 1, as the statement pages read them)
+    // in the range by order number, what is paid and what is owed, and the payable total.
     [Fact]
     public void PurchaseStatementSearchListsTheSuppliersOrdersByNumber()
     {
-        SqlServerExec("INSERT INTO CaiGouDan (进货单号, 进货日期, 供货商, 订单金额, 付款) VALUES ('CGDZ-2', '2025-02-03 10:00:00', '对账采购商', 80, 0), ('CGDZ-1', '2025-02-05 09:00:00', '对账采购商', 500, 200), ('CGDZ-3', '2025-03-01 00:00:00', '对账采购商', 7, 0), ('CGDZ-0', '2025-02-04 00:00:00', '别的采购商', 9, 0); " +
-            "INSERT INTO SystemBuy (进货单号, 单号类型, 商品数量) VALUES ('CGDZ-1', '采购退货', 50)");
+        site.Exec("INSERT INTO S_进货单 (进货单号, 进货日期, 供应商, 订单金额, 已付款, State) VALUES ('CGDZ-2', '2025-02-03 10:00:00', '对账采购商', 80, 0, '1'), ('CGDZ-1', '2025-02-05 09:00:00', '对账采购商', 500, 200, '1'), ('CGDZ-3', '2025-03-01 00:00:00', '对账采购商', 7, 0, '1'), ('CGDZ-4', '2025-02-04 00:00:00', '对账采购商', 11, 0, '0'), ('CGDZ-0', '2025-02-04 00:00:00', '别的采购商', 9, 0, '1')");
         var b = Staff();
         b.Get("Money/BuyDuiZhang.aspx");
         b.Post("Money/BuyDuiZhang.aspx", new() { ["tbBeginDate"] = "2025-02-01", ["tbEndDate"] = "2025-02-28", ["tbCo"] = "对账采购商", ["__EVENTTARGET"] = "LinkButton2" });
@@ -123,8 +105,9 @@ public class Part047Tests
         Assert.True(first > 0 && first < b.Html.IndexOf(">CGDZ-2<"));
         Assert.DoesNotContain("CGDZ-0", b.Html);
         Assert.DoesNotContain("CGDZ-3", b.Html);
-        Assert.Contains(">150.00<", b.Html);
-        Assert.Contains(">350.00<", b.Html);
-        Assert.Contains("id=\"lbCount\">430.00<", b.Html);
+        Assert.DoesNotContain("CGDZ-4", b.Html);
+        Assert.Contains(">200.00<", b.Html);
+        Assert.Contains(">300.00<", b.Html);
+        Assert.Contains("id=\"lbCount\">380.00<", b.Html);
     }
 }
