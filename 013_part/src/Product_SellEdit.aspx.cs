@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using System.Data;
 
-public partial class ShopAdmin_SellEdit : FunClass
+public partial class ShopAdmin_SellAdd : FunClass
 {
     public string MyWidth;    
     private static string Quote(object value)

@@ -1,4 +1,4 @@
-public partial class ShopAdmin_SellEdit
+public partial class ShopAdmin_SellAdd
 {
     protected global::System.Web.UI.WebControls.Label lbOrderIndex;
     protected global::System.Web.UI.WebControls.TextBox tbCo;

@@ -12,7 +12,7 @@ CREATE TABLE [M_收付款] (
   银行 TEXT DEFAULT '',
   经手人 TEXT DEFAULT '',
   备注 TEXT DEFAULT '',
-  状态 TEXT DEFAULT '',
+  状态 TEXT DEFAULT '已确认',
   State INTEGER DEFAULT 1,
   帐号 TEXT DEFAULT '',
   凭证 TEXT DEFAULT ''

@@ -94,28 +94,33 @@ public class Part013Tests
     public void ShopAdminOrderAddChecksItsLinesAndSavesTheOrder()
     {
         site.Exec("INSERT INTO 配送方式 (配送方式) VALUES ('顺丰速运')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 成本价格, 计量单位) VALUES ('SE-1', '订货商品', '总仓', 5, 10, 6, '盒')");
         var b = Staff();
-        b.Get("ShopAdmin/SellEdit.aspx"); // clears this user's draft lines
+        b.Get("ShopAdmin/SellAdd.aspx"); // clears this user's draft lines
+        Assert.Contains("openwin('../Product/GetSellComm2.aspx?CK=' + document.getElementById('ddlCk').value", b.Html); // its goods picker
         var no = System.Text.RegularExpressions.Regex.Match(b.Html, "XS-[0-9-]+").Value;
         var empty = b.Html;
-        b.Post("ShopAdmin/SellEdit.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["Button1"] = "保存" });
+        b.Post("ShopAdmin/SellAdd.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["Button1"] = "保存" });
         Assert.Contains("订单为空，不能保存", b.Html);
-        site.Exec("INSERT INTO T_销售明细 (商品编号, 商品名称, 单位, 仓库, 数量, 销售价, 折扣, 合计, 成本价, 经手人) VALUES ('SE-1', '订货商品', '盒', '总仓', 2, 10, 1, 20, 6, '管理员')");
+        var picker = "Product/GetSellComm2.aspx?CK=%E6%80%BB%E4%BB%93";
+        b.Get(picker);
+        b.Post(picker, new() { ["tbKey"] = "SE-1", ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post(picker, new() { ["GvData$ctl02$ibSetProd.x"] = "1", ["GvData$ctl02$ibSetProd.y"] = "1" });
         b.Html = empty;
-        b.Post("ShopAdmin/SellEdit.aspx", new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1" });
+        b.Post("ShopAdmin/SellAdd.aspx", new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1" });
         Assert.Contains("订货商品", b.Html);
         var listed = b.Html;
-        b.Post("ShopAdmin/SellEdit.aspx", new() { ["OrderList$ctl00$tbSn"] = "2", ["OrderList$ctl00$tbPrice"] = "10", ["OrderList$ctl00$tbZq"] = "0", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });
+        b.Post("ShopAdmin/SellAdd.aspx", new() { ["OrderList$ctl00$tbSn"] = "2", ["OrderList$ctl00$tbPrice"] = "10", ["OrderList$ctl00$tbZq"] = "0", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });
         Assert.Contains("商品打折错误", b.Html);
         b.Html = listed;
-        b.Post("ShopAdmin/SellEdit.aspx", new() { ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$tbPrice"] = "10", ["OrderList$ctl00$tbZq"] = "0.9", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });
+        b.Post("ShopAdmin/SellAdd.aspx", new() { ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$tbPrice"] = "10", ["OrderList$ctl00$tbZq"] = "0.9", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });
         Assert.Equal(27.0, site.Scalar("SELECT 合计 FROM T_销售明细 WHERE 商品编号='SE-1'"));
-        b.Post("ShopAdmin/SellEdit.aspx", new() { ["tbCo"] = "订货客户", ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["ddlEms"] = "顺丰速运", ["ddlState"] = "备货中",
+        b.Post("ShopAdmin/SellAdd.aspx", new() { ["tbCo"] = "订货客户", ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["ddlEms"] = "顺丰速运", ["ddlState"] = "配货中",
             ["tbYF"] = "5", ["优惠金额"] = "2", ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$tbPrice"] = "10", ["OrderList$ctl00$tbZq"] = "0.9", ["Button1"] = "保存" });
         Assert.Contains("window.close()", b.Html);
         Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", no)); // 27 + 5 freight - 2 off
         Assert.Equal("顺丰速运", site.Scalar("SELECT 快递公司 FROM S_订购单 WHERE 订单号=$1", no));
-        Assert.Equal("备货中", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号=$1", no));
+        Assert.Equal("配货中", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号=$1", no));
         Assert.Equal(0.9, site.Scalar("SELECT 折扣 FROM S_订购单_明细 WHERE 订单号=$1", no));
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_状态 WHERE 订单号=$1", no));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_销售明细 WHERE 经手人='管理员'"));

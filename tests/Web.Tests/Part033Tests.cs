@@ -95,10 +95,15 @@ public class Part033Tests
     public void ReturnIsEditedWithinTheOrderedQuantityUntilApproved()
     {
         site.Exec("INSERT INTO S_销售退货 (订单号, 退货单号, 日期, 状态) VALUES ('XTE-1', 'XTE-DD', '2026-06-01 00:00:00', '待审核'), ('XTE-2', 'XTE-DD', '2026-06-01 00:00:00', '审核通过')");
-        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 数量) VALUES ('XTE-DD', 'XTE-P', 4)");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 商品名称, 数量, 销售价) VALUES ('XTE-DD', 'XTE-P', '订货件', 4, 2)");
         site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 数量, 价格, 合计) VALUES ('XTE-1', 'XTE-P', '退货件', 1, 2, 2)");
         var b = Guest(site, "Shop/SellXsThEdit.aspx?OrderNo=XTE-1");
         Assert.Contains("退货件", b.Html);
+        var page = b.Html;
+        b.Post("Shop/SellXsThEdit.aspx?OrderNo=XTE-1", new() { ["tbOrderNo"] = "XTE-DD", ["__EVENTTARGET"] = "LinkButton2" }); // 读取订货单
+        Assert.Contains("订货件", b.Html);
+        Assert.Contains("title=\"4\"", b.Html); // the ordered quantity
+        b.Html = page;
         var edit = new Dictionary<string, string> { ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" };
         b.Post("Shop/SellXsThEdit.aspx?OrderNo=XTE-1", new(edit) { ["OrderList$ctl00$tbThsn"] = "9" });
         Assert.Contains("退货数量不能大于订货数量", b.Html);

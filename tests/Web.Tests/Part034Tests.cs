@@ -89,4 +89,56 @@ public class Part034Tests
         site.Exec($"UPDATE 销售设置 SET ({Saved}) = (SELECT {Saved} FROM 销售设置 WHERE ID=934) WHERE ID=1");
         site.Exec("DELETE FROM 销售设置 WHERE ID=934");
     }
+
+    [Fact]
+    public void ShopOrderOpensWithItsLinesAndSaves()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 成本价格, 计量单位) VALUES ('SE34-1', '订单编辑品', '总仓', 5, 10, 6, '盒'), ('SE34-2', '订单加购品', '总仓', 0, 4, 2, '个')");
+        var b = Staff(site);
+        // the order, made on its add page with the goods picker
+        b.Get("ShopAdmin/SellAdd.aspx");
+        var no = System.Text.RegularExpressions.Regex.Match(b.Html, "XS-[0-9-]+").Value;
+        var add = b.Html;
+        var sellPicker = "Product/GetSellComm2.aspx?CK=%E6%80%BB%E4%BB%93";
+        b.Get(sellPicker);
+        b.Post(sellPicker, new() { ["tbKey"] = "SE34-1", ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post(sellPicker, new() { ["GvData$ctl02$ibSetProd.x"] = "1", ["GvData$ctl02$ibSetProd.y"] = "1" });
+        b.Html = add;
+        b.Post("ShopAdmin/SellAdd.aspx", new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1" });
+        b.Post("ShopAdmin/SellAdd.aspx", new() { ["tbCo"] = "散客", ["tbMan"] = "赵六", ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["ddlState"] = "待处理", ["Button1"] = "保存" });
+        // the edit page opens the order's header and lines; its button opens the shop's goods picker
+        var edit = "ShopAdmin/SellEdit.aspx?OrderNo=" + no;
+        var page = b.Get(edit);
+        Assert.Contains("value=\"赵六\"", page);
+        Assert.Contains("订单编辑品", page);
+        Assert.Contains("openwin('GetXsComm.aspx?OrderNo=' + document.getElementById('lbOrderIndex').innerHTML + '&CK=' + document.getElementById('ddlCk').value", page);
+        var picker = "ShopAdmin/GetXsComm.aspx?OrderNo=" + no + "&CK=%E6%80%BB%E4%BB%93";
+        b.Get(picker);
+        b.Post(picker, new() { ["tbKey"] = "SE34-2", ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post(picker, new() { ["hdCo"] = "散客", ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
+        b.Html = page;
+        b.Post(edit, new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1" });
+        Assert.Contains("订单加购品", b.Html);
+        b.Post(edit, new() { ["__EVENTTARGET"] = "LinkButton2" }); // 库存检查
+        Assert.Equal("有货|缺货", site.Scalar("SELECT group_concat(库存状态, '|') FROM (SELECT 库存状态 FROM S_订购单_明细 WHERE 订单号=$1 ORDER BY ID)", no));
+        b.Post(edit, new() { ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$tbPrice"] = "10", ["OrderList$ctl00$tbZq"] = "0.9", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });
+        Assert.Equal(27.0, site.Scalar("SELECT 合计 FROM S_订购单_明细 WHERE 订单号=$1 AND 商品编号='SE34-1'", no));
+        b.Post(edit, new() { ["tbCo"] = "散客", ["tbMan"] = "赵六", ["tbYF"] = "5", ["优惠金额"] = "1", ["ddlCk"] = "总仓", ["ddlState"] = "已审核", ["tbKddh"] = "SF34", ["Button1"] = " 保 存 " });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal("赵六|已审核|SF34|4.0|35.0", site.Scalar("SELECT 联系人||'|'||状态||'|'||快递单号||'|'||数量||'|'||订单金额 FROM S_订购单 WHERE 订单号=$1", no)); // 27 + 4 + 5 freight - 1 off
+    }
+
+    [Fact]
+    public void ShopGoodsPickerPricesTheOpenersClient()
+    {
+        site.Exec("INSERT INTO Client (公司, 会员等级) VALUES ('银卡客户34', '银卡会员')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 销售价格, 会员价格2, 计量单位) VALUES ('XP34', '会员价品34', '总仓', 10, 7, '件')");
+        var b = Staff(site);
+        var picker = "ShopAdmin/GetXsComm.aspx?OrderNo=XP34-1&CK=%E6%80%BB%E4%BB%93";
+        var html = b.Get(picker);
+        Assert.Contains("document.getElementById(\"hdCo\").value = k.document.getElementById(\"tbCo\").value", html); // the opener's client
+        b.Post(picker, new() { ["tbKey"] = "XP34", ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post(picker, new() { ["hdCo"] = "银卡客户34", ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
+        Assert.Equal(7.0, site.Scalar("SELECT 销售价 FROM S_订购单_明细 WHERE 订单号='XP34-1'"));
+    }
 }

@@ -52,4 +52,20 @@ public class Part036Tests
         Assert.Contains("登陆后查看", html);
         Assert.DoesNotContain("3.50", html);
     }
+
+    [Fact]
+    public void GroupBuyShowsItsOffer()
+    {
+        MallControls(site);
+        site.Exec("INSERT INTO F_团购 (商品编号, 商品名称, 仓库, 有效期, 已团数量, 成团数量, 起订量, 限购数量, 会员价格1) VALUES ('TG36', '团购茶叶36', '总仓', '2099-01-01 00:00:00', 3, 10, 2, 5, 1.5)");
+        var page = "Mall/TuanGouShow.aspx?ID=" + site.Scalar("SELECT ID FROM F_团购 WHERE 商品编号='TG36'");
+        var b = new Browser(site);
+        b.Get(page);
+        var html = b.Get(page);
+        Assert.Contains("团购茶叶36", html);
+        Assert.Contains("团购价：1.50", html); // the guest's level (普通会员) price
+        Assert.Contains("有效期：2099-01-01", html);
+        Assert.Contains("成团数量：10 已团数量：3", html);
+        Assert.Contains("起订量：2 限购数量：5", html);
+    }
 }

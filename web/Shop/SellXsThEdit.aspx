@@ -12,8 +12,8 @@
 <table width="<%= MyWidth %>">
 <asp:Repeater ID="OrderList" runat="server">
   <ItemTemplate>
-    <tr><td><%# Eval("商品编号") %></td><td><%# Eval("商品名称") %></td><td><asp:TextBox ID="tbThsn" runat="server" Text='<%# Eval("数量") %>' ToolTip='<%# Eval("订货数量") %>'></asp:TextBox></td>
-    <td><asp:ImageButton ID="ibEdit" runat="server" AlternateText="修改" CommandName='<%# Eval("ID") %>' CssClass='<%# Container.ItemIndex %>' CommandArgument='<%# Eval("价格") %>' OnClick="ibEdit_Click" />
+    <tr><td><%# Eval("商品编号") %></td><td><%# Eval("商品名称") %></td><td><asp:TextBox ID="tbThsn" runat="server" Text='<%# Eval("数量") %>' ToolTip='<%# ((System.Data.DataRowView)Container.DataItem).Row.Table.Columns.Contains("订货数量") ? Eval("订货数量") : Eval("数量") %>'></asp:TextBox></td>
+    <td><asp:ImageButton ID="ibEdit" runat="server" AlternateText="修改" CommandName='<%# Eval("ID") %>' CssClass='<%# Container.ItemIndex %>' CommandArgument='<%# ((System.Data.DataRowView)Container.DataItem).Row.Table.Columns.Contains("价格") ? Eval("价格") : Eval("销售价") %>' OnClick="ibEdit_Click" />
     <asp:ImageButton ID="ibDel" runat="server" AlternateText="删除" CommandName='<%# Eval("ID") %>' OnClick="ibDel_Click" /></td></tr>
   </ItemTemplate>
 </asp:Repeater>

@@ -34,3 +34,7 @@
 </form>
 </body>
 </html>
+<script language="javascript">
+    var k = window.dialogArguments;
+    document.getElementById("hdCo").value = k.document.getElementById("tbCo").value;
+</script>

@@ -9,7 +9,7 @@ namespace ASP {
     /// </summary>
 
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class shopadmin_selledit_aspx : global::Product_SellEdit, global::System.Web.IHttpHandler {
+    public class shopadmin_selledit_aspx : global::ShopAdmin_SellEdit, global::System.Web.IHttpHandler {
         
         /// <summary>
         /// These statics are shared by all page instances. The first constructor fills the string
@@ -840,11 +840,15 @@ namespace ASP {
                     "\r\n            ");
             parameterContainer.Controls[2].RenderControl(@__w);
             this.WriteUTF8ResourceString(@__w, 11508, 277, true);
+            // The add-goods button of the static text, which Web.dll lacks: the goods picker for this
+            // order and the warehouse chosen.
+            @__w.Write("<input type=\"button\" value=\"添加商品\" onclick=\"openwin(\'GetXsComm.aspx?OrderNo=\' + document.getElementById(\'lbOrderIndex\').innerHTML + \'&CK=\' + document.getElementById(\'ddlCk\').value, \'820\', \'520\')\" style=\"display:");
             // The edit controls are hidden when lbOrderIndex.ToolTip is "1" or the status matches
             // this list. Of these texts, only 已发货 and 已完成 occur among the ddlState items.
             if (lbOrderIndex.ToolTip == "1" || ddlState.SelectedValue == "配货完成" || ddlState.SelectedValue == "发货确认" || ddlState.SelectedValue == "已发货" || ddlState.SelectedValue == "已完成") {
                 ((global::System.Web.UI.Page)(this)).Response.Write("none");
             }
+            @__w.Write("\" />");
             this.WriteUTF8ResourceString(@__w, 11785, 290, true);
             if (lbOrderIndex.ToolTip == "1" || ddlState.SelectedValue == "配货完成" || ddlState.SelectedValue == "发货确认" || ddlState.SelectedValue == "已发货" || ddlState.SelectedValue == "已完成") {
                 ((global::System.Web.UI.Page)(this)).Response.Write("none");

@@ -1,12 +1,12 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Product_SellEdit.aspx.cs" Inherits="ShopAdmin_SellEdit" EnableEventValidation="false" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Product_SellEdit.aspx.cs" Inherits="ShopAdmin_SellAdd" EnableEventValidation="false" %>
 <html>
-<head runat="server"><title>订货单添加</title></head>
+<head runat="server"><title>订货单添加</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 单号：<asp:Label ID="lbOrderIndex" runat="server" /> 日期：<asp:TextBox ID="tbDate" runat="server" /><br />
 客户：<asp:TextBox ID="tbCo" runat="server" /> <asp:ImageButton ID="ImageButton2" runat="server" AlternateText="选择客户" /> 联系人：<asp:TextBox ID="tbMan" runat="server" /> 电话：<asp:TextBox ID="tbTel" runat="server" /> 地址：<asp:TextBox ID="tbAddr" runat="server" /><br />
-仓库：<asp:DropDownList ID="ddlCk" runat="server" /> 经手人：<asp:DropDownList ID="ddlUser" runat="server" />
-状态：<asp:DropDownList ID="ddlState" runat="server"><asp:ListItem>订单提交</asp:ListItem><asp:ListItem>备货中</asp:ListItem><asp:ListItem>已发货</asp:ListItem></asp:DropDownList><br />
+仓库：<asp:DropDownList ID="ddlCk" runat="server" /> <input type="button" value="选择商品" onclick="openwin('../Product/GetSellComm2.aspx?CK=' + document.getElementById('ddlCk').value, '820', '520')" /> 经手人：<asp:DropDownList ID="ddlUser" runat="server" />
+状态：<asp:DropDownList ID="ddlState" runat="server"><asp:ListItem>待处理</asp:ListItem><asp:ListItem>已审核</asp:ListItem><asp:ListItem>已付款</asp:ListItem><asp:ListItem>配货中</asp:ListItem><asp:ListItem>已发货</asp:ListItem><asp:ListItem>已完成</asp:ListItem><asp:ListItem>取消订单</asp:ListItem></asp:DropDownList><br />
 物流：<asp:DropDownList ID="ddlEms" runat="server" /> 快递单号：<asp:TextBox ID="tbKddh" runat="server" /> 运费：<asp:TextBox ID="tbYF" runat="server" /> 优惠金额：<asp:TextBox ID="优惠金额" runat="server" /><br />
 <asp:LinkButton ID="商品编号" runat="server" OnClick="商品编号_Click" Text="商品编号" /> <asp:LinkButton ID="商品名称" runat="server" OnClick="商品名称_Click" Text="商品名称" />
 <table width="<%=MyWidth%>">
