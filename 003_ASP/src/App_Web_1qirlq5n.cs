@@ -231,7 +231,7 @@ public class Product_BuyJhTh : global::FunClass, global::System.Web.SessionState
         }
         lbCount.Text = count.ToString();
         lbMoney.Text = money.ToString("F2");
-        if (!Convert.ToBoolean(Session["ShowCbjg"])) {
+        if (!Convert.ToBoolean(Session["ShowCpjg"])) {
             lbMoney.Visible = false;
         }
     }
@@ -419,7 +419,7 @@ public class Product_BuyJhTh : global::FunClass, global::System.Web.SessionState
         }
         lbCount.Text = count.ToString();
         lbMoney.Text = money.ToString("F2");
-        if (!Convert.ToBoolean(Session["ShowCbjg"])) {
+        if (!Convert.ToBoolean(Session["ShowCpjg"])) {
             lbMoney.Visible = false;
         }
     }

@@ -13,6 +13,16 @@ public class Part003Tests
 
     static Dictionary<string, string> Click(string button) => new() { [button + ".x"] = "1", [button + ".y"] = "1" };
 
+    // The page's button opens the goods picker with the chosen warehouse; the code is searched there and its row picked.
+    static void Pick(Browser b, string picker, string code)
+    {
+        Assert.Contains("openwin('" + picker + "?CK=' + document.getElementById('ddlCk').value", System.Net.WebUtility.HtmlDecode(b.Html));
+        b.Get("Product/" + picker + "?CK=总仓");
+        b.Post("Product/" + picker + "?CK=总仓", new() { ["tbKey"] = code, ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post("Product/" + picker + "?CK=总仓", Click("GvData$ctl02$ibSetProd"));
+        Assert.Contains("window.close()", b.Html);
+    }
+
     // The pages of the staff share one user's draft lines (T_销售明细, T_进货明细): these tests run one after another.
     [Fact]
     public void PurchaseToSaleEditsItsLinesAndSavesTheSale()
@@ -49,9 +59,14 @@ public class Part003Tests
     public void PurchaseAddStopsAtTheLicenceAndRefusesAnEmptyOrder()
     {
         var b = Staff();
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 成本价格) VALUES ('BA-1', '采购商品', '箱', '总仓', 15)");
         Assert.Contains("zalrolio.txt", b.Get("Product/BuyAdd.aspx")); // the page key is read on the first open
+        b.Post("Product/BuyAdd.aspx", new()); // its form, through a postback
+        var page = b.Html;
+        Pick(b, "GetBuyComm2.aspx", "BA-1");
+        Assert.Equal(15.0, site.Scalar("SELECT 合计 FROM T_进货明细 WHERE 商品编号='BA-1' AND 经手人='管理员'"));
         // behind the licence its lines are never counted, so the postback's save finds the order empty
-        site.Exec("INSERT INTO T_进货明细 (商品编号, 商品名称, 单位, 仓库, 数量, 进货价, 合计, 经手人) VALUES ('BA-1', '采购商品', '箱', '总仓', 2, 15, 30, '管理员')");
+        b.Html = page;
         b.Post("Product/BuyAdd.aspx", new() { ["tbCo"] = "采购供应商", ["Button1"] = "保存" });
         Assert.Contains("订单为空，不能保存", b.Html);
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_进货单 WHERE 供应商='采购供应商'"));
@@ -87,6 +102,22 @@ public class Part003Tests
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_进货退货 WHERE 订单号='JT-A'"));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_进货退货 WHERE 订单号='JT-B'"));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_进货退货_明细 WHERE 订单号='JT-B'"));
+    }
+
+    [Fact]
+    public void PurchaseReturnListShowsItsAmountToWhoSeesCosts()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 成本价格) VALUES ('JTM-1', '退货金额品', '总仓', 7.5)");
+        var b = Staff();
+        var page = b.Get("Product/BuyJhThAdd.aspx");
+        b.Get("Product/BuyDrComm.aspx?CK=总仓");
+        b.Post("Product/BuyDrComm.aspx?CK=总仓", new() { ["tbDr"] = "JTM-1,2", ["Button1"] = "x" });
+        b.Html = page;
+        b.Post("Product/BuyJhThAdd.aspx", new() { ["ibUpdata"] = "x" });
+        b.Post("Product/BuyJhThAdd.aspx", new() { ["tbCo"] = "退款金额供货方", ["Button1"] = "x" });
+        b.Get("Product/BuyJhTh.aspx");
+        b.Post("Product/BuyJhTh.aspx", new() { ["tbCo"] = "退款金额供货方", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("<span id=\"lbMoney\">15.00</span>", b.Html); // the administrator sees costs (ShowCpjg)
     }
 
     [Fact]
@@ -140,9 +171,13 @@ public class Part003Tests
     public void OtherStockOutIsCheckedAndSaved()
     {
         var b = Staff();
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 成本价格) VALUES ('QT-1', '出库商品', '个', '总仓', 3)");
         b.Get("Product/QiTaCuKuAdd.aspx"); // clears this user's draft lines
-        site.Exec("INSERT INTO T_进货明细 (商品编号, 商品名称, 单位, 仓库, 数量, 进货价, 合计, 经手人) VALUES ('QT-1', '出库商品', '个', '总仓', 2, 3, 6, '管理员')");
-        b.Post("Product/QiTaCuKuAdd.aspx", Click("ibUpdata"));
+        var empty = b.Html;
+        Pick(b, "GetBuyComm2.aspx", "QT-1");
+        b.Html = empty;
+        b.Post("Product/QiTaCuKuAdd.aspx", Click("ibComm"));
+        b.Post("Product/QiTaCuKuAdd.aspx", new(Click("OrderList$ctl00$ibEdit")) { ["OrderList$ctl00$tbSn"] = "2", ["OrderList$ctl00$tbPrice"] = "3" });
         Assert.Contains("出库商品", b.Html);
         var page = b.Html;
         b.Post("Product/QiTaCuKuAdd.aspx", new() { ["ddlCk"] = "", ["Button2"] = "保存" });
