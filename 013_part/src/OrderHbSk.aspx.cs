@@ -114,8 +114,8 @@ public partial class Shop_OrderHbSk : FunClass, System.Web.SessionState.IRequire
                 if (RunDataAdapterInsert(sqlText, row))
                 {
                     // 更新订单及销售单已收款
-                    RunSql("Update S_订购单 Set 已收款=" + chk.ToolTip + " Where 订单号='" + SqlText(chk.CssClass) + "'");
-                    RunSql("Update S_销售单 Set 已收款=" + chk.ToolTip + " Where 销售单号='" + SqlText(chk.CssClass) + "'");
+                    RunSql("Update S_订购单 Set 已收款=已收款+" + chk.ToolTip + " Where 订单号='" + SqlText(chk.CssClass) + "'");
+                    RunSql("Update S_销售单 Set 已收款=已收款+" + chk.ToolTip + " Where 销售单号='" + SqlText(chk.CssClass) + "'");
 
                     // Paying from the prepaid balance only lowers Client.预存款; no bank balance is
                     // changed on this branch.

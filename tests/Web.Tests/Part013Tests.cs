@@ -40,7 +40,7 @@ public class Part013Tests
             ["tbMoney"] = "150", ["ddlBank"] = "合并收款银行", ["ddlUser"] = "管理员", ["Button1"] = "合并收款" });
         Assert.Contains("客户订单合并收款完成", b.Html);
         Assert.Equal(100.0, site.Scalar("SELECT 已收款 FROM S_订购单 WHERE 订单号='合并客户-1'"));
-        Assert.Equal(40.0, site.Scalar("SELECT 已收款 FROM S_订购单 WHERE 订单号='合并客户-2'")); // its unpaid 40 (as the code writes it)
+        Assert.Equal(50.0, site.Scalar("SELECT 已收款 FROM S_订购单 WHERE 订单号='合并客户-2'")); // 10 paid before + the 40 unpaid
         Assert.Equal(150.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='合并收款银行'"));
         Assert.Equal(40.0, site.Scalar("SELECT 预存款 FROM Client WHERE 公司='合并客户'")); // 30 + the 10 paid over
         Assert.Equal(3L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 客户名称='合并客户'"));
