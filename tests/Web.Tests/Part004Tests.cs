@@ -15,11 +15,19 @@ public class Part004Tests
     [Fact]
     public void DisassemblyAddChecksTheStockAndMovesIt()
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('CFA-BOX', '整箱', '总仓', 2), ('CFA-BOT', '单瓶', '总仓', 0)");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 库存数, 成本价格) VALUES ('CFA-BOX', '整箱', '箱', '总仓', 2, 12), ('CFA-BOT', '单瓶', '瓶', '总仓', 0, 2)");
         var b = Staff();
         b.Get("Product/ChaiFenAdd.aspx"); // clears this user's draft lines
-        site.Exec("INSERT INTO T_销售明细 (商品编号, 商品名称, 单位, 仓库, 数量, 销售价, 成本价, 合计, 经手人) VALUES ('CFA-BOT', '单瓶', '瓶', '总仓', 6, 2, 2, 12, '管理员')");
-        b.Post("Product/ChaiFenAdd.aspx", Click("ibUpdata"));
+        var html = System.Net.WebUtility.HtmlDecode(b.Html);
+        Assert.Contains("openwin('GetComm.aspx?CK=' + document.getElementById('ddlCk').value", html); // 选择商品: the goods to split
+        Assert.Contains("openwin('GetSellComm2.aspx?CK=' + document.getElementById('ddlCk').value", html); // the goods it is split into
+        var empty = b.Html;
+        b.Get("Product/GetSellComm2.aspx?CK=总仓");
+        b.Post("Product/GetSellComm2.aspx?CK=总仓", new() { ["tbKey"] = "CFA-BOT", ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post("Product/GetSellComm2.aspx?CK=总仓", Click("GvData$ctl02$ibSetProd"));
+        b.Html = empty;
+        b.Post("Product/ChaiFenAdd.aspx", Click("ibComm"));
+        b.Post("Product/ChaiFenAdd.aspx", new(Click("OrderList$ctl00$ibEdit")) { ["OrderList$ctl00$tbSn"] = "6" });
         Assert.Contains("单瓶", b.Html);
         var page = b.Html;
         var form = new Dictionary<string, string> { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbCommBh"] = "", ["tbCommMc"] = "整箱", ["tbCfSn"] = "3", ["Button1"] = "拆分" };

@@ -1,3 +1,4 @@
+using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -22,9 +23,13 @@ public class Part014Tests
         var empty = b.Html;
         b.Post("Product/KcPdAdd.aspx", new() { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["Button1"] = "保存" });
         Assert.Contains("未添加盘点商品", b.Html);
-        site.Exec("INSERT INTO S_盘点单_明细 (盘点单号, 商品编号, 商品名称, 仓库, 帐存数量, 经手人) VALUES ('', 'PD-P1', '盘点商品', '总仓', 10, '管理员')");
+        Assert.Contains("openwin('GetKcPdComm.aspx?CK=' + document.getElementById('ddlCk').value", WebUtility.HtmlDecode(empty)); // the goods picker, with the warehouse
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('PD-P1', '盘点商品', '总仓', 10)");
+        b.Get("Product/GetKcPdComm.aspx?CK=总仓");
+        b.Post("Product/GetKcPdComm.aspx?CK=总仓", new() { ["tbKey"] = "PD-P1", ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post("Product/GetKcPdComm.aspx?CK=总仓", Click("GvData$ctl02$buttState"));
         b.Html = empty;
-        b.Post("Product/KcPdAdd.aspx", Click("ImageButton3"));
+        b.Post("Product/KcPdAdd.aspx", Click("ibComm"));
         Assert.Contains("盘点商品", b.Html);
         var listed = b.Html;
         b.Post("Product/KcPdAdd.aspx", new(Click("OrderList$ctl00$ibEdit")) { ["OrderList$ctl00$tbKcs"] = "" });

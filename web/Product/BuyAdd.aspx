@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BuyAdd_bak.aspx.cs" Inherits="Product_BuyAdd" EnableEventValidation="false" %>
 <html>
-<head runat="server"><title>采购订单添加</title></head>
+<head runat="server"><title>采购订单添加</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 单号：<asp:Label ID="lbOrderIndex" runat="server" /> 日期：<asp:TextBox ID="tbDate" runat="server" /><br />
@@ -18,6 +18,7 @@
 </ItemTemplate>
 </asp:Repeater>
 </table>
+<asp:ImageButton ID="ibComm" runat="server" OnClick="ImageButton3_Click" AlternateText="添加商品" OnClientClick="openwin('GetBuyComm2.aspx?CK=' + document.getElementById('ddlCk').value, '780', '460')" />
 <asp:ImageButton ID="ImageButton3" runat="server" OnClick="ImageButton3_Click" AlternateText="统计" />
 <asp:LinkButton ID="LinkButton1" runat="server" OnClick="LinkButton1_Click" Text="全部修改" />
 数量：<asp:Label ID="lbOrderCount" runat="server" /> 金额：<asp:Label ID="lbOrderPrice" runat="server" /><asp:HiddenField ID="hfOrderPrice" runat="server" /><br />

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="KcPdAdd.aspx.cs" Inherits="Product_KcPdAdd" EnableEventValidation="false" %>
 <html>
-<head runat="server"><title>盘点单添加</title></head>
+<head runat="server"><title>盘点单添加</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 单号：<asp:Label ID="lbOrderIndex" runat="server" /> 日期：<asp:TextBox ID="tbDate" runat="server" /><br />
@@ -16,6 +16,7 @@
 </ItemTemplate>
 </asp:Repeater>
 </table>
+<asp:ImageButton ID="ibComm" runat="server" OnClick="ImageButton3_Click" AlternateText="添加商品" OnClientClick="openwin('GetKcPdComm.aspx?CK=' + document.getElementById('ddlCk').value, '780', '460')" />
 <asp:ImageButton ID="ImageButton3" runat="server" OnClick="ImageButton3_Click" AlternateText="刷新" />
 <asp:LinkButton ID="LinkButton1" runat="server" OnClick="LinkButton1_Click" Text="批量修改" />
 <asp:Button ID="Button1" runat="server" OnClick="Button1_Click" Text="保存" />

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="QiTaCuKuAdd.aspx.cs" Inherits="Product_QiTaCuKuAdd" EnableEventValidation="false" %>
 <html>
-<head runat="server"><title>其它出库添加</title></head>
+<head runat="server"><title>其它出库添加</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
@@ -18,6 +18,7 @@
 </ItemTemplate>
 </asp:Repeater>
 </table>
+<asp:ImageButton ID="ibComm" runat="server" OnClick="ibUpdata_Click" AlternateText="添加商品" OnClientClick="openwin('GetBuyComm2.aspx?CK=' + document.getElementById('ddlCk').value, '780', '460')" />
 <asp:ImageButton ID="ibUpdata" runat="server" OnClick="ibUpdata_Click" AlternateText="刷新" />
 <asp:LinkButton ID="LinkButton1" runat="server" OnClick="LinkButton1_Click" Text="批量修改" />
 数量：<asp:Label ID="lbOrderCount" runat="server" /> 金额：<asp:Label ID="lbOrderPrice" runat="server" /><asp:HiddenField ID="hfOrderPrice" runat="server" />
