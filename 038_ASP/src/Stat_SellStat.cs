@@ -6,8 +6,9 @@ using System.Web.UI.WebControls;
 /// <summary>
 /// Gap: the page logic behind the compiled page stat_sellstat_aspx (~/Stat/SellStat.aspx, 销售统计),
 /// written from its callers: the controls it builds, its handlers and its grid's columns. The sales
-/// orders (S_销售单) of the dates, client and handler chosen, with their count, sales, cost and profit;
-/// the Excel button exports them. (037's SellStat.aspx.cs is the purchase page, Stat_BuyStat.)
+/// orders (S_销售单) of the dates, client and handler chosen, with their count, sales, cost and profit
+/// (the amount less the order's 费用 and its lines' 成本价 × 数量); the Excel button exports them.
+/// (037's SellStat.aspx.cs is the purchase page, Stat_BuyStat.)
 /// </summary>
 public partial class Stat_SellStat : FunClass
 {
@@ -46,7 +47,7 @@ public partial class Stat_SellStat : FunClass
     DataTable Orders()
     {
         OleDbCommand cmd = new OleDbCommand();
-        string sql = "Select 销售单号,销售日期,客户名称,数量,订单金额2,其它费用,成本,利润,经手人 From S_销售单 Where State=1 And 销售日期>=? And 销售日期<=?";
+        string sql = "Select 销售单号,销售日期,客户名称,数量,订单金额 As 订单金额2,费用 As 其它费用,(Select Sum(成本价*数量) From S_销售单_明细 Where S_销售单_明细.销售单号=S_销售单.销售单号) As 成本,(订单金额-费用-成本) As 利润,经手人 From S_销售单 Where State=1 And 销售日期>=? And 销售日期<=?";
         cmd.Parameters.AddWithValue("b", StrToDateTime(tbBeginDate.Text).ToString("yyyy-MM-dd"));
         cmd.Parameters.AddWithValue("e", StrToDateTime(tbEndDate.Text).ToString("yyyy-MM-dd") + " 23:59:59");
         if (!Convert.ToBoolean(Session["AllRecord"])) { sql += " And 经手人=?"; cmd.Parameters.AddWithValue("u", Convert.ToString(Session["UserName"])); }

@@ -16,10 +16,6 @@ CREATE TABLE [S_销售单] (
   仓库 TEXT DEFAULT '',
   已收款 REAL DEFAULT 0,
   State TEXT DEFAULT '',
-  订单金额2 REAL DEFAULT 0,
-  其它费用 REAL DEFAULT 0,
-  成本 REAL DEFAULT 0,
-  利润 REAL DEFAULT 0,
   快递公司 TEXT DEFAULT '',
   财审 BOOLEAN DEFAULT 0
 );

@@ -150,15 +150,28 @@ public class Part038Tests
     [Fact]
     public void SalesStatsSumTheOrdersWithTheirProfitRate()
     {
-        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 数量, 订单金额2, 其它费用, 成本, 利润, 经手人, State) VALUES ('P038-S1','2022-05-05 00:00:00','P038统客',3,100,0,60,40,'管理员',1), ('P038-S2','2022-05-06 00:00:00','P038统客',1,50,0,20,30,'管理员',0)");
+        // the sale's line comes from the purchase list's 转销售, which stops at the page key
+        site.Exec("DELETE FROM T_销售明细 WHERE 经手人='管理员'");
+        site.Exec("INSERT INTO T_销售明细 (商品编号, 商品名称, 单位, 仓库, 数量, 销售价, 折扣, 合计, 成本价, 经手人) VALUES ('P038-9', 'P038统品', '个', '总仓', 4, 25, 1, 100, 6, '管理员')");
         var b = Staff();
+        b.Get("Product/BuyToSell.aspx");
+        var no = System.Text.RegularExpressions.Regex.Match(b.Html, "XS-[0-9-]+").Value;
+        b.Post("Product/BuyToSell.aspx", new() { ["tbCo"] = "P038统客", ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbFy"] = "10", ["Button1"] = "x" });
+        Assert.Contains("转销售单成功", b.Html);
+        var today = DateTime.Now.ToString("yyyy-MM-dd");
+        var form = new Dictionary<string, string> { ["tbBeginDate"] = today, ["tbEndDate"] = today, ["tbCo"] = "P038统客", ["__EVENTTARGET"] = "LinkButton2" };
         b.Get("Stat/SellStat.aspx");
-        b.Post("Stat/SellStat.aspx", Form("2022-05", "LinkButton2", ("tbCo", "P038统客")));
-        Assert.Contains("P038-S1", b.Html);
-        Assert.DoesNotContain("P038-S2", b.Html); // not confirmed (State 0)
+        b.Post("Stat/SellStat.aspx", form);
+        Assert.DoesNotContain(no, b.Html); // not settled (State 0)
+        // settling it on Product/Sell.aspx lists nothing behind that page's key
+        site.Exec("UPDATE S_销售单 SET State=1 WHERE 销售单号=$1", no);
+        b.Post("Stat/SellStat.aspx", form);
+        Assert.Contains(no, b.Html);
         Assert.Matches("lbCountXs\"[^>]*>100.00<", b.Html);
-        Assert.Matches("lbCountLr\"[^>]*>40.00<", b.Html);
-        Assert.Contains("40.00%", b.Html);
-        Assert.Contains("P038-S1", Export(b, "Stat/SellStat.aspx", Form("2022-05", "LinkButton7", ("tbCo", "P038统客"))));
+        Assert.Matches("lbCountCb\"[^>]*>24.00<", b.Html); // 4 × 6
+        Assert.Matches("lbCountLr\"[^>]*>66.00<", b.Html); // less the 10 of 费用
+        Assert.Contains("66.00%", b.Html);
+        form["__EVENTTARGET"] = "LinkButton7";
+        Assert.Contains(no, Export(b, "Stat/SellStat.aspx", form));
     }
 }
