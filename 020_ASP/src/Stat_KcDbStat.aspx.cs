@@ -83,11 +83,11 @@ public partial class Stat_KcDbStat : FunClass
         // index swaps the two roles.
         if (xType.SelectedIndex == 0)
         {
-            SqlChaX = "Select 商品编号,商品名称,规格,单位,Sum(S_调拨单_明细.数量) As 数量 From S_调拨单_明细,S_调拨单 Where S_调拨单.State=1 And S_调拨单.订单号=S_调拨单_明细.订单号 And S_调拨单.调出仓库='" + SqlText(ddlCk.SelectedValue) + "' And S_调拨单.调入仓库='" + SqlText(ddlCk2.SelectedValue) + "' And S_调拨单.日期>=#" + SqlDate(tbBeginDate.Text) + "# And S_调拨单.日期<=#" + SqlDate(tbEndDate.Text) + "# Group By 商品编号,商品名称,规格,单位,S_调拨单_明细.数量 Order By sum(S_调拨单_明细.数量) Desc";
+            SqlChaX = "Select 商品编号,商品名称,规格,单位,Sum(S_调拨单_明细.数量) As 数量 From S_调拨单_明细,S_调拨单 Where S_调拨单.State=1 And S_调拨单.订单号=S_调拨单_明细.订单号 And S_调拨单.调出仓库='" + SqlText(ddlCk.SelectedValue) + "' And S_调拨单.调入仓库='" + SqlText(ddlCk2.SelectedValue) + "' And S_调拨单.日期>=#" + SqlDate(tbBeginDate.Text) + "# And S_调拨单.日期<=#" + SqlDate(tbEndDate.Text) + "# Group By 商品编号,商品名称,规格,单位 Order By sum(S_调拨单_明细.数量) Desc";
         }
         else
         {
-            SqlChaX = "Select 商品编号,商品名称,规格,单位,Sum(S_调拨单_明细.数量) As 数量 From S_调拨单_明细,S_调拨单 Where S_调拨单.State=1 And S_调拨单.订单号=S_调拨单_明细.订单号 And S_调拨单.调入仓库='" + SqlText(ddlCk.SelectedValue) + "' And S_调拨单.调出仓库='" + SqlText(ddlCk2.SelectedValue) + "' And S_调拨单.日期>=#" + SqlDate(tbBeginDate.Text) + "# And S_调拨单.日期<=#" + SqlDate(tbEndDate.Text) + "# Group By 商品编号,商品名称,规格,单位,S_调拨单_明细.数量 Order By sum(S_调拨单_明细.数量) Desc";
+            SqlChaX = "Select 商品编号,商品名称,规格,单位,Sum(S_调拨单_明细.数量) As 数量 From S_调拨单_明细,S_调拨单 Where S_调拨单.State=1 And S_调拨单.订单号=S_调拨单_明细.订单号 And S_调拨单.调入仓库='" + SqlText(ddlCk.SelectedValue) + "' And S_调拨单.调出仓库='" + SqlText(ddlCk2.SelectedValue) + "' And S_调拨单.日期>=#" + SqlDate(tbBeginDate.Text) + "# And S_调拨单.日期<=#" + SqlDate(tbEndDate.Text) + "# Group By 商品编号,商品名称,规格,单位 Order By sum(S_调拨单_明细.数量) Desc";
         }
          
         DataTable dt = RunDataTable(SqlChaX);
@@ -143,11 +143,11 @@ public partial class Stat_KcDbStat : FunClass
         {
             // Both warehouse names are added as constant columns so the exported sheet shows the
             // direction. In the other branch they are swapped to match the reversed filter.
-            SqlChaX = "Select 商品编号,商品名称,规格,单位,Sum(S_调拨单_明细.数量) As 数量,'" + SqlText(ddlCk.SelectedValue) + "' As 调出仓库,'" + SqlText(ddlCk2.SelectedValue) + "' As 调入仓库 From S_调拨单_明细,S_调拨单 Where S_调拨单.State=1 And S_调拨单.订单号=S_调拨单_明细.订单号 And S_调拨单.调出仓库='" + SqlText(ddlCk.SelectedValue) + "' And S_调拨单.调入仓库='" + SqlText(ddlCk2.SelectedValue) + "' And S_调拨单.日期>=#" + SqlDate(tbBeginDate.Text) + "# And S_调拨单.日期<=#" + SqlDate(tbEndDate.Text) + "# Group By 商品编号,商品名称,规格,单位,S_调拨单_明细.数量 Order By sum(S_调拨单_明细.数量) Desc";
+            SqlChaX = "Select 商品编号,商品名称,规格,单位,Sum(S_调拨单_明细.数量) As 数量,'" + SqlText(ddlCk.SelectedValue) + "' As 调出仓库,'" + SqlText(ddlCk2.SelectedValue) + "' As 调入仓库 From S_调拨单_明细,S_调拨单 Where S_调拨单.State=1 And S_调拨单.订单号=S_调拨单_明细.订单号 And S_调拨单.调出仓库='" + SqlText(ddlCk.SelectedValue) + "' And S_调拨单.调入仓库='" + SqlText(ddlCk2.SelectedValue) + "' And S_调拨单.日期>=#" + SqlDate(tbBeginDate.Text) + "# And S_调拨单.日期<=#" + SqlDate(tbEndDate.Text) + "# Group By 商品编号,商品名称,规格,单位 Order By sum(S_调拨单_明细.数量) Desc";
         }
         else
         {
-            SqlChaX = "Select 商品编号,商品名称,规格,单位,Sum(S_调拨单_明细.数量) As 数量,'" + SqlText(ddlCk2.SelectedValue) + "' As 调出仓库,'" + SqlText(ddlCk.SelectedValue) + "' As 调入仓库 From S_调拨单_明细,S_调拨单 Where S_调拨单.State=1 And S_调拨单.订单号=S_调拨单_明细.订单号 And S_调拨单.调入仓库='" + SqlText(ddlCk.SelectedValue) + "' And S_调拨单.调出仓库='" + SqlText(ddlCk2.SelectedValue) + "' And S_调拨单.日期>=#" + SqlDate(tbBeginDate.Text) + "# And S_调拨单.日期<=#" + SqlDate(tbEndDate.Text) + "# Group By 商品编号,商品名称,规格,单位,S_调拨单_明细.数量 Order By sum(S_调拨单_明细.数量) Desc";
+            SqlChaX = "Select 商品编号,商品名称,规格,单位,Sum(S_调拨单_明细.数量) As 数量,'" + SqlText(ddlCk2.SelectedValue) + "' As 调出仓库,'" + SqlText(ddlCk.SelectedValue) + "' As 调入仓库 From S_调拨单_明细,S_调拨单 Where S_调拨单.State=1 And S_调拨单.订单号=S_调拨单_明细.订单号 And S_调拨单.调入仓库='" + SqlText(ddlCk.SelectedValue) + "' And S_调拨单.调出仓库='" + SqlText(ddlCk2.SelectedValue) + "' And S_调拨单.日期>=#" + SqlDate(tbBeginDate.Text) + "# And S_调拨单.日期<=#" + SqlDate(tbEndDate.Text) + "# Group By 商品编号,商品名称,规格,单位 Order By sum(S_调拨单_明细.数量) Desc";
         }
         DataTable dt = RunDataTable(SqlChaX);
         DataTableToExcel(dt, Fun_CoTitle + "库存调拨统计");
