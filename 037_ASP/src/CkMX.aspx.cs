@@ -198,7 +198,7 @@ public partial class Stat_CkMX : FunClass
     }
     protected void LinkButton7_Click(object sender, EventArgs e)
     {
-        string cmd = "";
+        string cmd = "仓库='" + SqlStr(ddlCk.SelectedValue) + "' And ";
 
         if (tbCo.Text.Trim() != "")
         {
