@@ -76,7 +76,7 @@
               </td>
               <%foreach(DataRow t1R in t1.Rows){%>
               <%
-                DataRow cR = RunDataRow("Select Sum(数量) From S_订购单_明细 Where 日期>=#" + SqlDate(Request["BeginDate"]) + "# And 日期<=#" + SqlDate(Request["EndDate"]) + "# And 客户='" + SqlStr(t1R["客户"]) + "' And 商品名称='" + SqlStr(r["商品名称"]) + "'");%>
+                DataRow cR = RunDataRow("Select Sum(数量) From S_订购单_明细 Where 日期>=#" + SqlDate(Request["BeginDate"]) + "# And 日期<=#" + SqlDate(Request["EndDate"]) + "# And 客户='" + SqlStr(t1R["客户"]) + "' And 商品名称='" + SqlStr(r["商品名称"]) + "'"+Str);%>
               <td align="center"> 
                 <%= FunClass.StrToFloat(cR[0].ToString(), 0) %>
                 <%  t = t + FunClass.StrToFloat(cR[0].ToString(), 0);%>

@@ -231,7 +231,7 @@ namespace ASP
 
                 foreach (DataRow r1 in t_公司.Rows)
                 {
-                    DataRow r2 = this.RunDataRow("Select Sum(数量) From S_订购单_明细 Where 日期>=#" + SqlDate(Request["BeginDate"]) + "# And 日期<=#" + SqlDate(Request["EndDate"]) + "# And 客户='" + SqlText(r1["客户"]) + "' And 商品名称='" + SqlText(r["商品名称"]) + "'");
+                    DataRow r2 = this.RunDataRow("Select Sum(数量) From S_订购单_明细 Where 日期>=#" + SqlDate(Request["BeginDate"]) + "# And 日期<=#" + SqlDate(Request["EndDate"]) + "# And 客户='" + SqlText(r1["客户"]) + "' And 商品名称='" + SqlText(r["商品名称"]) + "'" + wh_状态);
                     writer.Write("\r\n        <td align=\"center\"> \r\n          " + global::FunClass.StrToFloat(r2[0].ToString()) + "\r\n          ");
                     TotalCount += global::FunClass.StrToFloat(r2[0].ToString());
                     writer.Write("\r\n        </td>\r\n        ");
