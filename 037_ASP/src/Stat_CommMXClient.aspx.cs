@@ -85,6 +85,7 @@ public partial class Stat_CommMXClient : FunClass
 	}
 	protected void LinkButton7_Click(object sender, EventArgs e)
 	{
-
+		GetInfo();
+		DataTableToExcel(RunDataTable(MyPage.Query), tbCommMc.Text + "客户购买量");
 	}
 }
