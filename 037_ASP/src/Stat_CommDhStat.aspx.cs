@@ -133,7 +133,7 @@ public partial class Stat_CommDhStat : FunClass
 		{
 			// Matches products whose category path contains "|" plus the code, so a category node
 			// also takes in its subcategories.
-			strWhere += " And 商品编号 in (Select 商品编号 From S_商品库存 Where charindex('|" + SqlStr(Request.QueryString["Code"]) + "',商品类别,0)<>0)";
+			strWhere += " And 商品编号 in (Select 商品编号 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlStr(Request.QueryString["Code"]) + "'),0)<>0)";
 		}
 		if (tbCo.Text.Trim() != "")
 		{
@@ -196,7 +196,7 @@ public partial class Stat_CommDhStat : FunClass
 		}
 		if (Request.QueryString["Code"] != null)
 		{
-			strWhere += " And 商品编号 in (Select 商品编号 From S_商品库存 Where charindex('|" + SqlStr(Request.QueryString["Code"]) + "',商品类别,0)<>0)";
+			strWhere += " And 商品编号 in (Select 商品编号 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlStr(Request.QueryString["Code"]) + "'),0)<>0)";
 		}
 		if (tbCo.Text.Trim() != "")
 		{
