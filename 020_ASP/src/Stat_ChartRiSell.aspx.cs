@@ -190,10 +190,10 @@ public partial class Stat_ChartRiSell : FunClass
     }
     protected void LinkButton11_Click(object sender, EventArgs e)
     {
-        Response.Redirect("ChartFenXiYue.aspx");
+        Response.Redirect("../Money/ChartFenXiYue.aspx");
     }
     protected void LinkButton13_Click(object sender, EventArgs e)
     {
-        Response.Redirect("ChartFenXiRi.aspx");
+        Response.Redirect("../Money/ChartFenXiRi.aspx");
     }
 }

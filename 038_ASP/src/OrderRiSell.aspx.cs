@@ -143,10 +143,10 @@ public class Stat_OrderRiSell : FunClass, System.Web.SessionState.IRequiresSessi
     }
     protected void LinkButton11_Click(object sender, EventArgs e)
     {
-        Response.Redirect("ChartFenXiYue.aspx");
+        Response.Redirect("../Money/ChartFenXiYue.aspx");
     }
     protected void LinkButton13_Click(object sender, EventArgs e)
     {
-        Response.Redirect("ChartFenXiRi.aspx");
+        Response.Redirect("../Money/ChartFenXiRi.aspx");
     }
 }
