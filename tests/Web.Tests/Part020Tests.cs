@@ -58,6 +58,9 @@ public class Part020Tests
         Assert.Contains("7号: 68<", b.Html);  // profit: 88 - 2 x 10
         Assert.Contains("30号: 0<", b.Html);
         Assert.DoesNotContain("31号", b.Html);
+        b.Post("Stat/ChartRiSell.aspx", new() { ["__EVENTTARGET"] = "LinkButton11" }); // the monthly income/expense chart
+        Assert.Equal("/Money/ChartFenXiYue.aspx", b.Location);
+        Assert.Contains("每月收/支分析图表", b.Get(b.Location.TrimStart('/')));
     }
 
     [Fact]
@@ -80,14 +83,16 @@ public class Part020Tests
     public void TransferStatsNeedBothWarehousesAndFollowTheDirection()
     {
         site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('P020分仓')");
-        site.Exec("INSERT INTO S_调拨单 (订单号, 日期, 调出仓库, 调入仓库, State) VALUES ('P020-DB', '2020-06-03 00:00:00', '总仓', 'P020分仓', 1)");
-        site.Exec("INSERT INTO S_调拨单_明细 (订单号, 商品编号, 商品名称, 规格, 单位, 数量) VALUES ('P020-DB', 'P020-6', 'P020己', '', '个', 7)");
+        // transfers are added on Product/KcdbAdd.aspx, which stops at its page key
+        site.Exec("INSERT INTO S_调拨单 (订单号, 日期, 调出仓库, 调入仓库, State) VALUES ('P020-DB', '2020-06-03 00:00:00', '总仓', 'P020分仓', 1), ('P020-DB2', '2020-06-04 00:00:00', '总仓', 'P020分仓', 1)");
+        site.Exec("INSERT INTO S_调拨单_明细 (订单号, 商品编号, 商品名称, 规格, 单位, 数量) VALUES ('P020-DB', 'P020-6', 'P020己', '', '个', 7), ('P020-DB2', 'P020-6', 'P020己', '', '个', 3)");
         var b = Staff();
         Assert.Contains("未选择查询统计仓库", b.Get("Stat/KcDbStat.aspx"));
         var form = new Dictionary<string, string> { ["tbBeginDate"] = "2020-06-01", ["tbEndDate"] = "2020-06-30", ["ddlCk"] = "总仓", ["ddlCk2"] = "P020分仓", ["xType"] = "调出", ["__EVENTTARGET"] = "LinkButton2" };
         b.Post("Stat/KcDbStat.aspx", form);
-        Assert.Contains("<td>P020己</td>", b.Html);
-        Assert.Matches("lbMoney\"[^>]*>7<", b.Html);
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(b.Html, "<td>P020己</td>")); // one row for the goods
+        Assert.Matches("lbCount\"[^>]*>1<", b.Html);
+        Assert.Matches("lbMoney\"[^>]*>10<", b.Html);
         form["xType"] = "调入"; // into 总仓 from P020分仓: none
         b.Post("Stat/KcDbStat.aspx", form);
         Assert.DoesNotContain("P020己", b.Html);

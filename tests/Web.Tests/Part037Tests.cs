@@ -34,7 +34,8 @@ public class Part037Tests
     [Fact]
     public void StockMovementsListSalesOrPurchasesOfAWarehouse()
     {
-        site.Exec("INSERT INTO S_销售单_明细 (日期, 客户, 商品编号, 商品名称, 数量, 销售价, 合计, 仓库, 经手人, State) VALUES ('2021-01-05 00:00:00','P037客','P037-1','P037甲',6,10,60,'总仓','管理员',1)");
+        // settled lines: settling (Product/Sell.aspx, Buy.aspx) lists nothing behind the page key
+        site.Exec("INSERT INTO S_销售单_明细 (日期, 客户, 商品编号, 商品名称, 数量, 销售价, 合计, 仓库, 经手人, State) VALUES ('2021-01-05 00:00:00','P037客','P037-1','P037甲',6,10,60,'总仓','管理员',1), ('2021-01-05 00:00:00','P037他仓客','P037-1','P037甲',1,10,10,'P037仓','管理员',1)");
         site.Exec("INSERT INTO S_进货单_明细 (进货单号, 日期, 供应商, 商品编号, 商品名称, 数量, 进货价, 合计, 仓库, 经手人, State) VALUES ('P037-JH','2021-01-06 00:00:00','P037供','P037-1','P037甲',3,30,90,'总仓','管理员',1)");
         var b = Staff();
         b.Get("Stat/CkMX.aspx");
@@ -43,6 +44,10 @@ public class Part037Tests
         b.Post("Stat/CkMX.aspx", Form("2021-01", "LinkButton2", ("ddlCk", "总仓"), ("ddlType", "销售")));
         Assert.Contains("P037客", b.Html);
         Assert.Contains("<span id=\"lbCount\">6</span>", b.Html);
+        var xls = Export(b, "Stat/CkMX.aspx", Form("2021-01", "LinkButton7", ("ddlCk", "总仓"), ("ddlType", "销售")));
+        Assert.Contains("P037客", xls);
+        Assert.DoesNotContain("P037他仓客", xls); // the export keeps to the chosen warehouse, as the list does
+        b.Get("Stat/CkMX.aspx");
         b.Post("Stat/CkMX.aspx", Form("2021-01", "LinkButton2", ("ddlCk", "总仓"), ("ddlType", "进货")));
         Assert.Contains("P037-JH", b.Html);
         Assert.Contains("<span id=\"lbCount\">3</span>", b.Html);
@@ -58,6 +63,7 @@ public class Part037Tests
         Assert.Contains("P037表甲", html);
         Assert.Contains("P037乙", html);
         Assert.DoesNotContain("待处理", html);
+        Assert.Matches("P037乙\\s*</td>(\\s*<td[^>]*>\\s*[04]\\s*</td>){2}\\s*<td[^>]*><font[^>]*><strong>\\s*4\\s*<", html); // 4 and 0: P037表乙's line is of another state
         // the selection page fills the order lines' client, state and date from their orders, then asks a warehouse first
         site.Exec("INSERT INTO S_订购单 (订单号, 客户名称, 销售日期, 状态) VALUES ('P037-D3','P037表丙','2021-02-05 00:00:00','已审核')");
         site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 商品名称, 单位, 数量, 仓库) VALUES ('P037-D3','P037-2','P037乙','个',2,'总仓')");
@@ -133,6 +139,13 @@ public class Part037Tests
         Assert.Contains("<span id=\"lbCountXs\">50.00</span>", b.Html);
         b.Post("Stat/CommDhStat.aspx", Form("2021-06", "LinkButton2", ("tbCo", "P037订客"), ("cbState$0", "待处理"), ("cbState$1", "已审核")));
         Assert.Contains("<span id=\"lbOrderSn\">7</span>", b.Html);
+        // a category's goods (from the category tree's link)
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 商品类别, 仓库) VALUES ('P037-6', 'P037己', '|P7', '总仓')");
+        Assert.DoesNotContain("读取数据异常", b.Get("Stat/CommDhStat.aspx?Code=P7"));
+        b.Post("Stat/CommDhStat.aspx?Code=P7", Form("2021-06", "LinkButton2", ("tbCo", "P037订客"), ("cbState$1", "已审核")));
+        Assert.Contains("<span id=\"lbOrderSn\">5</span>", b.Html);
+        b.Post("Stat/CommDhStat.aspx?Code=P8", Form("2021-06", "LinkButton2", ("tbCo", "P037订客"), ("cbState$1", "已审核")));
+        Assert.Contains("<span id=\"lbOrderSn\">0</span>", b.Html);
     }
 
     [Fact]
@@ -144,6 +157,9 @@ public class Part037Tests
         b.Post("Stat/CommMXClient.aspx", Form("2021-07", "LinkButton2", ("tbCommBh", "P037-7"), ("ddlCk", "总仓")));
         Assert.Contains("<td>P037明客</td><td>6</td><td>60</td>", b.Html);
         Assert.Contains("<span id=\"lbMoney\">60.00</span>", b.Html);
+        var page = b.Html;
+        Assert.Matches("P037明客</td><td>6</td><td>60</td>", Export(b, "Stat/CommMXClient.aspx", Form("2021-07", "LinkButton7", ("tbCommBh", "P037-7"), ("ddlCk", "总仓"))));
+        b.Html = page;
         b.Post("Stat/CommMXClient.aspx", Form("2021-07", "LinkButton2", ("tbCommBh", "P037-7"), ("ddlCk", "")));
         Assert.Contains("未选择查询仓库", b.Html);
         b.Post("Stat/CommMXClient.aspx", Form("2021-07", "LinkButton2", ("tbCommBh", ""), ("ddlCk", "总仓")));

@@ -61,6 +61,9 @@ public class Part038Tests
         Assert.Contains($"{year}年10月份每日销售统计", b.Html);
         Assert.Contains($"<td>{year}-10-9</td><td>120</td><td>20</td><td>100</td>", b.Html);
         Assert.Contains("9号: 100<", b.Html); // the chart shows the net sales
+        b.Post("Stat/OrderRiSell.aspx", new() { ["__EVENTTARGET"] = "LinkButton13" }); // the daily income/expense chart
+        Assert.Equal("/Money/ChartFenXiRi.aspx", b.Location);
+        Assert.Contains("日收/支分析图表", b.Get(b.Location.TrimStart('/')));
     }
 
     [Fact]
@@ -79,10 +82,10 @@ public class Part038Tests
     [Fact]
     public void OrderSheetCrossesTheClientsOrderedGoods()
     {
-        site.Exec("INSERT INTO S_订购单_明细 (订单号, 日期, 客户, 商品编号, 商品名称, 数量, 状态) VALUES ('P038-T1','2021-12-05 00:00:00','P038表客','P038-4','P038丁',3,'已发货')");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 日期, 客户, 商品编号, 商品名称, 数量, 状态) VALUES ('P038-T1','2021-12-05 00:00:00','P038表客','P038-4','P038丁',3,'已发货'), ('P038-T2','2021-12-06 00:00:00','P038表客','P038-4','P038丁',4,'待处理')");
         var b = Staff();
         var html = b.Get("Stat/ClientDhTj.aspx?BeginDate=2021-12-01&EndDate=2021-12-28&Co=P038表客&Bm=&Group=&KhFz=&State=已发货");
-        Assert.Matches("P038-4\\s*</td>\\s*<td[^>]*>\\s*P038丁\\s*</td>\\s*<td[^>]*>\\s*3\\s*</td>", html);
+        Assert.Matches("P038-4\\s*</td>\\s*<td[^>]*>\\s*P038丁\\s*</td>\\s*<td[^>]*>\\s*3\\s*</td>", html); // the line of the unticked state is left out
         Assert.Contains("ClientDhTjExcel.aspx?BeginDate=2021-12-01", html);
     }
 
