@@ -42,6 +42,10 @@ http {
     listen 127.0.0.1:$PORT;
     root $SITE;
     index Default.aspx;
+    # The site's script www.bravero.co_CSS/FunScript.js under each folder name the pages give it, and the
+    # tree script's stand-in stubs/dtree.js at the paths the pages load it from.
+    location ~* CSS/FunScript\.js\$ { default_type application/javascript; try_files /www.bravero.co_CSS/FunScript.js =404; }
+    location ~* _CSS/dtree\.js\$ { default_type application/javascript; root $ROOT/stubs; try_files /dtree.js =404; }
     location / {
       fastcgi_pass unix:$RUN/fcgi.sock;
       include /etc/nginx/fastcgi_params;

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeBehind="Home.aspx.cs" Inherits="torvivik" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
+<%@ Page Language="C#" CodeBehind="Home.aspx.cs" Inherits="Home" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -9,6 +9,10 @@
     <link rel="Shortcut Icon" href="images/favicon.ico" type="image/x-icon" />
     <meta name="Author" content="jalsatia www.braleren" />
 </head>
+<frameset cols="200,*">
+    <frame name="FrameMenu" src="Menu.htm" />
+    <frame id="FrameMain" name="FrameMain" />
+<noframes>
 <body >
 <form id="form1" runat="server">
     <div>
@@ -16,4 +20,6 @@
     </div>
 </form>
 </body>
+</noframes>
+</frameset>
 </html>

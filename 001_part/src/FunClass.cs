@@ -40,6 +40,20 @@ using System.Web.UI.WebControls;
     protected new void WriteUTF8ResourceString(HtmlTextWriter output, int offset, int size, bool fAsciiOnly) { }
     protected new LiteralControl CreateResourceBasedLiteralControl(int offset, int size, bool fAsciiOnly) { return new LiteralControl(); }
 
+    // ScriptManager.RegisterStartupScript writes the page's startup script through its ClientScript; on Mono only
+    // when the page has a ScriptManager. A page without one gets this one, which renders nothing of its own.
+    protected override void OnInit(EventArgs e)
+    {
+        base.OnInit(e);
+        if (ScriptManager.GetCurrent(this) == null) Controls.Add(new StartupScripts { ID = "StartupScripts" });
+    }
+
+    class StartupScripts : ScriptManager
+    {
+        protected override void OnPreRender(EventArgs e) { }
+        protected override void Render(HtmlTextWriter writer) { }
+    }
+
     string _CoTitle;
 
     //检查用户登陆

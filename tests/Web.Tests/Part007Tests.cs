@@ -130,11 +130,19 @@ public class Part007Tests
     }
 
     [Fact]
-    public void RegistrationPageAndStaffHomeShow()
+    public void RegistrationPageAndStaffMainWindowShow()
     {
         var b = new Browser(site);
         Assert.Contains("tbUserName", b.Get("HyReg.aspx"));
-        b.Get("torvivik.aspx"); // ChkShopLogin: the first visit sets the guest's ShopClientID cookie
-        Assert.Contains("你的浏览器版本过低", b.Get("torvivik.aspx"));
+        Assert.Contains("会话过期", b.Get("torvivik.aspx"));
+        b.Post("Login.aspx", LoginForm("管理员", "123456", b.CheckCode()));
+        var html = b.Get("torvivik.aspx");
+        Assert.Contains("<frame name=\"FrameMenu\" src=\"Menu.htm\" />", html);
+        Assert.Contains("<frame id=\"FrameMain\" name=\"FrameMain\" />", html);
+        var menu = b.Get("Menu.htm");
+        Assert.Contains("<base target=\"FrameMain\" />", menu);
+        foreach (var page in new[] { "Product/Index.aspx", "Stat/SellStat.aspx", "System/Bank.aspx", "Client/GysIndex.aspx", "Money/index.aspx", "Function/Bjd.aspx", "ShopAdmin/SellOrder.aspx", "Shop/CartDr.aspx", "Mall/AdPic.aspx" })
+            Assert.Contains("<a href=\"" + page + "\">", menu);
+        Assert.DoesNotContain("Product/Edit.aspx", menu); // opens with a query string only
     }
 }

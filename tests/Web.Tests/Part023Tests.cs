@@ -40,6 +40,21 @@ public class Part023Tests
     }
 
     [Fact]
+    public void MainWindowFramesTopMenuAndIndex()
+    {
+        var b = Supplier("供应商023M", "gys023m");
+        var html = b.Get("Gys/torvivik.aspx");
+        Assert.Contains("<frame name=\"FrameTop\" src=\"Top.aspx\" />", html);
+        Assert.Contains("<frame name=\"FrameMenu\" src=\"Menu.htm\" />", html);
+        Assert.Contains("<frame id=\"FrameMain\" name=\"FrameMain\" src=\"Index.aspx\" />", html);
+        var menu = b.Get("Gys/Menu.htm");
+        Assert.Contains("<base target=\"FrameMain\" />", menu);
+        foreach (var page in "Index KcBj CommUpPic CommUpdate EditInfo YFuKuan BuyJhTh Buy ClientSellStat CommSellStat FkMx SellOrder OrderPrintPhd".Split(' '))
+            Assert.Contains("<a href=\"" + page + ".aspx\">", menu);
+        Assert.Contains("供应商023M", b.Get("Gys/Top.aspx"));
+    }
+
+    [Fact]
     public void SalesByCustomerCountTheSuppliersLines()
     {
         OrderLine("DD023-1", "供应商023A", "客户023甲", "G023-1", 3, 30);

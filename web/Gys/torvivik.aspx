@@ -8,6 +8,13 @@
 <link rel="icon" href="images/favicon.ico" type="image/x-icon" />
 <link rel="Shortcut Icon" href="images/favicon.ico" type="image/x-icon" />
 </head>
+<frameset rows="40,*">
+    <frame name="FrameTop" src="Top.aspx" />
+    <frameset cols="180,*">
+        <frame name="FrameMenu" src="Menu.htm" />
+        <frame id="FrameMain" name="FrameMain" src="Index.aspx" />
+    </frameset>
+<noframes>
 <body>
     <form id="form1" runat="server">
     <div>
@@ -15,4 +22,6 @@
     </div>
     </form>
 </body>
+</noframes>
+</frameset>
 </html>
