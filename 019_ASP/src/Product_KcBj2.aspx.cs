@@ -520,8 +520,8 @@ public partial class Product_KcBj2 : FunClass
     //更新预订数量和虚拟库存
     protected void LinkButton1_Click(object sender, EventArgs e)
     {
-        //首先清空各数量
-        RunSql("Update S_商品库存 Set 预订数量=0,虚拟库存=0");
+        //首先清空预订数量，虚拟库存从库存数算起
+        RunSql("Update S_商品库存 Set 预订数量=0,虚拟库存=库存数");
         DataTable myTable = RunDataTable("Select 仓库,商品编号,Sum(数量) As 订单数量 From S_订购单_明细 Where State=0 Group By 仓库,商品编号");
         foreach (DataRow drRow in myTable.Rows)
         {

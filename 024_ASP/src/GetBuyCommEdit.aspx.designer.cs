@@ -79,7 +79,7 @@ public partial class Product_GetBuyCommEdit {
     /// 自动生成的字段。
     /// 若要进行修改，请将字段声明从设计器文件移到代码隐藏文件。
     /// </remarks>
-    protected global::usercontrol_PageNavigator2 MyPage;
+    protected global::usercontrol_PageNavigator MyPage;
     
     /// <summary>
     /// lbBh 控件。

@@ -18,7 +18,7 @@ public class Product_GetBuyCommEdit2 : FunClass, System.Web.SessionState.IRequir
     protected System.Web.UI.WebControls.GridView GvData;
     protected System.Web.UI.WebControls.Button Button4;
     protected System.Web.UI.WebControls.Label lbError;
-    protected usercontrol_PageNavigator2 MyPage;
+    protected usercontrol_PageNavigator MyPage;
     protected System.Web.UI.UpdatePanel UpdatePanel1;
     protected System.Web.UI.HtmlControls.HtmlForm form1;
     
@@ -93,8 +93,8 @@ public class Product_GetBuyCommEdit2 : FunClass, System.Web.SessionState.IRequir
             tmpSql = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlText(tvTree.SelectedValue) + "'),0)<>0 And 仓库='" + SqlText(lbChck.Text) + "' And 组装=false Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];//按照选中的树类别查出该类别下的记录 按 商品编号排序
         }
         // Total is set before Query, as in LinkButton2_Click.
-        MyPage.Total = 1;       //调用usercontrol_PageNavigator2.Total属性
-        MyPage.Query = tmpSql; //调用usercontrol_PageNavigator2.Query属性
+        MyPage.Total = 1;       //调用usercontrol_PageNavigator.Total属性
+        MyPage.Query = tmpSql; //调用usercontrol_PageNavigator.Query属性
     }
     
     /// <summary>

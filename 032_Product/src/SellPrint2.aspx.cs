@@ -18,11 +18,14 @@ public partial class Product_SellPrint2 : FunClass
 
         if (!IsPostBack)
         {
-            DataRow drSta = RunDataRow("Select * From S_销售单 Where 销售单号='" + SqlText(Request["OrderNo"]) + "'");
-            if (drSta["State"].ToString() == "0")
+            foreach (string OrderNo in Convert.ToString(Request["OrderList"]).Split(','))
             {
-                MsgBoxClose("订单状态未出库，不允许打印。");
-                return;
+                DataRow drSta = RunDataRow("Select * From S_销售单 Where 销售单号='" + SqlText(OrderNo) + "'");
+                if (drSta["State"].ToString() == "0")
+                {
+                    MsgBoxClose("订单状态未出库，不允许打印。");
+                    return;
+                }
             }
 
             GetInfo();

@@ -65,7 +65,7 @@ public class Part019Tests
     [Fact]
     public void StockWarningsCountOpenOrdersAgainstTheLowerLimit()
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 库存下限) VALUES ('W19-1', '预警品十九', '总仓', 10, 5), ('W19-2', '充足品十九', '总仓', 10, 0)");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 库存下限) VALUES ('W19-1', '预警品十九', '总仓', 10, 5), ('W19-2', '充足品十九', '总仓', 10, 0), ('W19-3', '无单品十九', '总仓', 45, 10)");
         site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 仓库, 数量, State) VALUES ('DD19-1', 'W19-1', '总仓', 8, 0), ('DD19-1', 'W19-2', '总仓', 1, 0)");
         var b = Staff(site);
         b.Get("Product/KcBj2.aspx");
@@ -73,9 +73,11 @@ public class Part019Tests
         Assert.Contains("批量更新虚拟库存完成", b.Html);
         Assert.Equal(2.0, site.Scalar("SELECT 虚拟库存 FROM S_商品库存 WHERE 商品编号='W19-1'"));
         Assert.Equal(8.0, site.Scalar("SELECT 预订数量 FROM S_商品库存 WHERE 商品编号='W19-1'"));
+        Assert.Equal(45.0, site.Scalar("SELECT 虚拟库存 FROM S_商品库存 WHERE 商品编号='W19-3'")); // no open orders: the stock itself
         b.Post("Product/KcBj2.aspx", new() { ["ddlType"] = "低于库存下限", ["Button1"] = "x" });
         Assert.Contains("预警品十九", b.Html);
         Assert.DoesNotContain("充足品十九", b.Html);
+        Assert.DoesNotContain("无单品十九", b.Html);
     }
 
     static string RowInput(string html, string key, string id) =>
@@ -125,6 +127,57 @@ public class Part019Tests
         Assert.Equal(0.0, site.Scalar("SELECT 已收款 FROM S_销售单 WHERE 销售单号='HB19-2'"));
         Assert.Equal(20.0, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='合并行19'"));
         Assert.Equal(20.0, site.Scalar("SELECT 金额 FROM M_收付款 WHERE 订单号='HB19-1' AND 收付方式='销售收款'"));
+    }
+
+    // Transfers are made by KcdbAdd.aspx, which stops at its page key (NewTransferAsksForItsWarehouses): they are put in by SQL.
+    static void Transfer(SiteFixture site, string no, string goods)
+    {
+        site.Exec("INSERT INTO S_调拨单 (订单号, 日期, 调出仓库, 调入仓库, 数量, 经手人, 备注, State) VALUES ($1, $2, '总仓', '分仓19', 2, '管理员', '补货', '0')", no, DateTime.Now.ToString("yyyy-MM-dd 00:00:00"));
+        site.Exec("INSERT INTO S_调拨单_明细 (订单号, 商品编号, 商品名称, 单位, 数量) VALUES ($1, $2, $3, '件', 2)", no, "G" + no, goods);
+    }
+
+    [Fact]
+    public void TransferListPrintsAndDeletesAnOpenTransfer()
+    {
+        Transfer(site, "DB19-D", "删调品十九");
+        var b = Staff(site);
+        var html = b.Get("Product/Kcdb.aspx");
+        Assert.Contains("KcdbAdd.aspx", html);
+        Assert.Contains("ondblclick=\"javascript:openwin2(&#39;KcdbPrint.aspx?OrderNo=DB19-D&#39;", html);
+        b.Post("Product/Kcdb.aspx", new() { [RowInput(html, "DB19-D", "chkDelete")] = "on", ["Button4"] = "x" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_调拨单 WHERE 订单号='DB19-D'"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_调拨单_明细 WHERE 订单号='DB19-D'"));
+    }
+
+    [Fact]
+    public void TransferRecordsExportListsTheLinesOfTheTransfers()
+    {
+        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance); // the export is labelled gb2312
+        Transfer(site, "DB19-E", "导出调品十九");
+        var b = Staff(site);
+        b.Get("Product/Kcdb.aspx");
+        b.Post("Product/Kcdb.aspx", new() { ["__EVENTTARGET"] = "LinkButton4" });
+        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+        var xls = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result);
+        Assert.Contains("导出调品十九", xls);
+        Assert.Contains("分仓19", xls);
+        Assert.Contains("补货", xls);
+    }
+
+    [Fact]
+    public void DeletingAnOverflowTakesItsQuantityBackOutOfStock()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('Y19-3', '删溢品十九', '总仓', 3)");
+        var b = Staff(site);
+        b.Get("Product/KcByAdd.aspx");
+        b.Post("Product/KcByAdd.aspx", new() { ["tbCommBh"] = "Y19-3", ["tbCommMc"] = "删溢品十九", ["tbSn"] = "2", ["ddlCk"] = "总仓", ["Button1"] = "x" });
+        Assert.Equal(5.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='Y19-3'"));
+        var html = b.Get("Product/KcBy.aspx");
+        Assert.Contains("KcByAdd.aspx", html);
+        Assert.Contains("KcByEdit.aspx?ID=" + site.Scalar("SELECT ID FROM S_报溢 WHERE 商品编号='Y19-3'"), html);
+        b.Post("Product/KcBy.aspx", new() { [RowInput(html, "删溢品十九", "chkDelete")] = "on", ["Button4"] = "x" });
+        Assert.Equal(3.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='Y19-3'"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_报溢 WHERE 商品编号='Y19-3'"));
     }
 
     [Fact]

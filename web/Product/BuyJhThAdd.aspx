@@ -3,7 +3,17 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
-<asp:Repeater ID="OrderList" runat="server"></asp:Repeater>
+<table width="<%=MyWidth%>"><tr><th>商品编号</th><th>商品名称</th><th>规格</th><th>单位</th><th>数量</th><th>价格</th><th>金额</th><th>操作</th></tr>
+<asp:Repeater ID="OrderList" runat="server">
+<ItemTemplate>
+<tr><td><%# Eval("商品编号") %></td><td><%# Eval("商品名称") %></td><td><%# Eval("规格") %></td><td><%# Eval("单位") %></td>
+<td><asp:TextBox ID="tbSn" runat="server" Width="40" Text='<%# Eval("数量") %>' /></td>
+<td><asp:TextBox ID="tbPrice" runat="server" Width="60" Text='<%# Eval("进货价") %>' /></td><td><%# Eval("合计") %></td>
+<td><asp:ImageButton ID="ibEdit" runat="server" AlternateText="修改" CommandName='<%# Eval("ID") %>' CssClass='<%# Container.ItemIndex %>' OnClick="ibEdit_Click" />
+<asp:ImageButton ID="ibDel" runat="server" AlternateText="删除" OnClientClick="return confirm('确认删除商品明细？')" CommandName='<%# Eval("ID") %>' OnClick="ibDel_Click" /></td></tr>
+</ItemTemplate>
+</asp:Repeater>
+</table>
 <asp:DropDownList ID="ddlCk" runat="server" />
 <asp:DropDownList ID="ddlUser" runat="server" />
 <asp:Label ID="lbOrderCount" runat="server" />

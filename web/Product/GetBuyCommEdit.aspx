@@ -1,5 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetBuyCommEdit.aspx.cs" Inherits="Product_GetBuyCommEdit" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
-<%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
+<%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -106,7 +106,7 @@
             </tr>
             <tr>
               <td><asp:Label ID="lbError" runat="server" ForeColor="Red" Text="没有数据！" Visible="False"></asp:Label>
-                  <div align="center"> <uc1:PageNavigator2 ID="MyPage" runat="server" DataId="GvData" PageSize="0" ShowType="Numeric" />
+                  <div align="center"> <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="10" ShowType="Normal" />
                   </div>
               </td>
             </tr>

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Product_GetBuyCommEdit2" EnableEventValidation="false" %>
-<%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
+<%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 <html>
 <head runat="server"><title></title></head>
 <body>
@@ -28,7 +28,7 @@
 </asp:GridView>
 <asp:Button ID="Button4" runat="server" OnClick="Button4_Click" />
 <asp:Label ID="lbError" runat="server" />
-<uc1:PageNavigator2 ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
+<uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="10" />
 <asp:UpdatePanel ID="UpdatePanel1" runat="server" />
 </form>
 </body>

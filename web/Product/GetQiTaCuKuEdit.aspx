@@ -23,7 +23,7 @@
 <asp:BoundField DataField="商品名称" HeaderText="商品名称" SortExpression="商品名称" />
 </Columns>
 </asp:GridView>
-<uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
+<uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="10" />
 <asp:XmlDataSource ID="Xmldatasource1" runat="server" />
 <asp:Label ID="lbChck" runat="server" />
 <asp:Label ID="lbError" runat="server" />

@@ -5,7 +5,23 @@
 <body>
 <form id="form1" runat="server">
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
-<asp:GridView ID="GvData" runat="server" OnRowDataBound="GvData_RowDataBound" OnSorting="GvData_Sorting" AllowSorting="true" OnRowCreated="GvData_RowCreated" OnDataBound="GvData_DataBound" />
+<asp:GridView ID="GvData" runat="server" AutoGenerateColumns="False" OnRowDataBound="GvData_RowDataBound" OnSorting="GvData_Sorting" AllowSorting="true" OnRowCreated="GvData_RowCreated" OnDataBound="GvData_DataBound">
+<Columns>
+<asp:TemplateField HeaderText="编辑"><ItemTemplate><asp:ImageButton ID="ibEdit" runat="server" AlternateText="编辑" CommandName='<%# Eval("ID") %>' OnClick="ibEdit_Click" /></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="图片"><ItemTemplate><a href='../<%# Eval("图片") %>' target="_blank"><img src='../<%# Eval("缩略图") %>' width="50" height="50" alt="" border="0" /></a></ItemTemplate></asp:TemplateField>
+<asp:BoundField DataField="商品编号" HeaderText="商品编号" SortExpression="商品编号" />
+<asp:BoundField DataField="商品名称" HeaderText="商品名称" SortExpression="商品名称" />
+<asp:BoundField DataField="规格" HeaderText="规格" SortExpression="规格" />
+<asp:BoundField DataField="计量单位" HeaderText="单位" />
+<asp:BoundField DataField="库存数" HeaderText="库存数" SortExpression="库存数" />
+<asp:BoundField DataField="仓库" HeaderText="仓库" SortExpression="仓库" />
+<asp:BoundField DataField="库存下限" HeaderText="库存下限" SortExpression="库存下限" />
+<asp:BoundField DataField="预订数量" HeaderText="预订数量" SortExpression="预订数量" />
+<asp:BoundField DataField="虚拟库存" HeaderText="虚拟库存" SortExpression="虚拟库存" />
+<asp:BoundField DataField="供应商" HeaderText="供应商" SortExpression="供应商" />
+<asp:TemplateField HeaderText="选择"><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" CssClass='<%# Eval("ID") %>' /></ItemTemplate></asp:TemplateField>
+</Columns>
+</asp:GridView>
 <uc1:PageNavigator ID="MyPage" runat="server" DataId="GvData" PageSize="0" />
 <asp:DropDownList ID="ddlCk" runat="server" OnSelectedIndexChanged="ddlCk_SelectedIndexChanged" AutoPostBack="true" />
 <asp:DropDownList ID="ddlPp" runat="server" />

@@ -3,7 +3,16 @@
 <head runat="server"><title></title></head>
 <body>
 <form id="form1" runat="server">
-<asp:Repeater ID="OrderList" runat="server"></asp:Repeater>
+<table width="<%=MyWidth%>"><tr><th>商品编号</th><th>商品名称</th><th>规格</th><th>数量</th><th>单位</th><th>操作</th></tr>
+<asp:Repeater ID="OrderList" runat="server">
+<ItemTemplate>
+<tr><td><%# Eval("商品编号") %></td><td><%# Eval("商品名称") %></td><td><%# Eval("规格") %></td>
+<td><asp:TextBox ID="tbSn" runat="server" Width="40" ToolTip="输入商品数量" Text='<%# Eval("数量") %>' /></td><td><%# Eval("单位") %></td>
+<td><asp:ImageButton ID="ibEdit" runat="server" AlternateText="修改" ToolTip="修改商品明细" CommandName='<%# Eval("ID") %>' CssClass='<%# Container.ItemIndex %>' OnClick="ibEdit_Click" />
+<asp:ImageButton ID="ibDel" runat="server" AlternateText="删除" ToolTip="删除此商品明细" OnClientClick="return confirm('确认删除商品明细？')" CommandName='<%# Eval("ID") %>' CssClass='<%# Container.ItemIndex %>' OnClick="ibDel_Click" /></td></tr>
+</ItemTemplate>
+</asp:Repeater>
+</table>
 <asp:DropDownList ID="ddlDcCk" runat="server" />
 <asp:DropDownList ID="ddlDrCk" runat="server" />
 <asp:DropDownList ID="ddlUser" runat="server" />

@@ -16,7 +16,7 @@
 <script language="JavaScript" type="text/JavaScript">
     if (window.dialogArguments == null) parent.location.href = '../Exit.aspx';
     function SetComm() {
-        openwin('GetXsThComm.aspx?OrderNo=<%=Request["OrderNo"]%>','780','468');
+        openwin('GetXsThComm.aspx?OrderNo=<%=Request["OrderNo"]%>&CK=' + document.getElementById("ddlCk").value,'780','468');
     }
 </script>
 <body background="../Images/bj.gif" topmargin="0" leftmargin="0" onload="C('alternatebg');">
