@@ -16,9 +16,9 @@ public class Part024Tests
     {
         site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('分仓24')");
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('G24-1', '总仓品二四', '总仓'), ('G24-2', '分仓品二四', '分仓24')");
-        var html = Staff(site).Get("Product/GetBuyCommEdit.aspx?CK=" + Uri.EscapeDataString("总仓"));
-        Assert.Contains("总仓品二四", html);
-        Assert.DoesNotContain("分仓品二四", html);
+        var html = Staff(site).Get("Product/GetBuyCommEdit.aspx?CK=" + Uri.EscapeDataString("分仓24"));
+        Assert.Contains("分仓品二四", html);
+        Assert.DoesNotContain("总仓品二四", html);
     }
 
     [Fact]
@@ -35,26 +35,56 @@ public class Part024Tests
         Assert.Equal(5.0, site.Scalar("SELECT 成本价 FROM S_销售退货_明细 WHERE 订单号='XT24-1'"));
     }
 
-    [Fact]
-    public void DeliveryNotePrintsOnlyShippedSales()
+    // A sale of one of each goods (by name), made through the sales goods picker and BuyToSell.aspx.
+    static string Sale(Browser b, string client, params string[] goods)
     {
-        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 经手人, 仓库, State) VALUES ('XS24-0', '2026-12-01 10:00:00', '客户二四', '管理员', '总仓', '0'), ('XS24-1', '2026-12-01 10:00:00', '客户二四', '管理员', '总仓', '1')");
-        var b = Staff(site);
-        Assert.Contains("订单状态未出库，不允许打印", b.Get("Product/SellPrintPhd.aspx?OrderNo=XS24-0"));
-        var html = b.Get("Product/SellPrintPhd.aspx?OrderNo=XS24-1");
-        Assert.DoesNotContain("不允许打印", html);
-        Assert.Contains("cbPic", html);
+        b.Get("Product/ChaiFenAdd.aspx"); // clears the user's draft sale lines and starts the picked list
+        const string picker = "Product/GetSellComm2.aspx?CK=%E6%80%BB%E4%BB%93";
+        foreach (var g in goods)
+        {
+            b.Get(picker);
+            var button = RowField(b.Post(picker, new() { ["tbKey"] = g, ["__EVENTTARGET"] = "LinkButton2" }), g, "ibSetProd");
+            b.Post(picker, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        }
+        var no = Regex.Match(b.Get("Product/BuyToSell.aspx"), "XS-[0-9-]+").Value;
+        b.Post("Product/BuyToSell.aspx", new() { ["tbCo"] = client, ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbFy"] = "0", ["Button1"] = "x" });
+        return no;
     }
 
     [Fact]
-    public void SalesListExportsAsExcel()
+    public void DeliveryNotePrintsOnlyShippedSales()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 计量单位) VALUES ('D24-1', '配货品二四甲', '总仓', 5, 9, '件'), ('D24-2', '配货品二四乙', '总仓', 5, 4, '件')");
+        var b = Staff(site);
+        var no = Sale(b, "配货客户二四", "配货品二四甲", "配货品二四乙");
+        Assert.Contains("订单状态未出库，不允许打印", b.Get("Product/SellPrintPhd.aspx?OrderNo=" + no));
+        site.Exec("UPDATE S_销售单 SET State=1 WHERE 销售单号=$1", no); // shipping is the Sell list's, which stops at its page key
+        var html = b.Get("Product/SellPrintPhd.aspx?OrderNo=" + no);
+        Assert.DoesNotContain("不允许打印", html);
+        Assert.Contains("配货客户二四", html);
+        Assert.Contains("配货品二四甲", html);
+        Assert.Contains("配货品二四乙", html);
+        Assert.Matches("(?s)合计数量：.*?<strong>2</strong>", html);
+    }
+
+    [Fact]
+    public void SalesListExportsTheClientsShippedSalesAsExcel()
     {
         System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance); // the export answers in gb2312
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 计量单位) VALUES ('E24-1', '清单品二四', '总仓', 5, 11, '件')");
         var b = Staff(site);
-        b.Get("Product/SellExcel2.aspx");
-        b.Post("Product/SellExcel2.aspx", new() { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        var no = Sale(b, "清单客户二四", "清单品二四");
+        site.Exec("UPDATE S_销售单 SET State=1 WHERE 销售单号=$1", no); // shipping is the Sell list's, which stops at its page key
+        // the export link of Money/FenXiDuiZhangYj.aspx
+        var page = "Product/SellExcel2.aspx?BegDate=" + DateTime.Now.ToString("yyyy-MM-01") + "&EndDate=" + DateTime.Now.ToString("yyyy-MM-dd") + "&Ck=&CoName=" + Uri.EscapeDataString("清单客户二四");
+        Assert.Contains("清单品二四", b.Get(page));
+        b.Post(page, new() { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
         Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
         Assert.Contains(".xls", string.Join(";", b.Response.Content.Headers.GetValues("Content-Disposition")));
+        var xls = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result);
+        Assert.Contains(no, xls);
+        Assert.Contains("清单品二四", xls);
+        Assert.Contains("<strong>11.00</strong>", xls);
     }
 
     [Fact]
@@ -158,16 +188,19 @@ public class Part024Tests
     [Fact]
     public void PurchaseGoodsPickerAddsTheChosenGoodsWithItsQuantity()
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ('B24-1', '进货选品二四', '总仓', 3, 12.5, '箱')");
+        // A warehouse of its own with 11 goods: the picker shows 10 a page by code, newest first, so B24-00 is on the second page.
+        site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('进货仓24')");
+        for (int i = 0; i <= 10; i++)
+            site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ($1, $2, '进货仓24', 3, 12.5, '箱')", "B24-" + i.ToString("D2"), "进货选品二四" + i);
         var b = Staff(site);
-        const string page = "Product/GetBuyCommEdit.aspx?CK=%E6%80%BB%E4%BB%93&OrderNo=JH24-1";
+        var page = "Product/GetBuyCommEdit.aspx?CK=" + Uri.EscapeDataString("进货仓24") + "&OrderNo=JH24-1";
         b.Get(page);
-        var button = RowField(b.Post(page, new() { ["tbKey"] = "B24-1", ["__EVENTTARGET"] = "LinkButton2" }), "进货选品二四", "ibSetProd");
+        var button = RowField(b.Post(page, new() { ["__EVENTTARGET"] = "MyPage$btnNextPage" }), "进货选品二四0", "ibSetProd");
         b.Post(page, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
         b.Post(page, new() { ["lbCount"] = "0", ["__EVENTTARGET"] = "LinkButton3" });
         Assert.Contains("商品进货数量不能为0", b.Html);
         b.Post(page, new() { ["lbCount"] = "3", ["__EVENTTARGET"] = "LinkButton3" });
-        Assert.Equal(37.5, site.Scalar("SELECT 合计 FROM S_进货单_明细 WHERE 进货单号='JH24-1' AND 商品编号='B24-1'"));
+        Assert.Equal(37.5, site.Scalar("SELECT 合计 FROM S_进货单_明细 WHERE 进货单号='JH24-1' AND 商品编号='B24-00'"));
         Assert.Equal("箱", site.Scalar("SELECT 单位 FROM S_进货单_明细 WHERE 进货单号='JH24-1'"));
     }
 }

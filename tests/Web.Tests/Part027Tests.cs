@@ -50,7 +50,10 @@ public class Part027Tests
         site.Exec("INSERT INTO C_其它入库 (订单号, 日期, 仓库, 经手人, State) VALUES ('RK27-1', $1, '总仓', '管理员', '0'), ('RK27-2', $1, '总仓', '管理员', '0')", day);
         site.Exec("INSERT INTO C_其它入库_明细 (订单号, 商品编号, 商品名称, 仓库, 数量, 价格) VALUES ('RK27-1', 'R27-1', '入库品二七', '总仓', 3, 10)");
         var b = Staff(site);
-        Click(b, "Product/QiTaRuKu.aspx", RowButton(b.Get("Product/QiTaRuKu.aspx"), "RK27-1", "buttState"));
+        var list = b.Get("Product/QiTaRuKu.aspx");
+        Assert.Contains("ondblclick=\"javascript:openwin2(&#39;QiTaRuKuPrint.aspx?OrderNo=RK27-1&#39;", list);
+        Assert.Contains("QiTaRuKuEdit.aspx?OrderNo=RK27-1", list);
+        Click(b, "Product/QiTaRuKu.aspx", RowButton(list, "RK27-1", "buttState"));
         Assert.Contains("订单【入库】完成", b.Html);
         Assert.Equal(5.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='R27-1'"));
         Assert.Equal(8.0, site.Scalar("SELECT 成本价格 FROM S_商品库存 WHERE 商品编号='R27-1'")); // (2*5 + 3*10) / 5
@@ -131,10 +134,24 @@ public class Part027Tests
     }
 
     [Fact]
-    public void SplitPrintOpensOnlyForStaff()
+    public void SplitPrintShowsTheSplitGoodsAndTheirParts()
     {
         Assert.Contains("会话过期", new Browser(site).Get("Product/ChaiFenPrint.aspx?OrderNo=CF27-1"));
-        Assert.Contains("form1", Staff(site).Get("Product/ChaiFenPrint.aspx?OrderNo=CF27-1"));
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 成本价格, 计量单位) VALUES ('F27-BOX', '整箱二七', '总仓', 3, 60, 40, '箱'), ('F27-BOT', '单瓶二七', '总仓', 0, 6, 4, '瓶')");
+        var b = Staff(site);
+        var page = b.Get("Product/ChaiFenAdd.aspx"); // starts the picked list and the user's draft lines
+        var no = Regex.Match(page, "CF-\\d{12}-\\d+").Value;
+        const string picker = "Product/GetSellComm2.aspx?CK=%E6%80%BB%E4%BB%93";
+        b.Get(picker);
+        Click(b, picker, RowButton(b.Post(picker, new() { ["tbKey"] = "F27-BOT", ["__EVENTTARGET"] = "LinkButton2" }), "单瓶二七", "ibSetProd"));
+        b.Html = page;
+        b.Post("Product/ChaiFenAdd.aspx", new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1" });
+        b.Post("Product/ChaiFenAdd.aspx", new() { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbCommBh"] = "F27-BOX", ["tbCommMc"] = "整箱二七", ["tbCfSn"] = "2", ["Button1"] = "x" });
+        Assert.Equal(1.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='F27-BOX'"));
+        var slip = b.Get("Product/ChaiFenPrint.aspx?OrderNo=" + no);
+        Assert.Contains("整箱二七", slip);
+        Assert.Contains("单瓶二七", slip);
+        Assert.Contains("8.00", slip); // 2 bottles at the cost of 4
     }
 
     [Fact]

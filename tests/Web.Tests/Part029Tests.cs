@@ -40,11 +40,16 @@ public class Part029Tests
         b.Get("Product/BuyDrComm.aspx?CK=%E6%80%BB%E4%BB%93");
         b.Post("Product/BuyDrComm.aspx?CK=%E6%80%BB%E4%BB%93", new() { ["tbDr"] = "N29-1,2", ["Button1"] = "x" });
         b.Html = page;
-        b.Post("Product/BuyJhThAdd.aspx", new() { ["ibUpdata"] = "x" });
+        Assert.Contains("退货新品二九", b.Post("Product/BuyJhThAdd.aspx", new() { ["ibUpdata"] = "x" }));
+        b.Post("Product/BuyJhThAdd.aspx", new() { ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$tbPrice"] = "3", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });
         b.Post("Product/BuyJhThAdd.aspx", new() { ["tbCo"] = "供应商二九", ["Button1"] = "x" });
         Assert.Equal("供应商二九", site.Scalar("SELECT 供应商 FROM S_进货退货 WHERE 订单号=$1", no));
-        Assert.Equal(6.0, site.Scalar("SELECT 合计 FROM S_进货退货_明细 WHERE 订单号=$1 AND 商品编号='N29-1'", no));
+        Assert.Equal(9.0, site.Scalar("SELECT 合计 FROM S_进货退货_明细 WHERE 订单号=$1 AND 商品编号='N29-1'", no));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_进货明细 WHERE 经手人='管理员'"));
+        var slip = b.Get("Product/BuyJhThPrint.aspx?OrderNo=" + no);
+        Assert.Contains("供应商二九", slip);
+        Assert.Contains("退货新品二九", slip);
+        Assert.Contains("<strong>9.00</strong>", slip);
     }
 
     static string RowButton(string html, string key, string id) =>
@@ -66,7 +71,9 @@ public class Part029Tests
         site.Exec("INSERT INTO S_销售退货 (订单号, 日期, 客户名称, 订单金额, 经手人, 仓库, 银行帐号, State) VALUES ($1, $2, '客户二九', 30, '管理员', '总仓', $3, '0')", no, DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 10:00:00"), bank);
         site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ($1, $2, '退回品二九', '总仓', 2)", no, "R" + no);
         var b = Staff(site);
-        var button = RowButton(SalesReturns(b), no, "buttState");
+        var list = SalesReturns(b);
+        Assert.Contains("ondblclick=\"javascript:openwin2(&#39;SellXsThPrint.aspx?OrderNo=" + no + "&#39;", list);
+        var button = RowButton(list, no, "buttState");
         b.Post("Product/SellXsTh.aspx", new() { [button + ".x"] = "1", [button + ".y"] = "1" });
         Assert.Contains(message, b.Html);
         Assert.Equal(stock, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号=$1", "R" + no));
@@ -76,16 +83,17 @@ public class Part029Tests
     [Fact]
     public void CountImportRecordsBookAndCountedQuantities()
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 条码, 仓库, 库存数) VALUES ('C29-1', '盘点品二九', '690029', '总仓', 7)");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 条码, 仓库, 库存数) VALUES ('C29-1', '盘点品二九', '690029', '总仓', 7), ('C29-2', '盘点品二九乙', '', '总仓', 1)");
         var b = Staff(site);
         b.Get("Product/KcPdDrComm.aspx");
         b.Post("Product/KcPdDrComm.aspx", new() { ["tbDr"] = "690029,5", ["Button1"] = "x" });
         Assert.Contains("未选择仓库", b.Html);
         const string page = "Product/KcPdDrComm.aspx?CK=%E6%80%BB%E4%BB%93"; // CK=总仓
-        b.Get(page);
-        b.Post(page, new() { ["tbDr"] = "690029,5", ["Button1"] = "x" });
+        Assert.Matches("<textarea[^>]*name=\"tbDr\"", b.Get(page)); // a box a browser posts with all its lines
+        b.Post(page, new() { ["tbDr"] = "690029,5\r\nC29-2,4", ["Button1"] = "x" });
         Assert.Equal(7.0, site.Scalar("SELECT 帐存数量 FROM S_盘点单_明细 WHERE 商品编号='C29-1'"));
         Assert.Equal(5.0, site.Scalar("SELECT 实盘数量 FROM S_盘点单_明细 WHERE 商品编号='C29-1'"));
+        Assert.Equal(4.0, site.Scalar("SELECT 实盘数量 FROM S_盘点单_明细 WHERE 商品编号='C29-2'"));
     }
 
     [Fact]
@@ -104,6 +112,22 @@ public class Part029Tests
     }
 
     [Fact]
+    public void BatchCalculationChangesTheChosenColumnAndMemberPricesFollowThePrice()
+    {
+        site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('计算仓29')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 销售价格) VALUES ('P29-1', '计算品二九', '计算仓29', 20)");
+        var b = Staff(site);
+        var html = b.Get("Product/CommCopy.aspx");
+        Assert.Contains("value=\"批量计算\"", html);
+        Assert.Contains("<option value=\"*\">*</option>", html);
+        b.Post("Product/CommCopy.aspx", new() { ["ddlCk"] = "计算仓29", ["ddlType"] = "销售价格", ["ddlYS"] = "*", ["tbPrice"] = "1.5", ["Button4"] = "x" });
+        Assert.Contains("批量更新完成", b.Html);
+        Assert.Equal(30.0, site.Scalar("SELECT 销售价格 FROM S_商品库存 WHERE 商品编号='P29-1'"));
+        b.Post("Product/CommCopy.aspx", new() { ["ddlCk"] = "计算仓29", ["会员价格"] = "会员价格1", ["ddlType2"] = "销售价格", ["ddlYS2"] = "*", ["tbPrice2"] = "0.9", ["Button5"] = "x" });
+        Assert.Equal(27.0, site.Scalar("SELECT 会员价格1 FROM S_商品库存 WHERE 商品编号='P29-1'"));
+    }
+
+    [Fact]
     public void TransferAndCountSlipsPrintTheirLines()
     {
         site.Exec("INSERT INTO S_调拨单 (订单号, 日期, 调出仓库, 调入仓库, 经手人, State) VALUES ('DB29-1', '2026-12-01 10:00:00', '总仓', '分仓', '管理员', '0')");
@@ -119,7 +143,6 @@ public class Part029Tests
     public void PurchaseReturnPrintOpensOnlyForStaff()
     {
         Assert.Contains("会话过期", new Browser(site).Get("Product/BuyJhThPrint.aspx?OrderNo=JT29-1"));
-        Assert.Contains("form1", Staff(site).Get("Product/BuyJhThPrint.aspx?OrderNo=JT29-1"));
     }
 
     [Fact]

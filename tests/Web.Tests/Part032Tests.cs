@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Web.Tests;
@@ -29,20 +30,65 @@ public class Part032Tests
     {
         site.Exec("INSERT INTO S_销售退货 (订单号, 日期, 客户名称, 经手人, 仓库, State) VALUES ('XT32-1', '2026-12-01 10:00:00', '退货客户三二', '管理员', '总仓', '0'), ('XT32-2', '2026-12-01 10:00:00', '退货客户三二', '管理员', '总仓', '1')");
         site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ('XT32-1', 'R32-1', '退货品三二', '总仓', 1)");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('R32-2', '退货选品三二', '总仓')");
         var b = Staff(site);
         var html = b.Get("Product/SellXsThEdit.aspx?OrderNo=XT32-1");
         Assert.Contains("XT32-1", html);
         Assert.Contains("退货客户三二", html);
+        // its goods picker opens with the warehouse chosen in ddlCk, as the browser adds it
+        var picker = Regex.Match(html, @"openwin\('(GetXsThComm\.aspx\?[^']*)' \+ document\.getElementById\(""ddlCk""\)\.value").Groups[1].Value;
+        Assert.Equal("GetXsThComm.aspx?OrderNo=XT32-1&CK=", picker);
+        var ck = Regex.Match(html, "<select name=\"ddlCk\".*?</select>", RegexOptions.Singleline).Value;
+        var store = Regex.Match(ck, "selected=\"selected\" value=\"([^\"]*)\"").Groups[1].Value;
+        Assert.Equal("总仓", store);
+        Assert.Contains("退货选品三二", b.Get("Product/" + picker + Uri.EscapeDataString(store)));
         Assert.Contains("已结算订单不允许编辑", b.Get("Product/SellXsThEdit.aspx?OrderNo=XT32-2"));
     }
 
-    [Fact]
-    public void SecondSaleSlipRefusesAnUnshippedSale()
+    // A sale of one of each goods (by name), made through the sales goods picker and BuyToSell.aspx.
+    static string Sale(Browser b, string client, params string[] goods)
     {
-        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 经手人, 仓库, State) VALUES ('XS32-0', '2026-12-01 10:00:00', '客户三二', '管理员', '总仓', '0'), ('XS32-2', '2026-12-01 10:00:00', '客户三二', '管理员', '总仓', '1')");
+        b.Get("Product/ChaiFenAdd.aspx"); // clears the user's draft sale lines and starts the picked list
+        const string picker = "Product/GetSellComm2.aspx?CK=%E6%80%BB%E4%BB%93";
+        foreach (var g in goods)
+        {
+            b.Get(picker);
+            var button = RowField(b.Post(picker, new() { ["tbKey"] = g, ["__EVENTTARGET"] = "LinkButton2" }), g, "ibSetProd");
+            b.Post(picker, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        }
+        var no = Regex.Match(b.Get("Product/BuyToSell.aspx"), "XS-[0-9-]+").Value;
+        b.Post("Product/BuyToSell.aspx", new() { ["tbCo"] = client, ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbFy"] = "0", ["Button1"] = "x" });
+        return no;
+    }
+
+    [Fact]
+    public void ContinuousPrintPrintsEachChosenShippedSale()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 成本价格, 计量单位) VALUES ('L32-1', '连印品三二甲', '总仓', 5, 12, 8, '件'), ('L32-2', '连印品三二乙', '总仓', 5, 7, 3, '件')");
         var b = Staff(site);
-        Assert.Contains("订单状态未出库，不允许打印", b.Get("Product/SellPrint2.aspx?OrderNo=XS32-0"));
-        Assert.Contains("form1", b.Get("Product/SellPrint2.aspx?OrderNo=XS32-2"));
+        var list = Sale(b, "连印客户三二", "连印品三二甲") + "," + Sale(b, "连印客户三二", "连印品三二乙"); // as the Sell list's 连续打印 hands them on
+        Assert.Contains("订单状态未出库，不允许打印", b.Get("Product/SellPrint2.aspx?OrderList=" + list));
+        site.Exec("UPDATE S_销售单 SET State=1 WHERE 客户名称='连印客户三二'"); // shipping is the Sell list's, which stops at its page key
+        var slip = b.Get("Product/SellPrint2.aspx?OrderList=" + list);
+        Assert.DoesNotContain("不允许打印", slip);
+        foreach (var no in list.Split(',')) Assert.Contains(no, slip);
+        Assert.Contains("连印品三二甲", slip);
+        Assert.Contains("连印品三二乙", slip);
+        Assert.Contains("<strong>12.00</strong>", slip);
+        Assert.Contains("<strong>7.00</strong>", slip);
+    }
+
+    [Fact]
+    public void OtherStockOutPickerFindsGoodsByTheirKey()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('Q32-1', '搜出品三二', '总仓')");
+        var b = Staff(site);
+        b.Get("Product/BuyJhThAdd.aspx"); // an order page: it starts the session's choice of goods
+        const string page = "Product/GetQiTaCuKuEdit.aspx?CK=%E6%80%BB%E4%BB%93&OrderNo=CK32-S";
+        b.Get(page);
+        var html = b.Post(page, new() { ["tbKey"] = "搜出品", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.DoesNotContain("读取数据异常", html);
+        Assert.Contains("Q32-1", html);
     }
 
     [Fact]
@@ -99,18 +145,19 @@ public class Part032Tests
     [InlineData("GetBuyCommEdit2", "S_进货单_明细", "进货单号", "进货价")]
     public void GoodsPickerAddsALineOnceToTheOrder(string picker, string table, string orderColumn, string priceColumn)
     {
-        // A warehouse of its own: the picker lists the warehouse's goods by code, newest first, and only
-        // the first 10 rows get a working add button, so goods that other tests put in 总仓 must not
-        // push this row down the list.
+        // A warehouse of its own with 11 goods: the picker shows 10 a page, newest first, so the first
+        // goods is the 11th row, on the second page.
         var code = "S32-" + picker;
         var store = "选品仓32-" + picker;
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ($1, '选品三二', $2, 3, 2.5, '个')", code, store);
+        for (int i = 0; i <= 10; i++)
+            site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ($1, '选品三二', $2, 3, 2.5, '个')", code + (i == 0 ? "" : "-" + i.ToString("D2")), store);
         var b = Staff(site);
         b.Get("Product/BuyJhThAdd.aspx"); // an order page: it starts the session's choice of goods
         var page = "Product/" + picker + ".aspx?CK=" + Uri.EscapeDataString(store) + "&OrderNo=O32-" + picker;
         for (int i = 0; i < 2; i++)
         {
-            var button = RowField(b.Get(page), code, "ibSetProd");
+            b.Get(page);
+            var button = RowField(b.Post(page, new() { ["__EVENTTARGET"] = "MyPage$btnNextPage" }), code + "<", "ibSetProd");
             b.Post(page, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
         }
         Assert.Contains("该商品已经添加过", b.Html);

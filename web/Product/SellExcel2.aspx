@@ -14,7 +14,7 @@
     <div align="center"><asp:ImageButton ID="ImageButton1" runat="server" ImageUrl="../Images/Excel.gif" AlternateText="导出为Excel文件" OnClick="ImageButton1_Click" /></div>
     <%
         DataTable dtSell = Dal.SqlHelper.Query("Select * From S_销售单 Where State=1 And 客户名称=? And 销售日期>=? And 销售日期<=? And (?='' Or 仓库=?) Order By 销售日期",
-            Convert.ToString(Request["CoName"]), Convert.ToString(Request["BegDate"]), Convert.ToString(Request["EndDate"]), Convert.ToString(Request["Ck"]), Convert.ToString(Request["Ck"]));
+            Convert.ToString(Request["CoName"]), Convert.ToDateTime(Request["BegDate"]), Convert.ToDateTime(Request["EndDate"]), Convert.ToString(Request["Ck"]), Convert.ToString(Request["Ck"]));
     %>
     <table width="800" border="0">
       <tr><td height="60" align="center"><h1><%=Fun_CoTitle%>销售清单</h1></td></tr>
