@@ -80,6 +80,7 @@ public class Part026Tests
         site.Exec("INSERT INTO S_报价单_明细 (报价单号, 商品编号, 商品名称, 数量, 单价, 合计, 仓库) VALUES ('BJ-2621', 'P1', '商品一', 2, 100, 200, '总仓')");
         var b = Staff();
         Assert.Contains("BJ-2621", b.Get("Function/BjdEdit.aspx?OrderNo=BJ-2621"));
+        Assert.Contains("openwin('GetBjdCommEdit.aspx?CK=' + encodeURIComponent(document.getElementById('ddlCk').value) + '&OrderNo=' + encodeURIComponent('BJ-2621')", b.Html);
         var line = new Dictionary<string, string> { ["OrderList$ctl00$tbSn"] = "0", ["OrderList$ctl00$tbPrice"] = "80", ["ddlUser"] = "管理员", ["__EVENTTARGET"] = "LinkButton1" };
         b.Post("Function/BjdEdit.aspx?OrderNo=BJ-2621", line);
         Assert.Equal("商品数量不能小于0", Alert(b.Html));
@@ -165,10 +166,31 @@ public class Part026Tests
     }
 
     [Fact]
-    public void RepairOrderPrintOpens()
+    public void RepairOrderPrintShowsTheOrder()
     {
         var b = Staff();
-        Assert.Contains("维修单打印", b.Get("Function/FxdPrint.aspx?OrderNo=WX-1"));
+        b.Get("Function/FxdAdd.aspx");
+        b.Post("Function/FxdAdd.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbCo"] = "打印修理公司", ["tbif"] = "屏幕碎裂", ["tbDate0"] = "2026-12-07", ["tbDate"] = "2026-11-01", ["tbMoney"] = "66", ["ddlState"] = "待处理", ["Button1"] = " 保 存 " });
+        var no = (string)site.Scalar("SELECT 订单号 FROM S_维修单 WHERE 客户名称='打印修理公司'");
+        var html = b.Get("Function/FxdPrint.aspx?OrderNo=" + no);
+        Assert.Contains("打印修理公司", html);
+        Assert.Contains("屏幕碎裂", html);
+        Assert.Contains("66.00", html);
+    }
+
+    [Fact]
+    public void BulkPurchaseLogoIsUploaded()
+    {
+        var b = Staff();
+        b.Get("Function/LiangCaiAdd.aspx");
+        var form = new MultipartFormDataContent();
+        foreach (Match m in Regex.Matches(b.Html, "<input[^>]*type=\"hidden\"[^>]*>"))
+            form.Add(new StringContent(System.Net.WebUtility.HtmlDecode(Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value)), Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value);
+        form.Add(new StringContent("上传"), "Button2");
+        form.Add(new ByteArrayContent(Convert.FromBase64String("R0lGODlhAQABAAAAACw=")), "upflie", "logo.gif");
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        Assert.Equal("上传成功，请返回刷新查看。", Alert(http.PostAsync(site.Url("Function/LiangCaiAdd.aspx"), form).Result.Content.ReadAsStringAsync().Result));
+        Assert.Single(Directory.GetFiles(Path.Combine(site.Site, "UploadFiles", "TgImages"), "*.gif"));
     }
 
     [Fact]
@@ -214,6 +236,9 @@ public class Part026Tests
             b.Post("Function/SMSAdd.aspx?OrderNo=XS-2601", new() { ["ddlUser"] = "管理员", ["tbCo"] = "短信公司", ["tbMan"] = "孙八", ["tbTel"] = "13800002601", ["tbText"] = "您好【星河】", ["Button1"] = " 发 送 " });
             Assert.Equal("发送成功！", Alert(b.Html));
             Assert.Equal("短信公司(孙八)", site.Scalar("SELECT 客户名称 FROM 短信记录 WHERE 手机号='13800002601'"));
+            var list = b.Get("Function/SMS.aspx");
+            Assert.Contains("短信公司(孙八)", list);
+            Assert.Contains("您好【星河】", list);
         }
         finally { site.Exec("UPDATE A_企业信息 SET 短信Key=''"); }
     }

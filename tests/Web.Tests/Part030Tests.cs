@@ -43,6 +43,7 @@ public class Part030Tests
         b.Get("Function/BjdAdd.aspx");
         var no = Regex.Match(b.Html, "id=\"lbOrderIndex\">([^<]*)<").Groups[1].Value;
         Assert.StartsWith("BJ", no);
+        Assert.Contains("openwin('BjDrComm.aspx?CK=' + encodeURIComponent(document.getElementById('ddlCk').value)", b.Html);
         site.Exec("INSERT INTO T_销售明细 (商品编号, 商品名称, 规格, 单位, 仓库, 数量, 销售价, 合计, 成本价, 经手人) VALUES ('P3001', '商品三零', '红', '个', '总仓', 3, 10, 30, 6, '管理员')");
         b.Post("Function/BjdAdd.aspx", new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1", ["ddlUser"] = "管理员", ["ddlCk"] = "总仓" });
         Assert.Contains("id=\"lbOrderCount\">3<", b.Html);
@@ -55,6 +56,10 @@ public class Part030Tests
         Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_报价单 WHERE 报价单号=$1", no));
         Assert.Equal(10.0, site.Scalar("SELECT 单价 FROM S_报价单_明细 WHERE 报价单号=$1 AND 商品编号='P3001'", no));
         Assert.Equal("周九", site.Scalar("SELECT 姓名 FROM Client WHERE 公司='报价新客户'"));
+        var print = b.Get("Function/BjdPrint.aspx?OrderNo=" + no);
+        Assert.Contains("报价新客户", print);
+        Assert.Contains("商品三零", print);
+        Assert.Contains("30.00", print);
     }
 
     [Fact]
@@ -94,7 +99,7 @@ public class Part030Tests
     }
 
     [Fact]
-    public void QuotationContractAndPrintPagesOpen()
+    public void QuotationContractOpens()
     {
         site.Exec("INSERT INTO S_报价单 (报价单号, 日期, xTo, To_Attn) VALUES ('BJ-3003', '2026-12-05 10:00:00', '合同公司', '吴十')");
         site.Exec("INSERT INTO S_报价单_明细 (报价单号, 商品编号, 商品名称, 数量, 单价, 合计) VALUES ('BJ-3003', 'P3003', '合同商品', 3, 10, 30)");
@@ -102,8 +107,6 @@ public class Part030Tests
         var html = GetBytes(b, site, "Function/BjdHtExcel.aspx?OrderNo=BJ-3003");
         Assert.Contains("合同公司", html);
         Assert.Contains("合同商品", html);
-        Assert.Contains("报价单打印", b.Get("Function/BjdPrint.aspx?OrderNo=BJ-3003"));
-        Assert.Contains("短信打印", b.Get("Function/SMSPrint.aspx?OrderNo=SMS000001"));
     }
 
     [Fact]
@@ -199,6 +202,9 @@ public class Part030Tests
             b.Post("Function/SMSAdd2.aspx", send);
             Assert.Equal("已成功群发(2)条短信！", Alert(b.Html));
             Assert.Equal(2L, site.Scalar("SELECT 数量 FROM 短信记录 WHERE 手机号 LIKE '13800003001%'"));
+            var print = b.Get("Function/SMSPrint.aspx?OrderNo=" + site.Scalar("SELECT 订单号 FROM 短信记录 WHERE 手机号 LIKE '13800003001%'"));
+            Assert.Contains("13900003001", print);
+            Assert.Contains("你好【星河】", print);
         }
         finally { site.Exec("UPDATE A_企业信息 SET 短信Key=''"); }
     }

@@ -25,6 +25,7 @@ public sealed class SiteFixture : IDisposable
             if (Directory.Exists(Path.Combine(Site, f))) Directory.Delete(Path.Combine(Site, f), true);
             Directory.CreateDirectory(Path.Combine(Site, f));
         }
+        foreach (var d in Directory.GetDirectories(Path.Combine(Root, "web", "UploadFiles"))) Directory.CreateDirectory(Path.Combine(Site, "UploadFiles", Path.GetFileName(d)));
         File.Delete(Path.Combine(Site, "ErrorLog.txt"));
         var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); Port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
         var psi = new ProcessStartInfo("setsid", $"bash {Root}/scripts/serve.sh {Site} {Port}") { RedirectStandardOutput = true, RedirectStandardError = true };

@@ -1,6 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Function_BjdAdd" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <html>
-<head runat="server"><title>新增报价单</title></head>
+<head runat="server"><title>新增报价单</title>
+    <script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
     <form id="form1" runat="server">
         报价单号：<asp:Label ID="lbOrderIndex" runat="server" /><br />
@@ -16,6 +17,7 @@
         备注：<asp:TextBox ID="tbMemo" runat="server" /><br />
         仓库：<asp:DropDownList ID="ddlCk" runat="server" />
         <asp:ImageButton ID="ibUpdata" runat="server" ImageUrl="~/Images/Refresh.gif" ToolTip="刷新" OnClick="ImageButton3_Click" />
+        <input type="button" value="导入商品" onclick="openwin('BjDrComm.aspx?CK=' + encodeURIComponent(document.getElementById('ddlCk').value), '600', '450');" />
         <table>
             <asp:Repeater ID="OrderList" runat="server" OnItemDataBound="OrderList_ItemDataBound">
                 <ItemTemplate>
