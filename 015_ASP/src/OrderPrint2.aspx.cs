@@ -18,7 +18,7 @@ public partial class Shop_OrderPrint2 : FunClass
         Response.CacheControl = "no-cache";
         if (!IsPostBack)
         {
-            DataRow dr = RunDataRow("Select * From S_订购单 Where 订单号='" + Convert.ToString(Request["OrderNo"]).Replace("'", "''") + "'");
+            DataRow dr = RunDataRow("Select * From S_订购单 Where 订单号 in ('" + Convert.ToString(Request["OrderList"]).Replace("'", "''").Replace(",", "','") + "') Order By State");
             if (dr["State"].ToString() == "0")
             {
                 MsgBoxClose("订单状态未出库，不允许打印。");
@@ -57,8 +57,8 @@ public partial class Shop_OrderPrint2 : FunClass
         ScriptManager.RegisterStartupScript(this, GetType(), "ok", "preview();" , true);
         if (Session["BraveroUserName"] != null)
         {
-            RunSql("Update S_订购单 Set 状态='配货中' Where 订单号='" + Convert.ToString(Request["OrderNo"]).Replace("'", "''") + "' And 状态='待处理'");
+            RunSql("Update S_订购单 Set 状态='配货中' Where 订单号 in ('" + Convert.ToString(Request["OrderList"]).Replace("'", "''").Replace(",", "','") + "') And 状态='待处理'");
         }
-        RunSql("Update S_订购单 Set 订单打印=true Where 订单号='" + Convert.ToString(Request["OrderNo"]).Replace("'", "''") + "'");
+        RunSql("Update S_订购单 Set 订单打印=true Where 订单号 in ('" + Convert.ToString(Request["OrderList"]).Replace("'", "''").Replace(",", "','") + "')");
     }
 }

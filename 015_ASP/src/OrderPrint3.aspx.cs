@@ -20,7 +20,7 @@ public class Shop_OrderPrint3 : FunClass
         Response.CacheControl = "no-cache";
         if (!IsPostBack)
         {
-            DataRow dr_xs = RunDataRow("Select * From S_订购单 Where 订单号='" + Convert.ToString(Request["OrderNo"]).Replace("'", "''") + "'");
+            DataRow dr_xs = RunDataRow("Select * From S_订购单 Where 订单号 in ('" + Convert.ToString(Request["OrderList"]).Replace("'", "''").Replace(",", "','") + "') Order By State");
             if (dr_xs["State"].ToString() == "0")
             {
                 MsgBoxClose("订单状态未出库，不允许打印。");

@@ -77,15 +77,16 @@ public class Part015Tests
     {
         Order(site, "P15-1", 0, "待处理");
         var b = Staff(site);
-        Assert.Contains("订单状态未出库，不允许打印", b.Get("Shop/OrderPrint.aspx?OrderNo=P15-1"));
-        b.Post("Shop/OrderPrint.aspx?OrderNo=P15-1", new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
+        Assert.Contains("订单状态未出库，不允许打印", b.Get("ShopAdmin/OrderPrint.aspx?OrderNo=P15-1"));
+        b.Post("ShopAdmin/OrderPrint.aspx?OrderNo=P15-1", new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
         Assert.Contains("preview();Sys.Application", b.Html);
         Assert.Equal(48.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='P15-1'"));
         Assert.Equal(9.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='P15-1B'"));
         Assert.Equal("已发货", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号='P15-1'"));
         Assert.Equal(1L, site.Scalar("SELECT State FROM S_订购单 WHERE 订单号='P15-1'"));
+        Assert.Equal("+33", site.Scalar("SELECT 积分 FROM 积分明细 WHERE 订单号='P15-1'")); // 积分设置 1: a point a yuan
         // shipped: the page now shows the order, and a second print takes no stock
-        var html = b.Get("Shop/OrderPrint.aspx?OrderNo=P15-1");
+        var html = b.Get("Mall/OrderPrint.aspx?OrderNo=P15-1");
         Assert.Contains("甲P15-1", html);
         Assert.Contains("SF100", html);
         b.Post("Shop/OrderPrint.aspx?OrderNo=P15-1", new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
@@ -97,11 +98,15 @@ public class Part015Tests
     {
         Order(site, "P15-2", 0, "待处理");
         var b = Staff(site);
-        Assert.Contains("订单状态未出库，不允许打印", b.Get("Shop/OrderPrintPhd.aspx?OrderNo=P15-2"));
-        b.Post("Shop/OrderPrintPhd.aspx?OrderNo=P15-2", new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
+        Assert.Contains("订单状态未出库，不允许打印", b.Get("ShopAdmin/OrderPrintPhd.aspx?OrderNo=P15-2"));
+        b.Post("ShopAdmin/OrderPrintPhd.aspx?OrderNo=P15-2", new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
         Assert.Equal(48.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='P15-2'"));
         Assert.Equal(1L, site.Scalar("SELECT State FROM S_订购单 WHERE 订单号='P15-2'"));
         Assert.Equal(1L, site.Scalar("SELECT 订单打印 FROM S_订购单 WHERE 订单号='P15-2'"));
+        Assert.Equal("+33", site.Scalar("SELECT 积分 FROM 积分明细 WHERE 订单号='P15-2'"));
+        var html = b.Get("Shop/OrderPrintPhd.aspx?OrderNo=P15-2");
+        Assert.Contains("甲P15-2", html);
+        Assert.Contains("乙P15-2", html);
     }
 
     [Fact]
@@ -110,14 +115,19 @@ public class Part015Tests
         Order(site, "P15-3", 1, "待处理");
         Order(site, "P15-4", 1, "待处理");
         var b = Staff(site);
-        var html = b.Get("Shop/OrderPrint2.aspx?OrderNo=P15-3&OrderList=P15-3,P15-4");
+        var html = b.Get("Shop/OrderPrint2.aspx?OrderList=P15-3,P15-4");
         Assert.Contains("甲P15-3", html);
         Assert.Contains("乙P15-4", html);
-        html = b.Get("Shop/OrderPrint3.aspx?OrderNo=P15-3&OrderList=P15-3,P15-4");
+        html = b.Get("Shop/OrderPrint3.aspx?OrderList=P15-3,P15-4");
         Assert.Contains("订单号：P15-3", html);
         Assert.Contains("订单号：P15-4", html);
-        b.Post("Shop/OrderPrint3.aspx?OrderNo=P15-3&OrderList=P15-3,P15-4", new() { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        b.Post("Shop/OrderPrint3.aspx?OrderList=P15-3,P15-4", new() { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
         Assert.Equal(2L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号 IN ('P15-3','P15-4') AND 状态='配货中'"));
+        b.Get("Shop/OrderPrint2.aspx?OrderList=P15-3,P15-4");
+        b.Post("Shop/OrderPrint2.aspx?OrderList=P15-3,P15-4", new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
+        Assert.Equal(2L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号 IN ('P15-3','P15-4') AND 订单打印=1"));
+        Order(site, "P15-8", 0, "待处理");
+        Assert.Contains("订单状态未出库，不允许打印", b.Get("Shop/OrderPrint3.aspx?OrderList=P15-3,P15-8"));
     }
 
     [Fact]
@@ -130,8 +140,35 @@ public class Part015Tests
         b.Post("Shop/OrderPrint2Excel.aspx", new() { ["Button2"] = "确认发货" });
         Assert.Contains("更新状态完成", b.Html);
         Assert.Equal("已发货", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号='P15-5'"));
-        b.Post("Shop/OrderPrint2Excel.aspx?OrderNo=P15-5", new() { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        b.Get("Shop/OrderPrint2Excel.aspx?OrderList=P15-5");
+        b.Post("Shop/OrderPrint2Excel.aspx?OrderList=P15-5", new() { ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
         Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+        Assert.Contains("P15-5B", b.Html);
+    }
+
+    [Fact]
+    public void OutOfStockSlipShowsTheRecordAndItsGoods()
+    {
+        site.Exec("INSERT INTO 预定物资 (订单号, 客户名称, 联系人, 日期, 状态) VALUES ('QH15', '缺货客户', '钱七', '2026-12-01 00:00:00', '待处理')");
+        site.Exec("INSERT INTO 预定物资_明细 (订单号, 物资名称, 单位, 数量) VALUES ('QH15', '缺货垫片', '盒', '6')");
+        var html = new Browser(site).Get("Mall/QueHuoPrint.aspx?OrderNo=QH15");
+        Assert.Contains("缺货客户", html);
+        Assert.Contains("缺货垫片", html);
+    }
+
+    // The links that name these pages under another folder reach them (web.config routes those paths).
+    [Fact]
+    public void LinksFromOtherFoldersReachTheirPages()
+    {
+        Order(site, "P15-9", 1, "已发货");
+        var b = Staff(site);
+        Assert.Contains("value=\"P15-9\"", b.Get("ShopAdmin/TongZhi.aspx?OrderNo=P15-9"));
+        b.Get("ShopAdmin/SellXsSk.aspx?OrderNo=P15-9");
+        Assert.Contains("zalrolio.txt", b.Html); // the page itself: it stops at the page key on its first visit
+        var g = Guest(site, "Shop/EditPass.aspx");
+        Assert.Contains("name=\"tbCo\"", g.Get("Mall/FxdAdd.aspx"));
+        g.Get("Mall/GuanZhu.aspx");
+        Assert.EndsWith("/Mall/Login.aspx", g.Location); // the followed goods ask a guest to log in
     }
 
     [Fact]
@@ -194,7 +231,6 @@ public class Part015Tests
         Assert.Contains("没有使用权限", b.Get("Shop/SellExcel3.aspx"));
         Assert.DoesNotContain("没有使用权限", Staff(site).Get("Shop/SellExcel3.aspx"));
         Assert.Contains("form1", b.Get("Shop/WzGg.aspx"));
-        Assert.Contains("form1", b.Get("Shop/QueHuoPrint.aspx"));
     }
 
     [Fact]

@@ -21,7 +21,11 @@ public class Part017Tests
     [Fact]
     public void HelpListShowsTheChosenArticle()
     {
-        site.Exec("INSERT INTO News (标题, 内容, 类别, 排序, 点击量) VALUES ('P17列表', 'P17列表正文', '帮助中心', 0, 0)");
+        var staff = Part015Tests.Staff(site);
+        staff.Get("ShopAdmin/NewsAdd.aspx");
+        staff.Post("ShopAdmin/NewsAdd.aspx", new() { ["tbTitle"] = "P17列表", ["xType"] = "帮助中心", ["tbOrder"] = "0", ["content1"] = "P17列表正文", ["Button1"] = "保存" });
+        staff.Get("ShopAdmin/News.aspx");
+        Assert.Contains("P17列表", staff.Post("ShopAdmin/News.aspx", new() { ["RadioButtonList1"] = "帮助中心", ["__EVENTTARGET"] = "RadioButtonList1$6" }));
         var id = site.Scalar("SELECT ID FROM News WHERE 标题='P17列表'");
         var b = Part015Tests.Guest(site, "Shop/ShopNews.aspx?ID=" + id);
         Assert.Contains("ShopNews.aspx?ID=" + id + "\">P17列表</a>", b.Html);

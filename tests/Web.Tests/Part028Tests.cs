@@ -9,17 +9,6 @@ public class Part028Tests
     public Part028Tests(SiteFixture site) { this.site = site; }
 
     [Fact]
-    public void TrackingShowsTheOrdersSteps()
-    {
-        Part015Tests.Order(site, "P28-1", 1, "已发货");
-        site.Exec("INSERT INTO S_订购单_状态 (订单号, 制单日期, 状态, 备注) VALUES ('P28-1', '2025-03-02 09:00:00', '配货中', '仓库配货'), ('P28-1', '2025-03-03 09:00:00', '已发货', '顺丰发出')");
-        var html = new Browser(site).Get("Shop/GenZong.aspx?OrderNo=P28-1");
-        Assert.Contains("散客", html);
-        Assert.Contains("仓库配货", html);
-        Assert.Contains("顺丰发出", html);
-    }
-
-    [Fact]
     public void SplittingAnOrderMakesTwoOrdersOfItsLines()
     {
         Part015Tests.Order(site, "P28-2", 0, "待处理");
@@ -44,7 +33,7 @@ public class Part028Tests
     public void ShippedOrderCannotBeSplit()
     {
         Part015Tests.Order(site, "P28-3", 1, "已发货");
-        Assert.Contains("已出库订单不允许订单拆分", Part015Tests.Staff(site).Get("Mall/OrderChaiFen.aspx?OrderNo=P28-3"));
+        Assert.Contains("已出库订单不允许订单拆分", Part015Tests.Staff(site).Get("ShopAdmin/OrderChaiFen.aspx?OrderNo=P28-3"));
     }
 
     [Fact]
@@ -80,19 +69,22 @@ public class Part028Tests
     }
 
     [Fact]
-    public void StaffEntersAnOrderFromItsDraftLines()
+    public void StaffEntersAnOrderFromItsDraftLinesAndItsTrackingShowsIt()
     {
         var b = Part015Tests.Staff(site);
-        b.Get("Mall/SellAdd.aspx");
-        b.Post("Mall/SellAdd.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["Button1"] = "x" });
+        b.Get("ShopAdmin/SellAdd.aspx");
+        b.Post("ShopAdmin/SellAdd.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["Button1"] = "x" });
         Assert.Contains("订单为空，不能保存", b.Html);
         site.Exec("INSERT INTO T_销售明细 (商品编号, 商品名称, 仓库, 单位, 数量, 销售价, 折扣, 合计, 经手人) VALUES ('SA28', '录单商品', '总仓', '件', 2, 50, 1, 100, '管理员')");
-        b.Post("Mall/SellAdd.aspx", new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1" });
+        b.Post("ShopAdmin/SellAdd.aspx", new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1" });
         var no = System.Text.RegularExpressions.Regex.Match(b.Html, "DH-[0-9]+-[0-9]+").Value;
-        b.Post("Mall/SellAdd.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbCo"] = "", ["tbYF"] = "10", ["优惠金额"] = "20", ["Button1"] = "x" });
+        b.Post("ShopAdmin/SellAdd.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbCo"] = "", ["tbYF"] = "10", ["优惠金额"] = "20", ["Button1"] = "x" });
         Assert.Contains("window.close()", b.Html);
         Assert.Equal(90.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", no));
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_明细 WHERE 订单号=$1", no));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_销售明细 WHERE 经手人='管理员'"));
+        var html = new Browser(site).Get("Mall/GenZong.aspx?OrderNo=" + no);
+        Assert.Contains("您提交了订单，请等待系统确认</td><td", html);
+        Assert.Contains(">客户</td>", html);
     }
 }

@@ -81,14 +81,14 @@ public class Part033Tests
     {
         site.Exec("INSERT INTO A_银行 (银行, 金额, State) VALUES ('付款修改银行', 0, 1)");
         site.Exec("INSERT INTO M_收付款 (流水账号, 订单号, 金额, 日期, 状态, 银行) VALUES ('FK-1', 'FK-DD', 50, '2026-06-01 00:00:00', '待确认', ''), ('FK-2', 'FK-DD', 60, '2026-06-01 00:00:00', '已确认', '付款修改银行')");
-        var b = Guest(site, "Shop/OrderFkEdit.aspx?OrderNo=FK-1");
+        var b = Guest(site, "Mall/OrderFkEdit.aspx?OrderNo=FK-1");
         Assert.Contains("FK-DD", b.Html);
-        b.Post("Shop/OrderFkEdit.aspx?OrderNo=FK-1", new() { ["tbDate"] = "2026-06-02", ["ddlBank"] = "", ["Button1"] = "保存" });
+        b.Post("Mall/OrderFkEdit.aspx?OrderNo=FK-1", new() { ["tbDate"] = "2026-06-02", ["ddlBank"] = "", ["Button1"] = "保存" });
         Assert.Contains("未选择付款到银行帐号", b.Html);
-        b.Post("Shop/OrderFkEdit.aspx?OrderNo=FK-1", new() { ["tbDate"] = "2026-06-02", ["ddlBank"] = "付款修改银行", ["cbFp"] = "on", ["tbFph"] = "FP-1", ["Button1"] = "保存" });
+        b.Post("Mall/OrderFkEdit.aspx?OrderNo=FK-1", new() { ["tbDate"] = "2026-06-02", ["ddlBank"] = "付款修改银行", ["cbFp"] = "on", ["tbFph"] = "FP-1", ["Button1"] = "保存" });
         Assert.Contains("window.returnValue = 1", b.Html);
         Assert.Equal("付款修改银行|FP-1|是|2026-06-02", site.Scalar("SELECT 银行 || '|' || 发票号 || '|' || 发票类型 || '|' || substr(日期, 1, 10) FROM M_收付款 WHERE 流水账号='FK-1'"));
-        Assert.Contains("已确认付款记录，不允许修改", b.Get("Shop/OrderFkEdit.aspx?OrderNo=FK-2"));
+        Assert.Contains("已确认付款记录，不允许修改", b.Get("Mall/OrderFkEdit.aspx?OrderNo=FK-2"));
     }
 
     [Fact]

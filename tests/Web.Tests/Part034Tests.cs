@@ -86,6 +86,8 @@ public class Part034Tests
         Assert.Contains("保存成功", b.Html);
         Assert.Equal("QQ-34|<b>公告</b>|螺丝|Skin/ls|0", site.Scalar("SELECT 在线客服 || '|' || 网站公告 || '|' || Key1 || '|' || 默认风格 || '|' || 排列方式 FROM 销售设置 WHERE ID=1"));
         Assert.Equal("8", site.Scalar("SELECT 起始时间 FROM 销售设置 WHERE ID=1"));
+        var guest = Part015Tests.Guest(site, "Shop/EditPass.aspx"); // a shop visit reads the settings
+        Assert.Contains("<b>公告</b>", guest.Get("Shop/WzGg.aspx"));
         site.Exec($"UPDATE 销售设置 SET ({Saved}) = (SELECT {Saved} FROM 销售设置 WHERE ID=934) WHERE ID=1");
         site.Exec("DELETE FROM 销售设置 WHERE ID=934");
     }

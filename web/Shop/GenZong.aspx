@@ -30,15 +30,15 @@
                                 <HeaderStyle HorizontalAlign="Center" />
                                 <ItemStyle HorizontalAlign="Center" Wrap="False" />
                             </asp:BoundField>
-                            <asp:BoundField DataField="制单日期" HeaderText="日期">
+                            <asp:BoundField DataField="日期" HeaderText="日期">
                                 <HeaderStyle HorizontalAlign="Center" Wrap="False" />
                                 <ItemStyle HorizontalAlign="Center" Width="160px" Wrap="False" />
                             </asp:BoundField>
-                            <asp:BoundField DataField="状态" HeaderText="订单状态">
+                            <asp:BoundField DataField="描述" HeaderText="订单状态">
                                 <HeaderStyle HorizontalAlign="Center" Wrap="False" />
                                 <ItemStyle HorizontalAlign="Center" Width="100px" Wrap="False" />
                             </asp:BoundField>
-                            <asp:BoundField DataField="备注" HeaderText="备注">
+                            <asp:BoundField DataField="经手人" HeaderText="经手人">
                                 <HeaderStyle HorizontalAlign="Center" />
                                 <ItemStyle HorizontalAlign="Center" Wrap="False" />
                             </asp:BoundField>

@@ -29,6 +29,7 @@
               <asp:ListItem>配送方式</asp:ListItem>
               <asp:ListItem>支付方式</asp:ListItem>
               <asp:ListItem>售后服务</asp:ListItem>
+              <asp:ListItem>帮助中心</asp:ListItem>
           </asp:RadioButtonList>
       </div>
       <div id="Lesson">   

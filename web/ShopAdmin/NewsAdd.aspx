@@ -48,6 +48,7 @@ function Input()
                                 <asp:ListItem Value="配送方式">配送方式</asp:ListItem>
                                 <asp:ListItem Value="支付方式">支付方式</asp:ListItem>
                                 <asp:ListItem Value="售后服务">售后服务</asp:ListItem>
+                                <asp:ListItem Value="帮助中心">帮助中心</asp:ListItem>
                             </asp:DropDownList>
                               </td>
                       </tr>
