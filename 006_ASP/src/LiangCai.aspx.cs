@@ -18,12 +18,8 @@ public partial class Shop_LiangCai : FunClass
                 // Throws if "MallPSize" is missing or not an integer, and it overrides the
                 // PageSize set in the markup.
                 AspNetPager.PageSize = Convert.ToInt32(ConfigurationManager.AppSettings["MallPSize"]);
-                // Quotes are doubled before the site name and tag go into the SQL text. A null tag
-                // makes the concatenation produce tag comparisons with an empty string.
-                string strWhere = "isLiang='1' and 所属网站='" + SqlSafe(wzname) + "' and (类别='" + SqlSafe(tag) + "' or 父类='" + SqlSafe(tag) + "')";
-           
                 // At most 96 rows are bound, so paging never reaches past 96 items.
-                string strSql = "select top 96 * from 论坛BBS where " + strWhere + " order by isNewer desc,isHot desc,isTj desc,NaddDate desc";
+                string strSql = "select top 96 * from F_量采 where 状态='正常' order by 排序 desc,发布日期 desc";
                 sqlBind(strSql);
             }
         }
@@ -97,22 +93,33 @@ public partial class Shop_LiangCai : FunClass
 
         protected void ibNcBuy_Click(object sender, ImageClickEventArgs e)
         {
-            // Reads the hidden field "名称" from the clicked button's own item through reflection,
-            // so the field's exact control type never has to be named here; a missing control
-            // throws.
-            string hx = (((System.Web.UI.WebControls.WebControl)(sender)).Parent.FindControl("名称"))
-        .GetType().InvokeMember("Value", System.Reflection.BindingFlags.GetProperty, null, (((System.Web.UI.WebControls.WebControl)(sender)).Parent.FindControl("名称")), null).ToString();
-            
-            string bm = (((System.Web.UI.WebControls.WebControl)(sender)).Parent.FindControl("编码"))
-        .GetType().InvokeMember("Value", System.Reflection.BindingFlags.GetProperty, null, (((System.Web.UI.WebControls.WebControl)(sender)).Parent.FindControl("编码")), null).ToString();
-            
-            // The quantity is read from "TextBox1", not "tbSn"; the value is stored as typed, with
-            // no parsing.
-            string sl = (((System.Web.UI.WebControls.WebControl)(sender)).Parent.FindControl("TextBox1"))
-        .GetType().InvokeMember("Text", System.Reflection.BindingFlags.GetProperty, null, (((System.Web.UI.WebControls.WebControl)(sender)).Parent.FindControl("TextBox1")), null).ToString();
-            // Only the item code and quantity are remembered for the order step; the name read
-            // above is not stored.
-            Session["QQOrderBM"] = bm;
-            Session["QQOrderSL"] = sl;
+            ImageButton bt = (ImageButton)sender;
+            BuyLc(this, StrToInt(bt.CommandName), ((TextBox)bt.NamingContainer.FindControl("tbSn")).Text);
+        }
+
+        // Puts the quantity of the bulk-purchase offer (F_量采) into the member's cart at the offer's
+        // price for it (价格1, or 价格2..4 from 数量2..4 on); Mall/LiangCaiShow.aspx buys through it too.
+        public static void BuyLc(FunClass p, int lcID, string snText)
+        {
+            if (p.Session["ShopClientID"].ToString() == p.DemoID)
+            {
+                p.MsgBox("未登陆，不允许订购产品！");
+                return;
+            }
+            if (p.Session["会员状态"].ToString() == "1")
+            {
+                p.MsgBox("会员处于锁定/待审核状态,不能订购产品！");
+                return;
+            }
+            System.Data.DataRow dr = Dal.SqlHelper.Query("Select * From F_量采 Where ID=?", lcID).Rows[0];
+            float sn = StrToFloat(snText, 0);
+            float price = StrToFloat(dr["价格1"], 0);
+            for (int i = 2; i <= 4; i++)
+            {
+                if (StrToFloat(dr["数量" + i], 0) > 0 && sn >= StrToFloat(dr["数量" + i], 0))
+                    price = StrToFloat(dr["价格" + i], 0);
+            }
+            string msg = ShopCart.Add(p, StrToInt(dr["CommID"]), sn, price);
+            p.MsgBox(msg == "" ? "已加入购物车！" : msg);
         }
 }

@@ -4,8 +4,8 @@ using System.Data.OleDb;
 using System.Web;
 
 // The data layer that Shop_OrderList (Mall/OrderList.aspx) calls, written from its calls (its SqlHelper also runs
-// the parameterized SQL of the other written pages and helpers): the orders of
-// the table orders that the page's own SQL names, on the program's database.
+// the parameterized SQL of the other written pages and helpers): the member's own orders (S_订购单 of the
+// company that the shop login puts in the session), on the program's database.
 namespace Dal
 {
     public static class SqlHelper
@@ -59,12 +59,17 @@ namespace Dal.Shop
 {
     public static class ShopOrder
     {
-        // The orders whose number holds the key, newest first, each with the sum of all (总额);
+        static string Company()
+        {
+            return Convert.ToString(HttpContext.Current.Session["公司"]);
+        }
+
+        // The member's orders whose number holds the key, newest first, each with the sum of all (总额);
         // rowcount is their number, pagecount the pages of pageSize.
         public static DataTable ShopOrderList(string where, int pageSize, string key, string orderBy, out int rowcount, out int pagecount)
         {
-            DataTable dt = SqlHelper.Query("Select *,(Select Sum(订单金额) From orders Where 订单号 Like ?) As 总额 From orders Where 订单号 Like ? Order By 销售日期 Desc,ID Desc",
-                "%" + key + "%", "%" + key + "%");
+            DataTable dt = SqlHelper.Query("Select *,(Select Sum(订单金额) From S_订购单 Where 客户名称=? And 订单号 Like ?) As 总额 From S_订购单 Where 客户名称=? And 订单号 Like ? Order By 销售日期 Desc,ID Desc",
+                Company(), "%" + key + "%", Company(), "%" + key + "%");
             rowcount = dt.Rows.Count;
             pagecount = (rowcount + pageSize - 1) / pageSize;
             return dt;
@@ -73,17 +78,18 @@ namespace Dal.Shop
         public static DataSet DaoChu(string where, string key)
         {
             DataSet ds = new DataSet();
-            ds.Tables.Add(SqlHelper.Query("Select 订单号,销售日期,数量,订单金额,已收款,状态,收货状态 From orders Where 订单号 Like ? Order By 销售日期 Desc", "%" + key + "%"));
+            ds.Tables.Add(SqlHelper.Query("Select 订单号,销售日期,数量,订单金额,已收款,状态,收货状态 From S_订购单 Where 客户名称=? And 订单号 Like ? Order By 销售日期 Desc", Company(), "%" + key + "%"));
             return ds;
         }
 
-        // Deletes the order: 4 when it has been paid (it stays), 0 when deleted.
+        // Deletes the member's order with its lines: 4 when it has been paid (it stays), 0 when deleted.
         public static int DelOrder(string state, string orderNo, string userName)
         {
-            DataTable dt = SqlHelper.Query("Select 已收款 From orders Where 订单号=?", orderNo);
+            DataTable dt = SqlHelper.Query("Select 已收款 From S_订购单 Where 订单号=? And 客户名称=?", orderNo, Company());
             if (dt.Rows.Count > 0 && FunClass.StrToFloat(dt.Rows[0][0].ToString(), 0) > 0)
                 return 4;
-            SqlHelper.ExecuteSql("Delete From orders Where 订单号=?", orderNo);
+            if (SqlHelper.ExecuteSql("Delete From S_订购单 Where 订单号=? And 客户名称=?", orderNo, Company()) > 0)
+                SqlHelper.ExecuteSql("Delete From S_订购单_明细 Where 订单号=?", orderNo);
             return 0;
         }
 

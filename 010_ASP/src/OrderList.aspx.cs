@@ -14,7 +14,7 @@ public partial class Shop_OrderList : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (this.Session["UserName"] == null)
+        if (this.Session["ShopClientID"] == null)
         {
          this.Response.Write("<script language=javascript>alert('登录超时，请重新登录');top.location.href='../Default.aspx';</script>");
          this.Response.End();
@@ -61,7 +61,7 @@ public partial class Shop_OrderList : System.Web.UI.Page
 
         LinkButton ib = (LinkButton)sender;
         RepeaterItem item = (RepeaterItem)ib.NamingContainer;
-        sql = " update orders set 收货状态='2',收货日期=" + Dal.BuildSql.DateTimeString() + " where 订单号='" + ib.ToolTip.Replace("'", "''") + "'";
+        sql = " update S_订购单 set 收货状态='2',收货日期=" + Dal.BuildSql.DateTimeString() + " where 订单号='" + ib.ToolTip.Replace("'", "''") + "'";
 
         try
         {
@@ -83,7 +83,7 @@ public partial class Shop_OrderList : System.Web.UI.Page
         try
         {
             int i;
-            i = Dal.Shop.ShopOrder.DelOrder(ib.CommandArgument.ToString(), ib.CommandName, this.Session["UserName"].ToString());
+            i = Dal.Shop.ShopOrder.DelOrder(ib.CommandArgument.ToString(), ib.CommandName, this.Session["ShopClientID"].ToString());
             if (i == 4)
             {
                 this.Response.Write("<script>alert('已收款的订单不能删除!')</script>");

@@ -177,20 +177,33 @@ public partial class Shop_ShopCommState : FunClass
             switch (Session["会员等级ID"].ToString())
             {
                 case "1":
-                    return oRow["会员价格1"].ToString();
+                    if (StrToFloat(oRow["会员价格1"].ToString(), 0) != 0)
+                        return oRow["会员价格1"].ToString();
+                    break;
                 case "2":
-                    return oRow["会员价格2"].ToString();
+                    if (StrToFloat(oRow["会员价格2"].ToString(), 0) != 0)
+                        return oRow["会员价格2"].ToString();
+                    break;
                 case "3":
-                    return oRow["会员价格3"].ToString();
+                    if (StrToFloat(oRow["会员价格3"].ToString(), 0) != 0)
+                        return oRow["会员价格3"].ToString();
+                    break;
                 case "4":
-                    return oRow["会员价格4"].ToString();
+                    if (StrToFloat(oRow["会员价格4"].ToString(), 0) != 0)
+                        return oRow["会员价格4"].ToString();
+                    break;
                 case "5":
-                    return oRow["会员价格5"].ToString();
+                    if (StrToFloat(oRow["会员价格5"].ToString(), 0) != 0)
+                        return oRow["会员价格5"].ToString();
+                    break;
                 case "6":
-                    return oRow["会员价格6"].ToString();
+                    if (StrToFloat(oRow["会员价格6"].ToString(), 0) != 0)
+                        return oRow["会员价格6"].ToString();
+                    break;
                 default:
                     return oRow["销售价格"].ToString();
             }
+            return oRow["销售价格"].ToString();
         }
         return (StrToFloat(oRow["销售价格"].ToString(), 0) * StrToFloat(Session["销售折扣"].ToString(), 1)).ToString();
     }

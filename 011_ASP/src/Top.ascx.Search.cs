@@ -3,11 +3,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 /// <summary>
-/// The search box of the shop's top (~/Mall/Top.ascx), as its compiled control ASP.mall_top_ascx builds
-/// it: the logo, the key box and the search button, which opens the product list with the keys, as the
+/// The shop's top (~/Mall/Top.ascx), built from what its compiled control ASP.mall_top_ascx calls: the
+/// logo, the key box and the search button, which opens the product list with the keys, as the
 /// hot-search links of the top do.
 /// </summary>
-public partial class Shop_Top
+public partial class Shop_Top : System.Web.UI.UserControl
 {
     protected global::System.Web.UI.WebControls.Image Logo;
     protected global::System.Web.UI.WebControls.TextBox tbKeys;

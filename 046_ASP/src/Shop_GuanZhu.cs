@@ -74,11 +74,12 @@ public partial class Shop_GuanZhu : FunClass, System.Web.SessionState.IRequiresS
     protected void GetInfo() {
         string MySql = "";
         string MyWhere = " 产品ID=S_商品库存.ID And 客户ID=" + Session["ShopClientID"] + " And ";
+        if (Session["销售仓库"].ToString() != "") MyWhere += "仓库='" + Session["销售仓库"] + "' And ";
         string MyOrder = "推荐 Asc,排序 Desc,S_商品库存.ID Desc";
         if (Request.QueryString["Code"] == null) {
-            MySql = "Select Top 1000 S_商品库存.ID,商品名称,计量单位,规格,销售价格,会员价格1,会员价格2,会员价格3,会员价格4,库存数,图片,缩略图,新品,推荐,促销,起订量,(Select 数量 From 购物车 Where 产品ID=S_商品库存.ID And 客户ID=" + Session["ShopClientID"] + ") As 数量 From S_商品库存,关注商品 Where " + MyWhere + "仓库='" + Session["销售仓库"] + "' And 上架 Order By " + MyOrder;
+            MySql = "Select Top 1000 S_商品库存.ID,商品名称,计量单位,规格,销售价格,会员价格1,会员价格2,会员价格3,会员价格4,库存数,图片,缩略图,新品,推荐,促销,起订量,(Select 数量 From 购物车 Where 产品ID=S_商品库存.ID And 客户ID=" + Session["ShopClientID"] + ") As 数量 From S_商品库存,关注商品 Where " + MyWhere + "上架 Order By " + MyOrder;
         } else {
-            MySql = "Select S_商品库存.ID,商品名称,计量单位,规格,销售价格,会员价格1,会员价格2,会员价格3,会员价格4,库存数,图片,缩略图,新品,推荐,促销,起订量,(Select 数量 From 购物车 Where 产品ID=S_商品库存.ID And 客户ID="+Session["ShopClientID"].ToString()+") As 数量 From S_商品库存,关注商品 Where " + MyWhere + "仓库='" + Session["销售仓库"] + "' And 上架 And InStr(1,商品类别,'|" + Request.QueryString["Code"].Replace("'", "''") + "',0)<>0 Order By " + MyOrder;
+            MySql = "Select S_商品库存.ID,商品名称,计量单位,规格,销售价格,会员价格1,会员价格2,会员价格3,会员价格4,库存数,图片,缩略图,新品,推荐,促销,起订量,(Select 数量 From 购物车 Where 产品ID=S_商品库存.ID And 客户ID="+Session["ShopClientID"].ToString()+") As 数量 From S_商品库存,关注商品 Where " + MyWhere + "上架 And InStr(1,商品类别,'|" + Request.QueryString["Code"].Replace("'", "''") + "',0)<>0 Order By " + MyOrder;
         }
 
         DataTable LogTable = RunDataTable(MySql);

@@ -467,14 +467,15 @@ public partial class Shop_Product : FunClass
                 {
                     switch (Session["会员等级ID"].ToString())
                     {
-                        case "1": return HyPrice1;
-                        case "2": return HyPrice2;
-                        case "3": return HyPrice3;
-                        case "4": return HyPrice4;
-                        case "5": return HyPrice5;
-                        case "6": return HyPrice6;
+                        case "1": if (StrToFloat(HyPrice1, 0) != 0) return HyPrice1; break;
+                        case "2": if (StrToFloat(HyPrice2, 0) != 0) return HyPrice2; break;
+                        case "3": if (StrToFloat(HyPrice3, 0) != 0) return HyPrice3; break;
+                        case "4": if (StrToFloat(HyPrice4, 0) != 0) return HyPrice4; break;
+                        case "5": if (StrToFloat(HyPrice5, 0) != 0) return HyPrice5; break;
+                        case "6": if (StrToFloat(HyPrice6, 0) != 0) return HyPrice6; break;
                         default: return Price;
                     }
+                    return Price;
                 }
                 else
                 {

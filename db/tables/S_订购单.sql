@@ -28,5 +28,6 @@ CREATE TABLE [S_订购单] (
   已收款 REAL DEFAULT 0,
   费用 REAL DEFAULT 0,
   配送方式 TEXT DEFAULT '',
-  快递打印 BOOLEAN DEFAULT 0
+  快递打印 BOOLEAN DEFAULT 0,
+  收货日期 DATETIME
 );

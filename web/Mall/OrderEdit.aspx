@@ -19,8 +19,11 @@
 <asp:TextBox ID="tbMemo" runat="server" />
 <asp:DropDownList ID="ddlEMS" runat="server" />
 <asp:Repeater ID="OrderList" runat="server" OnItemDataBound="OrderList_ItemDataBound"><ItemTemplate>
-<%# Eval("商品编号") %> <%# Eval("商品名称") %> <asp:TextBox ID="tbSn" runat="server" Text='<%# Eval("数量") %>' ValidationGroup='<%# Eval("销售价") %>' /><br />
+<%# Eval("商品编号") %> <%# Eval("商品名称") %> <asp:TextBox ID="tbSn" runat="server" Text='<%# Eval("数量") %>' ValidationGroup='<%# Eval("销售价") %>' />
+<asp:LinkButton ID="ibEdit" runat="server" CommandName='<%# Eval("ID") %>' CommandArgument='<%# Eval("CommID") %>' CssClass='<%# Container.ItemIndex %>' OnClick="ibEdit_Click" Text="修改" />
+<asp:LinkButton ID="ibDel" runat="server" CommandName='<%# Eval("ID") %>' CommandArgument='<%# Eval("CommID") %>' CssClass='<%# Container.ItemIndex %>' OnClick="ibDel_Click" OnClientClick="if(!confirm('确认删除选择商品吗？')) return false;" Text="删除" /><br />
 </ItemTemplate></asp:Repeater>
+<asp:Button ID="updata" runat="server" OnClick="updata_Click" Text="批量更新" style="DISPLAY:none" />
 <asp:Label ID="lbSnCount" runat="server" />
 <asp:Label ID="lbMoney" runat="server" />
 <asp:Label ID="lbMoneyOK" runat="server" />

@@ -9,11 +9,13 @@
 <uc1:Top ID="Top1" runat="server" />
 <asp:TextBox ID="tbBeginDate" runat="server" />
 <asp:TextBox ID="tbEndDate" runat="server" />
-<asp:LinkButton ID="LinkButton2" runat="server" OnClick="LinkButton2_Click" />
-<asp:LinkButton ID="LinkButton7" runat="server" OnClick="LinkButton7_Click" />
+<asp:LinkButton ID="LinkButton2" runat="server" OnClick="LinkButton2_Click" Text="搜索" />
+<asp:LinkButton ID="LinkButton7" runat="server" OnClick="LinkButton7_Click" Text="导出Excel" />
 <asp:Label ID="lbCount" runat="server" />
 <asp:Label ID="lbSum" runat="server" />
-<asp:Repeater ID="OrderList" runat="server" />
+<asp:Repeater ID="OrderList" runat="server"><ItemTemplate>
+<%# Eval("商品编号") %> <a href='ProductShow.aspx?ID=<%# Eval("CommID") %>'><%# Eval("商品名称") %></a> <%# Eval("合计数量") %> <%# FunClass.StrToFloat(Eval("销售总额").ToString(), 0).ToString("F2") %> <%# FunClass.StrToFloat(Eval("平均售价").ToString(), 0).ToString("F2") %><br />
+</ItemTemplate></asp:Repeater>
 <asp:Label ID="lbError" runat="server" />
 <webdiyer:AspNetPager ID="AspNetPager" runat="server" />
 <uc1:End ID="End1" runat="server" />

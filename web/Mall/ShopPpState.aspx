@@ -9,10 +9,12 @@
 <uc1:Top ID="Top1" runat="server" />
 <asp:TextBox ID="tbBeginDate" runat="server" />
 <asp:TextBox ID="tbEndDate" runat="server" />
-<asp:LinkButton ID="LinkButton2" runat="server" OnClick="LinkButton2_Click" />
+<asp:LinkButton ID="LinkButton2" runat="server" OnClick="LinkButton2_Click" Text="搜索" />
 <asp:Label ID="lbCount" runat="server" />
 <asp:Label ID="lbSum" runat="server" />
-<asp:Repeater ID="OrderList" runat="server" />
+<asp:Repeater ID="OrderList" runat="server"><ItemTemplate>
+<%# Eval("品牌") %> <%# Eval("合计数量") %> <%# FunClass.StrToFloat(Eval("销售总额").ToString(), 0).ToString("F2") %><br />
+</ItemTemplate></asp:Repeater>
 <asp:Label ID="lbError" runat="server" />
 <webdiyer:AspNetPager ID="AspNetPager" runat="server" />
 <uc1:End ID="End1" runat="server" />

@@ -1,1 +1,1 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="Top.ascx.cs" Inherits="Shop_Top" ClassName="MallTopControl" %>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="ASP.mall_top_ascx" ClassName="MallTopControl" %>

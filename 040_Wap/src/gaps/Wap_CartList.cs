@@ -93,25 +93,12 @@ public class Wap_CartList : FunClass
     {
         LinkButton lb = (LinkButton)sender;
         TextBox tbSn = (TextBox)OrderList.Items[StrToInt(lb.CssClass)].FindControl("tbSn");
-        float sn = StrToFloat(tbSn.Text, 0);
-        if (sn <= 0)
+        string msg = ShopCart.SetSn(this, lb.CommandName, lb.CommandArgument, tbSn.Text, tbSn.ValidationGroup);
+        if (msg != "")
         {
-            MsgBox("商品数量不能小于0");
+            MsgBox(msg);
             return;
         }
-        DataRow dr = RunDataRow("Select 限购数量,起订量,计量单位 From S_商品库存 Where ID=" + StrToInt(lb.CommandArgument));
-        if (StrToFloat(dr["限购数量"], 0) > 0 && sn > StrToFloat(dr["限购数量"], 0))
-        {
-            MsgBox("该商品最大限购" + dr["限购数量"] + dr["计量单位"] + "，无法订购！");
-            return;
-        }
-        if (sn < StrToFloat(dr["起订量"], 1))
-        {
-            MsgBox("该商品最低起订量" + dr["起订量"] + dr["计量单位"] + "，订购数不足！");
-            return;
-        }
-        float price = StrToFloat(tbSn.ValidationGroup, 0);
-        RunSql("Update 购物车 Set 数量=" + sn + ",合计金额=" + sn * price + " Where ID=" + StrToInt(lb.CommandName) + " And 客户ID=" + StrToInt(Session["ShopClientID"]));
         GetInfo();
     }
 
@@ -133,57 +120,119 @@ public class Wap_CartList : FunClass
             MsgBox("联系人、联系电话和送货地址不能为空！");
             return;
         }
-        DataTable dt = RunDataTable("Select 购物车.*,S_商品库存.商品编号,S_商品库存.商品名称,S_商品库存.规格,S_商品库存.仓库,S_商品库存.计量单位,S_商品库存.库存数,S_商品库存.成本价 From 购物车,S_商品库存 Where 购物车.产品ID=S_商品库存.ID And 购物车.客户ID=" + StrToInt(Session["ShopClientID"]) + " Order By 购物车.ID");
+        ShopCart.PlaceOrder(this, tbMan.Text, tbTel.Text, tbAddr.Text, tbMemo.Text, ddlEMS.SelectedValue, lb免运费金额.ToolTip);
+    }
+}
+
+// The cart of a shop member (购物车), shared by the shop's cart (Mall/CartList.aspx, Shop_CartList), its
+// bulk-purchase pages (Mall/LiangCai.aspx, Mall/LiangCaiShow.aspx) and the phone shop's cart
+// (Wap/CartList.aspx): goods put in or a line's quantity set within the goods' limits, and the order that
+// the cart turns into (S_订购单 with its lines in S_订购单_明细 and its first state), after which the cart
+// is emptied and the order's payment page follows.
+public static class ShopCart
+{
+    // Sets the quantity of the client's cart line; "" when done, else why not.
+    public static string SetSn(FunClass p, string cartID, string commID, string snText, string priceText)
+    {
+        float sn = FunClass.StrToFloat(snText, 0);
+        string msg = Limit(p, FunClass.StrToInt(commID), sn);
+        if (msg != "")
+        {
+            return msg;
+        }
+        float price = FunClass.StrToFloat(priceText, 0);
+        p.RunSql("Update 购物车 Set 数量=" + sn + ",合计金额=" + sn * price + " Where ID=" + FunClass.StrToInt(cartID) + " And 客户ID=" + FunClass.StrToInt(p.Session["ShopClientID"]));
+        return "";
+    }
+
+    // Puts the quantity of the goods into the client's cart at the price; "" when done, else why not.
+    public static string Add(FunClass p, int commID, float sn, float price)
+    {
+        string msg = Limit(p, commID, sn);
+        if (msg != "")
+        {
+            return msg;
+        }
+        int client = FunClass.StrToInt(p.Session["ShopClientID"]);
+        Dal.SqlHelper.ExecuteSql("Delete From 购物车 Where 客户ID=? And 产品ID=?", client, commID);
+        Dal.SqlHelper.ExecuteSql("Insert Into 购物车 (客户ID,产品ID,数量,价格,合计金额) values (?,?,?,?,?)", client, commID, sn, price, sn * price);
+        return "";
+    }
+
+    // Why the quantity does not fit the goods' 限购数量 and 起订量, or "".
+    static string Limit(FunClass p, int commID, float sn)
+    {
+        if (sn <= 0)
+        {
+            return "商品数量不能小于0";
+        }
+        DataRow dr = p.RunDataRow("Select 限购数量,起订量,计量单位 From S_商品库存 Where ID=" + commID);
+        if (FunClass.StrToFloat(dr["限购数量"], 0) > 0 && sn > FunClass.StrToFloat(dr["限购数量"], 0))
+        {
+            return "该商品最大限购" + dr["限购数量"] + dr["计量单位"] + "，无法订购！";
+        }
+        if (sn < FunClass.StrToFloat(dr["起订量"], 1))
+        {
+            return "该商品最低起订量" + dr["起订量"] + dr["计量单位"] + "，订购数不足！";
+        }
+        return "";
+    }
+
+    // Turns the client's cart into an order with the contact, the delivery (配送方式 ID) and the amount
+    // from which delivery is free, or tells why not.
+    public static void PlaceOrder(FunClass p, string man, string tel, string addr, string memo, string emsID, string freeFreight)
+    {
+        DataTable dt = p.RunDataTable("Select 购物车.*,S_商品库存.商品编号,S_商品库存.商品名称,S_商品库存.规格,S_商品库存.仓库,S_商品库存.计量单位,S_商品库存.库存数,S_商品库存.成本价 From 购物车,S_商品库存 Where 购物车.产品ID=S_商品库存.ID And 购物车.客户ID=" + FunClass.StrToInt(p.Session["ShopClientID"]) + " Order By 购物车.ID");
         if (dt.Rows.Count == 0)
         {
-            MsgBox("购物车中没有商品，订单不能为空！");
+            p.MsgBox("购物车中没有商品，订单不能为空！");
             return;
         }
         foreach (DataRow d in dt.Rows)
         {
-            if (Convert.ToString(Session["缺货处理"]) == "0" && StrToFloat(d["库存数"], 0) < StrToFloat(d["数量"], 0))
+            if (Convert.ToString(p.Session["缺货处理"]) == "0" && FunClass.StrToFloat(d["库存数"], 0) < FunClass.StrToFloat(d["数量"], 0))
             {
-                MsgBox(d["商品名称"] + "库存不足，无法订购！");
+                p.MsgBox(d["商品名称"] + "库存不足，无法订购！");
                 return;
             }
         }
-        string orderNo = GetOrderCode("DH");
-        string date = GetDate();
+        string orderNo = FunClass.GetOrderCode("DH");
+        string date = FunClass.GetDate();
         float sn = 0, money = 0;
-        string company = Convert.ToString(Session["公司"]);
+        string company = Convert.ToString(p.Session["公司"]);
         foreach (DataRow d in dt.Rows)
         {
-            DataRow line = RunDataTable("Select * From S_订购单_明细 Where ID=0").NewRow();
+            DataRow line = p.RunDataTable("Select * From S_订购单_明细 Where ID=0").NewRow();
             line["订单号"] = orderNo;
             line["商品编号"] = d["商品编号"];
             line["商品名称"] = d["商品名称"];
             line["规格"] = d["规格"];
             line["仓库"] = d["仓库"];
             line["单位"] = d["计量单位"];
-            line["数量"] = StrToFloat(d["数量"], 0);
-            line["销售价"] = StrToFloat(d["价格"], 0);
+            line["数量"] = FunClass.StrToFloat(d["数量"], 0);
+            line["销售价"] = FunClass.StrToFloat(d["价格"], 0);
             line["折扣"] = 1;
-            line["合计"] = StrToFloat(d["合计金额"], 0);
-            line["成本价"] = StrToFloat(d["成本价"], 0);
+            line["合计"] = FunClass.StrToFloat(d["合计金额"], 0);
+            line["成本价"] = FunClass.StrToFloat(d["成本价"], 0);
             line["客户"] = company;
             line["日期"] = date;
-            RunDataAdapterInsert("Select * From S_订购单_明细 Where ID=0", line);
-            sn += StrToFloat(d["数量"], 0);
-            money += StrToFloat(d["合计金额"], 0);
+            p.RunDataAdapterInsert("Select * From S_订购单_明细 Where ID=0", line);
+            sn += FunClass.StrToFloat(d["数量"], 0);
+            money += FunClass.StrToFloat(d["合计金额"], 0);
         }
-        DataRow ems = RunDataRow("Select 运费,配送方式 From 配送方式 Where ID=" + StrToInt(ddlEMS.SelectedValue));
-        float freight = ems == null ? 0 : StrToFloat(ems["运费"], 0);
-        if (StrToFloat(lb免运费金额.ToolTip, 0) > 0 && money >= StrToFloat(lb免运费金额.ToolTip, 0))
+        DataRow ems = p.RunDataRow("Select 运费,配送方式 From 配送方式 Where ID=" + FunClass.StrToInt(emsID));
+        float freight = ems == null ? 0 : FunClass.StrToFloat(ems["运费"], 0);
+        if (FunClass.StrToFloat(freeFreight, 0) > 0 && money >= FunClass.StrToFloat(freeFreight, 0))
         {
             freight = 0;
         }
         string sql = "Select * From S_订购单 Where ID=0";
-        DataRow dr = RunDataTable(sql).NewRow();
+        DataRow dr = p.RunDataTable(sql).NewRow();
         dr["订单号"] = orderNo;
         dr["客户名称"] = company;
-        dr["联系人"] = tbMan.Text;
-        dr["客户电话"] = tbTel.Text;
-        dr["交货地址"] = tbAddr.Text;
+        dr["联系人"] = man;
+        dr["客户电话"] = tel;
+        dr["交货地址"] = addr;
         dr["销售日期"] = date;
         dr["数量"] = sn;
         dr["运费"] = freight;
@@ -191,14 +240,14 @@ public class Wap_CartList : FunClass
         dr["订单金额"] = money + freight;
         dr["快递公司"] = ems == null ? "" : ems["配送方式"].ToString();
         dr["仓库"] = dt.Rows[0]["仓库"];
-        dr["经手人"] = Convert.ToString(Session["经手人"]);
-        dr["备注"] = tbMemo.Text;
+        dr["经手人"] = Convert.ToString(p.Session["经手人"]);
+        dr["备注"] = memo;
         dr["已收款"] = 0;
         dr["状态"] = "待处理";
         dr["收货状态"] = "未收货";
-        RunDataAdapterInsert(sql, dr);
-        RunSql("Insert Into S_订购单_状态 (订单号,日期,描述,经手人) values ('" + orderNo + "','" + date + "','您提交了订单，请等待系统确认','客户')");
-        RunSql("Delete From 购物车 Where 客户ID=" + StrToInt(Session["ShopClientID"]));
-        MsgBoxUrl("订单提交成功！", "OrderAlipay.aspx?OrderNo=" + orderNo);
+        p.RunDataAdapterInsert(sql, dr);
+        p.RunSql("Insert Into S_订购单_状态 (订单号,日期,描述,经手人) values ('" + orderNo + "','" + date + "','您提交了订单，请等待系统确认','客户')");
+        p.RunSql("Delete From 购物车 Where 客户ID=" + FunClass.StrToInt(p.Session["ShopClientID"]));
+        p.MsgBoxUrl("订单提交成功！", "OrderAlipay.aspx?OrderNo=" + orderNo);
     }
 }
