@@ -90,6 +90,7 @@ public class Part006Tests
         var day = DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd") + " 00:00:00";
         site.Exec("INSERT INTO S_订购单_明细 (订单号, 客户, 日期, 品牌, 数量, 合计) VALUES ('PP06', $1, $2, '甲牌', 2, 20), ('PP06', $1, $2, '乙牌', 1, 15), ('PP06', '别家', $2, '甲牌', 9, 90)", co, day);
         var html = b.Get("Mall/ShopPpState.aspx");
+        Assert.Contains("甲牌 2 20.00", html);
         Assert.Equal("3", Label(html, "lbCount"));
         Assert.EndsWith("35.00", Label(html, "lbSum"));
     }
@@ -116,7 +117,9 @@ public class Part006Tests
         var b = ShopMember.LogIn(site, "m06mx", out _, out _);
         site.Exec("INSERT INTO S_订购单 (订单号, 客户名称, 销售日期, 订单金额) VALUES ('MX06-1', '下线06', $1, 40), ('MX06-2', '下线06', $1, 2.5)", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + " 08:00:00");
         b.Get("Mall/TcDhTj.aspx"); // keeps the period in the session
-        Assert.Equal("42.50", Label(b.Get("Mall/TcDhTjMx.aspx?Co=下线06"), "lbSum"));
+        var html = b.Get("Mall/TcDhTjMx.aspx?Co=下线06");
+        Assert.Contains("MX06-2", html);
+        Assert.Equal("42.50", Label(html, "lbSum"));
     }
 
     [Fact]
@@ -186,6 +189,8 @@ public class Part006Tests
         var day = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd") + " 00:00:00";
         site.Exec("INSERT INTO S_订购单_明细 (订单号, 客户, 日期, 商品编号, 商品名称, 数量, 合计) VALUES ('CS06', $1, $2, 'C06', '统计品06', 2, 12), ('CS06', '别家', $2, 'C06', '统计品06', 5, 50)", co, day);
         var html = b.Get("Mall/ShopCommState.aspx");
+        Assert.Contains("统计品06</a> 2 12.00 6.00", html);
+        Assert.Contains(">导出Excel</a>", html);
         Assert.Equal("2", Label(html, "lbCount"));
         Assert.EndsWith("12.00", Label(html, "lbSum"));
     }
@@ -203,5 +208,37 @@ public class Part006Tests
         b.Post("Mall/Default.aspx", new() { ["__EVENTTARGET"] = row + "$buttBuy0", [row + "$tbSn0"] = "4" });
         Assert.Contains("已加入购物车", b.Html);
         Assert.Equal("4.0|6.0|24.0", site.Scalar("SELECT 数量||'|'||价格||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=$2", id, pid));
+    }
+
+    [Fact]
+    public void HomeListsTheNewsAndTheCategoriesGoodsToBuy()
+    {
+        var b = ShopMember.LogIn(site, "m06tree", out var id, out _);
+        site.Exec("INSERT INTO News (标题, 类别, 排序) VALUES ('首页新闻06', '新闻资讯', 9999)");
+        site.Exec("INSERT INTO A_商品类别 (编号, 类别名称, 排序) VALUES ('96', '首页类06', -99)");
+        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格, 上架, 商品类别, 排序, 仓库) VALUES ('类别品06', 8, 1, '|96', 9999, '总仓')");
+        var html = b.Get("Mall/Default.aspx");
+        Assert.Contains("首页新闻06</a>", html);
+        var row = Regex.Match(html, "类别品06.*?name=\"(DataListTree1\\$ctl\\d+)\\$tbSnTree\"", RegexOptions.Singleline).Groups[1].Value;
+        b.Post("Mall/Default.aspx", new() { ["__EVENTTARGET"] = row + "$buttBuyTree", [row + "$tbSnTree"] = "3" });
+        Assert.Contains("已加入购物车", b.Html);
+        Assert.Equal("3.0|8.0|24.0", site.Scalar("SELECT 数量||'|'||价格||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1", id));
+    }
+
+    [Fact]
+    public void BulkPurchaseOfferIsListedAndBoughtAtItsTierPrice()
+    {
+        site.Exec("INSERT INTO S_商品库存 (仓库, 商品编号, 商品名称, 计量单位) VALUES ('总仓', 'LC06', '量采品06', '个')");
+        var staff = new Browser(site).Staff();
+        staff.Get("Function/LiangCaiAdd.aspx");
+        staff.Post("Function/LiangCaiAdd.aspx", new() { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbCommBh"] = "LC06", ["tbCommMc"] = "量采品06", ["标题"] = "量采标题06",
+            ["发布日期"] = DateTime.Now.ToString("yyyy-MM-dd"), ["数量1"] = "10", ["价格1"] = "9.5", ["数量2"] = "20", ["价格2"] = "8.5", ["Button1"] = " 保 存 " });
+        var b = ShopMember.LogIn(site, "m06lc", out var id, out _);
+        var html = b.Get("Mall/LiangCai.aspx");
+        Assert.Contains("量采标题06", html);
+        var row = Regex.Match(html, "量采标题06.*?name=\"(dlTg\\$ctl\\d+)\\$tbSn\"", RegexOptions.Singleline).Groups[1].Value;
+        b.Post("Mall/LiangCai.aspx", new() { [row + "$tbSn"] = "25", [row + "$ibNcBuy.x"] = "1", [row + "$ibNcBuy.y"] = "1" });
+        Assert.Contains("已加入购物车", b.Html);
+        Assert.Equal("25.0|8.5|212.5", site.Scalar("SELECT 数量||'|'||价格||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1", id));
     }
 }

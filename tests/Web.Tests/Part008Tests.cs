@@ -30,15 +30,18 @@ public class Part008Tests
     }
 
     [Fact]
-    public void FollowedProductIsBoughtAndUnfollowed()
+    public void FollowedProductIsBoughtWithinItsLimitsAndUnfollowed()
     {
-        var b = ShopMember.LogIn(site, "m08gz", out var id, out _);
-        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格, 会员价格1, 库存数, 起订量, 仓库) VALUES ('关注品08', 9, 6, 10, 2, '总仓')");
+        // a member registered through UserReg has no warehouse: he follows goods of any
+        var b = ShopMember.LogIn(site, "m08gz", out var id, out _, store: "");
+        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格, 会员价格1, 库存数, 起订量, 限购数量, 仓库, 上架) VALUES ('关注品08', 9, 6, 10, 2, 20, '总仓', 1)");
         var pid = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品名称='关注品08'");
         site.Exec("INSERT INTO 关注商品 (客户ID, 产品ID) VALUES ($1, $2)", id, pid);
         Assert.Contains("关注品08", b.Get("Shop/GuanZhu.aspx"));
         b.Post("Shop/GuanZhu.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy", ["OrderList$ctl00$tbSn"] = "1" });
         Assert.Contains("最低起订量2", b.Html);
+        b.Post("Shop/GuanZhu.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy", ["OrderList$ctl00$tbSn"] = "25" });
+        Assert.Contains("最大限购20", b.Html);
         b.Post("Shop/GuanZhu.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy", ["OrderList$ctl00$tbSn"] = "3" });
         Assert.Equal("3.0|18.0", site.Scalar("SELECT 数量||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=$2", id, pid));
         b.Post("Shop/GuanZhu.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl00$lbGz" });
@@ -46,15 +49,15 @@ public class Part008Tests
     }
 
     [Fact]
-    public void ProductListIsBoughtFrom()
+    public void ProductListIsBoughtFromAtTheSalePriceWithoutAMemberPrice()
     {
         var b = ShopMember.LogIn(site, "m08list", out var id, out _);
-        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格, 会员价格1, 库存数, 仓库, 上架) VALUES ('列表品08', 5, 5, 10, '总仓', 1)");
+        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格, 库存数, 仓库, 上架) VALUES ('列表品08', 12.5, 10, '总仓', 1)");
         var pid = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品名称='列表品08'");
         var html = b.Get("Shop/Product2.aspx?Keys=列表品08");
         Assert.Contains("列表品08", html);
         b.Post("Shop/Product2.aspx?Keys=列表品08", new() { ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy", ["OrderList$ctl00$tbSn"] = "2" });
         Assert.Contains("已加入购物车", b.Html);
-        Assert.Equal("2.0|10.0", site.Scalar("SELECT 数量||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=$2", id, pid));
+        Assert.Equal("2.0|25.0", site.Scalar("SELECT 数量||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=$2", id, pid));
     }
 }

@@ -52,4 +52,26 @@ public class Part036Tests
         Assert.Contains("登陆后查看", html);
         Assert.DoesNotContain("3.50", html);
     }
+
+    [Fact]
+    public void BulkPurchaseViewBuysAtTheTierPriceFollowsAndEditsTheCart()
+    {
+        var b = ShopMember.LogIn(site, "m36lc", out var client, out _);
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 限购数量) VALUES ('LC-B', '量采垫圈', '箱', '总仓', 4, 100)");
+        var id = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='LC-B'");
+        site.Exec("INSERT INTO F_量采 (CommID, 商品编号, 数量1, 价格1, 数量2, 价格2, 数量3, 价格3) VALUES ($1, 'LC-B', 10, 3.5, 50, 3.25, 100, 3)", id);
+        var page = $"Mall/LiangCaiShow.aspx?ID={id}&LcID={site.Scalar("SELECT MAX(ID) FROM F_量采")}";
+        Assert.Contains("value=\"10\"", b.Get(page));
+        b.Post(page, new() { ["tbSn"] = "60", ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        Assert.Contains("已加入购物车", b.Html);
+        Assert.Equal("60.0|3.25|195.0", site.Scalar("SELECT 数量||'|'||价格||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1", client));
+        b.Post(page, new() { ["ImageButton2.x"] = "1", ["ImageButton2.y"] = "1" });
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 关注商品 WHERE 客户ID=$1 AND 产品ID=$2", client, id));
+        b.Post(page, new() { ["CartList$ctl00$tbSn"] = "101", ["__EVENTTARGET"] = "ibCartEdit" });
+        Assert.Contains("该商品最大限购100", b.Html);
+        b.Post(page, new() { ["CartList$ctl00$tbSn"] = "70", ["__EVENTTARGET"] = "ibCartEdit" });
+        Assert.Equal("70.0|227.5", site.Scalar("SELECT 数量||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1", client));
+        b.Post(page, new() { ["__EVENTTARGET"] = "CartList$ctl00$buttDel" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 客户ID=$1", client));
+    }
 }

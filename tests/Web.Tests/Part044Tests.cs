@@ -15,6 +15,7 @@ public class Part044Tests
         var b = Wap.Member(site, "whome");
         var html = b.Get("Wap/Home.aspx");
         Assert.Contains("首页新品", html);
+        Assert.Matches("首页新品\\s*</div>\\s*<div class=\"price\"><strong[^>]*>￥9.00<", html); // the sale price: no member price
         Assert.Contains("网上商城", html); // the shop's name from 销售设置
         b.Post("Wap/Home.aspx", new() { ["search_goods"] = "茶", ["__EVENTTARGET"] = "lbSo" });
         Assert.Contains("搜索条件不能为空", b.Html);

@@ -177,4 +177,39 @@ public class Part046Tests
         b.Get("Shop/GuanZhu.aspx");
         Assert.EndsWith("/Shop/Login.aspx", b.Location);
     }
+
+    [Fact]
+    public void MembersBatchOrderTakesTheSalePriceWithoutAMemberPrice()
+    {
+        var b = ShopMember.LogIn(site, "m46pl", out var client, out _);
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 库存数, 上架) VALUES ('批量价046', '批量价046', '个', '总仓', 30, 100, 1)");
+        var item = Item(b.Get("Mall/Product.aspx"), "批量价046");
+        b.Post("Mall/Product.aspx", new() { [item + "$tbSn"] = "2", ["ibPlDg.x"] = "1", ["ibPlDg.y"] = "1" });
+        Assert.Equal("2.0|30.0|60.0", site.Scalar("SELECT 数量||'|'||价格||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1", client));
+    }
+
+    [Fact]
+    public void CartIsEditedAndPlacesTheOrder()
+    {
+        var b = ShopMember.LogIn(site, "m46cart", out var client, out var co);
+        AddGoods("下单甲046", 0, 5);
+        AddGoods("下单乙046", 0, 0);
+        site.Exec("INSERT INTO 配送方式 (配送方式, 运费) VALUES ('下单快递046', 4)");
+        var ems = site.Scalar("SELECT ID FROM 配送方式 WHERE 配送方式='下单快递046'").ToString();
+        Assert.Contains("value=\"张三\"", b.Get("Mall/CartList.aspx"));
+        b.Post("Mall/CartList.aspx", new() { ["tbCommBh"] = "下单甲046", ["buttAdd"] = "添加" });
+        b.Post("Mall/CartList.aspx", new() { ["tbCommBh"] = "下单乙046", ["buttAdd"] = "添加" });
+        b.Post("Mall/CartList.aspx", new() { ["OrderList$ctl00$tbSn"] = "6", ["updata"] = "批量更新" });
+        Assert.Contains("该商品最大限购5", b.Html);
+        b.Post("Mall/CartList.aspx", new() { ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl01$tbSn"] = "1", ["updata"] = "批量更新" });
+        Assert.Equal("8.00", System.Text.RegularExpressions.Regex.Match(b.Html, "id=\"lbMoneyOK\"[^>]*>([^<]*)").Groups[1].Value);
+        b.Post("Mall/CartList.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl01$ibDel" });
+        b.Post("Mall/CartList.aspx", new() { ["ddlEMS"] = ems, ["tbMan"] = "王五", ["tbTel"] = "138", ["tbAddr"] = "人民路1号", ["tbMemo"] = "", ["Button1"] = " 确认下单 " });
+        Assert.Contains("订单提交成功", b.Html);
+        var order = site.Scalar("SELECT 订单号 FROM S_订购单 WHERE 客户名称=$1", co).ToString();
+        Assert.Equal("3.0|10.0|下单快递046|待处理", site.Scalar("SELECT 数量||'|'||订单金额||'|'||快递公司||'|'||状态 FROM S_订购单 WHERE 订单号=$1", order));
+        Assert.Equal("下单甲046|3.0|6.0", site.Scalar("SELECT group_concat(商品名称||'|'||数量||'|'||合计) FROM S_订购单_明细 WHERE 订单号=$1", order));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_状态 WHERE 订单号=$1", order));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 客户ID=$1", client));
+    }
 }
