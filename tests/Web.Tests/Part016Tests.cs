@@ -83,11 +83,12 @@ public class Part016Tests
         b.Get("Product/ChaiFen.aspx");
         Assert.Contains("CF-9", b.Html);
         var list = b.Html;
-        b.Post("Product/ChaiFen.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        var del = System.Text.RegularExpressions.Regex.Match(list.Split("<tr").First(r => r.Contains("CF-9")), @"GvData\$ctl\d+\$buttDel").Value;
+        b.Post("Product/ChaiFen.aspx", new() { [del + ".x"] = "1", [del + ".y"] = "1" });
         Assert.Contains("拆分商品库存不足", b.Html); // 5 in stock, 6 to take back
         site.Exec("UPDATE S_商品库存 SET 库存数=6 WHERE 商品编号='CF-B'");
         b.Html = list;
-        b.Post("Product/ChaiFen.aspx", new() { ["GvData$ctl02$buttDel.x"] = "1", ["GvData$ctl02$buttDel.y"] = "1" });
+        b.Post("Product/ChaiFen.aspx", new() { [del + ".x"] = "1", [del + ".y"] = "1" });
         Assert.Contains("拆分商品删除成功", b.Html);
         Assert.Equal(2.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='CF-A'"));
         Assert.Equal(0.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='CF-B'"));

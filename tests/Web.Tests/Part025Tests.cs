@@ -16,8 +16,7 @@ public class Part025Tests
         var id = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='P25-1'");
         var b = Part015Tests.Guest(site, "Shop/iframeComm.aspx");
         Assert.Contains("甲P25-1", b.Html);
-        var items = System.Text.RegularExpressions.Regex.Matches(b.Html, "__doPostBack\\(&#39;(OrderList\\$ctl\\d+)\\$buttBuy&#39;");
-        var item = items.Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).First(n => b.Html.Contains("class=\"" + n.Substring(n.Length - 1) + "\""));
+        var item = System.Text.RegularExpressions.Regex.Match(b.Html.Split("<tr").First(r => r.Contains("甲P25-1")), @"(OrderList\$ctl\d+)\$buttBuy").Groups[1].Value;
         string Buy(string sn) => b.Post("Shop/iframeComm.aspx", new() { [item + "$tbSn"] = sn, ["__EVENTTARGET"] = item + "$buttBuy" });
         Assert.Contains("最低起订量2件", Buy("1"));
         Buy("3");
