@@ -9,6 +9,8 @@ public partial class Wap_GuanZhu : FunClass
     //加载
     protected void Page_Load(object sender, EventArgs e)
     {
+        foreach (RepeaterItem item in OrderList.Items)
+            ((ImageButton)item.FindControl("ibBuy")).Click += ibEdit_Click;
         if (!IsPostBack)
         {
             
@@ -299,6 +301,8 @@ public partial class Wap_GuanZhu : FunClass
         }
 
         oGz.CssClass = "collect on";
+        oBuy.CssClass = e.Item.ItemIndex.ToString();
+        MyTb.ValidationGroup = oPrice.Text;
         oBuy.OnClientClick = "SendCart(" + Session["ShopClientID"] + "," + oBuy.CommandName + ",'" + MyTb.ClientID + "','" + oBuy.ClientID + "'," + oPrice.Text + ");return false;";
 
         if (StrToFloat(oBuy.CommandArgument, 0) > 0)

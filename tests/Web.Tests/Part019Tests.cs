@@ -193,7 +193,9 @@ public class Part019Tests
     {
         site.Exec("INSERT INTO S_销售退货 (订单号, 日期, 客户名称, 经手人, 仓库, State) VALUES ('XT19-P', '2026-12-01 10:00:00', '客户十九', '管理员', '总仓', '1')");
         site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ('XT19-P', 'P19-1', '退印品十九', '总仓', 1)");
-        Assert.Contains("退印品十九", Staff(site).Get("Product/SellXsThPrint.aspx?OrderNo=XT19-P"));
+        var b = Staff(site);
+        Assert.Contains("退印品十九", b.Get("Product/SellXsThPrint.aspx?OrderNo=XT19-P"));
+        Assert.Contains("退印品十九", b.Get("ShopAdmin/SellXsThPrint.aspx?OrderNo=XT19-P")); // ShopAdmin/SellHbSk's relative link
     }
 
     [Fact]

@@ -76,7 +76,7 @@ public class Part040Tests
     }
 
     [Fact]
-    public void FavouritesListTheFollowedGoodsAndUnfollowThem()
+    public void FavouritesListTheFollowedGoodsFillTheCartAndUnfollowThem()
     {
         var id = Wap.NewGoods(site, "收藏的商品", 9);
         Wap.NewGoods(site, "没收藏的商品", 9);
@@ -86,6 +86,8 @@ public class Part040Tests
         var html = b.Get("Wap/GuanZhu.aspx");
         Assert.Contains("收藏的商品", html);
         Assert.DoesNotContain("没收藏的商品", html);
+        b.Post("Wap/GuanZhu.aspx", new() { ["OrderList$ctl00$tbSn"] = "2", ["OrderList$ctl00$ibBuy.x"] = "1", ["OrderList$ctl00$ibBuy.y"] = "1" });
+        Assert.Equal(18.0, site.Scalar("SELECT 合计金额 FROM 购物车 WHERE 客户ID=$1", client));
         b.Post("Wap/GuanZhu.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl00$lbGz" });
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 关注商品 WHERE 客户ID=$1", client));
     }
