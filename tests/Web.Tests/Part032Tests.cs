@@ -46,7 +46,7 @@ public class Part032Tests
     }
 
     // A sale of one of each goods (by name), made through the sales goods picker and BuyToSell.aspx.
-    static string Sale(Browser b, string client, params string[] goods)
+    string Sale(Browser b, string client, params string[] goods)
     {
         b.Get("Product/ChaiFenAdd.aspx"); // clears the user's draft sale lines and starts the picked list
         const string picker = "Product/GetSellComm2.aspx?CK=%E6%80%BB%E4%BB%93";
@@ -56,7 +56,9 @@ public class Part032Tests
             var button = RowField(b.Post(picker, new() { ["tbKey"] = g, ["__EVENTTARGET"] = "LinkButton2" }), g, "ibSetProd");
             b.Post(picker, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
         }
-        var no = Regex.Match(b.Get("Product/BuyToSell.aspx"), "XS-[0-9-]+").Value;
+        string no; // a random number of the minute: another sale of this minute may hold it already
+        do no = Regex.Match(b.Get("Product/BuyToSell.aspx"), "XS-[0-9-]+").Value;
+        while ((long)site.Scalar("SELECT COUNT(*) FROM S_销售单 WHERE 销售单号=$1", no) > 0);
         b.Post("Product/BuyToSell.aspx", new() { ["tbCo"] = client, ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbFy"] = "0", ["Button1"] = "x" });
         return no;
     }
