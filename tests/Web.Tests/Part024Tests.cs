@@ -35,28 +35,12 @@ public class Part024Tests
         Assert.Equal(5.0, site.Scalar("SELECT 成本价 FROM S_销售退货_明细 WHERE 订单号='XT24-1'"));
     }
 
-    // A sale of one of each goods (by name), made through the sales goods picker and BuyToSell.aspx.
-    static string Sale(Browser b, string client, params string[] goods)
-    {
-        b.Get("Product/ChaiFenAdd.aspx"); // clears the user's draft sale lines and starts the picked list
-        const string picker = "Product/GetSellComm2.aspx?CK=%E6%80%BB%E4%BB%93";
-        foreach (var g in goods)
-        {
-            b.Get(picker);
-            var button = RowField(b.Post(picker, new() { ["tbKey"] = g, ["__EVENTTARGET"] = "LinkButton2" }), g, "ibSetProd");
-            b.Post(picker, new() { [button + ".x"] = "1", [button + ".y"] = "1" });
-        }
-        var no = Regex.Match(b.Get("Product/BuyToSell.aspx"), "XS-[0-9-]+").Value;
-        b.Post("Product/BuyToSell.aspx", new() { ["tbCo"] = client, ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbFy"] = "0", ["Button1"] = "x" });
-        return no;
-    }
-
     [Fact]
     public void DeliveryNotePrintsOnlyShippedSales()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 计量单位) VALUES ('D24-1', '配货品二四甲', '总仓', 5, 9, '件'), ('D24-2', '配货品二四乙', '总仓', 5, 4, '件')");
         var b = Staff(site);
-        var no = Sale(b, "配货客户二四", "配货品二四甲", "配货品二四乙");
+        var no = Part032Tests.Sale(site, b, "配货客户二四", "配货品二四甲", "配货品二四乙");
         Assert.Contains("订单状态未出库，不允许打印", b.Get("Product/SellPrintPhd.aspx?OrderNo=" + no));
         site.Exec("UPDATE S_销售单 SET State=1 WHERE 销售单号=$1", no); // shipping is the Sell list's, which stops at its page key
         var html = b.Get("Product/SellPrintPhd.aspx?OrderNo=" + no);
@@ -73,7 +57,7 @@ public class Part024Tests
         System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance); // the export answers in gb2312
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 计量单位) VALUES ('E24-1', '清单品二四', '总仓', 5, 11, '件')");
         var b = Staff(site);
-        var no = Sale(b, "清单客户二四", "清单品二四");
+        var no = Part032Tests.Sale(site, b, "清单客户二四", "清单品二四");
         site.Exec("UPDATE S_销售单 SET State=1 WHERE 销售单号=$1", no); // shipping is the Sell list's, which stops at its page key
         // the export link of Money/FenXiDuiZhangYj.aspx
         var page = "Product/SellExcel2.aspx?BegDate=" + DateTime.Now.ToString("yyyy-MM-01") + "&EndDate=" + DateTime.Now.ToString("yyyy-MM-dd") + "&Ck=&CoName=" + Uri.EscapeDataString("清单客户二四");

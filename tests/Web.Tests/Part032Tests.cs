@@ -45,8 +45,8 @@ public class Part032Tests
         Assert.Contains("已结算订单不允许编辑", b.Get("Product/SellXsThEdit.aspx?OrderNo=XT32-2"));
     }
 
-    // A sale of one of each goods (by name), made through the sales goods picker and BuyToSell.aspx.
-    string Sale(Browser b, string client, params string[] goods)
+    // A sale of one of each goods (by name), made through the sales goods picker and BuyToSell.aspx (Part024 too).
+    internal static string Sale(SiteFixture site, Browser b, string client, params string[] goods)
     {
         b.Get("Product/ChaiFenAdd.aspx"); // clears the user's draft sale lines and starts the picked list
         const string picker = "Product/GetSellComm2.aspx?CK=%E6%80%BB%E4%BB%93";
@@ -68,7 +68,7 @@ public class Part032Tests
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 成本价格, 计量单位) VALUES ('L32-1', '连印品三二甲', '总仓', 5, 12, 8, '件'), ('L32-2', '连印品三二乙', '总仓', 5, 7, 3, '件')");
         var b = Staff(site);
-        var list = Sale(b, "连印客户三二", "连印品三二甲") + "," + Sale(b, "连印客户三二", "连印品三二乙"); // as the Sell list's 连续打印 hands them on
+        var list = Sale(site, b, "连印客户三二", "连印品三二甲") + "," + Sale(site, b, "连印客户三二", "连印品三二乙"); // as the Sell list's 连续打印 hands them on
         Assert.Contains("订单状态未出库，不允许打印", b.Get("Product/SellPrint2.aspx?OrderList=" + list));
         site.Exec("UPDATE S_销售单 SET State=1 WHERE 客户名称='连印客户三二'"); // shipping is the Sell list's, which stops at its page key
         var slip = b.Get("Product/SellPrint2.aspx?OrderList=" + list);
