@@ -79,7 +79,7 @@ public class Part033Tests
     [Fact]
     public void PaymentRecordIsEditedUntilConfirmed()
     {
-        site.Exec("INSERT INTO A_银行 (银行, 金额, State) VALUES ('付款修改银行', 0, 1)");
+        site.Exec("INSERT INTO A_银行 (银行, 金额, 状态) VALUES ('付款修改银行', 0, '1')");
         site.Exec("INSERT INTO M_收付款 (流水账号, 订单号, 金额, 日期, 状态, 银行) VALUES ('FK-1', 'FK-DD', 50, '2026-06-01 00:00:00', '待确认', ''), ('FK-2', 'FK-DD', 60, '2026-06-01 00:00:00', '已确认', '付款修改银行')");
         var b = Guest(site, "Mall/OrderFkEdit.aspx?OrderNo=FK-1");
         Assert.Contains("FK-DD", b.Html);

@@ -134,7 +134,7 @@ public class Part040Tests
     public void PaymentPageTakesTransfersAndPrepaidMoneyUpToTheUnpaidAmount()
     {
         var client = Wap.NewMember(site, "wpay", prepaid: 30);
-        site.Exec("INSERT INTO A_银行 (银行, 帐号, State) VALUES ('手机付款银行', '6222', 1)");
+        site.Exec("INSERT INTO A_银行 (银行, 帐号, 状态) VALUES ('手机付款银行', '6222', '1')");
         Wap.NewOrder(site, "WP-1", "wpay公司", "付款商品", 10, 10);
         var b = Wap.Login(site, "wpay");
         Assert.Contains("100.00", b.Get("Wap/OrderAlipay.aspx?OrderNo=WP-1"));
