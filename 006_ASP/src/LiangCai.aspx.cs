@@ -11,6 +11,8 @@ using System.Data.SqlClient;
 public partial class Shop_LiangCai : FunClass
 {
         private string tag;
+        // At most 96 rows are bound, so paging never reaches past 96 items.
+        private const string strSql = "select top 96 * from F_量采 where 状态='正常' order by 排序 desc,发布日期 desc";
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
@@ -18,8 +20,6 @@ public partial class Shop_LiangCai : FunClass
                 // Throws if "MallPSize" is missing or not an integer, and it overrides the
                 // PageSize set in the markup.
                 AspNetPager.PageSize = Convert.ToInt32(ConfigurationManager.AppSettings["MallPSize"]);
-                // At most 96 rows are bound, so paging never reaches past 96 items.
-                string strSql = "select top 96 * from F_量采 where 状态='正常' order by 排序 desc,发布日期 desc";
                 sqlBind(strSql);
             }
         }
@@ -31,7 +31,7 @@ public partial class Shop_LiangCai : FunClass
 
         protected void AspNetPager_PageChanged(object sender, EventArgs e)
         {
-            DataBind();
+            sqlBind(strSql);
         }
 
         protected void sqlBind(string sql)

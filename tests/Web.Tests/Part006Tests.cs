@@ -241,4 +241,21 @@ public class Part006Tests
         Assert.Contains("已加入购物车", b.Html);
         Assert.Equal("25.0|8.5|212.5", site.Scalar("SELECT 数量||'|'||价格||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1", id));
     }
+
+    [Fact]
+    public void SecondPageListsTheThirteenthOffer()
+    {
+        site.Exec("INSERT INTO S_商品库存 (仓库, 商品编号, 商品名称, 计量单位) VALUES ('总仓', 'LCP06', '分页品06', '个')");
+        var staff = new Browser(site).Staff();
+        for (var i = 1; i <= 13; i++) // 12 offers a page (MallPSize), listed by 排序 descending
+        {
+            staff.Get("Function/LiangCaiAdd.aspx");
+            staff.Post("Function/LiangCaiAdd.aspx", new() { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbCommBh"] = "LCP06", ["tbCommMc"] = "分页品06", ["标题"] = "分页量采" + i,
+                ["发布日期"] = DateTime.Now.ToString("yyyy-MM-dd"), ["数量1"] = "1", ["价格1"] = "1", ["排序"] = (9000 - i).ToString(), ["Button1"] = " 保 存 " });
+        }
+        var b = ShopMember.LogIn(site, "m06pg", out _, out _);
+        Assert.DoesNotContain("分页量采13", b.Get("Mall/LiangCai.aspx"));
+        b.Post("Mall/LiangCai.aspx", new() { ["__EVENTTARGET"] = "AspNetPager", ["__EVENTARGUMENT"] = "2" });
+        Assert.Contains("分页量采13", b.Html);
+    }
 }
