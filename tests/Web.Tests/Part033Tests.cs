@@ -59,6 +59,16 @@ public class Part033Tests
     }
 
     [Fact]
+    public void ReturnPickerAnswersAfterTheCategoryTreeIsOpened()
+    {
+        var member = Guest(site, "Shop/SellXsThAdd2.aspx"); // the return page, whose button opens the picker
+        new Browser(site).Staff().Get("System/ProductTree.aspx"); // it deletes UploadFiles/ProdTree.xml
+        member.Get("Shop/GetSellCommTh.aspx?CK=");
+        Assert.Equal(System.Net.HttpStatusCode.OK, member.Response.StatusCode);
+        Assert.Contains("所有商品", member.Html);
+    }
+
+    [Fact]
     public void OrderPrintShowsTheOrderAndItsLines()
     {
         site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 客户电话, 订单金额, 运费, 快递公司) VALUES ('PR-1', '2026-06-03 10:00:00', '打印客户', '138', 25, 5, '圆通')");
