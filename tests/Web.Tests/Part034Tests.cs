@@ -80,12 +80,15 @@ public class Part034Tests
         b.Post("ShopAdmin/ShopConfig.aspx", new()
         {
             ["tbWzmc"] = "网上商城", ["Editor1"] = "<b>公告</b>", ["Editor2"] = "", ["库存显示"] = "True", ["图片显示"] = "on", ["会员注册"] = "on",
-            ["tbSn"] = "20", ["目录显示"] = "1", ["在线客服"] = "QQ-34", ["ddlBegTime"] = "8", ["ddlEndTime"] = "20",
+            ["tbSn"] = "20", ["目录显示"] = "1", ["在线客服"] = "QQ-34",
             ["tbKey1"] = "螺丝", ["tbPrice1"] = "10", ["最大积分"] = "100", ["Skin"] = "rbSkin3", ["List"] = "rbList1", ["Button1"] = "保存",
         });
         Assert.Contains("保存成功", b.Html);
         Assert.Equal("QQ-34|<b>公告</b>|螺丝|Skin/ls|0", site.Scalar("SELECT 在线客服 || '|' || 网站公告 || '|' || Key1 || '|' || 默认风格 || '|' || 排列方式 FROM 销售设置 WHERE ID=1"));
-        Assert.Equal("8", site.Scalar("SELECT 起始时间 FROM 销售设置 WHERE ID=1"));
+        // the opening hours, left as the form offers them (not filled behind the key), keep ordering open
+        var m = ShopMember.LogIn(site, "m34oe", out _, out var co);
+        site.Exec("INSERT INTO S_订购单 (订单号, 客户名称, 销售日期, 状态, 已收款) VALUES ('OE34-1', $1, '2026-12-01 00:00:00', '待处理', 0)", co);
+        Assert.DoesNotContain("期间下订单", m.Get("Mall/OrderEdit.aspx?OrderNo=OE34-1"));
         var guest = Part015Tests.Guest(site, "Shop/EditPass.aspx"); // a shop visit reads the settings
         Assert.Contains("<b>公告</b>", guest.Get("Shop/WzGg.aspx"));
         site.Exec($"UPDATE 销售设置 SET ({Saved}) = (SELECT {Saved} FROM 销售设置 WHERE ID=934) WHERE ID=1");
