@@ -38,6 +38,20 @@ namespace System.Data.SqlClient
             }
         }
 
+        // The SQL Server pages' database shares the program's data: the program's database is attached
+        // to each connection as "program", so their queries read its tables and views (Money/BuyDuiZhang.aspx
+        // reads the purchases S_进货单 through its view CaiGouDan).
+        public override void Open()
+        {
+            if (State == ConnectionState.Open) return;
+            base.Open();
+            string program = Path.Combine(Path.Combine(JetSql.AppRoot(), "App_Data"), "#www.vendor.example_Data#.mdb");
+            if (!File.Exists(program)) return;
+            SqlCommand attach = new SqlCommand("attach database @file as program", this);
+            attach.Parameters.AddWithValue("@file", program);
+            attach.ExecuteNonQuery();
+        }
+
         internal override string FilePath { get { return Path.Combine(Path.Combine(JetSql.AppRoot(), "App_Data"), Database + ".sqlite"); } }
         public override string DataSource { get { return FilePath; } }
         public new SqlCommand CreateCommand() { return new SqlCommand("", this); }

@@ -7,8 +7,6 @@ using System.Web.UI;
 
 // Gaps filled from their caller, Money_FenXiDuiZhang (Money/BuyDuiZhang.aspx), which reads its
 // purchase statements from a SQL Server database: the query helper and the export helpers it calls.
-// The purchases it reads (CaiGouDan) are the program's (S_进货单): the program's database is attached
-// to the connection, and its view CaiGouDan names them as the page reads them.
 public static class DbHelperSQL
 {
     public static DataSet Query(string sql)
@@ -17,9 +15,6 @@ public static class DbHelperSQL
         using (SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["ConnectionString"]))
         {
             conn.Open();
-            SqlCommand attach = new SqlCommand("attach database @file as program", conn);
-            attach.Parameters.AddWithValue("@file", Path.Combine(Path.Combine(HttpContext.Current.Request.PhysicalApplicationPath, "App_Data"), "#www.vendor.example_Data#.mdb"));
-            attach.ExecuteNonQuery();
             new SqlDataAdapter(sql, conn).Fill(ds, "ds");
         }
         return ds;

@@ -150,6 +150,7 @@ public class Part027Tests
         Assert.Equal(1.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='F27-BOX'"));
         var slip = b.Get("Product/ChaiFenPrint.aspx?OrderNo=" + no);
         Assert.Contains("整箱二七", slip);
+        Assert.Contains("拆分编号：" + no, slip);
         Assert.Contains("单瓶二七", slip);
         Assert.Contains("8.00", slip); // 2 bottles at the cost of 4
     }

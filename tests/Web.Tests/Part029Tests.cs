@@ -29,16 +29,26 @@ public class Part029Tests
     }
 
     [Fact]
-    public void NewPurchaseReturnIsSavedFromTheImportedLines()
+    public void NewPurchaseReturnIsSavedThroughItsPickers()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 成本价格) VALUES ('N29-1', '退货新品二九', '总仓', 3)");
         var b = Staff(site);
+        b.Get("Client/GysAdd.aspx");
+        b.Post("Client/GysAdd.aspx", new() { ["tbCoName"] = "供应商二九", ["tbName"] = "王二九", ["tbMoveTel"] = "139", ["ddlCk"] = "总仓", ["Button1"] = " 保 存 " });
         var page = b.Get("Product/BuyJhThAdd.aspx"); // opening it clears the staff member's scratch lines
         var no = System.Text.RegularExpressions.Regex.Match(page, "JT-\\d{12}-\\d+").Value;
         b.Post("Product/BuyJhThAdd.aspx", new() { ["Button1"] = "x" });
         Assert.Contains("订单数量不能为空", b.Html);
-        b.Get("Product/BuyDrComm.aspx?CK=%E6%80%BB%E4%BB%93");
-        b.Post("Product/BuyDrComm.aspx?CK=%E6%80%BB%E4%BB%93", new() { ["tbDr"] = "N29-1,2", ["Button1"] = "x" });
+        var html = System.Net.WebUtility.HtmlDecode(page);
+        Assert.Contains("name=\"Button1\" value=\"保存\"", html);
+        Assert.Contains("name=\"ibUpdata\" value=\"刷新\"", html);
+        Assert.Contains("openwin('../Client/GetCoGys.aspx'", html);
+        Assert.Contains("SetClient('供应商二九')", System.Net.WebUtility.HtmlDecode(b.Get("Client/GetCoGys.aspx")));
+        Assert.Contains("openwin('GetBuyComm2.aspx?CK=' + document.getElementById('ddlCk').value", html);
+        const string picker = "Product/GetBuyComm2.aspx?CK=%E6%80%BB%E4%BB%93";
+        b.Get(picker);
+        b.Post(picker, new() { ["tbKey"] = "N29-1", ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post(picker, new() { ["GvData$ctl02$ibSetProd.x"] = "1", ["GvData$ctl02$ibSetProd.y"] = "1" });
         b.Html = page;
         Assert.Contains("退货新品二九", b.Post("Product/BuyJhThAdd.aspx", new() { ["ibUpdata"] = "x" }));
         b.Post("Product/BuyJhThAdd.aspx", new() { ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$tbPrice"] = "3", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });

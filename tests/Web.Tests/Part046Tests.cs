@@ -116,11 +116,12 @@ public class Part046Tests
     [Fact]
     public void GroupBuyIsOfferedWhileOpenAndNotToTheGuest()
     {
-        site.Exec("INSERT INTO F_团购 (商品编号, 仓库, 有效期, 已团数量, 成团数量, 起订量, 限购数量, 会员价格1) VALUES ('TG-P', '总仓', '2099-01-01 00:00:00', 0, 10, 2, 5, 1.5), ('TG-P', '总仓', '2020-01-01 00:00:00', 0, 10, 2, 5, 1.5), ('TG-P', '总仓', '2099-01-01 00:00:00', 10, 10, 2, 5, 1.5)");
+        site.Exec("INSERT INTO F_团购 (商品编号, 仓库, 有效期, 已团数量, 成团数量, 起订量, 限购数量, 会员价格1, 团购价) VALUES ('TG-P', '总仓', '2099-01-01 00:00:00', 0, 10, 2, 5, 0, 8), ('TG-P', '总仓', '2020-01-01 00:00:00', 0, 10, 2, 5, 1.5, 8), ('TG-P', '总仓', '2099-01-01 00:00:00', 10, 10, 2, 5, 1.5, 8)");
         var open = site.Scalar("SELECT MIN(ID) FROM F_团购 WHERE 商品编号='TG-P'");
         var b = Guest(site, "Mall/TuanGouShow.aspx?ID=" + open);
         Assert.Matches("id=\"ibBuy\" src=\"Images/tg06.gif\"", b.Html);
         Assert.Contains("未登陆，不允许团购产品", b.Html);
+        Assert.Contains("团购价：8.00", b.Html); // the guest's level (普通会员) has no price of its own: the offer's
         Assert.Contains("aspNetDisabled\" src=\"Images/tg09.gif", b.Get("Mall/TuanGouShow.aspx?ID=" + ((long)open + 1))); // expired
         Assert.Contains("aspNetDisabled\" src=\"Images/tg09.gif", b.Get("Mall/TuanGouShow.aspx?ID=" + ((long)open + 2))); // full
         b.Get("Mall/TuanGouShow.aspx?ID=" + open);

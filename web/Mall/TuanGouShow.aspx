@@ -6,7 +6,7 @@
 <asp:ScriptManager ID="ScriptManager1" runat="server"></asp:ScriptManager>
 <% System.Data.DataRow Tg = Dal.SqlHelper.Query("Select * From F_团购 Where ID=?", FunClass.StrToInt(Request["ID"], 0)).Rows[0]; %>
 商品：<%= HttpUtility.HtmlEncode(Tg["商品名称"].ToString()) %>（<%= HttpUtility.HtmlEncode(Tg["商品编号"].ToString()) %>）<br />
-团购价：<%= FunClass.StrToFloat(Tg["会员价格" + Session["会员等级ID"]], 0).ToString("F2") %> 元<br />
+团购价：<%= FunClass.StrToFloat(GetPrice(Tg["团购价"].ToString(), Tg["会员价格1"].ToString(), Tg["会员价格2"].ToString(), Tg["会员价格3"].ToString(), Tg["会员价格4"].ToString()), 0).ToString("F2") %> 元<br />
 有效期：<%= StrToDate(Tg["有效期"].ToString()) %><br />
 成团数量：<%= Tg["成团数量"] %> 已团数量：<%= Tg["已团数量"] %><br />
 起订量：<%= Tg["起订量"] %> 限购数量：<%= Tg["限购数量"] %><br />

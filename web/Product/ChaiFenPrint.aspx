@@ -27,7 +27,7 @@ function preview() {
         <td height="24">
           <table width="98%" border="0" align="center">
             <tr>
-              <td>拆分编号：<%=Server.HtmlEncode(dr["商品编号"].ToString())%></td>
+              <td>拆分编号：<%=Server.HtmlEncode(dr["订单号"].ToString())%></td>
               <td width="45%">拆分仓库：<%=Server.HtmlEncode(dr["仓库"].ToString())%></td>
             </tr>
             <tr>
