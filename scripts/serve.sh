@@ -42,6 +42,8 @@ http {
     listen 127.0.0.1:$PORT;
     root $SITE;
     index Default.aspx;
+    # The pages are UTF-8 (web.config's responseEncoding); Mono names no charset unless a page sets one.
+    charset utf-8;
     # The site's script www.bravero.co_CSS/FunScript.js under each folder name the pages give it, and the
     # tree script's stand-in stubs/dtree.js at the paths the pages load it from.
     location ~* CSS/FunScript\.js\$ { default_type application/javascript; try_files /www.bravero.co_CSS/FunScript.js =404; }

@@ -12,6 +12,14 @@ public class Part024Tests
     static Browser Staff(SiteFixture site) => new Browser(site).Staff();
 
     [Fact]
+    public void PagesNameTheirCharacterSet() // else a browser reads them as windows-1252 and posts typed Chinese as &#NNNNN;
+    {
+        var b = Staff(site);
+        b.Get("Product/KcByAdd.aspx");
+        Assert.Equal("text/html; charset=utf-8", b.Response.Content.Headers.ContentType?.ToString());
+    }
+
+    [Fact]
     public void GoodsPickerListsTheGoodsOfTheWarehouse()
     {
         site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('分仓24')");
