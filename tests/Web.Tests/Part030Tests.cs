@@ -173,6 +173,14 @@ public class Part030Tests
     }
 
     [Fact]
+    public void ExpressLabelHoldsTheReceiverAndPrints()
+    {
+        site.Exec("INSERT INTO S_销售单 (销售单号, 快递公司, 客户名称, 联系人, 客户电话, 交货地址) VALUES ('XS-3002', '申通', '收件公司三零', '收件人三零', '13900003002', '收件地址三零')");
+        var html = Staff().Get("Function/KdPrint.aspx?OrderNo=XS-3002");
+        foreach (var s in new[] { ">收件人三零<", ">收件公司三零<", ">13900003002<", ">收件地址三零<", "function preview()" }) Assert.Contains(s, html);
+    }
+
+    [Fact]
     public void SmsSetupChecksTheKeyAndBulkSendChecksNumbersAndBalance()
     {
         SmsExec("INSERT INTO SmsUser (KeyCode, SmsCount) VALUES ('SMSKEY0000003001', 3)");
