@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Web.Tests;
@@ -141,8 +142,28 @@ public class Part007Tests
         Assert.Contains("<frame id=\"FrameMain\" name=\"FrameMain\" />", html);
         var menu = b.Get("Menu.htm");
         Assert.Contains("<base target=\"FrameMain\" />", menu);
-        foreach (var page in new[] { "Product/Index.aspx", "Stat/SellStat.aspx", "System/Bank.aspx", "Client/GysIndex.aspx", "Money/index.aspx", "Function/Bjd.aspx", "ShopAdmin/SellOrder.aspx", "Shop/CartDr.aspx", "Mall/AdPic.aspx" })
+        foreach (var page in new[] { "Product/Index.aspx", "Stat/SellStat.aspx", "System/Bank.aspx", "Client/GysIndex.aspx", "Money/index.aspx", "Function/Bjd.aspx", "ShopAdmin/SellOrder.aspx", "ShopAdmin/SellAdd.aspx", "Shop/CartDr.aspx", "Shop/YunFei_Sf.aspx", "Mall/AdPic.aspx" })
             Assert.Contains("<a href=\"" + page + "\">", menu);
         Assert.DoesNotContain("Product/Edit.aspx", menu); // opens with a query string only
+    }
+
+    // Each page a menu links opens without an exception; a page that checks its page key on the first GET
+    // stops there (the missing key file, or the key's encryption).
+    internal static void MenuLinksOpen(Browser b, string menu)
+    {
+        var dir = menu.Contains('/') ? menu[..(menu.LastIndexOf('/') + 1)] : "";
+        foreach (Match m in Regex.Matches(b.Get(menu), "<a href=\"([^\"]+)\">"))
+        {
+            var html = b.Get(dir + m.Groups[1].Value);
+            Assert.True((int)b.Response.StatusCode < 500 || html.Contains("zalrolio.txt") || html.Contains("FunClass.Encrypt"), m.Groups[1].Value);
+        }
+    }
+
+    [Fact]
+    public void StaffMenuLinksOpen()
+    {
+        var b = new Browser(site);
+        b.Post("Login.aspx", LoginForm("管理员", "123456", b.CheckCode()));
+        MenuLinksOpen(b, "Menu.htm");
     }
 }

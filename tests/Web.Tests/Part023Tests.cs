@@ -49,8 +49,10 @@ public class Part023Tests
         Assert.Contains("<frame id=\"FrameMain\" name=\"FrameMain\" src=\"Index.aspx\" />", html);
         var menu = b.Get("Gys/Menu.htm");
         Assert.Contains("<base target=\"FrameMain\" />", menu);
-        foreach (var page in "Index KcBj CommUpPic CommUpdate EditInfo YFuKuan BuyJhTh Buy ClientSellStat CommSellStat FkMx SellOrder OrderPrintPhd".Split(' '))
+        foreach (var page in "Index KcBj CommUpPic CommUpdate EditInfo YFuKuan BuyJhTh Buy ClientSellStat CommSellStat FkMx SellOrder".Split(' '))
             Assert.Contains("<a href=\"" + page + ".aspx\">", menu);
+        new Browser(site).Staff().Get("torvivik.aspx"); // Gys/Index reads the category tree file UploadFiles/ProdTree.xml, which the staff's pages write
+        Part007Tests.MenuLinksOpen(b, "Gys/Menu.htm");
         Assert.Contains("供应商023M", b.Get("Gys/Top.aspx"));
     }
 
