@@ -1,5 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ChuShiYsk.aspx.cs" Inherits="Client_ChuShiYsk" EnableEventValidation="false" %>
-<html><head runat="server"><title>期初应收应付款</title></head>
+<html><head runat="server"><title>期初应收应付款</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <asp:RadioButtonList ID="RadioButtonList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="RadioButtonList1_SelectedIndexChanged"><asp:ListItem Selected="True">客户应收款</asp:ListItem><asp:ListItem>供应商应付款</asp:ListItem></asp:RadioButtonList>

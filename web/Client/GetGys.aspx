@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetGys.aspx.cs" Inherits="Client_GetGys" EnableEventValidation="false" %>
 <%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
-<html><head runat="server"><title>选择供应商</title></head>
+<html><head runat="server"><title>选择供应商</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <asp:ScriptManager ID="ScriptManager1" runat="server" />

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Function_GetBjdClient" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
 <html>
-<head runat="server"><title>选择客户</title></head>
+<head runat="server"><title>选择客户</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script><script type="text/javascript" src="../www.bravero.co_CSS/dtree.js"></script></head>
 <body>
     <form id="form1" runat="server">
         <%= MyClientTree.ToString() %>

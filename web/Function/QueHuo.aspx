@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Function_QueHuo" EnableEventValidation="false" ViewStateEncryptionMode="Never" %>
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 <html>
-<head runat="server"><title>缺货登记</title></head>
+<head runat="server"><title>缺货登记</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
     <form id="form1" runat="server">
         开始日期：<asp:TextBox ID="tbBeginDate" runat="server" />

@@ -6,6 +6,7 @@
 <head runat="server">
     <title>库存管理 - 新增　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　</title>
     <link href="../www.bravero.co_CSS/style2.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script>
 </head>
 <body>
     <form id="form1" runat="server" enctype="multipart/form-data">

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Gys_CommSellStat" EnableEventValidation="false" %>
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 <html>
-<head runat="server"><meta http-equiv="Content-Type" content="text/html; charset=utf-8" /><title>商品销售统计</title></head>
+<head runat="server"><meta http-equiv="Content-Type" content="text/html; charset=utf-8" /><title>商品销售统计</title><script type="text/javascript" src="../www.bravero.co_CSS/dtree.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <%=MyTree %>

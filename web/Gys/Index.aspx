@@ -22,9 +22,7 @@
                         OnClientClick="openwin('CommDr.aspx','460','286');;return false"><img src="../www.bravero.co/01/details.gif" alt=""  border="0" align="absmiddle"/> 导入商品</asp:LinkButton>
             <asp:LinkButton ID="LinkButton7" runat="server" CssClass="ButtLink" 
                         onclick="LinkButton7_Click"><img src="../www.bravero.co/01/Excel.gif" alt="" width="16" height="16" border="0" align="absmiddle" /> 导出Excel</asp:LinkButton>
-            <script language="javascript">
             <%=MyTree %>
-            </script>
               <asp:DropDownList ID="ddlCk" runat="server" Font-Names="宋体"  
                 Visible="False" AutoPostBack="True" 
                 onselectedindexchanged="ddlCk_SelectedIndexChanged">

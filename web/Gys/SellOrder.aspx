@@ -7,6 +7,7 @@
 <head runat="server">
     <title>销售订单</title>
     <link href="../www.bravero.co_CSS/Style.css" rel="stylesheet" type="text/css" />
+    <script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script>
 </head>
 <script language="JavaScript">
     if (window.parent.document.getElementById("FrameMain") == null) parent.location.href = '../Exit.aspx';

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Gys_Top" %>
 <html>
-<head runat="server"><meta http-equiv="Content-Type" content="text/html; charset=utf-8" /><title>供应商管理后台</title></head>
+<head runat="server"><meta http-equiv="Content-Type" content="text/html; charset=utf-8" /><title>供应商管理后台</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <%=Session["BraveroGysName"] %>

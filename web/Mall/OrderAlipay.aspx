@@ -7,6 +7,7 @@
 </title>
 
 <link href="<%= Session["Skin"] %>style.css" rel="stylesheet" type="text/css" />
+<script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script>
 </head>
 <body>
     <form id="form1" runat="server">

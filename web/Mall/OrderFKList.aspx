@@ -6,7 +6,7 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%=Session["网站名称"]%></title>
-<link href="<%=Session["Skin"]%>CssBravero.css" type="text/css" rel="stylesheet" /></head>
+<link href="<%=Session["Skin"]%>CssBravero.css" type="text/css" rel="stylesheet" /><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <script language="JavaScript">
     
 </script>

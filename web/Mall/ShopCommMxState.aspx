@@ -7,6 +7,7 @@
 <head runat="server">
 <title><%=Session["网站名称"]%></title>
 <link href="<%=Session["Skin"]%>" rel="stylesheet" type="text/css" />
+<script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script>
 </head>
 <body>
 <form id="form1" runat="server">

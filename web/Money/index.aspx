@@ -11,6 +11,7 @@
 
 </style>
     <script src="../Scripts/My97DatePicker/WdatePicker.js" type="text/javascript"></script>
+<script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script>
 </head>
 <script language="JavaScript">
     if (window.parent.document.getElementById("FrameMain") == null) parent.location.href = '../Exit.aspx';

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="App_Web_1qirlq5n.cs" Inherits="Product_BuyJhTh" EnableEventValidation="false" %>
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 <html>
-<head runat="server"><title>采购退货</title></head>
+<head runat="server"><title>采购退货</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <a href="BuyJhThAdd.aspx">新增退货</a>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ChaiFen.aspx.cs" Inherits="Product_ChaiFen" EnableEventValidation="false" %>
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 <html>
-<head runat="server"><title>商品拆分</title></head>
+<head runat="server"><title>商品拆分</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <a href="ChaiFenAdd.aspx">新增拆分</a>

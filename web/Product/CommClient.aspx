@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Product_CommClient.aspx.cs" Inherits="Product_CommClient" EnableEventValidation="false" %>
 <%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
 <html>
-<head runat="server"><title>客户指定价</title></head>
+<head runat="server"><title>客户指定价</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <asp:Label ID="lbCommMc" runat="server" /><br />

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CommClientPrice.aspx.cs" Inherits="Product_CommClientPrice" EnableEventValidation="false" %>
 <%@ Register Src="~/Ascx/PageNavigator2.ascx" TagName="PageNavigator2" TagPrefix="uc1" %>
 <html>
-<head runat="server"><title>客户商品价格</title></head>
+<head runat="server"><title>客户商品价格</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <form id="form1" runat="server">
 客户：<asp:TextBox ID="tbCo" runat="server" /> 仓库：<asp:DropDownList ID="ddlCk" runat="server" /> 类别：<asp:DropDownList ID="ddlGroup" runat="server" />

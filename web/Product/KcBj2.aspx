@@ -1,9 +1,10 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Product_KcBj2" EnableEventValidation="false" %>
 <%@ Register Src="~/Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 <html>
-<head runat="server"><title></title></head>
+<head runat="server"><title></title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script><script type="text/javascript" src="../www.bravero.co_CSS/dtree.js"></script></head>
 <body>
 <form id="form1" runat="server">
+<%= MyTree %>
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
 <asp:GridView ID="GvData" runat="server" AutoGenerateColumns="False" OnRowDataBound="GvData_RowDataBound" OnSorting="GvData_Sorting" AllowSorting="true" OnRowCreated="GvData_RowCreated" OnDataBound="GvData_DataBound">
 <Columns>

@@ -11,6 +11,7 @@
     <meta name="viewport" content="width=device-width, initial-scale=1.0, minimum-scale=1.0, maximum-scale=1.0, user-scalable=no" />
     <meta http-equiv="X-UA-Compatible" content="IE=EmulateIE7"/>
 <link href="<%=Session["Skin"]%>Style.css" rel="stylesheet" type="text/css" />
+<script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script>
 </head>
 <script language="JavaScript">
     

@@ -10,7 +10,7 @@
 	height: 28px;
 }
 </style>
-<meta http-equiv="Content-Type" content="text/html; charset=utf-8" /></head>
+<meta http-equiv="Content-Type" content="text/html; charset=utf-8" /><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
     <form id="form1" runat="server"><asp:ScriptManager ID="ScriptManager1" runat="server" />
   <table width="100%" border="0" cellspacing="0" cellpadding="0">

@@ -1,9 +1,10 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Stat_CommDhStat" EnableEventValidation="false" %>
 <%@ Register Src="../Ascx/PageNavigator.ascx" TagName="PageNavigator" TagPrefix="uc1" %>
 <html>
-<head runat="server"><title></title></head>
+<head runat="server"><title></title><script type="text/javascript" src="../www.bravero.co_CSS/dtree.js"></script></head>
 <body>
 <form id="form1" runat="server">
+<%= MyTree %>
 <uc1:PageNavigator ID="MyPage" runat="server" />
 <asp:CheckBoxList ID="cbState" runat="server"><asp:ListItem Selected="True">待处理</asp:ListItem><asp:ListItem Selected="True">已审核</asp:ListItem><asp:ListItem Selected="True">配货中</asp:ListItem><asp:ListItem Selected="True">已发货</asp:ListItem><asp:ListItem Selected="True">待付款</asp:ListItem><asp:ListItem Selected="True">已付款</asp:ListItem><asp:ListItem Selected="True">已完成</asp:ListItem></asp:CheckBoxList>
 <asp:DropDownList ID="ddlCk" runat="server" />

@@ -5,6 +5,7 @@
 <%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="Wuqi" %>
 <!DOCTYPE html>
 <html xmlns="http://www.w3.org/1999/xhtml">
+<script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script>
 <script language="javascript">
     function wrong() {
         alert("");<%=Request.Url.Host=="localhost"?"":"location ='Error.aspx';"%>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ProductShow.aspx.cs" Inherits="Wap_ProductShow" EnableEventValidation="false" %>
 
 <html>
-<head runat="server"><title>商品详情</title></head>
+<head runat="server"><title>商品详情</title><script type="text/javascript" src="../www.bravero.co_CSS/FunScript.js"></script></head>
 <body>
 <% int productId; int.TryParse(Request["ID"], out productId);
    System.Data.DataRow dr = RunDataRow("Select * From S_商品库存 Where ID=" + productId); %>

@@ -54,10 +54,13 @@ function checknull(form) {
 }
 
 // A client picker's hand-back (Client/GetClient, GetGys, GetCoGys, Function/GetBjdClient): the chosen company,
-// contact, phone and address go into the opener's tbCo, tbMan, tbTel and tbAddr, and the picker closes.
+// contact, phone and address go into the opener's tbCo, tbMan, tbTel and tbAddr, and the picker closes. The fourth
+// value goes into tbFax where the opener has no tbAddr (the quotations Function/BjdAdd, BjdEdit: GetBjdClient hands
+// back the fax).
 function SetClient(co, man, tel, addr) {
     var owner = window.dialogArguments || window.opener;
-    var values = { tbCo: co, tbMan: man, tbTel: tel, tbAddr: addr };
+    var values = { tbCo: co, tbMan: man, tbTel: tel };
+    values[owner.document.getElementById("tbAddr") ? "tbAddr" : "tbFax"] = addr;
     for (var id in values) {
         var field = owner.document.getElementById(id);
         if (field != null && values[id] != null) field.value = values[id];
@@ -137,4 +140,73 @@ function NextPage(id) {
 
 function LastPage(id, size) {
     PageNavigator2(id, Number.MAX_VALUE, size);
+}
+
+// The goods picker's hand-back (Product/GetComm): the chosen goods' code, name and unit go into the opener's
+// tbCommBh, tbCommMc and tbCommDw, and the picker closes. A page's own SetComm() (the button that opens the picker)
+// is defined after this script and stands in its place there.
+function SetComm(code, name, unit) {
+    var owner = window.dialogArguments || window.opener;
+    var values = { tbCommBh: code, tbCommMc: name, tbCommDw: unit };
+    for (var id in values) {
+        var field = owner.document.getElementById(id);
+        if (field != null && values[id] != null) field.value = values[id];
+    }
+    window.returnValue = 1;
+    window.close();
+}
+
+// A grid's stripes (senfe(id, colour, other colour, hover colour)): its rows below the header take the two colours
+// in turn and the third while the mouse is over them. A page without the grid is left as it is.
+function senfe(id, colour1, colour2, hover) {
+    var table = document.getElementById(id);
+    if (table == null) return;
+    for (var i = 1; i < table.rows.length; i++) {
+        var row = table.rows[i];
+        row.stripe = i % 2 == 1 ? colour1 : colour2;
+        row.style.backgroundColor = row.stripe;
+        row.onmouseover = function () { this.style.backgroundColor = hover; };
+        row.onmouseout = function () { this.style.backgroundColor = this.stripe; };
+    }
+}
+
+// The waiting message of a button that posts a long job (Shop/YunFei_Sf): WaitOpen(text) shows the text.
+function WaitOpen(text) {
+    var box = document.createElement("div");
+    box.style.cssText = "position:fixed;top:40%;left:0;width:100%;text-align:center;font-weight:bold;color:#FF0000";
+    box.appendChild(document.createTextNode(text));
+    document.body.appendChild(box);
+}
+
+// An element by its id, else by its name: Asp("search_goods") (the phone shop's search box, Wap/Home).
+function Asp(id) {
+    return document.getElementById(id) || document.getElementsByName(id)[0];
+}
+
+// The phone shop's message box: initAlert({title, content, buttons: [{text}]}) shows the title and the content
+// with the buttons, each of which closes it.
+function initAlert(options) {
+    var box = document.createElement("div");
+    box.style.cssText = "position:fixed;top:30%;left:10%;width:80%;background:#FFFFFF;border:1px solid #999999;padding:10px;text-align:center;z-index:999";
+    var title = document.createElement("h4");
+    title.appendChild(document.createTextNode(options.title || ""));
+    var content = document.createElement("p");
+    content.appendChild(document.createTextNode(options.content || ""));
+    box.appendChild(title);
+    box.appendChild(content);
+    var buttons = options.buttons || [];
+    for (var i = 0; i < buttons.length; i++) {
+        var button = document.createElement("input");
+        button.type = "button";
+        button.value = buttons[i].text;
+        button.onclick = function () { box.parentNode.removeChild(box); };
+        box.appendChild(button);
+    }
+    document.body.appendChild(box);
+}
+
+// The colours of the start page's picture show (Default.aspx): ColorHex2Dec(text, background, current number)
+// gives them as a list; the page sets them as style colours and as the player's bgcolor, which take "#RRGGBB".
+function ColorHex2Dec() {
+    return Array.prototype.slice.call(arguments);
 }

@@ -61,6 +61,8 @@ namespace ASP {
 
         private void @__Render__control2(global::System.Web.UI.HtmlTextWriter @__w, global::System.Web.UI.Control parameterContainer) {
             ((System.Web.UI.HtmlControls.HtmlHead)(parameterContainer)).Controls[0].RenderControl(@__w);
+            // The site's script: the static text of the page that loaded it is not in Web.dll.
+            @__w.Write("<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n");
             @__w.Write("\r\n<link href=\"");
             @__w.Write(this.Session["Skin"]);
             this.WriteUTF8ResourceString(@__w, 53891, 748, false);

@@ -100,6 +100,8 @@ namespace ASP {
             // them. The link tag is written between the third and fourth child, so reordering the
             // additions moves the stylesheet link.
             parameterContainer.Controls[0].RenderControl(@__w);
+            // The site's script: the static text of the page that loaded it is not in Web.dll.
+            @__w.Write("<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n");
             parameterContainer.Controls[1].RenderControl(@__w);
             parameterContainer.Controls[2].RenderControl(@__w);
             @__w.Write("\r\n<link href=\"");

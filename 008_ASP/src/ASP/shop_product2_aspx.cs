@@ -62,6 +62,9 @@ namespace ASP {
 
         private void @__Render__control2(System.Web.UI.HtmlTextWriter __w, System.Web.UI.Control parameterContainer) {
             parameterContainer.Controls[0].RenderControl(__w);
+            // The site's script and the tree script that MyTree calls: the static text of the page that loaded them is
+            // not in Web.dll.
+            __w.Write("<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/dtree.js\"></script>\r\n");
             parameterContainer.Controls[1].RenderControl(__w);
             parameterContainer.Controls[2].RenderControl(__w);
             __w.Write("\r\n<link href=\"");

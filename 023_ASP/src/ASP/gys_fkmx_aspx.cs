@@ -80,6 +80,8 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlLink @__ctrl2 = this.@__BuildControl__control4();
             @__parser1.AddParsedSubObject(@__ctrl2);
             @__parser1.AddParsedSubObject(this.CreateResourceBasedLiteralControl(21429, 518, true));
+            // The site's script: the static text of the page that loaded it is not in Web.dll.
+            @__parser1.AddParsedSubObject(new System.Web.UI.LiteralControl("<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n"));
             return @__ctrl;
         }
         

@@ -583,6 +583,8 @@ namespace ASP {
         }
         
         private void @__Render__control1(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
+            // The site's script: the static text of the page that loaded it is not in Web.dll.
+            @__w.Write("<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n");
             // This slice starts at 42269, where the last slice of the form ends.
             this.WriteUTF8ResourceString(@__w, 42269, 2340, false);
             // On any host other than localhost, the script body redirects the browser to

@@ -81,6 +81,8 @@ namespace ASP {
             // This literal is also read from the resource by offset and length. The final argument
             // marks it as containing only ASCII.
             @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(16660, 1028, true));
+            // The site's script: the static text of the page that loaded it is not in Web.dll.
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n"));
             return @__ctrl;
         }
         

@@ -73,6 +73,8 @@ namespace ASP {
         private void @__Render__control2(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             // Controls[0] is the title, the only child added to the head.
             parameterContainer.Controls[0].RenderControl(@__w);
+            // The site's script: the static text of the page that loaded it is not in Web.dll.
+            @__w.Write("<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n");
             @__w.Write("\r\n<link href=\"");
             // The skin value from session is written directly into the stylesheet link.
             @__w.Write(this.Session["Skin"]);

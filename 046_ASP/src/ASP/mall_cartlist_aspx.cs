@@ -158,6 +158,8 @@ namespace ASP {
         /// </summary>
         private void @__Render__control2(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             parameterContainer.Controls[0].RenderControl(@__w);
+            // The site's script: the static text of the page that loaded it is not in Web.dll.
+            @__w.Write("<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n");
             parameterContainer.Controls[1].RenderControl(@__w);
             parameterContainer.Controls[2].RenderControl(@__w);
             @__w.Write("\r\n<link href=\"");
