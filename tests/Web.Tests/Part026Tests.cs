@@ -132,6 +132,19 @@ public class Part026Tests
         Assert.DoesNotContain("钱七", b.Html);
     }
 
+    // The client picker of the quotations hands back company, contact, phone and fax; the quotation has tbFax.
+    [Fact]
+    public void ClientPickerHandsTheFaxToTheQuotation()
+    {
+        site.Exec("INSERT INTO Client (公司, 姓名, 电话, 传真, 经手人) VALUES ('传真公司', '钱八', '555-1', '555-2', '管理员')");
+        var b = Staff();
+        var pick = Regex.Match(b.Get("Function/GetBjdClient.aspx"), "javascript:(SetClient\\(&#39;传真公司[^\"]*)").Groups[1].Value;
+        var fields = Regex.Matches(b.Get("Function/BjdAdd.aspx"), "<input[^>]*id=\"(tb\\w+)\"").Select(m => "E('" + m.Groups[1].Value + "');");
+        var output = Part001Tests.Node(Part001Tests.Dom + b.Get("www.bravero.co_CSS/FunScript.js") + string.Concat(fields)
+            + System.Net.WebUtility.HtmlDecode(pick) + ";console.log([els.tbCo.value, els.tbMan.value, els.tbTel.value, els.tbFax.value].join('|'));");
+        Assert.Equal("传真公司|钱八|555-1|555-2", output.Trim());
+    }
+
     [Fact]
     public void OutOfStockRecordsAreSavedAndDeleted()
     {

@@ -76,8 +76,9 @@ namespace ASP {
         
         private void @__Render__control2(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             parameterContainer.Controls[0].RenderControl(@__w);
-            // The site's script: the static text of the page that loaded it is not in Web.dll.
-            @__w.Write("<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n");
+            // The site's script and the tree script that MyTree calls: the static text of the page that loaded them is
+            // not in Web.dll.
+            @__w.Write("<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n<script type=\"text/javascript\" src=\"../www.bravero.co_CSS/dtree.js\"></script>\r\n");
             @__w.Write("\r\n<link href=\"");
             // The stylesheet path starts with the session skin folder, so every skin folder must
             // hold the file names that follow in the resource string.
