@@ -104,6 +104,7 @@ public class Part001Tests
         var gys = new Browser(site);
         gys.Post("MallGysLogin.aspx", new() { ["tbUserName"] = "gys001", ["tbPassWord"] = "123456", ["tbCode"] = gys.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
         var shop = ShopMember.LogIn(site, "m001js", out _, out _);
+        var wap = Wap.Member(site, "w001js");
         var functions = Regex.Matches(staff.Get("www.bravero.co_CSS/FunScript.js"), @"^function (\w+)", RegexOptions.Multiline).Select(m => m.Groups[1].Value).ToList();
         var pages = Directory.GetFiles(site.Site, "*.aspx", SearchOption.AllDirectories).Select(f => Path.GetRelativePath(site.Site, f).Replace('\\', '/'))
             .Concat(Regex.Matches(File.ReadAllText(Path.Combine(site.Site, "web.config")), "path=\"/([^\"]+\\.aspx)\" type=\"ASP").Select(m => m.Groups[1].Value))
@@ -111,7 +112,7 @@ public class Part001Tests
         var wrong = new List<string>();
         foreach (var page in pages)
         {
-            var b = page.StartsWith("Gys/") ? gys : Regex.IsMatch(page, "^(Mall|Shop|Wap)/") ? shop : staff;
+            var b = page.StartsWith("Gys/") ? gys : page.StartsWith("Wap/") ? wap : Regex.IsMatch(page, "^(Mall|Shop)/") ? shop : staff;
             var html = b.Get(page);
             if ((int)b.Response.StatusCode != 200) continue;
             var own = Regex.Matches(html, @"function\s+(\w+)").Select(m => m.Groups[1].Value);
