@@ -106,8 +106,9 @@ public class Part001Tests
         var shop = ShopMember.LogIn(site, "m001js", out _, out _);
         var wap = Wap.Member(site, "w001js");
         var functions = Regex.Matches(staff.Get("www.bravero.co_CSS/FunScript.js"), @"^function (\w+)", RegexOptions.Multiline).Select(m => m.Groups[1].Value).ToList();
-        var pages = Directory.GetFiles(site.Site, "*.aspx", SearchOption.AllDirectories).Select(f => Path.GetRelativePath(site.Site, f).Replace('\\', '/'))
-            .Concat(Regex.Matches(File.ReadAllText(Path.Combine(site.Site, "web.config")), "path=\"/([^\"]+\\.aspx)\" type=\"ASP").Select(m => m.Groups[1].Value))
+        var web = Path.Combine(SiteFixture.Root, "web"); // the shipped pages (other tests add pages to the site)
+        var pages = Directory.GetFiles(web, "*.aspx", SearchOption.AllDirectories).Select(f => Path.GetRelativePath(web, f).Replace('\\', '/'))
+            .Concat(Regex.Matches(File.ReadAllText(Path.Combine(web, "web.config")), "path=\"/([^\"]+\\.aspx)\" type=\"ASP").Select(m => m.Groups[1].Value))
             .Where(p => !p.Contains("Exit")).Distinct();
         var wrong = new List<string>();
         foreach (var page in pages)
