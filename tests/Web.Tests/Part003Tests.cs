@@ -241,4 +241,14 @@ public class Part003Tests
         Assert.Contains("打印库存品", html);
         Assert.Contains("商品种类", html);
     }
+
+    // The finished product's button (选择商品, onclick SetComm3()) opens the goods picker at the chosen warehouse: the
+    // page writes the opener after the site's script.
+    [Fact]
+    public void AssemblyAddWritesTheOpenerOfItsGoodsPicker()
+    {
+        var html = Staff().Get("Product/ZuZhuangAdd.aspx");
+        Assert.Contains("onclick=\"SetComm3();", html);
+        Assert.Matches("FunScript\\.js\"></script>\\s*<script[^>]*>function SetComm3\\(\\) \\{ openwin\\('GetComm\\.aspx\\?CK=' \\+ document\\.getElementById\\('ddlCk'\\)\\.value", html);
+    }
 }

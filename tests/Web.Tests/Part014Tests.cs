@@ -178,4 +178,30 @@ public class Part014Tests
         Assert.Equal(5.0, site.Scalar("SELECT 数量 FROM S_调拨单 WHERE 订单号='TD-1'"));
         Assert.Equal("改数", site.Scalar("SELECT 备注 FROM S_调拨单 WHERE 订单号='TD-1'"));
     }
+
+    // The goods button (选择商品, onclick SetComm()) opens the goods picker at the chosen warehouse, through the opener that
+    // the page writes after the site's script; the picker's 选择商品 link (in its own window) hands the goods' code, name
+    // and unit back into the page's fields. Both windows run under node.
+    [Fact]
+    public void StockLossGoodsButtonOpensThePickerWhoseChoiceFillsTheForm()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 上架) VALUES ('BSP-1', '选报损品', '箱', '选品仓14', 1)");
+        var b = Staff();
+        var html = b.Get("Product/KcBsAdd.aspx");
+        Assert.Contains("onclick=\"SetComm();", html);
+        var script = b.Get("www.bravero.co_CSS/FunScript.js");
+        var opener = Regex.Match(html, "FunScript\\.js\"></script>\\s*<script[^>]*>(.*?)</script>", RegexOptions.Singleline).Groups[1].Value;
+        var link = WebUtility.HtmlDecode(Regex.Match(b.Get("Product/GetComm.aspx?CK=" + Uri.EscapeDataString("选品仓14")), "href=\"javascript:(SetComm\\([^\"]*\\))\"").Groups[1].Value);
+        var output = Part001Tests.Node(Part001Tests.Dom + script + "\n" + opener + """
+
+            E("ddlCk").value = "选品仓14"; E("tbCommBh"); E("tbCommMc"); E("tbCommDw");
+            window.document = document;
+            var opened, picker = { close() { } };
+            window.open = function (url) { opened = url; return picker; };
+            SetComm();
+            require("vm").runInNewContext(SCRIPT + LINK, { window: picker });
+            console.log([opened, els.tbCommBh.value, els.tbCommMc.value, els.tbCommDw.value].join("|"));
+            """.Replace("SCRIPT", System.Text.Json.JsonSerializer.Serialize(script)).Replace("LINK", System.Text.Json.JsonSerializer.Serialize(";" + link)));
+        Assert.Equal("GetComm.aspx?CK=选品仓14|BSP-1|选报损品|箱", output.Trim());
+    }
 }

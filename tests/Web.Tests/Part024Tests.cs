@@ -195,4 +195,14 @@ public class Part024Tests
         Assert.Equal(37.5, site.Scalar("SELECT 合计 FROM S_进货单_明细 WHERE 进货单号='JH24-1' AND 商品编号='B24-00'"));
         Assert.Equal("箱", site.Scalar("SELECT 单位 FROM S_进货单_明细 WHERE 进货单号='JH24-1'"));
     }
+
+    // The goods button (选择商品, onclick SetComm()) opens the goods picker at the chosen warehouse: the page writes the
+    // opener after the site's script, whose SetComm is the picker's hand-back.
+    [Fact]
+    public void StockOverflowWritesTheOpenerOfItsGoodsPicker()
+    {
+        var html = Staff(site).Get("Product/KcByAdd.aspx");
+        Assert.Contains("onclick=\"SetComm();", html);
+        Assert.Matches("FunScript\\.js\"></script>\\s*<script[^>]*>function SetComm\\(\\) \\{ openwin\\('GetComm\\.aspx\\?CK=' \\+ document\\.getElementById\\('ddlCk'\\)\\.value", html);
+    }
 }

@@ -160,4 +160,26 @@ public class Part033Tests
         Assert.Contains("parent.CloseReflesh()", b.Html);
         Assert.Equal(8.0, site.Scalar("SELECT 价格 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=(SELECT ID FROM S_商品库存 WHERE 商品编号='GC33-1')", id));
     }
+
+    // A goods' 添加 in the cart picker puts it into the member's cart; the answer's parent.CloseReflesh() (the site's
+    // script, under node) shows the cart page that opened the picker again and closes the picker.
+    [Fact]
+    public void CartPickerAddsTheGoodsThenShowsTheCartAgainAndCloses()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 上架) VALUES ('GC33-2', '单个添加33', '只', '单加仓33', 6, 1)");
+        var b = ShopMember.LogIn(site, "m33one", out var id, out _);
+        b.Get("Shop/GetComm.aspx?CK=" + Uri.EscapeDataString("单加仓33"));
+        b.Post("Shop/GetComm.aspx", new() { ["GvData$ctl02$ibSetProd.x"] = "1", ["GvData$ctl02$ibSetProd.y"] = "1" });
+        Assert.Equal(6.0, site.Scalar("SELECT 价格 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=(SELECT ID FROM S_商品库存 WHERE 商品编号='GC33-2')", id));
+        var close = System.Text.RegularExpressions.Regex.Match(b.Html, "[\\w.]*CloseReflesh\\(\\);").Value; // the startup script's call
+        var script = System.Text.Json.JsonSerializer.Serialize(b.Get("www.bravero.co_CSS/FunScript.js") + "\n" + close);
+        var output = Part001Tests.Node("""
+            var cart = { location: { reload() { this.reloaded = true; } } };
+            var picker = { opener: cart, close() { this.closed = true; } };
+            picker.window = picker.parent = picker;
+            require("vm").runInNewContext(SCRIPT, picker);
+            console.log(cart.location.reloaded + "|" + picker.closed);
+            """.Replace("SCRIPT", script));
+        Assert.Equal("true|true", output.Trim());
+    }
 }

@@ -213,4 +213,15 @@ public class Part046Tests
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_状态 WHERE 订单号=$1", order));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 客户ID=$1", client));
     }
+
+    // The cart's goods button (选择商品, onclick SetComm()) opens the shop's cart picker at the member's warehouse: the
+    // page writes the opener after the site's script.
+    [Fact]
+    public void CartWritesTheOpenerOfTheShopsGoodsPicker()
+    {
+        var b = ShopMember.LogIn(site, "m46pick", out _, out _, store: "选品仓46");
+        var html = b.Get("Mall/CartList.aspx");
+        Assert.Contains("onclick=\"SetComm();", html);
+        Assert.Matches("FunScript\\.js\"></script>[\\s\\S]*<script[^>]*>\\s*function SetComm\\(\\) \\{\\s*openwin\\('\\.\\./Shop/GetComm\\.aspx\\?CK=选品仓46', 780, 460\\);", html);
+    }
 }

@@ -38,6 +38,14 @@ function closeWin(value) {
     window.close();
 }
 
+// A dialog's close after its job (parent.CloseReflesh(): the shop's cart picker Shop/GetComm once it has put the goods
+// into the cart): the opening window shows itself again, with what the dialog saved, and the dialog closes.
+function CloseReflesh() {
+    var owner = window.dialogArguments || window.opener;
+    if (owner) owner.location.reload();
+    window.close();
+}
+
 // A form's check before it posts (return checknull(this.form)): a field whose check_null attribute holds a
 // message must not be empty.
 function checknull(form) {

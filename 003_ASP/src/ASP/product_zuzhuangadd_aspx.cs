@@ -94,7 +94,8 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlLink @__ctrl2 = this.__BuildControl__control4();
             @__parser.AddParsedSubObject(@__ctrl2);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    <script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></scrip" +
-                        "t>\r\n    <script language=\"javascript\" type=\"text/javascript\" src=\"../Dat" +
+                        "t>\r\n    <script type=\"text/javascript\">function SetComm3() { openwin('GetComm.aspx?CK=' + document.getElementById('ddlCk').value, '780', '460'); }</script>" +
+                        "\r\n    <script language=\"javascript\" type=\"text/javascript\" src=\"../Dat" +
                         "ePicker/WdatePicker.js\"></script>\r\n    "));
             System.Web.UI.HtmlControls.HtmlMeta @__ctrl3 = this.__BuildControl__control5();
             @__parser.AddParsedSubObject(@__ctrl3);

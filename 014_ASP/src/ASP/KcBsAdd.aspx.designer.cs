@@ -56,6 +56,7 @@ namespace ASP {
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(@__ctrl2);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n    <script type=\"text/javascript\" src=\"../www.erp.example_CSS/FunScript.js\"></script>" +
+                        "\r\n    <script type=\"text/javascript\">function SetComm() { openwin('GetComm.aspx?CK=' + document.getElementById('ddlCk').value, '780', '460'); }</script>" +
                         "\r\n    <script language=\"javascript\" type=\"text/javascript\" src=\"../DatePicker/WdatePic" +
                         "ker.js\"></script>\r\n    "));
             @__parser.AddParsedSubObject(@__ctrl3);

@@ -209,7 +209,7 @@ public product_kcbyadd_aspx() {
         #line 1 "\\Product\\KcByAdd.aspx"
         
         #line default
-        ((global::System.Web.UI.IParserAccessor)(@__ctrl)).AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n    <script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n    <script language=\"javascript\" type=\"text/javascript\" src=\"../DatePicker/WdatePicker.js\"></script>\r\n    "));
+        ((global::System.Web.UI.IParserAccessor)(@__ctrl)).AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n    <script type=\"text/javascript\" src=\"../www.bravero.co_CSS/FunScript.js\"></script>\r\n    <script type=\"text/javascript\">function SetComm() { openwin('GetComm.aspx?CK=' + document.getElementById('ddlCk').value, '780', '460'); }</script>\r\n    <script language=\"javascript\" type=\"text/javascript\" src=\"../DatePicker/WdatePicker.js\"></script>\r\n    "));
         
         #line 1 "\\Product\\KcByAdd.aspx"
         

@@ -1959,6 +1959,7 @@ namespace ASP {
             // This continues the shared resource string: 3276+270=3546, and this piece ends at
             // 3546+1328=4874.
             this.WriteUTF8ResourceString(@__w, 3546, 1328, false);
+            @__w.Write("\r\n<script language=\"javascript\">\r\n    function SetComm() {\r\n        openwin('../Shop/GetComm.aspx?CK=");
             
             #line 1165 ""
             @__w.Write(this.Session["销售仓库"]);
