@@ -148,7 +148,8 @@ public class Part007Tests
     }
 
     // Each page a menu links opens without an exception; a page that checks its page key on the first GET
-    // stops there (the missing key file, or the key's encryption).
+    // stops there (the missing key file, or the key's encryption). None is a dialog that, opened without its
+    // opener's dialogArguments, sends the window to Exit.aspx (logging out).
     internal static void MenuLinksOpen(Browser b, string menu)
     {
         var dir = menu.Contains('/') ? menu[..(menu.LastIndexOf('/') + 1)] : "";
@@ -156,6 +157,7 @@ public class Part007Tests
         {
             var html = b.Get(dir + m.Groups[1].Value);
             Assert.True((int)b.Response.StatusCode < 500 || html.Contains("zalrolio.txt") || html.Contains("FunClass.Encrypt"), m.Groups[1].Value);
+            Assert.False(Regex.IsMatch(html, @"^\s*if \(window\.dialogArguments == null\) parent\.location\.href = '\.\./Exit\.aspx'", RegexOptions.Multiline), m.Groups[1].Value);
         }
     }
 

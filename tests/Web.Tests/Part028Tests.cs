@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Web.Tests;
@@ -86,5 +87,30 @@ public class Part028Tests
         var html = new Browser(site).Get("Mall/GenZong.aspx?OrderNo=" + no);
         Assert.Contains("您提交了订单，请等待系统确认</td><td", html);
         Assert.Contains(">客户</td>", html);
+    }
+
+    // The dialogs' drag-and-close script that FxdAdd and GenZong (and their Mall routes) load answers and defines
+    // what they call: under node the title bar drags the window by the mouse's movement until the mouse is
+    // released, and a double click on it or 关闭 (parent.CloseLayout(): parent is the popup itself) closes it.
+    [Fact]
+    public void DialogsLoadTheirDragAndCloseScript()
+    {
+        Part015Tests.Order(site, "P28-6", 0, "待处理");
+        var b = Part015Tests.Guest(site, "Shop/EditPass.aspx");
+        foreach (var page in new[] { "Mall/FxdAdd.aspx", "Product/FxdAdd.aspx", "Shop/GenZong.aspx?OrderNo=P28-6", "Mall/GenZong.aspx?OrderNo=P28-6" })
+        {
+            var js = Part001Tests.Dom + "window.moveBy = (x, y) => console.log('moveBy', x, y);\n";
+            foreach (Match m in Regex.Matches(b.Get(page), "<script[^>]*src=\"([^\"]+\\.js)\""))
+            {
+                js += b.Get(new Uri(new Uri(site.Url(page)), m.Groups[1].Value).AbsolutePath[1..]) + "\n";
+                Assert.Equal(200, (int)b.Response.StatusCode);
+            }
+            Assert.Equal("moveBy 30 -5\ntrue\ntrue\n", Part001Tests.Node(js + """
+                window.event = { screenX: 100, screenY: 50 }; StartDrag();
+                window.event = { screenX: 130, screenY: 45 }; RmoveDrag();
+                EndDrag(); window.event = { screenX: 300, screenY: 300 }; RmoveDrag();
+                DblClose(); console.log(window.closed); window.closed = false; CloseLayout(); console.log(window.closed);
+                """));
+        }
     }
 }
