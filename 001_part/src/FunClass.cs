@@ -570,7 +570,7 @@ using System.Web.UI.WebControls;
             Session["BmAdmin"] = DrRy["部门管理员"].ToString();
             Session["defaultCk"] = DrRy["默认仓库"].ToString();
 
-            DataTable DtRyCk = RunDataTable("Select * From A_仓库 Where 成员 like ('%" + DrRy["ID"].ToString() + "|%')");
+            DataTable DtRyCk = RunDataTable("Select * From A_仓库 Where ('|' & 成员) like ('%|" + DrRy["ID"].ToString() + "|%')");
             Session["UserCK"] = null;
             foreach (DataRow RYCrow in DtRyCk.Rows)
             {
@@ -684,7 +684,7 @@ using System.Web.UI.WebControls;
         if (Request.Cookies["LoginUser"] == null)
         {
             Response.Write("<script language=javascript>alert('" + "会话过期，请重新登陆！" + "');parent.location.href='../Exit.aspx'</script>");
-            return;
+            Response.End();
         }
 
         //检查用户授权
@@ -786,7 +786,8 @@ using System.Web.UI.WebControls;
             FileInfo MyFile = new FileInfo(MyPath);
             FileStream fs = MyFile.OpenWrite();
             StreamWriter sw = new StreamWriter(fs);
-
+            try
+            {
             sw.BaseStream.Seek(0, SeekOrigin.End);
             sw.Write("<?xml version='1.0' encoding='utf-8'?>\r\n");
             sw.Write("<Hardware>\r\n");
@@ -795,19 +796,19 @@ using System.Web.UI.WebControls;
             DataTable dt_1 = RunDataTable("Select * From A_商品类别 Where Len(编号)=2 Order By 排序,ID");
             foreach (DataRow row_1 in dt_1.Rows)
             {
-                sw.Write("<Item Text='" + row_1["类别名称"].ToString() + "' Value='" + row_1["编号"].ToString() + "'>\r\n");
+                sw.Write("<Item Text='" + System.Security.SecurityElement.Escape(row_1["类别名称"].ToString()) + "' Value='" + System.Security.SecurityElement.Escape(row_1["编号"].ToString()) + "'>\r\n");
 
                 //取出第2级菜单
                 DataTable dt_2 = RunDataTable("Select * From A_商品类别 Where Len(编号)=4 And Left(编号,2)='" + row_1["编号"].ToString() + "' Order By 排序,ID");
                 foreach (DataRow row_2 in dt_2.Rows)
                 {
-                    sw.Write("<Item2 Text='" + row_2["类别名称"].ToString() + "' Value='" + row_2["编号"].ToString() + "'>\r\n");
+                    sw.Write("<Item2 Text='" + System.Security.SecurityElement.Escape(row_2["类别名称"].ToString()) + "' Value='" + System.Security.SecurityElement.Escape(row_2["编号"].ToString()) + "'>\r\n");
 
                     //取出第3级菜单
                     DataTable dt_3 = RunDataTable("Select * From A_商品类别 Where Len(编号)=6 And Left(编号,4)='" + row_2["编号"].ToString() + "' Order By 排序,ID");
                     foreach (DataRow row_3 in dt_3.Rows)
                     {
-                        sw.Write("<Item3 Text='" + row_3["类别名称"].ToString() + "' Value='" + row_3["编号"].ToString() + "'/>\r\n");
+                        sw.Write("<Item3 Text='" + System.Security.SecurityElement.Escape(row_3["类别名称"].ToString()) + "' Value='" + System.Security.SecurityElement.Escape(row_3["编号"].ToString()) + "'/>\r\n");
                     }
                     sw.Write("</Item2>\r\n");
                 }
@@ -816,6 +817,13 @@ using System.Web.UI.WebControls;
 
             sw.Write("</Hardware>\r\n");
             sw.Flush();
+            }
+            catch
+            {
+                sw.Close();
+                File.Delete(MyPath);
+                throw;
+            }
             sw.Close();
         }
     }
