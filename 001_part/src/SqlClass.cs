@@ -36,8 +36,8 @@ public class SqlClass
                 return false;
             }
 
-            SqlConnection Sqlcn = new SqlConnection(SqlLink);
-
+            using (SqlConnection Sqlcn = new SqlConnection(SqlLink))
+            {
             Sqlcn.Open();
 
             SqlCommand MyCmd = new SqlCommand(Sql, Sqlcn);
@@ -49,6 +49,7 @@ public class SqlClass
             Sqlcn.Close();
 
             return true;
+            }
         }
         catch (Exception MyErr)
         {
@@ -72,8 +73,8 @@ public class SqlClass
                 return false;
             }
 
-            SqlConnection Sqlcn = new SqlConnection(SqlLink);
-
+            using (SqlConnection Sqlcn = new SqlConnection(SqlLink))
+            {
             Sqlcn.Open();
 
             SqlCommand Sqlcd = new SqlCommand(Sql, Sqlcn);
@@ -95,6 +96,7 @@ public class SqlClass
                 Sqlcn.Close();
 
                 return false;
+            }
             }
         }
         catch (Exception MyErr)
@@ -119,8 +121,8 @@ public class SqlClass
                 return null;
             }
 
-            SqlConnection Sqlcn = new SqlConnection(SqlLink);
-
+            using (SqlConnection Sqlcn = new SqlConnection(SqlLink))
+            {
             Sqlcn.Open();
 
             SqlDataAdapter MyAdapter = new SqlDataAdapter(Sql, Sqlcn);
@@ -134,6 +136,7 @@ public class SqlClass
             Sqlcn.Close();
 
             return MyDataSet.Tables[0];
+            }
         }
         catch (Exception MyErr)
         {
@@ -152,8 +155,8 @@ public class SqlClass
     {
         try
         {
-            SqlConnection Sqlcn = new SqlConnection(SqlLink);
-
+            using (SqlConnection Sqlcn = new SqlConnection(SqlLink))
+            {
             Sqlcn.Open();
 
             SqlDataAdapter MyAdapter = new SqlDataAdapter(View, Sqlcn);
@@ -169,6 +172,7 @@ public class SqlClass
             Sqlcn.Close();
 
             return MyDataSet.Tables[0];
+            }
         }
         catch (Exception MyErr)
         {
@@ -191,8 +195,8 @@ public class SqlClass
                 return null;
             }
 
-            SqlConnection Sqlcn = new SqlConnection(SqlLink);
-
+            using (SqlConnection Sqlcn = new SqlConnection(SqlLink))
+            {
             Sqlcn.Open();
 
             SqlDataAdapter MyAdapter = new SqlDataAdapter(Sql, Sqlcn);
@@ -212,6 +216,7 @@ public class SqlClass
                 Sqlcn.Close();
 
                 return null;
+            }
             }
         }
         catch (Exception MyErr)
