@@ -14,7 +14,7 @@ public partial class Gys_Add : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["uid"].ToString() == "")
+        if (Session["uid"] == null || Session["uid"].ToString() == "")
         {
             Response.Write("<script>parent.document.location.href='../login.aspx';</script>");
             Response.End();
@@ -51,7 +51,7 @@ public partial class Gys_Add : System.Web.UI.Page
             else
             {
                 TreeNode root1 = this.tvTree.Nodes[0];
-                Response.Write("<script>alert('请先完善商品类别!');window.location.href('ShowType.aspx?who=Add&id=" + root1.Value + "&Title=" + root1.Text + "');</script>");//跳转到类别界面
+                Response.Write("<script>alert('请先完善商品类别!');window.location.href='ShowType.aspx?who=Add&id=" + root1.Value + "&Title=" + root1.Text + "';</script>");//跳转到类别界面
             }
 
             //采购通知书--公司采购商品入库选择绑定仓库
@@ -182,6 +182,8 @@ public partial class Gys_Add : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         checkType();
+        if (tbCpmc.Text == "" || ddlJlDw.SelectedValue == "" || ddlCk.SelectedValue == "" || tvTree.SelectedValue == "")
+            return;
         
         if (tbCpbh.Text.Trim().Length > 20)
         {
@@ -287,7 +289,7 @@ public partial class Gys_Add : System.Web.UI.Page
             string spmc;//商品名称
             spmc = tbCpmc.Text;
             ResultMsg("生成商品编号：" + strID + "，商品名称：" + spmc, 1);
-            Response.Write("<script language=javascript>alert('新增数据成功!');this.location.href('Add.aspx');</script>");
+            Response.Write("<script language=javascript>alert('新增数据成功!');this.location.href='Add.aspx';</script>");
 
         }
 
