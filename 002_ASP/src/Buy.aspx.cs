@@ -25,7 +25,7 @@ public partial class Gys_Buy : System.Web.UI.Page
                 Session["GetTime"] = dateHelper.Get_SqlDateTime();
                 Session["Jhdno"] = "";
 
-                string WhereSql = SynData.GetQx(Makeman);
+                string WhereSql = SynData.GetQx(ckCookie.GetCookie("LoginGysName"));
                 if (WhereSql == "all") //权限
                 {
                     WhereSql = "(State=0 or State=1) ";
@@ -80,7 +80,8 @@ public partial class Gys_Buy : System.Web.UI.Page
             DataTable myDataTable = null;
             string mySql = "select 进货单号,进货日期,SUM(数量) AS 数量,SUM(金额) AS 订单金额,SUM(已付款) as 已付款,经手人,供应商,备注,State,状态 from Q_进货管理 where " + WhereSql + " Group By 进货单号,进货日期,经手人,供应商,备注,State,状态";
             myDataTable = DataBaseClass.GetTwoTable("*", mySql, null);
-            GvData.DataSource = myDataTable;
+            myDataTable.DefaultView.Sort = ViewState["OrderDesc"].ToString();
+            GvData.DataSource = myDataTable.DefaultView;
             GvData.DataBind();
             MyPage.RecordCount = myDataTable.Rows.Count;
             if (GvData.Rows.Count > 0)
@@ -126,7 +127,7 @@ public partial class Gys_Buy : System.Web.UI.Page
         else
             ViewState["OrderDesc"] = e.SortExpression + " ASC" + ",进货单号 DESC";
         ViewState["OrderColumn"] = e.SortExpression;
-        string WhereSql = SynData.GetQx(Makeman); //权限
+        string WhereSql = SynData.GetQx(ckCookie.GetCookie("LoginGysName")); //权限
         if (WhereSql == "all") 
         {
             WhereSql = "(State=0 or State=1) ";
@@ -206,7 +207,7 @@ public partial class Gys_Buy : System.Web.UI.Page
 
     protected void ibUpdata_Click(object sender, EventArgs e)
     {
-        string WhereSql = SynData.GetQx(Makeman);
+        string WhereSql = SynData.GetQx(ckCookie.GetCookie("LoginGysName"));
         if (WhereSql == "all") //权限
         {
             WhereSql = "(State=0 or State=1) ";
