@@ -18,7 +18,7 @@ public partial class Gys_CommUpPic : FunClass
         {
             GetXmlTreeDDL(ddlGroup);
 
-            ddlPp.DataSource = RunDataTable("Select 品牌 From S_商品库存 Where 品牌<>'' And 供应商='" + Session["BraveroGysName"] + "' Group By 品牌 Order By 品牌");
+            ddlPp.DataSource = RunDataTable("Select 品牌 From S_商品库存 Where 品牌<>'' And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "' Group By 品牌 Order By 品牌");
             ddlPp.DataValueField = "品牌";
             ddlPp.DataTextField = "品牌";
             ddlPp.DataBind();
@@ -31,7 +31,7 @@ public partial class Gys_CommUpPic : FunClass
     protected void GetInfo()
     { 
         string strSql="";
-        string strWhere = " And 供应商='" + Session["BraveroGysName"] + "'";
+        string strWhere = " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'";
         if (ddlGroup.SelectedIndex > 0)
         {
             strWhere = strWhere + " And 商品编号 in (Select 商品编号 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + ddlGroup.SelectedValue.Replace("'", "''") + "'),0)<>0)";
@@ -115,7 +115,7 @@ public partial class Gys_CommUpPic : FunClass
                 else
                 {
                     int id = StrToInt(FUpLoad.ToolTip);
-                    DataRow dr = RunDataRow("Select 图片,缩略图 From S_商品库存 Where ID=" + id + " And 供应商='" + Session["BraveroGysName"] + "'");
+                    DataRow dr = RunDataRow("Select 图片,缩略图 From S_商品库存 Where ID=" + id + " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'");
                     if (dr != null && dr["图片"].ToString().Length > 20)
                     {
                         DeleteFile("../" + dr["图片"].ToString());
@@ -123,7 +123,7 @@ public partial class Gys_CommUpPic : FunClass
                     }
                     string[] ImgPath = str.Split(Convert.ToChar("|"));
                     ImgPic.ImageUrl = "../" + ImgPath[1];
-                    RunSql("Update S_商品库存 Set 缩略图='" + ImgPath[1] + "',图片='" + ImgPath[0] + "' Where ID=" + id + " And 供应商='" + Session["BraveroGysName"] + "'");
+                    RunSql("Update S_商品库存 Set 缩略图='" + ImgPath[1] + "',图片='" + ImgPath[0] + "' Where ID=" + id + " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'");
                 }
             }
         }
@@ -152,7 +152,7 @@ public partial class Gys_CommUpPic : FunClass
                 return;
             }
             int id = StrToInt((sender as Button).CommandArgument);
-            DataRow dr = RunDataRow("Select 图片,缩略图 From S_商品库存 Where ID=" + id + " And 供应商='" + Session["BraveroGysName"] + "'");
+            DataRow dr = RunDataRow("Select 图片,缩略图 From S_商品库存 Where ID=" + id + " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'");
             if (dr != null && dr["图片"].ToString().Length > 20)
             {
                 DeleteFile("../" + dr["图片"].ToString());
@@ -160,7 +160,7 @@ public partial class Gys_CommUpPic : FunClass
             }
             string[] ImgPath = str.Split(Convert.ToChar("|"));
             ImgPic.ImageUrl = "../" + ImgPath[1];
-            RunSql("Update S_商品库存 Set 缩略图='" + ImgPath[1] + "',图片='" + ImgPath[0] + "' Where ID=" + id + " And 供应商='" + Session["BraveroGysName"] + "'");
+            RunSql("Update S_商品库存 Set 缩略图='" + ImgPath[1] + "',图片='" + ImgPath[0] + "' Where ID=" + id + " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'");
         }
         else
         {
@@ -214,11 +214,11 @@ public partial class Gys_CommUpPic : FunClass
     {
         if (Convert.ToBoolean((sender as LinkButton).CommandName)==true)
         {
-            RunSql("Update S_商品库存 Set 推荐=false Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Session["BraveroGysName"] + "'");
+            RunSql("Update S_商品库存 Set 推荐=false Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'");
         }
         else
         {
-            RunSql("Update S_商品库存 Set 推荐=true Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Session["BraveroGysName"] + "'");
+            RunSql("Update S_商品库存 Set 推荐=true Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'");
         }
         GetInfo();
     }
@@ -226,11 +226,11 @@ public partial class Gys_CommUpPic : FunClass
     {
         if (Convert.ToBoolean((sender as LinkButton).CommandName) == true)
         {
-            RunSql("Update S_商品库存 Set 促销=false Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Session["BraveroGysName"] + "'");
+            RunSql("Update S_商品库存 Set 促销=false Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'");
         }
         else
         {
-            RunSql("Update S_商品库存 Set 促销=true Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Session["BraveroGysName"] + "'");
+            RunSql("Update S_商品库存 Set 促销=true Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'");
         }
         GetInfo();
     }
@@ -238,11 +238,11 @@ public partial class Gys_CommUpPic : FunClass
     {
         if (Convert.ToBoolean((sender as LinkButton).CommandName) == true)
         {
-            RunSql("Update S_商品库存 Set 新品=false Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Session["BraveroGysName"] + "'");
+            RunSql("Update S_商品库存 Set 新品=false Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'");
         }
         else
         {
-            RunSql("Update S_商品库存 Set 新品=true Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Session["BraveroGysName"] + "'");
+            RunSql("Update S_商品库存 Set 新品=true Where ID=" + StrToInt((sender as LinkButton).CommandArgument) + " And 供应商='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'");
         }
         GetInfo();
 
