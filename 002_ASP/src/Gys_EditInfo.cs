@@ -64,7 +64,8 @@ public class Gys_EditInfo : FunClass, System.Web.SessionState.IRequiresSessionSt
         // against the same table and row.
         string strSql = "Select * From 供应商 Where 公司='" + Convert.ToString(Session["BraveroGysName"]).Replace("'", "''") + "'";
         DataRow dr = base.RunDataTable(strSql).Rows[0];
-        dr["公司"] = 公司.Text.ToString();
+        // The company name identifies the supplier's row and its products, so it keeps its stored value.
+        dr["公司"] = Convert.ToString(Session["BraveroGysName"]);
         dr["姓名"] = 姓名.Text.ToString();
         dr["手机"] = 手机.Text.ToString();
         dr["电话"] = 电话.Text.ToString();
