@@ -120,12 +120,12 @@ public class Gys_Index : FunClass, System.Web.SessionState.IRequiresSessionState
         if (Request.QueryString["Code"] == null)
         {
             Str = "Select Top 500 ID,缩略图,图片,商品编号,商品名称,规格,销售价格,成本价格,库存数,计量单位,仓库,点击量,上架,备注" +
-            " From S_商品库存 Where 仓库='" + Session["defaultCk"] + "' And 供应商='" + Session["BraveroGysName"] + "'" + " And " + StrTJ + " ID<>0 Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            " From S_商品库存 Where 仓库='" + Session["defaultCk"] + "' And 供应商='" + SqlQuote(Convert.ToString(Session["BraveroGysName"])) + "'" + " And " + StrTJ + " ID<>0 Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
         else
         {
             Str = "Select ID,缩略图,图片,商品编号,商品名称,规格,销售价格,成本价格,库存数,计量单位,仓库,点击量,上架,备注" +
-            " From S_商品库存 Where 仓库='" + Session["defaultCk"] + "' And 供应商='" + Session["BraveroGysName"] + "'" + " And " + StrTJ + " InStr(1,LCase(商品类别),LCase('|" + SqlQuote(Request.QueryString["Code"]) + "'),0)<>0 Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            " From S_商品库存 Where 仓库='" + Session["defaultCk"] + "' And 供应商='" + SqlQuote(Convert.ToString(Session["BraveroGysName"])) + "'" + " And " + StrTJ + " InStr(1,LCase(商品类别),LCase('|" + SqlQuote(Request.QueryString["Code"]) + "'),0)<>0 Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
         if (Request["Page"] != null)
         {
@@ -360,13 +360,13 @@ public class Gys_Index : FunClass, System.Web.SessionState.IRequiresSessionState
         {
             Str = "Select 商品编号,商品名称,规格,计量单位 As 单位,品牌,销售价格,成本价格,库存数,仓库" +
             ",(Select 类别名称 From A_商品类别 Where '|'+编号=商品类别) As 商品分类" +
-            " From S_商品库存 Where 仓库='" + Session["defaultCk"] + "' And 供应商='" + Session["BraveroGysName"] + "'" + " And " + StrTJ + " ID<>0 Order By  商品类别,品牌,商品编号";
+            " From S_商品库存 Where 仓库='" + Session["defaultCk"] + "' And 供应商='" + SqlQuote(Convert.ToString(Session["BraveroGysName"])) + "'" + " And " + StrTJ + " ID<>0 Order By  商品类别,品牌,商品编号";
         }
         else
         {
             Str = "Select 商品编号,商品名称,规格,计量单位 As 单位,品牌,销售价格,成本价格,库存数,仓库" +
             ",(Select 类别名称 From A_商品类别 Where '|'+编号=商品类别) As 商品分类" +
-            " From S_商品库存 Where 仓库='" + Session["defaultCk"] + "' And 供应商='" + Session["BraveroGysName"] + "'" + " And " + StrTJ + " InStr(1,LCase(商品类别),LCase('|" + SqlQuote(Request.QueryString["Code"]) + "'),0)<>0 Order By 商品类别,品牌,商品编号";
+            " From S_商品库存 Where 仓库='" + Session["defaultCk"] + "' And 供应商='" + SqlQuote(Convert.ToString(Session["BraveroGysName"])) + "'" + " And " + StrTJ + " InStr(1,LCase(商品类别),LCase('|" + SqlQuote(Request.QueryString["Code"]) + "'),0)<>0 Order By 商品类别,品牌,商品编号";
         }
 
         DataTable dt = RunDataTable(Str);
