@@ -356,42 +356,42 @@ namespace ASP {
             @__w.Write("\r\n        <td class=\"L1\"> \r\n          ");
             
             #line 123 "c:\inetpub\wwwroot\lorverix\Product\ProdPrint.aspx"
-            @__w.Write(TempRow["商品编号"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(TempRow["商品编号"].ToString()));
             
             #line default
             #line hidden
             @__w.Write("\r\n        </td>\r\n        <td class=\"L1\"> \r\n          ");
             
             #line 126 "c:\inetpub\wwwroot\lorverix\Product\ProdPrint.aspx"
-            @__w.Write(TempRow["商品名称"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(TempRow["商品名称"].ToString()));
             
             #line default
             #line hidden
             @__w.Write("\r\n        </td>\r\n        <td class=\"L1\"> \r\n          ");
             
             #line 129 "c:\inetpub\wwwroot\lorverix\Product\ProdPrint.aspx"
-            @__w.Write(this.SubStr(TempRow["规格"].ToString(), 18));
+            @__w.Write(HttpUtility.HtmlEncode(this.SubStr(TempRow["规格"].ToString(), 18)));
             
             #line default
             #line hidden
             @__w.Write("&nbsp;\r\n        </td>\r\n        <td class=\"L1\">");
             
             #line 131 "c:\inetpub\wwwroot\lorverix\Product\ProdPrint.aspx"
-            @__w.Write(TempRow["品牌"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(TempRow["品牌"].ToString()));
             
             #line default
             #line hidden
             @__w.Write("&nbsp;</td>\r\n        <td class=\"L1\"> <div align=\"center\"> \r\n            ");
             
             #line 134 "c:\inetpub\wwwroot\lorverix\Product\ProdPrint.aspx"
-            @__w.Write(TempRow["计量单位"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(TempRow["计量单位"].ToString()));
             
             #line default
             #line hidden
             @__w.Write("&nbsp;\r\n          </div></td>\r\n        <td class=\"L1\"> \r\n          ");
             
             #line 138 "c:\inetpub\wwwroot\lorverix\Product\ProdPrint.aspx"
-            @__w.Write(TempRow["销售价格"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(TempRow["销售价格"].ToString()));
             
             #line default
             #line hidden
@@ -405,7 +405,7 @@ namespace ASP {
                 @__w.Write("\r\n        <td class=\"L1\">");
                 
                 #line 142 "c:\inetpub\wwwroot\lorverix\Product\ProdPrint.aspx"
-                @__w.Write(TempRow["成本价格"].ToString());
+                @__w.Write(HttpUtility.HtmlEncode(TempRow["成本价格"].ToString()));
                 
                 #line default
                 #line hidden
@@ -419,14 +419,14 @@ namespace ASP {
             @__w.Write("\r\n        <td class=\"L1\">");
             
             #line 144 "c:\inetpub\wwwroot\lorverix\Product\ProdPrint.aspx"
-            @__w.Write(TempRow["库存数"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(TempRow["库存数"].ToString()));
             
             #line default
             #line hidden
             @__w.Write("</td>\r\n        <td class=\"L2\"> \r\n          ");
             
             #line 146 "c:\inetpub\wwwroot\lorverix\Product\ProdPrint.aspx"
-            @__w.Write(TempRow["仓库"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(TempRow["仓库"].ToString()));
             
             #line default
             #line hidden
