@@ -282,7 +282,13 @@ public class Product_BuyJhTh : global::FunClass, global::System.Web.SessionState
         DataRow order = RunDataRow("Select * From S_进货退货 Where 订单号='" + EscapeSql(orderNo) + "'");
         string bank = order["银行帐号"].ToString();
         string amount = order["订单金额"].ToString();
+        double money;
+        double.TryParse(amount, out money);
         DataTable details = RunDataTable("Select * From S_进货退货_明细 Where 订单号='" + EscapeSql(orderNo) + "'");
+        if ((order["State"].ToString() == "0") != (button.CommandArgument == "0")) {
+            GetInfo();
+            return;
+        }
         if (button.CommandArgument == "0") {
             if (!UserAuthorizedBool("采购订单审核")) {
                 MsgBox("没有使用权限！");
@@ -300,7 +306,7 @@ public class Product_BuyJhTh : global::FunClass, global::System.Web.SessionState
                 return;
             }
             if (bank != "") {
-                RunSql("Update A_银行 Set 金额=金额+" + StrToFloat(amount, 0f) + " Where 银行='" + EscapeSql(bank) + "'");
+                RunSql("Update A_银行 Set 金额=金额+" + money + " Where 银行='" + EscapeSql(bank) + "'");
                 string paymentSql = "Select * From M_收付款 Where ID=0";
                 DataRow payment = RunDataTable(paymentSql).NewRow();
                 payment["流水账号"] = GetOrderCode("MO");
@@ -309,7 +315,7 @@ public class Product_BuyJhTh : global::FunClass, global::System.Web.SessionState
                 payment["类别"] = "收入";
                 payment["收付方式"] = "采购退货";
                 payment["日期"] = order["日期"].ToString();
-                payment["金额"] = StrToFloat(amount, 0f);
+                payment["金额"] = money;
                 payment["银行"] = bank;
                 payment["备注"] = "采购退货单(" + orderNo + ")";
                 payment["经手人"] = order["经手人"].ToString();
@@ -330,7 +336,7 @@ public class Product_BuyJhTh : global::FunClass, global::System.Web.SessionState
                 return;
             }
             if (bank != "") {
-                RunSql("Update A_银行 Set 金额=金额-" + StrToFloat(amount, 0f) + " Where 银行='" + EscapeSql(bank) + "'");
+                RunSql("Update A_银行 Set 金额=金额-" + money + " Where 银行='" + EscapeSql(bank) + "'");
                 RunSql("Delete From M_收付款 Where 订单号='" + EscapeSql(orderNo) + "'");
             }
             foreach (DataRow detail in details.Rows) {
