@@ -254,7 +254,6 @@ public partial class Product_BuyAdd : FunClass
         else
         {
             //插入单据失败
-            RunSql("Delete From T_进货明细 Where 经手人='" + SqlText(Session["UserName"]) + "'");
             MsgBox("订单添加失败！");
         }
     }
