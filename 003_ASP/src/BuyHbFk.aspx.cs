@@ -168,6 +168,7 @@ public partial class Product_BuyHbFk : System.Web.UI.Page
         ucCl.UsDate = DateTime.Parse(System.DateTime.Now.ToString("yyyy-MM-dd"));  //制单日期
         int UcID = new UcCollectAction().AddUcRegister(ucCl);
         //按单核销
+        UcPayment ucLast = null;
         for (int i = 0; i < arrDou.Length; i++)
         {
             BuyOrder order = BuyClass.GetBuyInfo(arrDou[i].ToString());
@@ -190,7 +191,8 @@ public partial class Product_BuyHbFk : System.Web.UI.Page
             ucW.AdminID = model.UsID;
             ucW.AdminName = model.UsName;
             ucW.UsDate = System.DateTime.Now;
-            ucW.WfzTotal = functionClass.StringToFolat(this.tbMoney.Text) - (order.OrderMoney - order.ClearMoney);  //未分帐金额
+            ucW.WfzTotal = (ucLast == null ? functionClass.StringToFolat(this.tbMoney.Text) : ucLast.WfzTotal) - (order.OrderMoney - order.ClearMoney);  //未分帐金额
+            ucLast = ucW;
             ucW.isYJ = "";     //是否材料预算单据
 
             UcCollectAction att = new UcCollectAction();
