@@ -220,7 +220,7 @@ public partial class Product_BuyToSell : System.Web.UI.Page
         if (count >= 6)     count = 5 + (count - 5) * 10;
         if (count >= 51) count = 50 + (count - 50) * 50;
 
-        for (int i = count; i<=153; i++)
+        for (int i = 1; i < Math.Min(count, 154); i++)
             sql = sql + "select cast(" + i.ToString () + " as tinyint)" + " AS 编号 Union ";
 
         sql = sql + "select cast(154 as tinyint)" + " AS 编号";
@@ -250,9 +250,9 @@ public partial class Product_BuyToSell : System.Web.UI.Page
         }
         //< !--'3、计算赠送总价'-- >
         double dbtotal = 0.00;
-        for (index = 0; index < myDs.Tables[0].Columns.Count - 1; index++)
+        for (index = 0; index < myDs.Tables[0].Rows.Count; index++)
         {
-            dbtotal = dbtotal + Double.Parse(ds.Tables[0].Rows[0][index].ToString()) * Double.Parse(myDs.Tables[0].Rows[index]["price"].ToString());
+            dbtotal = dbtotal + Double.Parse(myDs.Tables[0].Rows[index]["number"].ToString()) * Double.Parse(myDs.Tables[0].Rows[index]["price"].ToString());
         }
 
         //< !--'4、完成计算'-- >
@@ -353,7 +353,7 @@ public partial class Product_BuyToSell : System.Web.UI.Page
         {
             for (index = 0; index < ds_g.Tables[0].Columns.Count; index++)
             {
-                if (ds_g.Tables[0].Rows[0][index] == null)
+                if (ds_g.Tables[0].Rows[0][index] == null || ds_g.Tables[0].Rows[0][index] == DBNull.Value)
                     ds_g.Tables[0].Rows[0][index] = 0;
             }
         }
@@ -362,7 +362,7 @@ public partial class Product_BuyToSell : System.Web.UI.Page
         string cc = ds_g.Tables[0].Columns[1].ToString();
         if (ds_g.Tables[0].Columns.Count > 0)
         {
-            for (index = 0; index < ds_g.Tables[0].Columns.Count; index++)
+            for (index = 1; index < ds_g.Tables[0].Columns.Count; index++)
             {
                 if (Convert.ToInt32 (ds_g.Tables[0].Rows[0][index]) > 0)
                 {
