@@ -80,7 +80,7 @@ public class Product_CommClientPrice : FunClass, System.Web.SessionState.IRequir
 
     protected void buttDel_Click(object sender, EventArgs e)
     {
-        RunSql("Delete From S_商品指定价 Where ID=" + (sender as ImageButton).CommandName);
+        RunSql("Delete From S_商品指定价 Where CommID=" + (sender as ImageButton).CommandName + " And ClientID=" + tbCo.ToolTip);
         GetInfo();
     }
 
