@@ -180,6 +180,11 @@ public partial class Product_KcPdEdit : FunClass
         {
             RunSql("Update S_盘点单_明细 Set 盘点单号='" + EscapeSqlText(lbOrderIndex.Text) + "' Where 经手人='" + EscapeSqlText(Session["UserName"]) + "' And 盘点单号=''");
         }
+        else
+        {
+            MsgBox("保存失败");
+            return;
+        }
         Response.Write("<script language=JavaScript>window.returnValue = 1; window.close();</script> ");
     }
     protected void LinkButton1_Click(object sender, EventArgs e)
