@@ -81,7 +81,7 @@ public partial class usercontrol_PageNavigator2 : System.Web.UI.UserControl
     {
         // No lower bound here; SqlBind only clamps an index past the last page, so the Back button
         // is disabled on the first page instead.
-        this.mCurpageIndex -= 1;
+        this.mCurpageIndex = SavedPageIndex() - 1;
 
         btnIndex_Click();
     }
@@ -90,7 +90,7 @@ public partial class usercontrol_PageNavigator2 : System.Web.UI.UserControl
     /// </summary> 
     protected void butt_down_Click(object sender, EventArgs e)
     {
-        this.mCurpageIndex += 1;
+        this.mCurpageIndex = SavedPageIndex() + 1;
 
         btnIndex_Click();
     }
@@ -99,10 +99,19 @@ public partial class usercontrol_PageNavigator2 : System.Web.UI.UserControl
     /// </summary> 
     protected void butt_end_Click(object sender, EventArgs e)
     {
-        // mTotalPage is reset to 0 on each request until SqlBind runs, so this yields -1 unless
-        // bind has run earlier in the same request.
+        // mTotalPage is reset to 0 on each request until SqlBind runs, so it is worked out here
+        // from the record count and page size.
+        mTotalPage = (int)Math.Ceiling((double)this.mpageCount / (double)this.mpageSize);
         this.mCurpageIndex = mTotalPage - 1;
         this.btnIndex_Click();
+    }
+    /// <summary>
+    /// 上次绑定的页数
+    /// </summary>
+    private int SavedPageIndex()
+    {
+        object o = ViewState["CurPageIndex"];
+        return o == null ? 0 : (int)o;
     }
     /// <summary>
     /// 第几页按鈕
@@ -123,6 +132,7 @@ public partial class usercontrol_PageNavigator2 : System.Web.UI.UserControl
                 grd.PageSize = mpageSize;
                 grd.PageIndex = mCurpageIndex;
                 grd.DataBind();
+                ViewState["CurPageIndex"] = mCurpageIndex;
             }
             else
             {
@@ -267,6 +277,7 @@ public partial class usercontrol_PageNavigator2 : System.Web.UI.UserControl
                 MaxRow = (mCurpageIndex + 1) * mpageSize;
 
             }
+            ViewState["CurPageIndex"] = mCurpageIndex;
             //**取最小行
             int MinRow = MaxRow - this.mpageSize;
 
