@@ -182,6 +182,10 @@ public partial class Product_ZuZhuangAdd : FunClass
                 RunSql("UpDate S_商品库存 Set 库存数=库存数-" + sn0 + " Where 仓库='" + SqlEscape(row0["仓库"]) + "' And 商品编号='" + SqlEscape(row0["商品编号"]) + "'");
             }
         }
+        else
+        {
+            MsgBox("保存失败！"); return;
+        }
 
         RunSql("Delete From T_销售明细 Where 经手人='" + SqlEscape(Session["UserName"]) + "'");
         Response.Write("<script language=JavaScript>window.returnValue = 1; window.close();</script> ");
