@@ -231,9 +231,8 @@ public partial class Product_Add : FunClass
             NewRow["库存上限"] = tbKcsx.Text;
             NewRow["库存下限"] = tbKcxx.Text;
             NewRow["仓库"] = ddlCk.SelectedValue;
-            // Here the stock count is stored as raw text, while the all-warehouses branch parses
-            // it with StrToFloat.
-            NewRow["库存数"] = tbKc.Text;
+            // The stock count is parsed with StrToFloat, as in the all-warehouses branch.
+            NewRow["库存数"] = StrToFloat(tbKc.Text, 0);
             NewRow["备注"] = tbMemo.Text;
             NewRow["排序"] = StrToFloat(tbOrderBy.Text, 0);
             NewRow["详细介绍"] = content1.Value;
