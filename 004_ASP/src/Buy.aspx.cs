@@ -378,11 +378,11 @@ public partial class Product_Buy : FunClass
 
         if (Convert.ToBoolean(Session["AllRecord"]))
         {
-            SqlStr = "Select Count(ID),Sum(数量),Sum(订单金额) From S_进货单 Where 进货日期>=#" + SqlDate(tbBeginDate.Text) + "# And 进货日期<=#" + SqlDate(tbEndDate.Text) + "#";
+            SqlStr = "Select Count(ID),Sum(数量),Sum(订单金额) From S_进货单 Where " + sqlCk + "进货日期>=#" + SqlDate(tbBeginDate.Text) + "# And 进货日期<=#" + SqlDate(tbEndDate.Text) + "#";
         }
         else
         {
-            SqlStr = "Select Count(ID),Sum(数量),Sum(订单金额) From S_进货单 Where 经手人='" + SqlText(Session["UserName"]) + "' And 进货日期>=#" + SqlDate(tbBeginDate.Text) + "# And 进货日期<=#" + SqlDate(tbEndDate.Text) + "#";
+            SqlStr = "Select Count(ID),Sum(数量),Sum(订单金额) From S_进货单 Where " + sqlCk + "经手人='" + SqlText(Session["UserName"]) + "' And 进货日期>=#" + SqlDate(tbBeginDate.Text) + "# And 进货日期<=#" + SqlDate(tbEndDate.Text) + "#";
         }
         DataRow dr = RunDataRow(SqlStr);
         this.lbOrderCount.Text = dr[0].ToString();
