@@ -139,7 +139,7 @@ public partial class Product_ChaiFenAdd : FunClass
             MsgBox("未选择拆分后商品！");
             return;
         }
-        if (FunClass.StrToFloat(tbCfSn.Text, 1) <= 0)
+        if (FunClass.StrToFloat(tbCfSn.Text, 0) <= 0)
         {
             MsgBox("被拆分商品数量不能为空！");
             return;
