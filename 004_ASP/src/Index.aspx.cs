@@ -24,7 +24,7 @@ public partial class Product_Index : System.Web.UI.Page
             ddlCk.DataBind();
             ddlCk.Items.Insert(0, new ListItem("所有仓库", "0"));
             HttpCookie ck = Request.Cookies["Aspx168Net"];
-            if (ck == null || ck.Values == null) { } else { ddlCk.SelectedValue = ck["Ck"]; }
+            if (ck == null || ck.Values == null || ddlCk.Items.FindByValue(ck["Ck"]) == null) { } else { ddlCk.SelectedValue = ck["Ck"]; }
 
             ddlPp.DataValueField = "ID";
             ddlPp.DataTextField = "名称";
@@ -122,11 +122,13 @@ public partial class Product_Index : System.Web.UI.Page
 
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            if (!new PowerTool().CheckModule("339"))
+            if (new PowerTool().CheckModule("339"))
             {
                 e.Row.Cells[3].Text = "<a href=\"javascript:openWindowOper('PriceRecord.aspx?ID=" + e.Row.Cells[9].Text + "', 'PriceRecord', '销售明细','960','620');\">" + e.Row.Cells[3].Text + "</a>";
                 e.Row.Cells[4].Text = "<a href=\"javascript:openWindowOper('BuyPriceRecord.aspx?ID=" + e.Row.Cells[9].Text + "', 'PriceRecord', '采购明细','960','620');\">" + e.Row.Cells[4].Text + "</a>";
-
+            }
+            else
+            {
                 e.Row.Cells[5].Visible = false;
                 e.Row.Cells[6].Visible = false;
                 e.Row.Cells[7].Visible = false;
