@@ -433,6 +433,17 @@ public class Product_Index : FunClass, System.Web.SessionState.IRequiresSessionS
         {
             MyQuery = "Select 商品编号,商品名称,规格,计量单位 As 单位,品牌,销售价格,会员价格1 As " + tb.Rows[0][0] + ",会员价格2 As " + tb.Rows[1][0] + ",会员价格3 As " + tb.Rows[2][0] + ",会员价格4 As " + tb.Rows[3][0] + ",会员价格5 As " + tb.Rows[4][0] + ",会员价格6 As " + tb.Rows[5][0] + ",成本价格,库存数,仓库 From S_商品库存 Where " + MyWhere + " InStr(1,LCase(商品类别),LCase('|" + Request.QueryString["Code"].Replace("'", "''") + "'),0)<>0 Order By 商品类别,品牌,商品编号";
         }
+        if (!Convert.ToBoolean(Session["AllCK"]))
+        {
+            if (Session["UserCK"] == null)
+            {
+                MyQuery = MyQuery.Replace("Where", "Where 仓库 in ('0') And ");
+            }
+            else
+            {
+                MyQuery = MyQuery.Replace("Where", "Where 仓库 in ('" + Session["UserCK"].ToString().Replace(",", "','") + "') And ");
+            }
+        }
         DataTable ExportTable = RunDataTable(MyQuery);
         DataTableToExcel(ExportTable, (Fun_CoTitle + "库存商品"));
     }
