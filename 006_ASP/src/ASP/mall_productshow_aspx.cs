@@ -733,14 +733,13 @@ namespace ASP {
                         // written here.
                         if (dr["详细介绍"].ToString().Length > 20)
                         {
-					        // This goes to Response, not to __w. It lands in the output at this
-					        // point only because Response.Write and __w end up in the same output
-					        // stream during rendering.
-					        Response.Write(dr["详细介绍"].ToString());
+					        // This goes to __w, so it lands in the output at this point, also
+					        // during a partial update.
+					        __w.Write(dr["详细介绍"].ToString());
                         }
                         else if (dr["图片"].ToString().Length > 20)
                         {
-                            Response.Write("<img src='../" + dr["图片"].ToString() + "' width=860 ><br>");
+                            __w.Write("<img src='../" + dr["图片"].ToString() + "' width=860 ><br>");
                         }
 
             this.WriteUTF8ResourceString(@__w, 16288, 697, false);
