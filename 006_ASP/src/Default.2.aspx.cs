@@ -531,11 +531,10 @@ public partial class Shop_Default : System.Web.UI.Page
                             if (Sku[0].ToString() == ID)
                             {
                                 // An existing entry is replaced with the new quantity, not
-                                // increased: "12,3|" with quantity 5 becomes "12,5|". Replace is
-                                // plain text matching, so every identical "ID,qty|" text in the
-                                // cookie changes.
-                                sCartValue = sCartValue.Replace(Sku[0] + "," + Sku[1] + "|",
-                                    Sku[0] + "," + Sn + "|");
+                                // increased: "12,3|" with quantity 5 becomes "12,5|". A leading
+                                // "|" makes only the whole entry match, so "112,3|" stays.
+                                sCartValue = ("|" + sCartValue).Replace("|" + Sku[0] + "," + Sku[1] + "|",
+                                    "|" + Sku[0] + "," + Sn + "|").Substring(1);
                                 FalgUp = 1;
                             }
 
@@ -602,12 +601,12 @@ public partial class Shop_Default : System.Web.UI.Page
                                 {
 
                                     // With 10 or more entries, the last one is dropped before the
-                                    // new ID goes in front. This keeps the list from growing. Each
-                                    // kept entry ends with a comma.
+                                    // new ID goes in front. This keeps the list from growing. The
+                                    // kept entries are joined with commas.
                                     string tempList = "";
                                     for (int j = 0; j < (Array.Length - 1); j++)
                                     {
-                                        tempList += Array[j] + ",";
+                                        tempList += (j > 0 ? "," : "") + Array[j];
                                     }
                                     RunSql("Update F_订货会员 Set 商品ID='" + ID + "," + SqlText(tempList) + "' Where ID=" + Session["ShopClientID"]);
                                 }
@@ -617,17 +616,18 @@ public partial class Shop_Default : System.Web.UI.Page
                         {
                             // Handles a product that is already in the list. The column is cleared
                             // and rebuilt from every entry except this ID. The last statement then
-                            // writes this ID in front of the list as read at the start.
+                            // writes this ID in front of the rebuilt list.
                             Array = UserOrderRow["商品ID"].ToString().Split(',');
+                            string rebuilt = ID;
                             RunSql("Update F_订货会员 Set 商品ID='' Where ID=" + Session["ShopClientID"]);
                             foreach (string eveSku in Array)
                             {
                                 if (eveSku != ID)
                                 {
-                                    RunSql("Update F_订货会员 Set 商品ID=商品ID+'" + SqlText(eveSku) + ",' Where ID=" + Session["ShopClientID"]);
+                                    rebuilt += "," + eveSku;
                                 }
                             }
-                            RunSql("Update F_订货会员 Set 商品ID='" + ID + "," + SqlText(UserOrderRow["商品ID"]) + "' Where ID=" + Session["ShopClientID"]);
+                            RunSql("Update F_订货会员 Set 商品ID='" + SqlText(rebuilt) + "' Where ID=" + Session["ShopClientID"]);
                         }
                     }
                 }
@@ -761,8 +761,8 @@ public partial class Shop_Default : System.Web.UI.Page
                                         string[] Sku = strSku.Split(',');
                                         if (Sku[0].ToString() == ID)
                                         {
-                                            sCartValue = sCartValue.Replace(Sku[0] + "," + Sku[1] + "|",
-                                                Sku[0] + "," + Sn + "|");
+                                            sCartValue = ("|" + sCartValue).Replace("|" + Sku[0] + "," + Sku[1] + "|",
+                                                "|" + Sku[0] + "," + Sn + "|").Substring(1);
                                             FalgUp = 1;
                                         }
 
@@ -861,8 +861,8 @@ public partial class Shop_Default : System.Web.UI.Page
                                         string[] Sku = strSku.Split(',');
                                         if (Sku[0].ToString() == ID)
                                         {
-                                            sCartValue = sCartValue.Replace(Sku[0] + "," + Sku[1] + "|",
-                                                Sku[0] + "," + Sn + "|");
+                                            sCartValue = ("|" + sCartValue).Replace("|" + Sku[0] + "," + Sku[1] + "|",
+                                                "|" + Sku[0] + "," + Sn + "|").Substring(1);
                                             FalgUp = 1;
                                         }
 
@@ -961,8 +961,8 @@ public partial class Shop_Default : System.Web.UI.Page
                                         string[] Sku = strSku.Split(',');
                                         if (Sku[0].ToString() == ID)
                                         {
-                                            sCartValue = sCartValue.Replace(Sku[0] + "," + Sku[1] + "|",
-                                                Sku[0] + "," + Sn + "|");
+                                            sCartValue = ("|" + sCartValue).Replace("|" + Sku[0] + "," + Sku[1] + "|",
+                                                "|" + Sku[0] + "," + Sn + "|").Substring(1);
                                             FalgUp = 1;
                                         }
 
@@ -1061,8 +1061,8 @@ public partial class Shop_Default : System.Web.UI.Page
                                         string[] Sku = strSku.Split(',');
                                         if (Sku[0].ToString() == ID)
                                         {
-                                            sCartValue = sCartValue.Replace(Sku[0] + "," + Sku[1] + "|",
-                                                Sku[0] + "," + Sn + "|");
+                                            sCartValue = ("|" + sCartValue).Replace("|" + Sku[0] + "," + Sku[1] + "|",
+                                                "|" + Sku[0] + "," + Sn + "|").Substring(1);
                                             FalgUp = 1;
                                         }
 
@@ -1161,8 +1161,8 @@ public partial class Shop_Default : System.Web.UI.Page
                                         string[] Sku = strSku.Split(',');
                                         if (Sku[0].ToString() == ID)
                                         {
-                                            sCartValue = sCartValue.Replace(Sku[0] + "," + Sku[1] + "|",
-                                                Sku[0] + "," + Sn + "|");
+                                            sCartValue = ("|" + sCartValue).Replace("|" + Sku[0] + "," + Sku[1] + "|",
+                                                "|" + Sku[0] + "," + Sn + "|").Substring(1);
                                             FalgUp = 1;
                                         }
 
@@ -1261,8 +1261,8 @@ public partial class Shop_Default : System.Web.UI.Page
                                         string[] Sku = strSku.Split(',');
                                         if (Sku[0].ToString() == ID)
                                         {
-                                            sCartValue = sCartValue.Replace(Sku[0] + "," + Sku[1] + "|",
-                                                Sku[0] + "," + Sn + "|");
+                                            sCartValue = ("|" + sCartValue).Replace("|" + Sku[0] + "," + Sku[1] + "|",
+                                                "|" + Sku[0] + "," + Sn + "|").Substring(1);
                                             FalgUp = 1;
                                         }
 
@@ -1325,7 +1325,7 @@ public partial class Shop_Default : System.Web.UI.Page
                                         string tempList = "";
                                         for (int j = 0; j < (Array.Length - 1); j++)
                                         {
-                                            tempList += Array[j] + ",";
+                                            tempList += (j > 0 ? "," : "") + Array[j];
                                         }
                                         RunSql("Update F_订货会员 Set 商品ID='" + ID + "," + SqlText(tempList) + "' Where ID=" + Session["ShopClientID"]);
                                     }
@@ -1334,15 +1334,16 @@ public partial class Shop_Default : System.Web.UI.Page
                             else
                             {
                                 Array = UserOrderRow["商品ID"].ToString().Split(',');
+                                string rebuilt = ID;
                                 RunSql("Update F_订货会员 Set 商品ID='' Where ID=" + Session["ShopClientID"]);
                                 foreach (string eveSku in Array)
                                 {
                                     if (eveSku != ID)
                                     {
-                                        RunSql("Update F_订货会员 Set 商品ID=商品ID+'" + SqlText(eveSku) + ",' Where ID=" + Session["ShopClientID"]);
+                                        rebuilt += "," + eveSku;
                                     }
                                 }
-                                RunSql("Update F_订货会员 Set 商品ID='" + ID + "," + SqlText(UserOrderRow["商品ID"]) + "' Where ID=" + Session["ShopClientID"]);
+                                RunSql("Update F_订货会员 Set 商品ID='" + SqlText(rebuilt) + "' Where ID=" + Session["ShopClientID"]);
                             }
                         }
                     }
