@@ -230,7 +230,7 @@ public partial class Mall_Default : FunClass
         DataRow oRow = RunDataRow("Select 数量 From 购物车 Where 客户ID=" + Session["ShopClientID"] + " And 产品ID=" + lbSn.CssClass);
         if (oRow != null)
         {
-            if (StrToFloat(oRow["数量"].ToString(),0) <= 10)
+            if (StrToFloat(oRow["数量"].ToString(),0) <= 10 && lbSn.Items.FindByValue(oRow["数量"].ToString()) != null)
                 lbSn.SelectedValue = oRow["数量"].ToString();
             else
                 lbSn.Items.Insert(0, new ListItem(oRow["数量"].ToString() + lbSn.DataTextField, oRow["数量"].ToString()));
@@ -336,6 +336,13 @@ public partial class Mall_Default : FunClass
         }
         if (StrToFloat(oRow["限购数量"], 0) > 0 && StrToFloat(tbQgSn.Text, 0) > StrToFloat(oRow["限购数量"], 0))
         { ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('订购数量大于限购数量（" + oRow["限购数量"] + "件）');", true); return; }
+        if (StrToFloat(oRow["已团数量"], 0) >= StrToFloat(oRow["成团数量"], 0))
+        {
+            ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('商品数量已抢购完(" + oRow["成团数量"] + "件)，活动结束。');", true);
+            ibQgBuy.Enabled = false;
+            ibQgBuy.ImageUrl = "Images/tg12.jpg";
+            return;
+        }
 
         string myCSn = tbQgSn.Text;
         string myCommID = oRow["CommID"].ToString();
