@@ -23,9 +23,9 @@ public class Shop_OrderThList : FunClass
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["ShopClientID"].ToString() == DemoID)
+        if (Convert.ToString(Session["ShopClientID"]) == DemoID)
         {
-            ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('请登录后留言！'); location='Login.aspx';", true);
+            Response.Write("<script language=javascript>alert('请登录后留言！'); location='Login.aspx';</script>");
             Response.End();
         }
        ChkShopLogin();//检查网上客户是否登录
