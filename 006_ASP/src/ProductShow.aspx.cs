@@ -88,7 +88,7 @@ public partial class Shop_ProductShow : FunClass
             MsgBox("该商品最低起订量" + dr["起订量"] + dr["计量单位"] + "，订购数不足！");
             return;
         }
-        if (Session["缺货处理"].ToString() == "0" && StrToFloat(dr["库存数"].ToString(), 0) <= StrToFloat(MySn, 0))
+        if (Session["缺货处理"].ToString() == "0" && StrToFloat(dr["库存数"].ToString(), 0) < StrToFloat(MySn, 0))
         {
             MsgBox("该商品库存不足(" + (StrToFloat(dr["库存数"].ToString(), 0) - StrToFloat(MySn, 0)).ToString() + ")，无法订购！");
             return;
