@@ -20,7 +20,7 @@ public class Shop_HuanHuo : FunClass {
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["ShopClientID"].ToString()== DemoID)
+        if (Convert.ToString(Session["ShopClientID"])== DemoID)
         {
             Response.Redirect("Login.aspx");
             Response.End();
