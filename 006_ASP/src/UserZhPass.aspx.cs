@@ -55,6 +55,7 @@ public partial class Shop_UserZhPass : FunClass
             string T = tbUserName.Text.Trim() + " 您好：<br>找回密码验证码【" + PassCode + "】";
             Session["PassCode"] = PassCode;
             Session["PassUser"] = tbUserName.Text.Trim();
+            Session["PassTries"] = 0;
 
             string outT = SendMail(tbMail.Text.Trim(), Session["CoTitle"] + "-找回密码", T.Replace(Convert.ToChar("\n").ToString(), "<br>"));
 
@@ -78,6 +79,13 @@ public partial class Shop_UserZhPass : FunClass
     {
         if (Session["PassCode"] == null || Session["PassUser"] == null || tbCode.Text.Trim() != Session["PassCode"].ToString())
         {
+            // Five wrong codes void the mailed code; a new one must be asked for.
+            Session["PassTries"] = Convert.ToInt32(Session["PassTries"]) + 1;
+            if (Convert.ToInt32(Session["PassTries"]) >= 5)
+            {
+                Session["PassCode"] = null;
+                Session["PassUser"] = null;
+            }
             MsgBox("邮件【验证码】不正确！");
             return;
         }
