@@ -38,7 +38,7 @@ public partial class _UpData : FunClass
 
         foreach (DataRow DtR in DtT.Rows)
         {
-            RunSql("Update S_订购单 Set 数量=" + DtR[1] + ",订单金额=" + DtR[2] + "+运费-优惠金额 Where 订单号='" + DtR[0] + "'");
+            RunSql("Update S_订购单 Set 数量=" + (DtR.IsNull(1) ? "0" : DtR[1].ToString()) + ",订单金额=" + (DtR.IsNull(2) ? "0" : DtR[2].ToString()) + "+运费-优惠金额 Where 订单号='" + DtR[0] + "'");
         }
 
 
