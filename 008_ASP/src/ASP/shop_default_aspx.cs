@@ -495,11 +495,10 @@ namespace ASP {
         
         private void @__Render__control14(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             this.WriteUTF8ResourceString(@__w, 47121, 410, true);
-            // This writes straight to Response rather than to the writer used by the surrounding
-            // output, so its placement in the final page depends on the two streams staying in
-            // step.
+            // This writes to the same writer as the surrounding output, so it lands in place
+            // inside the item markup.
             if ((System.Convert.ToBoolean(this.Session["图片显示"]) == false)) {
-                this.Response.Write("style=\'DISPLAY:none\'");
+                @__w.Write("style=\'DISPLAY:none\'");
             }
             parameterContainer.Controls[0].RenderControl(@__w);
             parameterContainer.Controls[1].RenderControl(@__w);
@@ -748,7 +747,7 @@ namespace ASP {
         private void @__Render__control24(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             this.WriteUTF8ResourceString(@__w, 47531, 411, true);
             if ((System.Convert.ToBoolean(this.Session["图片显示"]) == false)) {
-                this.Response.Write("style=\'DISPLAY:none\'");
+                @__w.Write("style=\'DISPLAY:none\'");
             }
             parameterContainer.Controls[0].RenderControl(@__w);
             parameterContainer.Controls[1].RenderControl(@__w);
@@ -1012,7 +1011,7 @@ namespace ASP {
         private void @__Render__control34(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             this.WriteUTF8ResourceString(@__w, 47942, 410, true);
             if ((System.Convert.ToBoolean(this.Session["图片显示"]) == false)) {
-                this.Response.Write("style=\'DISPLAY:none\'");
+                @__w.Write("style=\'DISPLAY:none\'");
             }
             parameterContainer.Controls[0].RenderControl(@__w);
             parameterContainer.Controls[1].RenderControl(@__w);
