@@ -649,7 +649,7 @@ namespace ASP {
         private void @__Render__control15(System.Web.UI.HtmlTextWriter __w, System.Web.UI.Control parameterContainer) {
             parameterContainer.Controls[0].RenderControl(__w);
             if ((System.Convert.ToBoolean(((System.Web.UI.Page)(this)).Session["图片显示"]) == false)) {
-                ((System.Web.UI.Page)(this)).Response.Write("style=\'DISPLAY:none\'");
+                __w.Write("style=\'DISPLAY:none\'");
             }
             parameterContainer.Controls[1].RenderControl(__w);
             parameterContainer.Controls[2].RenderControl(__w);
