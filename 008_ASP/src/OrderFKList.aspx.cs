@@ -31,7 +31,7 @@ public partial class Shop_OrderFKList : FunClass
 
     protected void GetInfo()
     {
-        DataTable DataTable = RunDataTable("Select * From M_收付款 Where (日期>=#" + tbBeginDate.Text.Replace("#", "") + "# And 日期<=#" + tbEndDate.Text.Replace("#", "") + "#) And 客户名称='" + Session["公司"] + "' Order By 日期 Desc,ID Desc");
+        DataTable DataTable = RunDataTable("Select * From M_收付款 Where (日期>=#" + tbBeginDate.Text.Replace("#", "") + "# And 日期<=#" + tbEndDate.Text.Replace("#", "") + "#) And 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "' Order By 日期 Desc,ID Desc");
         PagedDataSource ps = new PagedDataSource();
         ps.DataSource = DataTable.DefaultView;
         ps.AllowPaging = true;
@@ -101,7 +101,7 @@ public partial class Shop_OrderFKList : FunClass
         string Key = tbKey.Text.Replace("'", "''");
         if (tbKey.Text.Trim() != "") Tj += " And ((订单号 like ('%" + Key + "%')) or (流水账号 like ('%" + Key + "%')))  ";
         if (ddlType.SelectedIndex > 0) Tj += " And 收付方式='" + ddlType.SelectedValue.Replace("'", "''") + "' ";
-        DataTable DataTable = RunDataTable("Select * From M_收付款 Where 客户名称='" + Session["公司"] + "'" + Tj + " Order By 日期 Desc,ID Desc");
+        DataTable DataTable = RunDataTable("Select * From M_收付款 Where 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "'" + Tj + " Order By 日期 Desc,ID Desc");
         PagedDataSource ps = new PagedDataSource();
         ps.DataSource = DataTable.DefaultView;
         ps.AllowPaging = true;
@@ -128,8 +128,11 @@ public partial class Shop_OrderFKList : FunClass
         float ZC = 0;
         foreach (DataRow Row in DataTable.Rows)
         {
-            if (Row["收付方式"].ToString() == "销售退款" || Row["收付方式"].ToString() == "会员充值") ZC += FunClass.StrToFloat(Row["金额"], 0);
-            else SZ += FunClass.StrToFloat(Row["金额"], 0);
+            if (Row["收付方式"].ToString() == "会员充值") ZC += FunClass.StrToFloat(Row["金额"], 0);
+            if (Row["收付方式"].ToString() == "充值退款") ZC -= FunClass.StrToFloat(Row["金额"], 0);
+
+            if (Row["收付方式"].ToString() == "销售收款") SZ += FunClass.StrToFloat(Row["金额"], 0);
+            if (Row["收付方式"].ToString() == "销售退货") SZ -= FunClass.StrToFloat(Row["金额"], 0);
         }
 
         lbHjSr.Text = SZ.ToString("F2");
