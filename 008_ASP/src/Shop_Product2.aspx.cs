@@ -236,11 +236,11 @@ public partial class Shop_Product2 : FunClass
         {
             if (lbDir.Text.Trim() == "")
             {
-                lbDir.Text += Request.QueryString["Pp"].ToString();
+                lbDir.Text += HttpUtility.HtmlEncode(Request.QueryString["Pp"].ToString());
             }
             else
             {
-                lbDir.Text += " > " + Request.QueryString["Pp"].ToString();
+                lbDir.Text += " > " + HttpUtility.HtmlEncode(Request.QueryString["Pp"].ToString());
             }
         }
     }
