@@ -25,7 +25,7 @@ public partial class Shop_ShopBook : FunClass
         PagedDataSource pds = new PagedDataSource();
         pds.DataSource = dt.DefaultView;
         pds.AllowPaging = true;
-        pds.PageSize = 5;
+        pds.PageSize = AspNetPager.PageSize;
         int CurPage;
         if (Request.QueryString["Page"] != null)
             CurPage = Convert.ToInt32(Request.QueryString["Page"]);
