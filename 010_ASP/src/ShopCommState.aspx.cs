@@ -226,6 +226,7 @@ public partial class Shop_ShopCommState : FunClass
 
         RunSql("Delete From 购物车 Where 客户ID=" + Session["ShopClientID"] + " And ID=" + MyID);
         GetInfo();
+        ibUpdata_Click(this, null);
     }
 
     protected void ibCartEdit_Click(object sender, EventArgs e)
@@ -265,7 +266,7 @@ public partial class Shop_ShopCommState : FunClass
                 }
                 else
                 {
-                    RunSql("Insert Into 购物车 (客户ID,产品ID,数量,合计金额) values (" + Session["ShopClientID"] + "," + MyID + "," + StrToFloat(tbSnText, 0) + "," + MyMoney + ")");
+                    RunSql("Insert Into 购物车 (客户ID,产品ID,数量,价格,合计金额) values (" + Session["ShopClientID"] + "," + MyCommID + "," + StrToFloat(tbSnText, 0) + "," + MyPrice + "," + MyMoney + ")");
                 }
             }
         }
