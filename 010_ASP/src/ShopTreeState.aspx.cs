@@ -76,6 +76,7 @@ public class Shop_ShopTreeState : FunClass
         String strCriteria = "";
 
         strCriteria += " And 客户='" + SqlText(Session["公司"]) + "'";
+        strCriteria += " And (日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#)";
 
         DataTable dt = new DataTable();
         dt.Columns.Add(new DataColumn("类别名称", typeof(String)));
@@ -99,10 +100,9 @@ public class Shop_ShopTreeState : FunClass
         foreach (DataRow drW in dtGoodsType.Rows)
         {
             // The category match looks for "|" followed by the category code anywhere in the
-            // item's category field. The date range here is applied to the stock rows in the
-            // subquery, and the customer filter is applied to the order details through
-            // strCriteria.
-            strSql = "Select Sum(数量) As 合计数量,Sum(合计) As 销售总额 From S_订购单_明细 Where 商品编号 in (Select 商品编号 From S_商品库存 Where InStr(1,商品类别,'|" + SqlText(drW["编号"]) + "',0)<>0 And 日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#)" + strCriteria;
+            // item's category field. The date range and the customer filter are applied to the
+            // order details through strCriteria.
+            strSql = "Select Sum(数量) As 合计数量,Sum(合计) As 销售总额 From S_订购单_明细 Where 商品编号 in (Select 商品编号 From S_商品库存 Where InStr(1,商品类别,'|" + SqlText(drW["编号"]) + "',0)<>0)" + strCriteria;
             dr = RunDataRow(strSql);
 
             dr_ = dt.NewRow();
@@ -114,7 +114,7 @@ public class Shop_ShopTreeState : FunClass
             DataTable dtGoodsType1 = RunDataTable("Select * From A_商品类别 Where Len(编号)=4 And Left(编号,2)='" + SqlText(drW["编号"]) + "' Order By 排序");
             foreach (DataRow drW1 in dtGoodsType1.Rows)
             {
-                strSql = "Select Sum(数量) As 合计数量,Sum(合计) As 销售总额 From S_订购单_明细 Where 商品编号 in (Select 商品编号 From S_商品库存 Where InStr(1,商品类别,'|" + SqlText(drW1["编号"]) + "',0)<>0 And 日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#)" + strCriteria;
+                strSql = "Select Sum(数量) As 合计数量,Sum(合计) As 销售总额 From S_订购单_明细 Where 商品编号 in (Select 商品编号 From S_商品库存 Where InStr(1,商品类别,'|" + SqlText(drW1["编号"]) + "',0)<>0)" + strCriteria;
                 dr = RunDataRow(strSql);
 
                 dr_ = dt.NewRow();
@@ -128,7 +128,7 @@ public class Shop_ShopTreeState : FunClass
                 DataTable dtGoodsType2 = RunDataTable("Select * From A_商品类别 Where Len(编号)=6 And Left(编号,4)='" + SqlText(drW1["编号"]) + "' Order By 排序");
                 foreach (DataRow drW2 in dtGoodsType2.Rows)
                 {
-                    strSql = "Select Sum(数量) As 合计数量,Sum(合计) As 销售总额 From S_订购单_明细 Where 商品编号 in (Select 商品编号 From S_商品库存 Where InStr(1,商品类别,'|" + SqlText(drW2["编号"]) + "',0)<>0 And 日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#)" + strCriteria;
+                    strSql = "Select Sum(数量) As 合计数量,Sum(合计) As 销售总额 From S_订购单_明细 Where 商品编号 in (Select 商品编号 From S_商品库存 Where InStr(1,商品类别,'|" + SqlText(drW2["编号"]) + "',0)<>0)" + strCriteria;
                     dr = RunDataRow(strSql);
 
                     dr_ = dt.NewRow();
