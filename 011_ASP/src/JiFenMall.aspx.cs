@@ -75,8 +75,8 @@ public class Shop_JiFenMall : FunClass
         pds.CurrentPageIndex = Page - 1;
         OrderList0.DataSource = pds;
         OrderList0.DataBind();
-        // The pager counts 20 per page while the data source shows 10.
-        AspNetPager.PageSize = 20;
+        // The pager counts 10 per page, matching the data source.
+        AspNetPager.PageSize = 10;
         AspNetPager.RecordCount = Dt.Rows.Count;
         lbError0.Visible = Dt.Rows.Count > 0 ? false : true;
     }
