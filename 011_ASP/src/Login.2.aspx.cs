@@ -44,6 +44,7 @@ public partial class Shop_Login : ClassLib.PageBase
            ClassLib.Function.ShowError(this ,"您输入的验证码错误！") ;
 		   return;
         }
+		Session.Remove("code");
 		 Users user = UsersService.Login(tbHyUserName.Text,tbHyPassWord.Text);
 		 if (user != null)
 		 {
