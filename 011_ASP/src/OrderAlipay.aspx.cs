@@ -14,6 +14,10 @@ public partial class Shop_OrderAlipay : FunClass
            this.GetInfo();
            
        }
+       else if (!base.RunDataTrue("Select ID From S_订购单 Where 订单号='" + SqlStr(Request["OrderNo"]) + "' And 客户名称='" + SqlStr(Convert.ToString(Session["公司"])) + "'"))
+       {
+           Response.Redirect("OrderList.aspx");
+       }
 	}
 
 	/// <summary>
@@ -31,7 +35,7 @@ public partial class Shop_OrderAlipay : FunClass
 	{
         lbOrderNo.Text = Request["OrderNo"];
         DataRow dr = base.RunDataRow("Select * From S_订购单 Where 订单号='" + SqlStr(Request["OrderNo"]) + "'");
-        if (dr == null) { base.MsgBoxUrl("访问错误，订单号不存在！", "OrderList.aspx"); return; }
+        if (dr == null || dr["客户名称"].ToString() != Convert.ToString(Session["公司"])) { base.MsgBoxUrl("访问错误，订单号不存在！", "OrderList.aspx"); return; }
         lbMoney.Text = FunClass.StrToFloat(dr["订单金额"], 0f).ToString("F2").Replace("¥", "");
         lbMoney.ToolTip = dr["订单金额"].ToString();
         lbCo.Text = dr["客户名称"].ToString();
@@ -210,6 +214,10 @@ public partial class Shop_OrderAlipay : FunClass
     protected void Button2_Click(object sender, EventArgs e)
     {
         if (FunClass.StrToFloat(tbFkje0.Text, 0f) <= 0f) { base.MsgBox("付款金额不能小于0"); tbFkje0.Focus(); return; }
+        DataRow drChk = base.RunDataRow("Select IIF(IsNULL(Sum(金额)),0,Sum(金额)) From M_收付款 Where 订单号='" + SqlStr(Request["OrderNo"]) + "'");
+        lbWsk.ToolTip = Convert.ToString(FunClass.StrToFloat(lbMoney.ToolTip, 0f) - FunClass.StrToFloat(drChk[0].ToString(), 0f));
+        drChk = base.RunDataRow("Select 预存款 From Client Where ID=" + Session["ShopClientID"]);
+        lbYck.ToolTip = drChk["预存款"].ToString();
         if (FunClass.StrToFloat(tbFkje0.Text, 0f) > FunClass.StrToFloat(lbWsk.ToolTip, 0f)) { base.MsgBox("付款金额大于订单未付款金额"); tbFkje0.Focus(); return; }
         if (FunClass.StrToFloat(tbFkje0.Text, 0f) > FunClass.StrToFloat(lbYck.ToolTip, 0f)) { base.MsgBox("付款金额大于预存款余额，付款失败。"); tbFkje0.Focus(); return; }
 
