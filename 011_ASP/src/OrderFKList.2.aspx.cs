@@ -14,8 +14,8 @@ public partial class Shop_OrderFKList : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         Server.ScriptTimeout = 30000000;//设置脚本过期时间
-        int p = Session["公司"].ToString().IndexOf('-');
-        string TitleURL = Session["公司"].ToString().Substring(p + 1);
+        int p = Convert.ToString(Session["公司"]).IndexOf('-');
+        string TitleURL = Convert.ToString(Session["公司"]).Substring(p + 1);
         if (Session["管理员"] == null || Session["管理员"] == "" || Session["管理员"] == Session["公司"] || p < 0)
         {
             Response.Redirect("UserLogin.aspx?TB=" + TitleURL + "&StrURL=" + System.Web.HttpContext.Current.Request.Url);
