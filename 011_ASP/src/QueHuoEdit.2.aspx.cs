@@ -16,11 +16,6 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            if (tb_ShopMallOrderBLL.ExistsHuoDengDai(hdOrderNo.Value.Trim()) == false)
-            {
-                Response.Write("<script>alert('保存失败，【货未到货】订单处理状态下的订单才可修改！');window.history.go(-1);</script>");
-                return;
-            }
             if (Request.QueryString["OrderNo"] != null)
             {
                 ViewState["OrderNoID"] = Request.QueryString["OrderNo"];
@@ -37,6 +32,11 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (hfName != null)
                         hfName.Value = "\"" + tb_ShopMallOrderMod2.DelManName + " 正在审核 [" + int.Parse(ViewState["OrderNoID"].ToString()) + "] 订单,你只能留在此页面以保证订单审核操作!订单提交后可关闭此窗体!\"";
                     hdOrderNo.Value = tb_ShopMallOrderMod2.OrderNo;
+                    if (tb_ShopMallOrderBLL.ExistsHuoDengDai(hdOrderNo.Value.Trim()) == false)
+                    {
+                        Response.Write("<script>alert('保存失败，【货未到货】订单处理状态下的订单才可修改！');window.history.go(-1);</script>");
+                        return;
+                    }
                     //联系方式
                     联系人.Text = tb_ShopMallOrderMod2.DelName;
                     电话.Text = tb_ShopMallOrderMod2.DelTel;
@@ -54,8 +54,11 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                         单价1.Text = dr["PriceCost"].ToString();
                         
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, int.Parse(dr["Id"].ToString()));
-                        到货时间1.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
-                        备注1.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        if (tb_Shop_OrderRemark_itemMod != null)
+                        {
+                            到货时间1.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
+                            备注1.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        }
                     }
                     //缺货2
                     if (orderds.Tables[0].Rows.Count >= 2)
@@ -67,8 +70,11 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                         单价2.Text = dr["PriceCost"].ToString();
                         
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, int.Parse(dr["Id"].ToString()));
-                        到货时间2.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
-                        备注2.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        if (tb_Shop_OrderRemark_itemMod != null)
+                        {
+                            到货时间2.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
+                            备注2.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        }
                     }
                     //缺货3
                     if (orderds.Tables[0].Rows.Count >= 3)
@@ -80,8 +86,11 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                         单价3.Text = dr["PriceCost"].ToString();
                         
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, int.Parse(dr["Id"].ToString()));
-                        到货时间3.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
-                        备注3.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        if (tb_Shop_OrderRemark_itemMod != null)
+                        {
+                            到货时间3.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
+                            备注3.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        }
                     }
                     //缺货4
                     if (orderds.Tables[0].Rows.Count >= 4)
@@ -93,8 +102,11 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                         单价4.Text = dr["PriceCost"].ToString();
                         
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, int.Parse(dr["Id"].ToString()));
-                        到货时间4.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
-                        备注4.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        if (tb_Shop_OrderRemark_itemMod != null)
+                        {
+                            到货时间4.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
+                            备注4.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        }
                     }
                     //缺货5
                     if (orderds.Tables[0].Rows.Count >= 5)
@@ -106,8 +118,11 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                         单价5.Text = dr["PriceCost"].ToString();
                         
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, int.Parse(dr["Id"].ToString()));
-                        到货时间5.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
-                        备注5.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        if (tb_Shop_OrderRemark_itemMod != null)
+                        {
+                            到货时间5.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
+                            备注5.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        }
                     }
                     //缺货6
                     if (orderds.Tables[0].Rows.Count >= 6)
@@ -119,8 +134,11 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                         单价6.Text = dr["PriceCost"].ToString();
                         
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, int.Parse(dr["Id"].ToString()));
-                        到货时间6.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
-                        备注6.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        if (tb_Shop_OrderRemark_itemMod != null)
+                        {
+                            到货时间6.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
+                            备注6.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        }
                     }
                     //缺货7
                     if (orderds.Tables[0].Rows.Count >= 7)
@@ -132,8 +150,11 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                         单价7.Text = dr["PriceCost"].ToString();
                         
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, int.Parse(dr["Id"].ToString()));
-                        到货时间7.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
-                        备注7.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        if (tb_Shop_OrderRemark_itemMod != null)
+                        {
+                            到货时间7.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
+                            备注7.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        }
                     }
                     //缺货8
                     if (orderds.Tables[0].Rows.Count >= 8)
@@ -145,8 +166,11 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                         单价8.Text = dr["PriceCost"].ToString();
                         
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, int.Parse(dr["Id"].ToString()));
-                        到货时间8.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
-                        备注8.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        if (tb_Shop_OrderRemark_itemMod != null)
+                        {
+                            到货时间8.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
+                            备注8.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        }
                     }
                     //缺货9
                     if (orderds.Tables[0].Rows.Count >= 9)
@@ -158,8 +182,11 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                         单价9.Text = dr["PriceCost"].ToString();
                         
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, int.Parse(dr["Id"].ToString()));
-                        到货时间9.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
-                        备注9.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        if (tb_Shop_OrderRemark_itemMod != null)
+                        {
+                            到货时间9.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
+                            备注9.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        }
                     }
                     //缺货10
                     if (orderds.Tables[0].Rows.Count >= 10)
@@ -171,11 +198,23 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                         单价10.Text = dr["PriceCost"].ToString();
                         
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, int.Parse(dr["Id"].ToString()));
-                        到货时间10.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
-                        备注10.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        if (tb_Shop_OrderRemark_itemMod != null)
+                        {
+                            到货时间10.Text = tb_Shop_OrderRemark_itemMod.WarehouseTime;
+                            备注10.Text = tb_Shop_OrderRemark_itemMod.GoodsContent;
+                        }
                     }
                 }
             }
+        }
+    }
+
+    private void SaveRemarkText(int itemNo, string warehouseTime, string goodsContent)
+    {
+        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, itemNo);
+        if (tb_Shop_OrderRemark_itemMod != null)
+        {
+            tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, itemNo, warehouseTime, goodsContent, tb_Shop_OrderRemark_itemMod.UpLoadFileName);
         }
     }
 
@@ -188,11 +227,18 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
         }
         if (ViewState["OrderNoID"] != null)
         {
+            tb_ShopMallOrder tb_ShopMallOrderMod = tb_ShopMallOrderBLL.GetModel(int.Parse(ViewState["OrderNoID"].ToString()));
+            if (tb_ShopMallOrderMod == null || tb_ShopMallOrderMod.OrderNo != hdOrderNo.Value || (tb_ShopMallOrderMod.Carrier != Session["部门"].ToString() && Session["职务"].ToString() != "管理员权限"))
+            {
+                Response.Write("<script language=javascript>alert('您无查看此订单的权限！');window.close();</script>");
+                return;
+            }
             #region 缺货图片上传
             if (hdOrderNo.Value != "")
             {
 
-                string type = ".JPG,.PNS,.GIF,.BMP,.jpg,.pns,.gif,.bmp";//需要上传文件类型
+                string[] type = ".JPG,.PNG,.GIF,.BMP,.jpg,.png,.gif,.bmp".Split(',');//需要上传文件类型
+                if (upflie1.PostedFile.FileName == "") SaveRemarkText(1, 到货时间1.Text.Trim(), 备注1.Text.Trim());
                 if (upflie1.PostedFile.FileName != "") //缺货1
                 {
                     string upPath = upflie1.PostedFile.FileName; //要上传文件的路径
@@ -200,7 +246,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
                     if (type.Contains(fileType))
                     {
-                        string fileName = hdOrderNo.Value + "-quehuo-" + DateTime.Now.ToString("yyyyMMddhhmmss")+ fileType;
+                        string fileName = hdOrderNo.Value + "-quehuo-1-" + DateTime.Now.ToString("yyyyMMddhhmmss")+ fileType;
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 1);
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
@@ -214,11 +260,12 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie1.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 1, 到货时间1.Text.Trim(), 备注1.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 1, 到货时间1.Text.Trim(), 备注1.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
                 }
+                if (upflie2.PostedFile.FileName == "") SaveRemarkText(2, 到货时间2.Text.Trim(), 备注2.Text.Trim());
                 if (upflie2.PostedFile.FileName != "") //缺货2
                 {
                     string upPath = upflie2.PostedFile.FileName; //要上传文件的路径
@@ -226,7 +273,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
                     if (type.Contains(fileType))
                     {
-                        string fileName = hdOrderNo.Value + "-quehuo-" + DateTime.Now.ToString("yyyyMMddhhmmss")+ fileType;
+                        string fileName = hdOrderNo.Value + "-quehuo-2-" + DateTime.Now.ToString("yyyyMMddhhmmss")+ fileType;
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 2);
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
@@ -240,11 +287,12 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie2.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 2, 到货时间2.Text.Trim(), 备注2.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 2, 到货时间2.Text.Trim(), 备注2.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
                 }
+                if (upflie3.PostedFile.FileName == "") SaveRemarkText(3, 到货时间3.Text.Trim(), 备注3.Text.Trim());
                 if (upflie3.PostedFile.FileName != "") //缺货3
                 {
                     string upPath = upflie3.PostedFile.FileName; //要上传文件的路径
@@ -252,7 +300,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
                     if (type.Contains(fileType))
                     {
-                        string fileName = hdOrderNo.Value + "-quehuo-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
+                        string fileName = hdOrderNo.Value + "-quehuo-3-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 3);
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
@@ -266,11 +314,12 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie3.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 3, 到货时间3.Text.Trim(), 备注3.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 3, 到货时间3.Text.Trim(), 备注3.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
                 }
+                if (upflie4.PostedFile.FileName == "") SaveRemarkText(4, 到货时间4.Text.Trim(), 备注4.Text.Trim());
                 if (upflie4.PostedFile.FileName != "") //缺货4
                 {
                     string upPath = upflie4.PostedFile.FileName; //要上传文件的路径
@@ -278,7 +327,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
                     if (type.Contains(fileType))
                     {
-                        string fileName = hdOrderNo.Value + "-quehuo-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
+                        string fileName = hdOrderNo.Value + "-quehuo-4-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 4);
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
@@ -292,11 +341,12 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie4.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 4, 到货时间4.Text.Trim(), 备注4.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 4, 到货时间4.Text.Trim(), 备注4.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
                 }
+                if (upflie5.PostedFile.FileName == "") SaveRemarkText(5, 到货时间5.Text.Trim(), 备注5.Text.Trim());
                 if (upflie5.PostedFile.FileName != "") //缺货5
                 {
                     string upPath = upflie5.PostedFile.FileName; //要上传文件的路径
@@ -304,7 +354,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
                     if (type.Contains(fileType))
                     {
-                        string fileName = hdOrderNo.Value + "-quehuo-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
+                        string fileName = hdOrderNo.Value + "-quehuo-5-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 5);
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
@@ -318,11 +368,12 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie5.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 5, 到货时间5.Text.Trim(), 备注5.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 5, 到货时间5.Text.Trim(), 备注5.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
                 }
+                if (upflie6.PostedFile.FileName == "") SaveRemarkText(6, 到货时间6.Text.Trim(), 备注6.Text.Trim());
                 if (upflie6.PostedFile.FileName != "") //缺货6
                 {
                     string upPath = upflie6.PostedFile.FileName; //要上传文件的路径
@@ -330,7 +381,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
                     if (type.Contains(fileType))
                     {
-                        string fileName = hdOrderNo.Value + "-quehuo-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
+                        string fileName = hdOrderNo.Value + "-quehuo-6-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 6);
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
@@ -344,11 +395,12 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie6.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 6, 到货时间6.Text.Trim(), 备注6.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 6, 到货时间6.Text.Trim(), 备注6.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
                 }
+                if (upflie7.PostedFile.FileName == "") SaveRemarkText(7, 到货时间7.Text.Trim(), 备注7.Text.Trim());
                 if (upflie7.PostedFile.FileName != "") //缺货7
                 {
                     string upPath = upflie7.PostedFile.FileName; //要上传文件的路径
@@ -356,7 +408,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
                     if (type.Contains(fileType))
                     {
-                        string fileName = hdOrderNo.Value + "-quehuo-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
+                        string fileName = hdOrderNo.Value + "-quehuo-7-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 7);
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
@@ -370,11 +422,12 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie7.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 7, 到货时间7.Text.Trim(), 备注7.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 7, 到货时间7.Text.Trim(), 备注7.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
                 }
+                if (upflie8.PostedFile.FileName == "") SaveRemarkText(8, 到货时间8.Text.Trim(), 备注8.Text.Trim());
                 if (upflie8.PostedFile.FileName != "") //缺货8
                 {
                     string upPath = upflie8.PostedFile.FileName; //要上传文件的路径
@@ -382,7 +435,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
                     if (type.Contains(fileType))
                     {
-                        string fileName = hdOrderNo.Value + "-quehuo-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
+                        string fileName = hdOrderNo.Value + "-quehuo-8-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 8);
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
@@ -396,11 +449,12 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie8.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 8, 到货时间8.Text.Trim(), 备注8.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 8, 到货时间8.Text.Trim(), 备注8.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
                 }
+                if (upflie9.PostedFile.FileName == "") SaveRemarkText(9, 到货时间9.Text.Trim(), 备注9.Text.Trim());
                 if (upflie9.PostedFile.FileName != "") //缺货9
                 {
                     string upPath = upflie9.PostedFile.FileName; //要上传文件的路径
@@ -408,7 +462,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
                     if (type.Contains(fileType))
                     {
-                        string fileName = hdOrderNo.Value + "-quehuo-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
+                        string fileName = hdOrderNo.Value + "-quehuo-9-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 9);
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
@@ -422,11 +476,12 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie9.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 9, 到货时间9.Text.Trim(), 备注9.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 9, 到货时间9.Text.Trim(), 备注9.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
                 }
+                if (upflie10.PostedFile.FileName == "") SaveRemarkText(10, 到货时间10.Text.Trim(), 备注10.Text.Trim());
                 if (upflie10.PostedFile.FileName != "") //缺货10
                 {
                     string upPath = upflie10.PostedFile.FileName; //要上传文件的路径
@@ -434,7 +489,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
                     if (type.Contains(fileType))
                     {
-                        string fileName = hdOrderNo.Value + "-quehuo-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
+                        string fileName = hdOrderNo.Value + "-quehuo-10-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
                         tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value,10);
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
@@ -448,7 +503,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie10.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 10, 到货时间10.Text.Trim(), 备注10.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 10, 到货时间10.Text.Trim(), 备注10.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
