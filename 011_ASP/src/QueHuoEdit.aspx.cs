@@ -95,7 +95,7 @@ public partial class Shop_QueHuoEdit : FunClass
                         }
                         else
                         {
-                            string gfname = DateTime.Now.ToString("yyyyMMddHHmmssfff");
+                            string gfname = DateTime.Now.ToString("yyyyMMddHHmmssfff") + "_" + i;
                             fname = gfname + "." + fu.ToLower();
                             up.PostedFile.SaveAs(Server.MapPath("../UploadFiles/Images/" + fname));
                         }
