@@ -8,7 +8,7 @@ public partial class Shop_ShopBook : FunClass
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["ShopClientID"].ToString() == DemoID)
+        if (Convert.ToString(Session["ShopClientID"]) == DemoID)
         {
             Response.Redirect("Login.aspx");
             Response.End();
@@ -25,7 +25,7 @@ public partial class Shop_ShopBook : FunClass
         PagedDataSource ps = new PagedDataSource();
         ps.DataSource = Tab.DefaultView;
         ps.AllowPaging = true;
-        ps.PageSize = 5;
+        ps.PageSize = AspNetPager.PageSize;
         int i;
         if (Request.QueryString["Page"] != null)
         {
