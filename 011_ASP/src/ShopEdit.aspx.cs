@@ -38,7 +38,9 @@ public partial class Shop_ShopEdit : FunClass, IRequiresSessionState
         tbAddr.Text = dr["地址"].ToString();
         tbCode.Text = dr["邮编"].ToString();
         tbWeb.Text = dr["网址"].ToString();
-        ddlEMS.SelectedValue = dr["默认物流"].ToString();
+        if (ddlEMS.Items.FindByValue(dr["默认物流"].ToString()) != null) {
+            ddlEMS.SelectedValue = dr["默认物流"].ToString();
+        }
     }
     //存储客户资料
     protected void Button1_Click(object sender, EventArgs e)
