@@ -231,6 +231,11 @@ public partial class Shop_OrderEdit : FunClass
             }
 
             DataRow dr = RunDataRow("Select 库存数,限购数量,起订量,计量单位 From S_商品库存 Where ID=" + comm);
+            if (Session["缺货处理"].ToString() == "0" && StrToFloat(dr["库存数"].ToString(), 0) < StrToFloat(sn, 0))
+            {
+                ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('库存不足(" + (StrToFloat(dr["库存数"].ToString(), 0) - StrToFloat(sn, 0)) + ")');", true);
+                return;
+            }
             if (StrToFloat(dr["限购数量"], 0) > 0 && StrToFloat(sn, 0) > StrToFloat(dr["限购数量"], 0))
             {
                 ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('该商品最大限购" + dr["限购数量"] + dr["计量单位"] + "，无法订购！');", true);
@@ -254,7 +259,7 @@ public partial class Shop_OrderEdit : FunClass
         }
         else
         {
-            RunSql("Update S_订购单 Set 订单金额=" + (StrToFloat(lbMoneyOK.ToolTip, 0) + StrToFloat(dr2["运费"].ToString(), 0)) + ",数量=" + lbSnCount.Text + " Where 订单号='" + lbOrderNo.Text + "'");
+            RunSql("Update S_订购单 Set 订单金额=" + (StrToFloat(lbMoneyOK.ToolTip, 0) + ((StrToFloat(lb免运费金额.ToolTip, 0) > 0 && StrToFloat(lbMoneyOK.ToolTip, 0) >= StrToFloat(lb免运费金额.ToolTip, 0)) ? 0 : StrToFloat(dr2["运费"].ToString(), 0))) + ",数量=" + lbSnCount.Text + " Where 订单号='" + lbOrderNo.Text + "'");
         }
     }
 
