@@ -25,7 +25,7 @@ public class Shop_OrderFKList : FunClass
     protected void Page_Load(object sender, System.EventArgs e)
     {
 		//检查会员是否已经登陆
-		if(Session["ShopClientID"].ToString()==DemoID) {Response.Redirect("Login.aspx");Response.End();}
+		if(Convert.ToString(Session["ShopClientID"])==DemoID) {Response.Redirect("Login.aspx");Response.End();}
 		ChkShopLogin();
 
 		//第一次读取
@@ -99,6 +99,8 @@ public class Shop_OrderFKList : FunClass
 		//收付方式
 		if (ddlType.SelectedIndex>0)
 			Str=Str+" And 收付方式='"+ddlType.SelectedValue.Replace("'","''")+"' ";
+		//日期范围
+		Str=Str+" And (日期>=#"+tbBeginDate.Text.Replace("#","")+"# And 日期<=#"+tbEndDate.Text.Replace("#","")+"#) ";
 		
 	//读取显示数据
     DataTable dt;
