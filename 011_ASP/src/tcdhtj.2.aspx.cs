@@ -23,7 +23,7 @@ public class Shop_TcDhTj : FunClass
 	protected void Page_Load(object sender, EventArgs e)
 	{
 		//检查会员是否已经登陆，如果没有登陆转向登陆页面
-		if(Session["ShopClientId"].ToString()==DemoID) {Response.Redirect("Login.aspx");Response.End();}
+		if(Session["ShopClientId"]==null || Session["ShopClientId"].ToString()==DemoID) {Response.Redirect("Login.aspx");Response.End();}
 		ChkShopLogin();
 
 		//第一次读取页面
