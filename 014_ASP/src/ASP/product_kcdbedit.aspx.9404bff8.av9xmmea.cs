@@ -1226,14 +1226,14 @@ namespace ASP {
             __parser.AddParsedSubObject(__ctrl10);
             
             #line 1 "N:\BS\IDS\Product\KcdbEdit.aspx"
-            System.Web.UI.WebControls.ImageButton __ctrl11 = this.__BuildControlibUpdata();
+            System.Web.UI.WebControls.LinkButton __ctrl11 = this.__BuildControlLinkButton1();
             
             #line default
             #line hidden
             __parser.AddParsedSubObject(__ctrl11);
             
             #line 1 "N:\BS\IDS\Product\KcdbEdit.aspx"
-            System.Web.UI.WebControls.LinkButton __ctrl12 = this.__BuildControlLinkButton1();
+            System.Web.UI.WebControls.ImageButton __ctrl12 = this.__BuildControlibUpdata();
             
             #line default
             #line hidden
@@ -1264,8 +1264,8 @@ namespace ASP {
             
             #line 8 "N:\BS\IDS\Product\KcdbEdit.aspx"
             // Controls[0..13] here must match the order children were added in __BuildControlform1
-            // (label, three dropdowns, date, memo, three sort buttons, repeater, ibUpdata,
-            // LinkButton1, lbOrderCount, Button1); adding or reordering a child there without
+            // (label, three dropdowns, date, memo, three sort buttons, repeater, LinkButton1,
+            // ibUpdata, lbOrderCount, Button1); adding or reordering a child there without
             // updating these indexes renders the wrong control in each slot.
             parameterContainer.Controls[0].RenderControl(__w);
             this.WriteUTF8ResourceString(__w, 27686, 404, false);
@@ -1321,8 +1321,8 @@ namespace ASP {
             this.WriteUTF8ResourceString(__w, 29275, 495, true);
             
             #line 48 "N:\BS\IDS\Product\KcdbEdit.aspx"
-            // Controls[10] is LinkButton1 and Controls[11] is ibUpdata, so the render order
-            // differs from the order the buttons were built in; keep both in step when editing.
+            // Controls[10] is LinkButton1 and Controls[11] is ibUpdata, matching the order the
+            // buttons were added in; keep both in step when editing.
             parameterContainer.Controls[10].RenderControl(__w);
             __w.Write("</div>\r\n          </td>\r\n      <td><div align=\"right\">&nbsp;\r\n          ");
             
