@@ -195,6 +195,11 @@ public partial class Product_KcPdAdd : FunClass
             // the page.
             RunSql("Update S_盘点单_明细 Set 盘点单号='" + lbOrderIndex.Text.Replace("'", "''") + "' Where 经手人='" + Convert.ToString(Session["UserName"]).Replace("'", "''") + "' And 盘点单号=''");
         }
+        else
+        {
+            MsgBox("保存失败！");
+            return;
+        }
 
         // Sets the dialog's return value to 1 and closes it, so the opening window can tell that a
         // sheet was saved.
