@@ -116,6 +116,13 @@ public partial class Product_QiTaCuKu : FunClass
             ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('没有使用权限！');", true);
             return;
         }
+        DataRow drState = RunDataRow("Select State From C_其它出库 Where 订单号='" + SqlText((sender as ImageButton).CommandName) + "'");
+        if (drState == null || Convert.ToString(drState["State"]) != (sender as ImageButton).CommandArgument)
+        {
+            ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('订单状态已变更！');", true);
+            GetInfo();
+            return;
+        }
         DataTable dt = RunDataTable("Select 商品编号,商品名称,仓库,数量,价格,单位 From C_其它出库_明细 Where 订单号='" + SqlText((sender as ImageButton).CommandName) + "'");
         if ((sender as ImageButton).CommandArgument == "0")
         {
@@ -148,6 +155,7 @@ public partial class Product_QiTaCuKu : FunClass
             DataRow dr = RunDataRow("Select 日期,经手人 From C_其它出库 Where 订单号='" + SqlText((sender as ImageButton).CommandName) + "'");
             RunSql("Update C_其它出库_明细 Set State=1,日期='" + SqlText(dr["日期"].ToString()) + "',经手人='" + SqlText(dr["经手人"].ToString()) + "' Where 订单号='" + SqlText((sender as ImageButton).CommandName) + "'");
             ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('订单【出库】完成！');", true);
+            GetInfo();
         }
         else
         {
@@ -158,6 +166,7 @@ public partial class Product_QiTaCuKu : FunClass
             RunSql("Update C_其它出库 Set State=0 Where 订单号='" + SqlText((sender as ImageButton).CommandName) + "'");
             RunSql("Update C_其它出库_明细 Set State=0 Where 订单号='" + SqlText((sender as ImageButton).CommandName) + "'");
             ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('订单【反出库】完成！');", true);
+            GetInfo();
         }
     }
     protected void LinkButton2_Click(object sender, EventArgs e)
