@@ -221,6 +221,7 @@ public class Product_SellToBuy : FunClass, System.Web.SessionState.IRequiresSess
             // SqlText.
             strSql = String.Format(strSql, SqlText(lbOrderIndex.Text), SqlText(dr["商品编号"]), SqlText(dr["商品名称"]), SqlText(dr["规格"]), SqlText(dr["仓库"]), SqlText(dr["单位"]), dr["数量"], dr["进货价"], dr["合计"], SqlText(tbCo.Text), SqlText(tbDate.Text));
             RunSql(strSql);
+            RunSql("Delete From T_进货明细 Where ID=" + StrToInt(dr["ID"].ToString()));
         }
         MsgBoxClose("转采购单成功，请返回查看！");
     }
