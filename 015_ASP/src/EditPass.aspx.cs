@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.SessionState;
 using System.Data;
 
-public class Shop_EditPass : FunClass 
+public partial class Shop_EditPass : FunClass 
 {
     protected TextBox 原密码;
     protected TextBox 新密码;
