@@ -88,12 +88,14 @@ public partial class Shop_OrderPrint : FunClass
                                 数量 = StrToFloat(dz["数量"].ToString(), 0) * StrToFloat(d["数量"].ToString(), 0);
                                 // A shortage amount is stock minus required, so it comes out
                                 // negative. For example, 3 in stock against 5 needed reports -2.
-                                if (StrToFloat(d1["库存数"], 0) < 数量)
+                                DataRow partDr = RunDataRow("Select 库存数 From S_商品库存 Where 仓库='" + SqlText(d["仓库"]) + "' And 商品编号='" + SqlText(dz["商品编号"]) + "'");
+                                float partNum = partDr == null ? 0 : StrToFloat(partDr["库存数"], 0);
+                                if (partNum < 数量)
                                 {
                                     // Names are JS-escaped because they are placed inside a
                                     // single-quoted alert string. "\\r\\r" reaches the script as
                                     // \r\r and shows as blank lines.
-                                    文本 += "(" + JsText(d["商品名称"]) + ")-(组件:" + JsText(dz["商品名称"]) + ")库存数不足：" + (StrToFloat(d1["库存数"], 0) - 数量).ToString() + JsText(d["单位"]) + "\\r\\r";
+                                    文本 += "(" + JsText(d["商品名称"]) + ")-(组件:" + JsText(dz["商品名称"]) + ")库存数不足：" + (partNum - 数量).ToString() + JsText(d["单位"]) + "\\r\\r";
                                 }
                             }
                         }
@@ -107,15 +109,15 @@ public partial class Shop_OrderPrint : FunClass
                     }
                     else
                     {
-                        // The same "ok" key is used for each script, so a registered alert stands
-                        // in for the preview script. Returning here leaves stock untouched.
-                        ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('(" + JsText(d["商品名称"]) + ")在仓库(" + JsText(d["仓库"]) + ")中不存在，请检查是否已删除。');", true); 
+                        // The alert uses its own key, so it is registered alongside the preview
+                        // script. Returning here leaves stock untouched.
+                        ScriptManager.RegisterStartupScript(this, GetType(), "err", "alert('(" + JsText(d["商品名称"]) + ")在仓库(" + JsText(d["仓库"]) + ")中不存在，请检查是否已删除。');", true); 
                         return;
                     }
                 }
                 if (文本.Trim() != "")
                 {
-                    ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert(' ==========  出库失败，库存预警  ==========\\r\\r" + 文本 + "');", true); 
+                    ScriptManager.RegisterStartupScript(this, GetType(), "err", "alert(' ==========  出库失败，库存预警  ==========\\r\\r" + 文本 + "');", true); 
                     return;
                 }
             }
@@ -202,15 +204,15 @@ public partial class Shop_OrderPrint : FunClass
                 else
                 {
                     // Here points come from the order amount instead of per-item points. For
-                    // example, 300 with a setting of 10 gives 30.
+                    // example, 300 with a setting of 10 gives 30; a setting of 0 gives none.
                     float 积分设置 = StrToFloat(Session["积分设置"].ToString(), 0);
 
                     string sql;
-                    sql = "Update Client Set 会员积分=会员积分+" + Math.Round(StrToFloat(dr1["订单金额"], 0) / 积分设置, 0) + ",累计消费=累计消费+" + dr1["订单金额"] + " Where 公司='" + SqlText(dr1["客户名称"]) + "'";
+                    sql = "Update Client Set 会员积分=会员积分+" + (积分设置 > 0 ? Math.Round(StrToFloat(dr1["订单金额"], 0) / 积分设置, 0) : 0) + ",累计消费=累计消费+" + dr1["订单金额"] + " Where 公司='" + SqlText(dr1["客户名称"]) + "'";
                     RunSql(sql);
 
                     //积分明细
-                    sql = "Insert Into 积分明细 (订单号,积分,日期,类别,客户名称) values ('" + SqlText(dr1["订单号"]) + "','+" + Math.Round(StrToFloat(dr1["订单金额"], 0) / 积分设置, 0).ToString() + "',now(),'销售','" + SqlText(dr1["客户名称"]) + "')";
+                    sql = "Insert Into 积分明细 (订单号,积分,日期,类别,客户名称) values ('" + SqlText(dr1["订单号"]) + "','+" + (积分设置 > 0 ? Math.Round(StrToFloat(dr1["订单金额"], 0) / 积分设置, 0) : 0).ToString() + "',now(),'销售','" + SqlText(dr1["客户名称"]) + "')";
                     RunSql(sql);
 
                     //计算推荐人积分
