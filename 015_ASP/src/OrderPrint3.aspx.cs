@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public class Shop_OrderPrint3 : FunClass
+public partial class Shop_OrderPrint3 : FunClass
 {
     protected ImageButton ImageButton1;
     protected HtmlForm form1;
