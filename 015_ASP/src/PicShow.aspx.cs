@@ -83,7 +83,7 @@ public partial class Shop_PicShow : FunClass
             MsgBox("该商品最低起订量" + _Row["起订量"] + _Row["计量单位"] + "，订购数不足！");
             return;
         }
-        if (Session["缺货处理"].ToString() == "0" && StrToFloat(_Row["库存数"].ToString(), 0) <= StrToFloat(Msn, 0))
+        if (Session["缺货处理"].ToString() == "0" && StrToFloat(_Row["库存数"].ToString(), 0) < StrToFloat(Msn, 0))
         {
             MsgBox("该商品库存不足(" + (StrToFloat(_Row["库存数"].ToString(), 0) - StrToFloat(Msn, 0)).ToString() + ")，无法订购！");
             return;
