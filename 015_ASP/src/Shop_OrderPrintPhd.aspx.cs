@@ -18,6 +18,7 @@ public partial class Shop_OrderPrintPhd : FunClass, System.Web.SessionState.IReq
         Response.Expires = 0;
         Response.CacheControl = "no-cache";
 
+        ChkBraveroLogin();
         if (!IsPostBack)
         {
             DataRow orderStateDr = RunDataRow("Select * From S_订购单 Where 订单号='" + SqlText(Request["OrderNo"]) + "'");
@@ -27,7 +28,6 @@ public partial class Shop_OrderPrintPhd : FunClass, System.Web.SessionState.IReq
                 return;
             }
 
-            ChkBraveroLogin();
             GetInfo();
         }
     }
@@ -65,9 +65,11 @@ public partial class Shop_OrderPrintPhd : FunClass, System.Web.SessionState.IReq
                             foreach (DataRow dr in dtAssemble.Rows)
                             {
                                 SumNum = StrToFloat(dr["数量"].ToString(), 0) * StrToFloat(GoodsRow["数量"].ToString(), 0);
-                                if (StrToFloat(GoodsNumDr["库存数"], 0) < SumNum)
+                                DataRow partDr = RunDataRow("Select 库存数 From S_商品库存 Where 仓库='" + SqlText(GoodsRow["仓库"]) + "' And 商品编号='" + SqlText(dr["商品编号"]) + "'");
+                                float partNum = partDr == null ? 0 : StrToFloat(partDr["库存数"], 0);
+                                if (partNum < SumNum)
                                 {
-                                    errprStr = errprStr + "(" + GoodsRow["商品名称"] + ")-(组件:" + dr["商品名称"] + ")库存数不足：" + (StrToFloat(GoodsNumDr["库存数"], 0) - SumNum).ToString() + GoodsRow["单位"] + "\\r\\r";
+                                    errprStr = errprStr + "(" + GoodsRow["商品名称"] + ")-(组件:" + dr["商品名称"] + ")库存数不足：" + (partNum - SumNum).ToString() + GoodsRow["单位"] + "\\r\\r";
                                 }
                             }
                         }
@@ -82,13 +84,13 @@ public partial class Shop_OrderPrintPhd : FunClass, System.Web.SessionState.IReq
                     }
                     else
                     {
-                        ScriptManager.RegisterStartupScript(this, this.GetType(), "ok", "alert('(" + GoodsRow["商品名称"] + ")在仓库(" + GoodsRow["仓库"] + ")中不存在，请检查是否已删除。');", true);
+                        ScriptManager.RegisterStartupScript(this, this.GetType(), "err", "alert('(" + GoodsRow["商品名称"] + ")在仓库(" + GoodsRow["仓库"] + ")中不存在，请检查是否已删除。');", true);
                         return;
                     }
                 }
                 if (errprStr.Trim() != "")
                 {
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "ok", "alert(' ==========  出库失败，库存预警  ==========\\r\\r" + errprStr + "');", true);
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "err", "alert(' ==========  出库失败，库存预警  ==========\\r\\r" + errprStr + "');", true);
                     return;
                 }
             }
@@ -148,9 +150,9 @@ public partial class Shop_OrderPrintPhd : FunClass, System.Web.SessionState.IReq
                 else
                 {
                     float IntegralSetting = StrToFloat(Session["积分设置"].ToString(), 0);
-                    string sqlstr="Update Client Set 会员积分=会员积分+" + Math.Round(StrToFloat(dr1["订单金额"], 0) / IntegralSetting, 0) + ",累计消费=累计消费+" + dr1["订单金额"] + " Where 公司='" + SqlText(dr1["客户名称"]) + "'";
+                    string sqlstr="Update Client Set 会员积分=会员积分+" + (IntegralSetting > 0 ? Math.Round(StrToFloat(dr1["订单金额"], 0) / IntegralSetting, 0) : 0) + ",累计消费=累计消费+" + dr1["订单金额"] + " Where 公司='" + SqlText(dr1["客户名称"]) + "'";
                     RunSql(sqlstr);
-                    RunSql("Insert Into 积分明细 (订单号,积分,日期,类别,客户名称) values ('" + SqlText(dr1["订单号"]) + "','+" + Math.Round(StrToFloat(dr1["订单金额"], 0) / IntegralSetting, 0) + "',now(),'销售','" + SqlText(dr1["客户名称"]) + "')");
+                    RunSql("Insert Into 积分明细 (订单号,积分,日期,类别,客户名称) values ('" + SqlText(dr1["订单号"]) + "','+" + (IntegralSetting > 0 ? Math.Round(StrToFloat(dr1["订单金额"], 0) / IntegralSetting, 0) : 0) + "',now(),'销售','" + SqlText(dr1["客户名称"]) + "')");
                     DataRow pDr = RunDataRow("Select 推荐人 From Client Where 公司='" + SqlText(dr1["客户名称"]) + "'");
                     if ((pDr != null) && (pDr["推荐人"].ToString() != ""))
                     {
