@@ -39,7 +39,7 @@ public class Shop_SellXsThAdd : FunClass,System.Web.SessionState.IRequiresSessio
     }
     protected void GetInfo()
     {
-        OrderList.DataSource=RunDataTable("Select * From T_销售明细 Where 经手人='"+Convert.ToString(Session["ShopClientID"]).Replace("'","''")+"' Order By "+ViewState["SortOrder"]+ViewState["OrderDire"]);
+        OrderList.DataSource=RunDataTable("Select * From T_销售明细 Where 经手人='"+Convert.ToString(Session["ShopClientID"]).Replace("'","''")+"' Order By "+(ViewState["SortOrder"]==null?"ID":Convert.ToString(ViewState["SortOrder"])+ViewState["OrderDire"]));
         OrderList.DataBind();
         if(OrderList.Items.Count>=8)
         {
