@@ -109,7 +109,8 @@ namespace ASP {
             this.WriteUTF8ResourceString(@__w, 16830, 385, false);
             System.Data.DataRow DR;
             System.Data.DataTable dt;
-            float JineHeji;
+            decimal JineHeji;
+            decimal Jine;
             float ShuliangHeji;
             int i;
             string By;
@@ -171,7 +172,7 @@ namespace ASP {
             foreach (System.Data.DataRow R_loopVariable in dt.Rows) {
                 R = R_loopVariable;
                 i = (i + 1);
-                JineHeji = (JineHeji + FunClass.StrToFloat(R["合计"].ToString(), 0));
+                JineHeji = (JineHeji + (decimal.TryParse(R["合计"].ToString(), out Jine) ? Jine : 0));
                 ShuliangHeji = (ShuliangHeji + FunClass.StrToFloat(R["数量"].ToString(), 0));
                 @__w.Write("\r\n      <tr> \r\n        <td class=\"L1\"><div align=\"center\"> \r\n            ");
                 @__w.Write(i);
