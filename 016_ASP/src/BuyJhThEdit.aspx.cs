@@ -16,13 +16,13 @@ public partial class Product_BuyJhThEdit : System.Web.UI.Page
             Response.Redirect("Exit.aspx");
             Response.End();
         }
-        M_Str_Sql = "Select ID,Name from Sys_Ck where IsDisable=0 and IsNowUse=1 order by Number";
-        CYLETIA.DDLHelper.BindData(ddlCk, M_Str_Sql, true, new ListItem("请选择", "-1"));
-
-        M_Str_Sql = "Select ID, UserName From Sys_User Where IsDisable = 0 and (DeptID = 1 or id=3) order by cast(SortID as int)";
-        CYLETIA.DDLHelper.BindData(ddlUser, M_Str_Sql, true, new ListItem("请选择", "-1"));
         if (!IsPostBack)
         {
+            M_Str_Sql = "Select ID,Name from Sys_Ck where IsDisable=0 and IsNowUse=1 order by Number";
+            CYLETIA.DDLHelper.BindData(ddlCk, M_Str_Sql, true, new ListItem("请选择", "-1"));
+
+            M_Str_Sql = "Select ID, UserName From Sys_User Where IsDisable = 0 and (DeptID = 1 or id=3) order by cast(SortID as int)";
+            CYLETIA.DDLHelper.BindData(ddlUser, M_Str_Sql, true, new ListItem("请选择", "-1"));
             string strSQL = "select count(*) from IC_Contract_Table where Ck=0 and (Number=0 or Number=2) and ID=" + ToId(Request["OrderNo"]);
             if (SqlHelper.ExecuteSql(sqlCon, strSQL) == 1)
             {
@@ -40,7 +40,7 @@ public partial class Product_BuyJhThEdit : System.Web.UI.Page
             }
             lbOrderIndex.Text = ds.Tables[0].Rows[0]["OrderIndex"].ToString();
             tbCo.Text = ds.Tables[0].Rows[0]["Co"].ToString();
-            tbDate.Text = ds.Tables[0].Rows[0]["Date"].ToString().Substring(0, 10);
+            tbDate.Text = Convert.ToDateTime(ds.Tables[0].Rows[0]["Date"]).ToShortDateString();
             tbMemo.Text = ds.Tables[0].Rows[0]["Memo"].ToString();
             ddlUser.SelectedValue = ds.Tables[0].Rows[0]["UserID"].ToString();
 
