@@ -33,9 +33,9 @@ public partial class Product_GetSellComm2 : System.Web.UI.Page
 
     protected void GridViewShow()
     {
-        // Needs a selected tree node; the tree is filled but no node is selected here, so
-        // SelectedNode is not checked for null before its ValuePath is read.
-        DataSet ds = Common.GetSellComm(tvTree.SelectedNode.ValuePath, tbKey.Text.Trim());
+        // Uses the selected tree node's path; when no node is selected yet, an empty path is
+        // passed.
+        DataSet ds = Common.GetSellComm(tvTree.SelectedNode == null ? "" : tvTree.SelectedNode.ValuePath, tbKey.Text.Trim());
 
         GvData.DataSource = ds;
         GvData.DataBind();
