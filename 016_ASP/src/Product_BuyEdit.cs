@@ -536,7 +536,7 @@ public class Product_BuyEdit : FunClass, global::System.Web.SessionState.IRequir
                             + lbDelID));
         }
         this.GetInfo();
-        base.RunSql((((("Update S_进货单 Set 订单金额=" + (FunClass.StrToFloat(this.hfOrderPrice.Value, 0) - FunClass.StrToFloat(this.tbYhje.Text, 0))) 
+        base.RunSql((((("Update S_进货单 Set 订单金额=" + ((FunClass.StrToFloat(this.hfOrderPrice.Value, 0) - FunClass.StrToFloat(this.tbYhje.Text, 0)) + FunClass.StrToFloat(this.tbFy.Text, 0))) 
                         + (",数量=" + this.lbOrderCount.Text)) 
                         + " Where 进货单号=\'" + this.lbOrderIndex.Text) 
                         + "\'"));
