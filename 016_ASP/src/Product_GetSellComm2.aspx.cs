@@ -23,7 +23,7 @@ public partial class Product_GetSellComm2 : FunClass
             tbKey.Attributes["onkeypress"] = "if(window.event.keyCode == 13){document.all('LinkButton2').click();return false;} ";
 
             // CK is the warehouse name. Every listing and search below is limited to it.
-            lbChck.Text = Request["CK"].ToString();
+            lbChck.Text = HttpUtility.HtmlEncode(Request["CK"].ToString());
             // Starts sorted by product code, descending. The sort handler treats this as the
             // current column.
             ViewState["SortOrder"] = "商品编号";
@@ -51,13 +51,13 @@ public partial class Product_GetSellComm2 : FunClass
         string sql = "";
         if (tvTree.SelectedValue.Trim() == "")
         {
-            sql = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + SqlStr(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            sql = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + SqlStr(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
         else
         {
             // Matches the category as a case-insensitive substring of 商品类别, with "|" in front of
             // the node value, so the node must follow a bar in that field.
-            sql = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlStr(tvTree.SelectedValue) + "'),0)<>0 And 仓库='" + SqlStr(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            sql = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlStr(tvTree.SelectedValue) + "'),0)<>0 And 仓库='" + SqlStr(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
         MyPage.Total = 1;
         MyPage.Query = sql;
@@ -273,7 +273,7 @@ public partial class Product_GetSellComm2 : FunClass
                 }
             }
         }
-        strSql = "Select * From S_商品库存 Where " + tiaojian + "仓库='" + SqlStr(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+        strSql = "Select * From S_商品库存 Where " + tiaojian + "仓库='" + SqlStr(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         MyPage.Total = 1;
         MyPage.Query = strSql;
     }
@@ -368,7 +368,7 @@ public partial class Product_GetSellComm2 : FunClass
         if ((sender as CheckBox).Checked)
         {
             // The trailing bar is searched along with the ID so it is not added twice.
-            if (Session["SelectCp"].ToString().IndexOf((sender as CheckBox).CssClass + "|")<0)
+            if (("|" + Session["SelectCp"].ToString()).IndexOf("|" + (sender as CheckBox).CssClass + "|")<0)
             {
                 Session["SelectCp"] += (sender as CheckBox).CssClass + "|";
             }
@@ -377,7 +377,7 @@ public partial class Product_GetSellComm2 : FunClass
         {
             // Removes the ID with its bar, so the string keeps the "id|" format that the counts
             // rely on.
-            Session["SelectCp"] = Session["SelectCp"].ToString().Replace((sender as CheckBox).CssClass + "|", "");
+            Session["SelectCp"] = ("|" + Session["SelectCp"].ToString()).Replace("|" + (sender as CheckBox).CssClass + "|", "|").Substring(1);
         }
         string[] Cp = Session["SelectCp"].ToString().Split(Convert.ToChar("|"));
         Button4.Text = "添加已选(" + (Cp.Length - 1).ToString() + ")";
@@ -394,7 +394,7 @@ public partial class Product_GetSellComm2 : FunClass
         for (int i = 0; i < GvData.Rows.Count; i++)
         {
             CheckBox chkSelect = GvData.Rows[i].Cells[0].FindControl("chkSelect") as CheckBox;
-            if (Session["SelectCp"].ToString().IndexOf(chkSelect.CssClass+"|") < 0)
+            if (("|" + Session["SelectCp"].ToString()).IndexOf("|" + chkSelect.CssClass+"|") < 0)
             {
                 Session["SelectCp"] += chkSelect.CssClass + "|";
             }
