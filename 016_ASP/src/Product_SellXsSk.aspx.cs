@@ -47,14 +47,14 @@ public class Product_SellXsSk : FunClass, System.Web.SessionState.IRequiresSessi
         UserAuthorized("收款");
         if (!IsPostBack)
         {
-            lbOrderNo.Text = Request["OrderNo"];
-            lbClient.Text = Request["Client"];
+            lbOrderNo.Text = HttpUtility.HtmlEncode(Request["OrderNo"]);
+            lbClient.Text = HttpUtility.HtmlEncode(Request["Client"]);
             tbDate.Text = GetDate();
             lbZje.Text = StrToFloat(Request["Money"].ToString(), 0).ToString("F2").Replace("¥", "");
             tbType.Text = "销售收款"; 
             GetInfo();
 
-            DataRow dtrHy = RunDataRow("Select 预存款 From Client Where 公司='" + SqlQuote(lbClient.Text.Trim()) + "'");
+            DataRow dtrHy = RunDataRow("Select 预存款 From Client Where 公司='" + SqlQuote(HttpUtility.HtmlDecode(lbClient.Text).Trim()) + "'");
             if (dtrHy != null)
             {
                 lbYck.Text = StrToFloat(dtrHy["预存款"].ToString(), 0).ToString("F2").Replace("¥", "");
@@ -133,7 +133,7 @@ public class Product_SellXsSk : FunClass, System.Web.SessionState.IRequiresSessi
 
         if (cbYck.Checked)
         {
-            DataRow dtr = RunDataRow("Select 预存款 From Client Where 公司='" + SqlQuote(lbClient.Text.Trim()) + "'");
+            DataRow dtr = RunDataRow("Select 预存款 From Client Where 公司='" + SqlQuote(HttpUtility.HtmlDecode(lbClient.Text).Trim()) + "'");
             if (dtr == null)
             {
                 MsgBox("该客户不存在！");
@@ -150,7 +150,7 @@ public class Product_SellXsSk : FunClass, System.Web.SessionState.IRequiresSessi
         DataRow dtrNew = RunDataTable(SqlCmd).NewRow();
         dtrNew["流水账号"] = GetOrderCode("MO");
         dtrNew["订单号"] = Request["OrderNo"];
-        dtrNew["客户名称"] = lbClient.Text;
+        dtrNew["客户名称"] = HttpUtility.HtmlDecode(lbClient.Text);
         dtrNew["类别"] = "收入";
         dtrNew["收付方式"] = "销售收款";
         dtrNew["日期"] = tbDate.Text;
@@ -169,24 +169,24 @@ public class Product_SellXsSk : FunClass, System.Web.SessionState.IRequiresSessi
         }
         if (tbMemo.Text.Trim() == "")
         {
-            dtrNew["备注"] = "销售单号(" + lbOrderNo.Text + ")";
+            dtrNew["备注"] = "销售单号(" + HttpUtility.HtmlDecode(lbOrderNo.Text) + ")";
         }
         else
         {
-            dtrNew["备注"] = tbMemo.Text + ",销售单号(" + lbOrderNo.Text + ")";
+            dtrNew["备注"] = tbMemo.Text + ",销售单号(" + HttpUtility.HtmlDecode(lbOrderNo.Text) + ")";
         }
         if (RunDataAdapterInsert(SqlCmd, dtrNew))
         {
-            if (StrToFloat(tbMoney.Text, 0) > StrToFloat(lbWsk.CssClass, 0))
+            if (!cbYck.Checked && StrToFloat(tbMoney.Text, 0) > StrToFloat(lbWsk.CssClass, 0))
             {
                 float jyfy = StrToFloat(tbMoney.Text, 0) - StrToFloat(lbWsk.CssClass, 0);
-                RunSql("Update Client Set 预存款=预存款+" + jyfy + " Where 公司='" + SqlQuote(lbClient.Text) + "'");
+                RunSql("Update Client Set 预存款=预存款+" + jyfy + " Where 公司='" + SqlQuote(HttpUtility.HtmlDecode(lbClient.Text)) + "'");
 
                 string JyfyCmd = "Select * From M_收付款 Where ID=0";
                 DataRow JyfyDtr = RunDataTable(JyfyCmd).NewRow();
                 JyfyDtr["流水账号"] = GetOrderCode("MO");
                 JyfyDtr["订单号"] = "";
-                JyfyDtr["客户名称"] = lbClient.Text.Trim();
+                JyfyDtr["客户名称"] = HttpUtility.HtmlDecode(lbClient.Text).Trim();
                 JyfyDtr["类别"] = "收入";
                 JyfyDtr["收付方式"] = "会员充值";
                 JyfyDtr["发票类型"] = "否";
@@ -200,7 +200,7 @@ public class Product_SellXsSk : FunClass, System.Web.SessionState.IRequiresSessi
             }
             if (cbYck.Checked)
             {
-                RunSql("Update Client Set 预存款=预存款-" + StrToFloat(tbMoney.Text, 0) + " Where 公司='" + SqlQuote(lbClient.Text.Trim()) + "'");
+                RunSql("Update Client Set 预存款=预存款-" + StrToFloat(dtrNew["金额"].ToString(), 0) + " Where 公司='" + SqlQuote(HttpUtility.HtmlDecode(lbClient.Text).Trim()) + "'");
             }
             else
             {
@@ -229,7 +229,7 @@ public class Product_SellXsSk : FunClass, System.Web.SessionState.IRequiresSessi
         {
             if (YhmcStr == "预存款")
             {
-                RunSql("Update Client Set 预存款=预存款+" + JeStr + " Where 公司='" + SqlQuote(lbClient.Text.Trim()) + "'");
+                RunSql("Update Client Set 预存款=预存款+" + JeStr + " Where 公司='" + SqlQuote(HttpUtility.HtmlDecode(lbClient.Text).Trim()) + "'");
             }
             else
             {
