@@ -55,7 +55,7 @@ public partial class Product_SellXsThAdd2 : FunClass
     }
     protected void GetInfo()
     {
-        OrderList.DataSource = RunDataTable("Select * From T_销售明细 Where 经手人='" + Convert.ToString(Session["ShopClientID"]).Replace("'", "''") + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"]);
+        OrderList.DataSource = RunDataTable("Select * From T_销售明细 Where 经手人='" + Convert.ToString(Session["UserName"]).Replace("'", "''") + "' Order By " + (ViewState["SortOrder"] == null ? "ID" : Convert.ToString(ViewState["SortOrder"]) + ViewState["OrderDire"]));
         OrderList.DataBind();
         // At eight or more rows the grid is narrowed, leaving room for a scrollbar.
         if (OrderList.Items.Count >= 8)
