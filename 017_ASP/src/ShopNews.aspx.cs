@@ -61,6 +61,7 @@ public class Shop_ShopNews : FunClass,System.Web.SessionState.IRequiresSessionSt
                 // the SQL text below.
                 int.TryParse(Request["ID"], out newsId);
                 DataRow dr = RunDataRow("Select * From News Where ID=" + newsId);
+                if (dr == null) return;
                 lbTitle.Text = dr["标题"].ToString();
                 lbText.Text = dr["内容"].ToString();
                 RunSql("Update News Set 点击量=点击量+1 Where ID=" + newsId);
