@@ -151,13 +151,13 @@ namespace ASP {
             K = this.RunDataRow(("Select * From S_销售退货 Where 订单号=\'" 
                             + (SqlQuote(this.Request["OrderNo"]) + "\'")));
             this.WriteUTF8ResourceString(@__w, 18379, 278, false);
-            @__w.Write(K["客户名称"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(K["客户名称"].ToString()));
             @__w.Write(@"&nbsp;</td>
         <td width=""64%"" valign=""bottom"" style=""PADDING-bottom:3px;"">
 <div align=""right"">订单号：");
-            @__w.Write(K["订单号"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(K["订单号"].ToString()));
             @__w.Write("&nbsp;&nbsp; &nbsp; &nbsp;仓库：");
-            @__w.Write(K["仓库"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(K["仓库"].ToString()));
             @__w.Write("&nbsp;&nbsp; \r\n            &nbsp; &nbsp;日期：");
             @__w.Write(global::FunClass.StrToDate(K["日期"].ToString()));
             this.WriteUTF8ResourceString(@__w, 18657, 346, false);
@@ -190,15 +190,15 @@ namespace ASP {
                 @__w.Write("\r\n      <tr> \r\n        <td class=\"L1\"><div align=\"center\">");
                 @__w.Write(M);
                 @__w.Write("</div></td>\r\n        <td class=\"L1\"> ");
-                @__w.Write(K1["商品编号"].ToString());
+                @__w.Write(HttpUtility.HtmlEncode(K1["商品编号"].ToString()));
                 @__w.Write(" </td>\r\n        <td class=\"L1\"> ");
-                @__w.Write(K1["商品名称"].ToString());
+                @__w.Write(HttpUtility.HtmlEncode(K1["商品名称"].ToString()));
                 @__w.Write(" </td>\r\n        <td class=\"L1\"> ");
-                @__w.Write(K1["规格"].ToString());
+                @__w.Write(HttpUtility.HtmlEncode(K1["规格"].ToString()));
                 @__w.Write("&nbsp; </td>\r\n        <td class=\"L1\"> <div align=\"center\"> ");
-                @__w.Write(K1["单位"].ToString());
+                @__w.Write(HttpUtility.HtmlEncode(K1["单位"].ToString()));
                 @__w.Write("</div></td>\r\n        <td class=\"L1\" align=\"center\">");
-                @__w.Write(K1["数量"].ToString());
+                @__w.Write(HttpUtility.HtmlEncode(K1["数量"].ToString()));
                 @__w.Write("</td>\r\n        <td class=\"L1\">");
                 @__w.Write(global::FunClass.StrToFloat(((object)(K1["价格"].ToString())), 0F).ToString("F2"));
                 @__w.Write("</td>\r\n        <td class=\"L2\">");
@@ -215,17 +215,17 @@ namespace ASP {
             @__w.Write("\r\n      <tr> \r\n        <td colspan=\"5\" class=\"L1\"><div align=\"right\">合计：</d" +
                     "iv></td>\r\n        <td class=\"L1\"><div align=\"center\"><strong><font color=\"#000" +
                     "000\">");
-            @__w.Write(K["数量"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(K["数量"].ToString()));
             @__w.Write("</font></strong></div></td>\r\n        <td class=\"L1\">&nbsp;</td>\r\n        <td cl" +
                     "ass=\"L2\"><strong><font color=\"#000000\">");
             @__w.Write(global::FunClass.StrToFloat(((object)(K["订单金额"].ToString())), 0F).ToString("F2"));
             @__w.Write("</font></strong></td>\r\n      </tr>\r\n      <tr> \r\n        <td colspan=\"8\">备　注" +
                     "：");
-            @__w.Write(K["备注"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(K["备注"].ToString()));
             @__w.Write("</td>\r\n      </tr>\r\n    </table>    \r\n    <table width=\"100%\" border=\"0\" c" +
                     "ellspacing=\"0\" cellpadding=\"3\">\r\n      <tr> \r\n        <td height=\"31\">&nbsp;经手人：" +
                     "");
-            @__w.Write(K["经手人"].ToString());
+            @__w.Write(HttpUtility.HtmlEncode(K["经手人"].ToString()));
             this.WriteUTF8ResourceString(@__w, 19696, 531, false);
             @__w.Write(this.Session["打印显示"]);
             @__w.Write(" </td>\r\n      </tr>\r\n    </table>\r\n  </div>\r\n    ");
