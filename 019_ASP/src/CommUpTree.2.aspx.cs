@@ -106,9 +106,9 @@ public partial class Product_CommUpTree : System.Web.UI.Page
             else
             {
 
-                // The parent key is computed as this node's own ID minus one with "1" appended,
-                // not from PID; for ID 12 this writes parent "111" while the node itself is "121".
-                MyTree += "" + (Convert.ToInt32(myview[0]["ID"])-1) + "1";
+                // The parent key is the PID with "1" appended, matching how each node's own key
+                // is written.
+                MyTree += "" + Convert.ToInt32(myview[0]["PID"]) + "1";
             }
             //属性值
             MyTree += ",'";
@@ -137,9 +137,9 @@ public partial class Product_CommUpTree : System.Web.UI.Page
                     // AR[k]; this relies on AR.Count being k+1 at that point.
                     BindData(k, 0, NextId);
                 }
-                // Only the last child's ID is removed after the loop, so with several children
-                // earlier sibling IDs stay in AR and shift later indexes.
-                AR.Remove(NextId);
+                // Each child removes its own entry on return, so this node removes its own ID here
+                // and AR is back at the caller's depth.
+                AR.RemoveAt(Count);
             }
         }
         else
@@ -300,6 +300,7 @@ public partial class Product_CommUpTree : System.Web.UI.Page
             // Doubling quotes keeps the key inside the LIKE literals; % and _ in the key still act
             // as wildcards.
             string likeKey = Key.Replace("'", "''");
+            ViewState["Key"] = Key;
 
             if (Type == 0)
             {
@@ -375,8 +376,12 @@ public partial class Product_CommUpTree : System.Web.UI.Page
 
     private void SortGridView(string sortExpression, string direction)
     {
-        // Key is only set during a search click; on a sort postback it is a fresh field and null,
-        // so sorting does nothing unless state is restored elsewhere.
+        // Key is saved in ViewState by a search click and restored here on a sort postback;
+        // without a prior search it stays null and sorting does nothing.
+        if (this.Key == null)
+        {
+            this.Key = ViewState["Key"] as string;
+        }
         if (this.Key != null)
         {
             DataTable dataTable = GetDataTable(this.Key) as DataTable;
