@@ -255,8 +255,13 @@ public partial class Product_KcdbAdd : FunClass
                 RunSql(LsContent);
             }
         }
+        else
+        {
+            MsgBox("调拨单保存失败！");
+            return;
+        }
 
-        // The scratch rows are cleared on both outcomes, then the dialog closes and reports 1 to
+        // The scratch rows are cleared after a successful save, then the dialog closes and reports 1 to
         // its opener.
         RunSql("Delete From T_销售明细 Where 经手人='" + SqlText(Session["UserName"]) + "'");
         Response.Write("<script language=JavaScript>window.returnValue = 1; window.close();</script> ");
