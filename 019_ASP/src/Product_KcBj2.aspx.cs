@@ -399,7 +399,14 @@ public partial class Product_KcBj2 : FunClass
         //关键字查询，多条件查询
         if (tbKey.Text.Trim() != "")
         {
-            strWhere = strWhere + " ((商品编号 like ('%" + SqlText(tbKey.Text) + "%')) or (商品名称 like ('%" + SqlText(tbKey.Text) + "%')) or (规格 like ('%" + SqlText(tbKey.Text) + "%')) or (拼音 like ('%" + SqlText(tbKey.Text) + "%'))) And";
+            string[] arrKey = tbKey.Text.Trim().Split(Convert.ToChar(" "));
+            foreach (string key in arrKey)
+            {
+                if (key != "")
+                {
+                    strWhere = strWhere + " ((商品编号 like ('%" + SqlText(key) + "%')) or (商品名称 like ('%" + SqlText(key) + "%')) or (规格 like ('%" + SqlText(key) + "%')) or (拼音 like ('%" + SqlText(key) + "%'))) And";
+                }
+            }
         }
 
         if (ddlCk.SelectedIndex > 0)
@@ -435,6 +442,19 @@ public partial class Product_KcBj2 : FunClass
         else
         {
             strSql = "Select 商品编号,商品名称,规格,计量单位,品牌,销售价格,仓库,库存数,预订数量,虚拟库存,库存下限,供应商,(Select 类别名称 From A_商品类别 Where '|'+编号=商品类别) As 商品分类 From S_商品库存 Where " + strWhere + " InStr(1,LCase(商品类别),LCase('|" + SqlText(Request.QueryString["Code"]) + "'),0)<>0 Order By 虚拟库存 Asc,商品类别,品牌,商品编号";
+        }
+
+        //没有权限查看所有仓库的配置，则只导出有权限的仓库对应的商品
+        if (!Convert.ToBoolean(Session["AllCK"]))
+        {
+            if (Session["UserCK"] == null)
+            {
+                strSql = strSql.Replace("From S_商品库存 Where", "From S_商品库存 Where 仓库 in ('0') And ");
+            }
+            else
+            {
+                strSql = strSql.Replace("From S_商品库存 Where", "From S_商品库存 Where 仓库 in ('" + Session["UserCK"].ToString().Replace(",", "','") + "') And ");
+            }
         }
 
         DataTable myData = RunDataTable(strSql);
