@@ -158,6 +158,11 @@ public partial class Product_Kcdb : FunClass
         string OrderNo = (sender as ImageButton).CommandName;    //订单号
 
         DataRow DrOrder = RunDataRow("Select * From S_调拨单 Where 订单号='" + OrderNo + "'");
+        if ((sender as ImageButton).CommandArgument != DrOrder["State"].ToString())
+        {
+            GetInfo();    //订单状态已变更，刷新列表
+            return;
+        }
         string CK_From = DrOrder["调出仓库"].ToString();    //调出仓库
         string CK_To = DrOrder["调入仓库"].ToString();      //调入仓库
 
@@ -175,8 +180,8 @@ public partial class Product_Kcdb : FunClass
                 DataRow DRCK_From = RunDataRow("Select * From S_商品库存 Where 仓库='" + CK_From + "' And 商品编号='" + DROrder["商品编号"].ToString() + "'");
                 if (DRCK_From == null)
                 {
-                    ErrStr = ErrStr + "调出(发货)仓库未找到调拨商品(" + DROrder["商品名称"].ToString() + ")\\r\\r";
-                    continue;
+                    MsgBox("调出(发货)仓库未找到调拨商品(" + DROrder["商品名称"].ToString() + ")，请检查是否存在。");
+                    return;
                 }
 
                 if (StrToFloat(DRCK_From["库存数"].ToString(), 0) < StrToFloat(DROrder["数量"].ToString(), 0))
