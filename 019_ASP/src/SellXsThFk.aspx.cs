@@ -19,8 +19,8 @@ public partial class Product_SellXsThFk : FunClass
         UserAuthorized("付款");
         if (!IsPostBack)
         {
-            lbOrderNo.Text = Request["OrderNo"];
-            lbClient.Text = Request["Client"];
+            lbOrderNo.Text = HttpUtility.HtmlEncode(Request["OrderNo"]);
+            lbClient.Text = HttpUtility.HtmlEncode(Request["Client"]);
             tbDate.Text = GetDate();
             lbZje.Text = StrToFloat(Request["Money"].ToString()).ToString("c").Replace("¥", "");
             tbType.Text = "销售退货";
@@ -91,7 +91,7 @@ public partial class Product_SellXsThFk : FunClass
         DataRow dr = RunDataTable(SqlStr).NewRow();
         dr["流水账号"] = GetOrderCode("MO");
         dr["订单号"] = Request["OrderNo"];
-        dr["客户名称"] = lbClient.Text;
+        dr["客户名称"] = HttpUtility.HtmlDecode(lbClient.Text);
         dr["类别"] = "支出";
         dr["收付方式"] = "销售退货";
         dr["日期"] = tbDate.Text;
@@ -109,24 +109,24 @@ public partial class Product_SellXsThFk : FunClass
         }
         if (tbMemo.Text.Trim() == "")
         {
-            dr["备注"] = "销退单号(" + lbOrderNo.Text + ")";
+            dr["备注"] = "销退单号(" + HttpUtility.HtmlDecode(lbOrderNo.Text) + ")";
         }
         else
         {
-            dr["备注"] = tbMemo.Text + ",销退单号(" + lbOrderNo.Text + ")";
+            dr["备注"] = tbMemo.Text + ",销退单号(" + HttpUtility.HtmlDecode(lbOrderNo.Text) + ")";
         }
         if (ddlBank.SelectedValue!="")
         {                    
             DataRow tmp;
             if (ddlBank.SelectedValue == "客户预存款")
             {
-                tmp=RunDataRow("Select 预存款 From Client Where 公司='"+SqlQuote(lbClient.Text)+"'");
+                tmp=RunDataRow("Select 预存款 From Client Where 公司='"+SqlQuote(HttpUtility.HtmlDecode(lbClient.Text))+"'");
                 if (tmp==null)
                 {
                     MsgBox("该客户不存在！");
                     return;
                 }
-                RunSql("Update Client Set 预存款=预存款+"+StrToFloat(tbMoney.Text)+" Where 公司='"+SqlQuote(lbClient.Text)+"'");                    
+                RunSql("Update Client Set 预存款=预存款+"+StrToFloat(tbMoney.Text)+" Where 公司='"+SqlQuote(HttpUtility.HtmlDecode(lbClient.Text))+"'");                    
             }
             else
             {
@@ -155,7 +155,7 @@ public partial class Product_SellXsThFk : FunClass
         {
             if (Bank == "客户预存款")
             {
-                RunSql("Update Client Set 预存款=预存款-" + Je + " Where 公司='" + SqlQuote(lbClient.Text.Trim()) + "'");                
+                RunSql("Update Client Set 预存款=预存款-" + Je + " Where 公司='" + SqlQuote(HttpUtility.HtmlDecode(lbClient.Text).Trim()) + "'");                
             }
             else
             {
