@@ -449,9 +449,9 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "Chart1";
             @__ctrl.Height = new System.Web.UI.WebControls.Unit(263D, System.Web.UI.WebControls.UnitType.Pixel);
-            // With UseImageLocation, the rendered chart image is written under this fixed file
-            // name pattern. Requests that share the pattern also share the image storage location.
-            @__ctrl.ImageLocation = "Chart.png";
+            // With UseImageLocation, the rendered chart image is written under a file name that
+            // is unique to each rendering, so concurrent requests do not share an image file.
+            @__ctrl.ImageLocation = "Chart_#UID";
             @__ctrl.ImageStorageMode = System.Web.UI.DataVisualization.Charting.ImageStorageMode.UseImageLocation;
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(673D, System.Web.UI.WebControls.UnitType.Pixel);
             this.@__BuildControl__control7(@__ctrl.Titles);
@@ -768,8 +768,8 @@ namespace ASP {
             @__ctrl.Height = new System.Web.UI.WebControls.Unit(263D, System.Web.UI.WebControls.UnitType.Pixel);
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(390D, System.Web.UI.WebControls.UnitType.Pixel);
             // Chart2 uses a different image file name from Chart1, so the two charts do not
-            // overwrite each other's image.
-            @__ctrl.ImageLocation = "Chart2.png";
+            // overwrite each other's image; #UID makes it unique to each rendering as well.
+            @__ctrl.ImageLocation = "Chart2_#UID";
             @__ctrl.ImageStorageMode = System.Web.UI.DataVisualization.Charting.ImageStorageMode.UseImageLocation;
             this.@__BuildControl__control30(@__ctrl.Titles);
             this.@__BuildControl__control32(@__ctrl.Legends);
