@@ -392,7 +392,7 @@ public partial class Stat_JingYingFenXi : FunClass
 		sqlb="SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#"+ddlYyyy.SelectedValue+"-1-1# And 日期<=#"+ddlYyyy.SelectedValue+"-1-31#)";
 		dr=RunDataRow(sqlb);
         Chart1.Series[0].Points.AddXY("1月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
-        sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-2-1# And 日期<=#" + ddlYyyy.SelectedValue + "-2-28#)";
+        sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-2-1# And 日期<=#" + ddlYyyy.SelectedValue + "-2-" + DateTime.DaysInMonth(FunClass.StrToInt(ddlYyyy.SelectedValue), 2) + "#)";
         dr = RunDataRow(sqlb);
         Chart1.Series[0].Points.AddXY("2月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-3-1# And 日期<=#" + ddlYyyy.SelectedValue + "-3-31#)";
@@ -440,7 +440,7 @@ public partial class Stat_JingYingFenXi : FunClass
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-1-1# And 日期<=#" + ddlYyyy.SelectedValue + "-1-31#)";
         dr = RunDataRow(sqlb);
         Chart1.Series[0].Points.AddXY("1月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
-        sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-2-1# And 日期<=#" + ddlYyyy.SelectedValue + "-2-28#)";
+        sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-2-1# And 日期<=#" + ddlYyyy.SelectedValue + "-2-" + DateTime.DaysInMonth(FunClass.StrToInt(ddlYyyy.SelectedValue), 2) + "#)";
         dr = RunDataRow(sqlb);
         Chart1.Series[0].Points.AddXY("2月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT Sum(合计)/10000 As 合计金额 From S_进货单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-3-1# And 日期<=#" + ddlYyyy.SelectedValue + "-3-31#)";
@@ -489,7 +489,7 @@ public partial class Stat_JingYingFenXi : FunClass
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-1-1# And 日期<=#" + ddlYyyy.SelectedValue + "-1-31#)";
         dr = RunDataRow(sqlb);
         Chart1.Series[0].Points.AddXY("1月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
-        sqlb = "SELECT(Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-2-1# And 日期<=#" + ddlYyyy.SelectedValue + "-2-28#)";
+        sqlb = "SELECT(Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-2-1# And 日期<=#" + ddlYyyy.SelectedValue + "-2-" + DateTime.DaysInMonth(FunClass.StrToInt(ddlYyyy.SelectedValue), 2) + "#)";
         dr = RunDataRow(sqlb);
         Chart1.Series[0].Points.AddXY("2月", new object[] { FunClass.StrToFloat(dr[0].ToString()).ToString("f2") });
         sqlb = "SELECT (Sum(合计)-Sum(数量*成本价))/10000 As 合计金额 From S_销售单_明细 Where State=1 And (日期>=#" + ddlYyyy.SelectedValue + "-3-1# And 日期<=#" + ddlYyyy.SelectedValue + "-3-31#)";
