@@ -216,12 +216,12 @@ public partial class Stat_CommSellStat : FunClass
         if (Convert.ToBoolean(Session["AllRecord"]))
         {
             //全部记录──管理员、部门经理
-            sql = "SELECT 商品编号,商品名称,规格,Sum(数量) As 合计数量,Sum(合计) As 销售总额,(销售总额/合计数量) As 平均售价,Sum(成本价 * 数量) As 成本总额,(销售总额-成本总额) As 利润 From S_销售单_明细 Where State=1 And (日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#) " + sWhere + " Group By 商品编号,商品名称,规格 Order By Sum(数量) Desc";
+            sql = "SELECT 商品编号,商品名称,规格,Sum(数量) As 合计数量,Sum(合计) As 销售总额,(销售总额/合计数量) As 平均售价,Sum(成本价 * 数量) As 成本总额,(销售总额-成本总额) As 利润 From S_销售单_明细 Where State=1 And 换货=False And (日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#) " + sWhere + " Group By 商品编号,商品名称,规格 Order By Sum(数量) Desc";
         }
         else
         {
             //仅自己录单的记录
-            sql = "SELECT 商品编号,商品名称,规格,Sum(数量) As 合计数量,Sum(合计) As 销售总额,(销售总额/合计数量) As 平均售价,Sum(成本价 * 数量) As 成本总额,(销售总额-成本总额) As 利润 From S_销售单_明细 Where 经手人='" + SqlText(Convert.ToString(Session["UserName"])) + "' And State=1 And (日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#) " + sWhere + " Group By 商品编号,商品名称,规格 Order By Sum(数量) Desc";
+            sql = "SELECT 商品编号,商品名称,规格,Sum(数量) As 合计数量,Sum(合计) As 销售总额,(销售总额/合计数量) As 平均售价,Sum(成本价 * 数量) As 成本总额,(销售总额-成本总额) As 利润 From S_销售单_明细 Where 经手人='" + SqlText(Convert.ToString(Session["UserName"])) + "' And 换货=False And State=1 And (日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#) " + sWhere + " Group By 商品编号,商品名称,规格 Order By Sum(数量) Desc";
         }
 
         DataTable DT = RunDataTable(sql);
