@@ -21,13 +21,13 @@ public partial class Product_GetComm : FunClass
         if (!IsPostBack)
         {
             tbKey.Attributes["onkeypress"] = "if(window.event.keyCode == 13){document.all('LinkButton2').click();return false;} ";
-            if (Convert.ToString(Request["CK"]) == "")
+            if (string.IsNullOrEmpty(Request["CK"]))
             {
                 this.lbChck.Text = "所有仓库";
             }
             else
             {
-                this.lbChck.Text = Request["CK"].ToString();
+                this.lbChck.Text = Server.HtmlEncode(Request["CK"]);
             }
             //默认进入SortOrder值    
             ViewState["SortOrder"] = "ID";
@@ -60,7 +60,7 @@ public partial class Product_GetComm : FunClass
             else
             {
                 strSql = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库" +
-                    " From S_商品库存 Where 上架 And 仓库='" + SqlText(this.lbChck.Text) +
+                    " From S_商品库存 Where 上架 And 仓库='" + SqlText(Server.HtmlDecode(this.lbChck.Text)) +
                     "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
             }
         }
@@ -78,7 +78,7 @@ public partial class Product_GetComm : FunClass
                 strSql = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库" +
                 " From S_商品库存 Where 上架" +
                 " And InStr(1,LCase(商品类别),LCase('|" + SqlText(tvTree.SelectedValue) + "'),0)<>0" +
-                 " And 仓库='" + SqlText(this.lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+                 " And 仓库='" + SqlText(Server.HtmlDecode(this.lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
             }           
         }
         
@@ -155,7 +155,7 @@ public partial class Product_GetComm : FunClass
         }
         else
         {
-            strSql = "Select * From S_商品库存 Where " + key + "仓库='" + SqlText(this.lbChck.Text) + "' And 上架 Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            strSql = "Select * From S_商品库存 Where " + key + "仓库='" + SqlText(Server.HtmlDecode(this.lbChck.Text)) + "' And 上架 Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
             
         GvData.DataSource = RunDataTable(strSql);
