@@ -22,12 +22,12 @@ public partial class Product_SellXsSk : FunClass
         UserAuthorized("收款");
         if (!IsPostBack)
         {
-            lbOrderNo.Text = Request["OrderNo"];
-            lbClient.Text = Request["Client"];
+            lbOrderNo.Text = Server.HtmlEncode(Request["OrderNo"]);
+            lbClient.Text = Server.HtmlEncode(Request["Client"]);
             tbDate.Text = GetDate();
             lbZje.Text = StrToFloat(Request["Money"].ToString(),0).ToString("c").Replace("¥","");
             tbType.Text = "销售收款";
-            DataRow dr = RunDataRow("Select 预存款 From Client Where 公司='" + SqlText(lbClient.Text.Trim()) + "'");
+            DataRow dr = RunDataRow("Select 预存款 From Client Where 公司='" + SqlText(Server.HtmlDecode(lbClient.Text).Trim()) + "'");
             if (dr == null)
             { lbYck.Text = "0.00"; }
             else
@@ -91,7 +91,7 @@ public partial class Product_SellXsSk : FunClass
 
         if (cbYck.Checked)
         {
-            DataRow DR = RunDataRow("Select 预存款 From Client Where 公司='" + SqlText(lbClient.Text.Trim()) + "'");
+            DataRow DR = RunDataRow("Select 预存款 From Client Where 公司='" + SqlText(Server.HtmlDecode(lbClient.Text).Trim()) + "'");
             if (DR == null)
             { MsgBox("该客户不存在！"); return; }
             float ckje = StrToFloat(DR["预存款"].ToString(),0) - StrToFloat(tbMoney.Text, 0);
@@ -102,7 +102,7 @@ public partial class Product_SellXsSk : FunClass
         DataRow l = RunDataTable(strSql).NewRow();
         l["流水账号"]=GetOrderCode("MO");
         l["订单号"]=Request["OrderNo"];
-        l["客户名称"] = lbClient.Text;
+        l["客户名称"] = Server.HtmlDecode(lbClient.Text);
         l["类别"]="收入"; 
         l["收付方式"]=  "销售收款";
         l["日期"]=tbDate.Text;
@@ -116,14 +116,14 @@ public partial class Product_SellXsSk : FunClass
         else
         { l["发票类型"] = "否"; }
         if (tbMemo.Text.Trim() == "")
-        { l["备注"] = "销售单号(" + lbOrderNo.Text + ")"; }
+        { l["备注"] = "销售单号(" + Server.HtmlDecode(lbOrderNo.Text) + ")"; }
         else
-        { l["备注"] = tbMemo.Text + ",销售单号(" + lbOrderNo.Text + ")"; }
+        { l["备注"] = tbMemo.Text + ",销售单号(" + Server.HtmlDecode(lbOrderNo.Text) + ")"; }
         if (RunDataAdapterInsert(strSql, l))
         {
             RunSql("Insert Into S_订购单_状态 (订单号,日期,描述,经手人) values ('" + SqlText(Request["OrderNo"]) + "','" + GetDateTime() + "','你的订单确认【已付款】金额：" + SqlText(tbMoney.Text) + "元','" + SqlText(Session["UserName"]) + "')");
             if (cbYck.Checked)
-            { RunSql("Update Client Set 预存款=预存款-" + StrToFloat(tbMoney.Text, 0) + " Where 公司='" + SqlText(lbClient.Text.Trim()) + "'"); }
+            { RunSql("Update Client Set 预存款=预存款-" + StrToFloat(tbMoney.Text, 0) + " Where 公司='" + SqlText(Server.HtmlDecode(lbClient.Text).Trim()) + "'"); }
             else
             {
                 if (ddlBank.SelectedValue != "")
@@ -146,7 +146,7 @@ public partial class Product_SellXsSk : FunClass
         if (YfYsk != "")
         {
             if (YfYsk == "预存款")
-            { RunSql("Update Client Set 预存款=预存款+" + Je + " Where 公司='" + SqlText(lbClient.Text.Trim()) + "'"); }
+            { RunSql("Update Client Set 预存款=预存款+" + Je + " Where 公司='" + SqlText(Server.HtmlDecode(lbClient.Text).Trim()) + "'"); }
             else
             { RunSql("Update A_银行 Set 金额=金额-" + Je + " Where 银行='" + SqlText(YfYsk) + "'"); }
         }
