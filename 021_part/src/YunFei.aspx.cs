@@ -14,7 +14,7 @@ public partial class Shop_YunFei : FunClass
         ChkBraveroLogin();
         if (!IsPostBack)
         {
-            Label2.Text = Request["T"];
+            Label2.Text = HttpUtility.HtmlEncode(Request["T"]);
             GetInfo();
         }
     }
