@@ -53,9 +53,9 @@ public partial class Shop_YunFei_Sf : System.Web.UI.Page
     {
         if ((省份.SelectedValue != "") && (省份.SelectedValue != "省份"))
         {
-            // A province already in the list has a record, so it is reset to zeros instead of
+            // A province that already has a record is reset to zeros instead of
             // inserted twice.
-            if (lbSF.Items.FindByValue(省份.SelectedValue) != null)
+            if (Method.GetTable("select 省份 from 单价_配送方式 where 类型='顺丰' and 省份='" + SqlText(省份.SelectedValue) + "'").Rows.Count > 0)
             {
                 Method.ExecSql("update 单价_配送方式 set 首重=0,首重费用=0,续重=0,续重费用=0 where 类型='顺丰' and 省份='" + SqlText(省份.SelectedValue) + "'");
             }
