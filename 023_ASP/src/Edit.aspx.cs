@@ -110,6 +110,12 @@ public partial class Gys_Edit : System.Web.UI.Page
         return value == null ? "" : value.Replace("'", "''");
     }
 
+    private static string VipGroupName(Label label)
+    {
+        string text = label.Text;
+        return text.EndsWith("价格") ? text.Substring(0, text.Length - 2) : text;
+    }
+
     #region 基本信息加载
     private void GetData()
     {
@@ -429,34 +435,34 @@ public partial class Gys_Edit : System.Web.UI.Page
         KCArrayList.ExecuteSql(Sql);
 
         //更新参数
-        if (tbPrice1.Text != "" && tbPrice1.Text != "0")
+        if (tbPrice1.Text != "" && tbPrice1.Text != "0" && lbHyJg1.Text != "")
         {
-            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice1.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(lbHyJg1.Text.Substring(0, 2)) + "'";
+            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice1.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(VipGroupName(lbHyJg1)) + "'";
             KCArrayList.ExecuteSql(Sql);
         }
-        if (tbPrice2.Text != "" && tbPrice2.Text != "0")
+        if (tbPrice2.Text != "" && tbPrice2.Text != "0" && lbHyJg2.Text != "")
         {
-            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice2.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(lbHyJg2.Text.Substring(0, 2)) + "'";
+            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice2.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(VipGroupName(lbHyJg2)) + "'";
             KCArrayList.ExecuteSql(Sql);
         }
-        if (tbPrice3.Text != "" && tbPrice3.Text != "0")
+        if (tbPrice3.Text != "" && tbPrice3.Text != "0" && lbHyJg3.Text != "")
         {
-            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice3.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(lbHyJg3.Text.Substring(0, 2)) + "'";
+            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice3.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(VipGroupName(lbHyJg3)) + "'";
             KCArrayList.ExecuteSql(Sql);
         }
-        if (tbPrice4.Text != "" && tbPrice4.Text != "0")
+        if (tbPrice4.Text != "" && tbPrice4.Text != "0" && lbHyJg4.Text != "")
         {
-            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice4.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(lbHyJg4.Text.Substring(0, 2)) + "'";
+            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice4.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(VipGroupName(lbHyJg4)) + "'";
             KCArrayList.ExecuteSql(Sql);
         }
-        if (tbPrice5.Text != "" && tbPrice5.Text != "0")
+        if (tbPrice5.Text != "" && tbPrice5.Text != "0" && lbHyJg5.Text != "")
         {
-            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice5.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(lbHyJg5.Text.Substring(0, 2)) + "'";
+            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice5.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(VipGroupName(lbHyJg5)) + "'";
             KCArrayList.ExecuteSql(Sql);
         }
-        if (tbPrice6.Text != "" && tbPrice6.Text != "0")
+        if (tbPrice6.Text != "" && tbPrice6.Text != "0" && lbHyJg6.Text != "")
         {
-            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice6.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(lbHyJg6.Text.Substring(0, 2)) + "'";
+            Sql = "Update VipGroup Set Price = '" + SqlText(tbPrice6.Text) + "' where Userflag = '" + SqlText(Session["Userflag"].ToString()) + "' and VipGroup = '" + SqlText(VipGroupName(lbHyJg6)) + "'";
             KCArrayList.ExecuteSql(Sql);
         }
         Response.Write("<script language='javascript'>alert('成功修改商品');/*history.go(-2);*/location.href='Manage.aspx';</script>");
