@@ -287,7 +287,7 @@ public class Gys_FkMx : FunClass
             MsgBox("没有使用权限！");
             return;
         }
-        string mySql = "Select 日期,流水账号,类别,收付方式,金额,银行,经手人,客户名称,备注 From M_收付款 Where 日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "# Order By 日期 Desc";
+        string mySql = "Select 日期,流水账号,类别,收付方式,金额,银行,经手人,客户名称,备注 From M_收付款 Where 客户名称='" + SqlText(Session["BraveroGysName"]) + "' And 日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "# Order By 日期 Desc";
         DataTable Dt = RunDataTable(mySql);
         DataTableToExcel(Dt, Fun_CoTitle + "财务查询");
     }
