@@ -198,9 +198,9 @@ WHERE   (GYS_ORDER_DETAIL.ODTYPE = '销售') AND (GYS_ORDER_DETAIL.ODGYS = @gys)
             sortParts[k] = "[" + sortParts[k].Trim().Trim('[', ']').Replace("]", "]]") + "]";
         string sortField = string.Join(".", sortParts);
 
-        // Sort order comes from HiddenSet: "1" sorts descending and any other value sorts
-        // ascending.
-        if (HiddenSet.Value == "1")
+        // Sort order comes from HiddenSortDirection: "DESC" sorts descending and any other value
+        // sorts ascending.
+        if (HiddenSortDirection.Value == "DESC")
             strSQl += " ORDER BY " + sortField + " DESC";
         else
             strSQl += " ORDER BY " + sortField;
@@ -431,14 +431,7 @@ WHERE   (GYS_ORDER_DETAIL.ODTYPE = '销售') AND (GYS_ORDER_DETAIL.ODGYS = @gys)
     }
     protected void GvData_RowCreated(object sender, GridViewRowEventArgs e)
     {
-        if (e.Row.RowType == DataControlRowType.DataRow)
-        {
-            // Totals accumulate per data row from cells 8 and 9 using Int16.Parse. Cell text must
-            // be an integer from -32768 to 32767, or parsing throws.
-            count += Int16.Parse(e.Row.Cells[8].Text);
-            money += Int16.Parse(e.Row.Cells[9].Text);
-        }
-        else if (e.Row.RowType == DataControlRowType.Footer)
+        if (e.Row.RowType == DataControlRowType.Footer)
         {
             // The footer only exists when ShowFooter is true, which is on every tab except "all
             // orders".
@@ -451,6 +444,10 @@ WHERE   (GYS_ORDER_DETAIL.ODTYPE = '销售') AND (GYS_ORDER_DETAIL.ODGYS = @gys)
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
+            // Totals accumulate per data row from the bound text of cells 8 and 9. Decimal values
+            // are accepted and truncated toward zero.
+            count += Decimal.ToInt32(Decimal.Parse(e.Row.Cells[8].Text));
+            money += Decimal.ToInt32(Decimal.Parse(e.Row.Cells[9].Text));
             int itemindex = e.Row.RowIndex + 1;
             // Row numbers continue across pages. For example, on page index 2 with page size 20,
             // the first row shows 41.
