@@ -45,7 +45,7 @@ public class Gys_OrderPrintPhd : FunClass
     {
         cbPic.Visible = false;
         ScriptManager.RegisterStartupScript(this, GetType(), "ok", "preview();", true);
-        if (Session["BraveroUserName"] != null)
+        if (Session["BraveroGysName"] != null)
         {
             //改变订单状态
             string orderNo = Request["OrderNo"] == null ? "" : Request["OrderNo"].Replace("'", "''");
