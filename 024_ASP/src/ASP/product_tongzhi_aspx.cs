@@ -149,12 +149,7 @@ namespace ASP {
             this.@tbCo = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "tbCo";
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("check_null", "接收手机号码不能为空");
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("onKeyUp", "value=value.replace(/[^\\d.]/g,\'\')");
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(138D, System.Web.UI.WebControls.UnitType.Pixel);
-            // MaxLength only renders the maxlength attribute. Posted text longer than 11
-            // characters still reaches the server.
-            @__ctrl.MaxLength = 11;
             return @__ctrl;
         }
         
@@ -251,10 +246,7 @@ namespace ASP {
             this.@tbMan = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "tbMan";
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("check_null", "接收手机号码不能为空");
-            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("onKeyUp", "value=value.replace(/[^\\d.]/g,\'\')");
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(138D, System.Web.UI.WebControls.UnitType.Pixel);
-            @__ctrl.MaxLength = 11;
             return @__ctrl;
         }
         
@@ -265,6 +257,11 @@ namespace ASP {
             this.@tbTel = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "tbTel";
+            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("check_null", "接收手机号码不能为空");
+            ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("onKeyUp", "value=value.replace(/[^\\d.]/g,\'\')");
+            // MaxLength only renders the maxlength attribute. Posted text longer than 11
+            // characters still reaches the server.
+            @__ctrl.MaxLength = 11;
             return @__ctrl;
         }
         
