@@ -184,7 +184,7 @@ public partial class Product_CommClientPrice2 : FunClass
             int vRecordCount = (GvData.PageIndex + 1) * 10 - 1; //当前页索引
             if (e.Row.DataItemIndex <= vRecordCount && e.Row.DataItemIndex >= vRecordCount - 10)
             {
-                DataRow rDR = RunDataRow("Select 销售价格,会员价格1,会员价格2,会员价格3,会员价格4,会员价格5,会员价格6,(Select Price From S_商品指定价 Where CommID=S_商品库存.ID And ClientID=" + StrToInt(hdClientID.Value) + ") As 指定价 From S_商品库存 Where 商品编号='" + e.Row.Cells[1].Text + "' And 仓库='" + e.Row.Cells[4].Text + "'");
+                DataRow rDR = RunDataRow("Select 销售价格,会员价格1,会员价格2,会员价格3,会员价格4,会员价格5,会员价格6,(Select Price From S_商品指定价 Where CommID=S_商品库存.ID And ClientID=" + StrToInt(hdClientID.Value) + ") As 指定价 From S_商品库存 Where 商品编号='" + EscSql(HttpUtility.HtmlDecode(e.Row.Cells[1].Text)) + "' And 仓库='" + EscSql(HttpUtility.HtmlDecode(e.Row.Cells[4].Text)) + "'");
                 if (rDR != null)
                 {
                     //价格--指定价>会员价>销售价
@@ -224,7 +224,7 @@ public partial class Product_CommClientPrice2 : FunClass
                         e.Row.Cells[6].Text = StrToFloat(SalePrice, 0).ToString("F2");
                     }
                 }
-                DataRow LastDR = RunDataRow("Select Top 1 销售价 From S_销售单_明细 Where 客户='" + EscSql(tbCo.Text.Trim()) + "' And 商品编号='" + e.Row.Cells[1].Text + "' And 仓库='" + e.Row.Cells[4].Text + "' Order By ID Desc");
+                DataRow LastDR = RunDataRow("Select Top 1 销售价 From S_销售单_明细 Where 客户='" + EscSql(tbCo.Text.Trim()) + "' And 商品编号='" + EscSql(HttpUtility.HtmlDecode(e.Row.Cells[1].Text)) + "' And 仓库='" + EscSql(HttpUtility.HtmlDecode(e.Row.Cells[4].Text)) + "' Order By ID Desc");
                 if (LastDR != null)
                 {
                     e.Row.Cells[7].Text = StrToFloat(LastDR[0].ToString(), 0).ToString("F2");
