@@ -71,6 +71,7 @@ public partial class Product_GetBuyCommEdit : System.Web.UI.Page
 
             tvTree.CollapseAll();
             ViewState["MyModelId"] = ModelId;
+            ViewState["MyModelName"] = modelEntry.名称;
             ViewState["StockID"] = Request.QueryString["Stock"];
 
             Stock stock = new Stock(int.Parse((string)ViewState["StockID"]));
@@ -145,7 +146,7 @@ public partial class Product_GetBuyCommEdit : System.Web.UI.Page
                     if (mFmclb != "")
                     {
                         q = from p in q
-                            where mFmclb.Contains(p.类别名称) || p.类别名称 == "All" && p.类别名称.Length>0
+                            where mFmclb.Contains("'" + p.类别名称 + "'") || p.类别名称 == "All" && p.类别名称.Length>0
                             select p;
                     }
                     q = from p in q
@@ -157,7 +158,7 @@ public partial class Product_GetBuyCommEdit : System.Web.UI.Page
                                   p.产地.Contains(tbKey.Text) ||
                                   p.备注.Contains(tbKey.Text)
                             select p;
-                    GvData.DataSource = q;
+                    GvData.DataSource = q.ToList();
                     int c = q.Count();
                     if (c == 0)
                     {
@@ -197,7 +198,7 @@ public partial class Product_GetBuyCommEdit : System.Web.UI.Page
             }
 
             newEntry.Id = q1.Id;
-            newEntry.ID = (int)ViewState["MyModelId"];
+            newEntry.ID = int.Parse((string)ViewState["MyModelId"]);
             newEntry.商品编号 = q1.商品编号;
             newEntry.类别名称 = q1.类别名称;
             newEntry.客户名称 = ModelName;
