@@ -29,7 +29,7 @@ public partial class Product_GetXsThComm : DBUtility.BasePage
                 // The query string is split on '^' into handler, path type, path name, product
                 // name and product code; index 3 is taken as the row filter, so fewer than four
                 // parts throws IndexOutOfRangeException.
-                xInfo = Request.QueryString.ToString();  //经手人^路径类型^路径名称^商品名称^商品编号
+                xInfo = HttpUtility.UrlDecode(Request.QueryString.ToString());  //经手人^路径类型^路径名称^商品名称^商品编号
                 string[] szXinfo;
                 szXinfo = xInfo.Split(new char[] { '^' });
                 hidRowID.Value = szXinfo[3];
@@ -163,7 +163,7 @@ public partial class Product_GetXsThComm : DBUtility.BasePage
         string szClientID;
         // The client-id prefix of this naming container is recovered from the hidden field's
         // ClientID and prepended to every element id written into the script.
-        szClientID = lbDw.ClientID.Replace(":lbDw", "");
+        szClientID = lbDw.ClientID.Substring(0, lbDw.ClientID.Length - lbDw.ID.Length);
         //产品编码
         txBh.Value = GvData.DataKeys[Convert.ToInt32(((ImageButton)sender).CommandName)].Values["F_ProductID"].ToString();
         //产品名称
@@ -176,8 +176,8 @@ public partial class Product_GetXsThComm : DBUtility.BasePage
         szKcs = GvData.DataKeys[Convert.ToInt32(((ImageButton)sender).CommandName)].Values["inventory_info"].ToString();
         //仓库
         txCk.Value = GvData.DataKeys[Convert.ToInt32(((ImageButton)sender).CommandName)].Values["F_WareHouse"].ToString();
-        // After a pick, the hidden row id holds the product code, not a numeric row id.
-        hidRowID.Value = GvData.DataKeys[Convert.ToInt32(((ImageButton)sender).CommandName)].Values["F_ProductID"].ToString();
+        // After a pick, the hidden row id holds the picked row's numeric row id.
+        hidRowID.Value = GvData.DataKeys[Convert.ToInt32(((ImageButton)sender).CommandName)].Values["F_RowID"].ToString();
         //规格
         string szSpec = GvData.DataKeys[Convert.ToInt32(((ImageButton)sender).CommandName)].Values["F_ProductSpec"].ToString();
         //单位
