@@ -42,7 +42,8 @@ public partial class Product_KcByAdd : FunClass
         ddlUser.DataValueField = "姓名";
         ddlUser.DataBind();
         ddlUser.Items.Insert(0, new ListItem(" -- 选择经手人 -- "));
-        ddlUser.SelectedValue = Session["UserName"].ToString();
+        if (ddlUser.Items.FindByValue(Session["UserName"].ToString()) != null)
+            ddlUser.SelectedValue = Session["UserName"].ToString();
         if (!Convert.ToBoolean(Session["FgsAdmin"]))
             ddlUser.Enabled = false;
     }
