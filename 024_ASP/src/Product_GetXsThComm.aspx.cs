@@ -21,7 +21,7 @@ public partial class Product_GetXsThComm : FunClass, System.Web.SessionState.IRe
         ChkBraveroLogin();
         if (!this.IsPostBack)
         {
-            this.lbChck.Text = Request["CK"].ToString();
+            this.lbChck.Text = HttpUtility.HtmlEncode(Request["CK"].ToString());
             ViewState["SortOrder"] = "ID";
             ViewState["OrderDire"] = " Desc";
             GetInfo();
@@ -66,11 +66,11 @@ public partial class Product_GetXsThComm : FunClass, System.Web.SessionState.IRe
         string sql = "";
         if (Request.QueryString["Code"] == null)
         {
-            sql = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + SqlText(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            sql = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + SqlText(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
         else
         {
-            sql = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlText(Request.QueryString["Code"]) + "'),0)<>0 And 仓库='" + SqlText(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            sql = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlText(Request.QueryString["Code"]) + "'),0)<>0 And 仓库='" + SqlText(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
         this.MyPage.Total = 1;
         this.MyPage.Query = sql;
@@ -86,7 +86,7 @@ public partial class Product_GetXsThComm : FunClass, System.Web.SessionState.IRe
         MyTree.Append("<script type='text/javascript'>");
         MyTree.Append("d = new dTree('d');");
         string orderArg = UrlArg(Request["OrderNo"]);
-        string ckArg = UrlArg(lbChck.Text);
+        string ckArg = UrlArg(HttpUtility.HtmlDecode(lbChck.Text));
         MyTree.Append("d.add(0,-1,'所有商品','?OrderNo=" + orderArg + "&CK=" + ckArg + "','../www.braleren/01/29.gif');");
         DataTable TreeTableOne = RunDataTable("Select * From A_商品类别 Where Len(编号)=2 Order By 排序");
         foreach (DataRow row in TreeTableOne.Rows)
@@ -126,7 +126,7 @@ public partial class Product_GetXsThComm : FunClass, System.Web.SessionState.IRe
         }
         MyTree.Append("</script>");
         Session["MyTree"] = MyTree;
-        Session["MySetFgsTree"] = lbChck.Text;
+        Session["MySetFgsTree"] = HttpUtility.HtmlDecode(lbChck.Text);
         Session["OrderNo"] = Request["OrderNo"];
     }
     protected void GvData_Sorting(object sender, GridViewSortEventArgs e)
@@ -186,7 +186,7 @@ public partial class Product_GetXsThComm : FunClass, System.Web.SessionState.IRe
             string key = SqlText(tbKey.Text);
             sqlk = " ((商品编号 like ('%" + key + "%')) or (商品名称 like ('%" + key + "%')) or (规格 like ('%" + key + "%')) or (拼音 like ('%" + key + "%'))) And ";
         }
-        sql = "Select * From S_商品库存 Where " + sqlk + "仓库='" + SqlText(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+        sql = "Select * From S_商品库存 Where " + sqlk + "仓库='" + SqlText(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         GvData.DataSource = RunDataTable(sql);
         GvData.DataBind();
 
@@ -206,7 +206,7 @@ public partial class Product_GetXsThComm : FunClass, System.Web.SessionState.IRe
         row["数量"] = "1";
         row["价格"] = rows["销售价格"].ToString();
         row["合计"] = rows["销售价格"].ToString();
-        row["仓库"] = lbChck.Text;
+        row["仓库"] = HttpUtility.HtmlDecode(lbChck.Text);
         row["成本价"] = rows["成本价格"].ToString();
         RunDataAdapterInsert(sql, row);
         Response.Write("<script language=JavaScript>window.returnValue = 1; window.close();</script> ");
