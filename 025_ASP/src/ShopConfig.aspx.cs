@@ -169,7 +169,7 @@ public partial class Shop_ShopConfig : FunClass
         if (!SysTrue) { MsgBox("演示程序不允许删除资料。"); return; }
         DataRow dr = base.RunDataRow("Select Logo From 销售设置 Where ID=1");
         // An empty Logo is skipped so no delete is attempted when no path is stored.
-        if (dr["Logo"].ToString() != "")
+        if (dr["Logo"].ToString() != "" && dr["Logo"].ToString() != "Images/logo.jpg")
             FunClass.DeleteFile(dr["Logo"].ToString());
         // This update has no WHERE clause, so it resets Logo on every row of 销售设置, unlike the
         // other statements, which touch only ID=1.
