@@ -26,7 +26,7 @@ public partial class Shop_iframeComm : FunClass
     {
         string CommID = StrToInt((sender as LinkButton).CommandName).ToString();
         int RowIndex = StrToInt((sender as LinkButton).CssClass);
-        base.RunSql("Delete From 购物车 Where ID=" + CommID);
+        base.RunSql("Delete From 购物车 Where 客户ID=" + Session["ShopClientID"] + " And 产品ID=" + CommID);
         GetInfo();
     }
 
