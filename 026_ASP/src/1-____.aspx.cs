@@ -48,7 +48,7 @@ public partial class Function_Bjd : FunClass
         }
 
         string beginDate = SqlDate(tbBeginDate.Text, "yyyy-MM-dd HH:mm:ss");
-        string endDate = SqlDate(tbEndDate.Text, "yyyy-MM-dd HH:mm:ss");
+        string endDate = SqlDate(tbEndDate.Text, "yyyy-MM-dd 23:59:59");
 
         string SqlStr = "";
         if (Convert.ToBoolean(Session["AllRecord"]))
