@@ -52,6 +52,10 @@ public partial class Product_LiangCaiAdd : FunClass
 
         // The stock row is looked up by warehouse and product number; its ID becomes CommID.
         DataRow DR0 = RunDataRow("Select ID From S_商品库存 Where 仓库='" + ddlCk.SelectedValue.Replace("'", "''") + "' And 商品编号='" + tbCommBh.Text.Replace("'", "''") + "'");
+        if (DR0 == null)
+        {
+            MsgBox("所选仓库中没有该商品的库存记录"); return;
+        }
 
         // ID=0 returns only the schema, used here to build an empty row for the insert.
         string SqlText = "Select * From F_量采 Where ID=0";
