@@ -159,8 +159,8 @@ public partial class Function_BjdEdit : FunClass
         }
 
         //计算金额
-        float je = StrToFloat(sn, 0) * StrToFloat(price, 0);
-        RunSql("Update S_报价单_明细 Set 数量=" + snValue + ",单价=" + priceValue + ",合计=" + je.ToString() + ",交货期='" + SqlEscape(jhq) + "',备注='" + SqlEscape(bz) + "' Where ID=" + oid);
+        decimal je = decimal.Parse(snValue, CultureInfo.InvariantCulture) * decimal.Parse(priceValue, CultureInfo.InvariantCulture);
+        RunSql("Update S_报价单_明细 Set 数量=" + snValue + ",单价=" + priceValue + ",合计=" + je.ToString(CultureInfo.InvariantCulture) + ",交货期='" + SqlEscape(jhq) + "',备注='" + SqlEscape(bz) + "' Where ID=" + oid);
         GetInfo();
 
     }
@@ -254,8 +254,8 @@ public partial class Function_BjdEdit : FunClass
             }
 
             //计算金额
-            float je = StrToFloat(sn, 0) * StrToFloat(price, 0);
-            RunSql("Update S_报价单_明细 Set 数量=" + snValue + ",单价=" + priceValue + ",合计=" + je.ToString() + ",交货期='" + SqlEscape(jhq) + "',备注='" + SqlEscape(bz) + "' Where ID=" + oid);
+            decimal je = decimal.Parse(snValue, CultureInfo.InvariantCulture) * decimal.Parse(priceValue, CultureInfo.InvariantCulture);
+            RunSql("Update S_报价单_明细 Set 数量=" + snValue + ",单价=" + priceValue + ",合计=" + je.ToString(CultureInfo.InvariantCulture) + ",交货期='" + SqlEscape(jhq) + "',备注='" + SqlEscape(bz) + "' Where ID=" + oid);
         }
         GetInfo();
     }
