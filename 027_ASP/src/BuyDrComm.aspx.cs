@@ -77,8 +77,11 @@ public partial class Product_BuyDrComm : FunClass
                 // lower than the physical line when blank lines sit in between.
                 n = n + 1;
                 fp = strh.ToString().Split(Convert.ToChar(","));
-                // A line with three or more commas-separated parts matches neither branch: it is
-                // neither reported nor imported.
+                // A line with three or more comma-separated parts is reported as a format error.
+                if (fp.Length > 2)
+                {
+                    err = err + "第" + n.ToString() + "行(" + strh.ToString().Trim() + ")导入格式错误\\r\\r";
+                }
                 if (fp.Length == 2)
                 {
                     // The scanned code may match either the item code or the barcode, always
