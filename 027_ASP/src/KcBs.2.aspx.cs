@@ -47,12 +47,12 @@ public partial class Product_KcBs : System.Web.UI.Page
     private void BindGv()
     {
         string sql = "Select 仓库ID,仓库 From 仓库名称 Where 1=1";
-        sql += " and ID in  (Select 仓库名称ID from UserRights where 用户名=" + Session["UserName"] + " ) ";
+        sql += " and ID in  (Select 仓库名称ID from UserRights where 用户名=N'" + Convert.ToString(Session["UserName"]).Replace("'", "''") + "' ) ";
         ds = SqlHelper.ExecuteDataSet(ConfigurationManager.ConnectionStrings["BraveroConnection"].ToString(), CommandType.Text, sql);
         string S_string = "select * From View_KcBs Where 1=1";
         if(tbBeginDate.Text.Trim()!="") S_string=S_string+" and 报损日期>='"+Convert.ToDateTime(tbBeginDate.Text).ToString("yyyy-MM-dd")+"' ";
         if (tbEndDate.Text.Trim() != "") S_string = S_string + " and 报损日期<'" + Convert.ToDateTime(tbEndDate.Text).AddDays(1).ToString("yyyy-MM-dd") + "'";
-        S_string = S_string + " and 仓库 in( select  仓库名称 from  仓库名称 where ID in (Select 仓库名称ID from UserRights where 用户名=" + Session["UserName"] + " ))";
+        S_string = S_string + " and 仓库 in( select  仓库名称 from  仓库名称 where ID in (Select 仓库名称ID from UserRights where 用户名=N'" + Convert.ToString(Session["UserName"]).Replace("'", "''") + "' ))";
         GvData.DataSource = SqlHelper.ExecuteDataSet(ConfigurationManager.ConnectionStrings["BraveroConnection"].ToString(), CommandType.Text, S_string);
         GvData.DataBind();
     }
@@ -94,6 +94,7 @@ public partial class Product_KcBs : System.Web.UI.Page
     }
     public void LinkButton4_Click(object sender, EventArgs e)
     {
+        Response.Clear();
         Response.ContentType = "application/ms-excel";   //设置输出流为excel文件
         Response.ContentEncoding = System.Text.Encoding.Unicode;   //设置字符集
         Response.BinaryWrite(System.Text.Encoding.Unicode.GetPreamble()); //设置头
@@ -117,6 +118,7 @@ public partial class Product_KcBs : System.Web.UI.Page
             .Replace("height=\"100%\"", "")
             .Replace("height=\"2px\"", "")
             );
+        Response.End();
 
     }
 }
