@@ -274,7 +274,7 @@ public partial class Product_QiTaRuKu : FunClass
             if (drs1 == null)
             {
 
-                ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('(" + dr["仓库"] + ")仓库未找到商品(" + dr["商品名称"].ToString() + ")，请检查是否存在。');", true);
+                ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('(" + HttpUtility.JavaScriptStringEncode(dr["仓库"].ToString()) + ")仓库未找到商品(" + HttpUtility.JavaScriptStringEncode(dr["商品名称"].ToString()) + ")，请检查是否存在。');", true);
 
                 return;
             }
@@ -286,7 +286,7 @@ public partial class Product_QiTaRuKu : FunClass
             {
               
 
-                bl = bl + "(" + dr["商品名称"] + ")库存数不足：" + (StrToFloat(drs1["库存数"], 0f) - StrToFloat(dr["数量"], 0f)).ToString() + dr["单位"] + "\\r\\r";
+                bl = bl + "(" + HttpUtility.JavaScriptStringEncode(dr["商品名称"].ToString()) + ")库存数不足：" + (StrToFloat(drs1["库存数"], 0f) - StrToFloat(dr["数量"], 0f)).ToString() + HttpUtility.JavaScriptStringEncode(dr["单位"].ToString()) + "\\r\\r";
 
             }
 
