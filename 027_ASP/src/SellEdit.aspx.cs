@@ -90,6 +90,8 @@ public partial class Product_SellEdit : FunClass
         tbFy.Text = StrToFloat(dr["费用"].ToString(), 0).ToString();
         tbYF.Text = StrToFloat(dr["运费"].ToString(), 0).ToString();
         tbYhje.Text = StrToFloat(dr["优惠金额"].ToString(), 0).ToString();
+        if (ddlUser.Items.FindByValue(dr["经手人"].ToString()) == null)
+            ddlUser.Items.Add(new ListItem(dr["经手人"].ToString(), dr["经手人"].ToString()));
         ddlUser.SelectedValue = dr["经手人"].ToString();
         tbMemo.Text = dr["备注"].ToString();
         ddlCk.SelectedValue = dr["仓库"].ToString();
