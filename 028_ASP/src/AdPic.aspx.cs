@@ -105,13 +105,16 @@ public partial class Shop_AdPic : System.Web.UI.Page
         if (i >= t.Rows.Count || t.Rows[i]["ID"].ToString() == "")
         {
             nameFile = "~/UploadFiles/0.gif";
+            Bind_Data();
+            return;
         }
         else
         {
             nameFile = "~/UploadFiles/" + t.Rows[i]["ID"].ToString() + ".gif";
         }
         FileUpload fileup1 = (FileUpload)Gvr.FindControl("FileUpload1");
-        fileup1.SaveAs(Server.MapPath(nameFile));
+        if (fileup1.HasFile)
+            fileup1.SaveAs(Server.MapPath(nameFile));
         Bind_Data();
     }
 
