@@ -84,10 +84,11 @@ public partial class Product_FxdAdd : FunClass
 
         string[] Str = tbCommDw.Value.Split(',');
 
-        DataRow dr = RunDataTable("Select top(1) ID From 返修单 Order By ID Desc").Rows[0];
+        DataTable dtId = RunDataTable("Select top(1) ID From 返修单 Order By ID Desc");
+        long newId = dtId.Rows.Count == 0 ? 1 : Convert.ToInt64(dtId.Rows[0]["ID"]) + 1;
 
         SqlAddStr("ID,客户ID,客户名称,联系人,联系电话,送货地址,商品编号,商品类别,商品名称,判决书");
-        SqlAddStr(dr["ID"].ToString() + "," + Session["iCo_id"] + ",");
+        SqlAddStr(newId.ToString() + "," + Session["iCo_id"] + ",");
         SqlAddStr(Session["iCo_Name"] + "," + Session["iCo_Man"] + ",");
         SqlAddStr(Session["iCo_Tel"] + "," + Session["iCo_Addr"] + ",");
         SqlAddStr(Str[0] + "," + Str[1] + "," + Str[2] + ",0,",false);
