@@ -86,7 +86,7 @@ public class Function_OrderChaiFen : FunClass, IRequiresSessionState
             ((TextBox)OrderList.Items[index].Controls[3].FindControl("tbSn")).Focus();
             return;
         }
-        RunSql("Update T_销售明细 Set 数量=" + StrToFloat(s)
+        RunSql("Update S_订购单_明细 Set 数量=" + StrToFloat(s)
             + " Where ID=" + StrToInt(MyID));
         GetInfo();
     }
@@ -179,11 +179,11 @@ public class Function_OrderChaiFen : FunClass, IRequiresSessionState
                     //新订单
                     strSql = "Insert Into S_订购单_明细 (订单号,商品编号,商品名称,规格,仓库,单位,数量,销售价,折扣,合计,成本价,客户,日期) values ('{0}','{1}','{2}','{3}','{4}','{5}',{6},{7},{8},{9},{10},'{11}','{12}')";
                     strSql = string.Format(strSql, OrderNo,
-                        drDet["商品编号"],
-                        drDet["商品名称"],
-                        drDet["规格"],
-                        drDet["仓库"],
-                        drDet["单位"],
+                        SqlText(drDet["商品编号"]),
+                        SqlText(drDet["商品名称"]),
+                        SqlText(drDet["规格"]),
+                        SqlText(drDet["仓库"]),
+                        SqlText(drDet["单位"]),
                         StrToFloat(s),
                         drDet["销售价"],
                         1,
@@ -201,11 +201,11 @@ public class Function_OrderChaiFen : FunClass, IRequiresSessionState
                     //新订单
                     strSql = "Insert Into S_订购单_明细 (订单号,商品编号,商品名称,规格,仓库,单位,数量,销售价,折扣,合计,成本价,客户,日期) values ('{0}','{1}','{2}','{3}','{4}','{5}',{6},{7},{8},{9},{10},'{11}','{12}')";
                     strSql = string.Format(strSql, OrderNo,
-                        drDet["商品编号"],
-                        drDet["商品名称"],
-                        drDet["规格"],
-                        drDet["仓库"],
-                        drDet["单位"],
+                        SqlText(drDet["商品编号"]),
+                        SqlText(drDet["商品名称"]),
+                        SqlText(drDet["规格"]),
+                        SqlText(drDet["仓库"]),
+                        SqlText(drDet["单位"]),
                         StrToFloat(s),
                         drDet["销售价"],
                         1,
@@ -219,11 +219,11 @@ public class Function_OrderChaiFen : FunClass, IRequiresSessionState
                     //新尾单
                     strSql = "Insert Into S_订购单_明细 (订单号,商品编号,商品名称,规格,仓库,单位,数量,销售价,折扣,合计,成本价,客户,日期) values ('{0}','{1}','{2}','{3}','{4}','{5}',{6},{7},{8},{9},{10},'{11}','{12}')";
                     strSql = string.Format(strSql, OrderNo2,
-                        drDet["商品编号"],
-                        drDet["商品名称"],
-                        drDet["规格"],
-                        drDet["仓库"],
-                        drDet["单位"],
+                        SqlText(drDet["商品编号"]),
+                        SqlText(drDet["商品名称"]),
+                        SqlText(drDet["规格"]),
+                        SqlText(drDet["仓库"]),
+                        SqlText(drDet["单位"]),
                         dS,
                         drDet["销售价"],
                         1,
@@ -241,11 +241,11 @@ public class Function_OrderChaiFen : FunClass, IRequiresSessionState
                 //新尾单
                 strSql = "Insert Into S_订购单_明细 (订单号,商品编号,商品名称,规格,仓库,单位,数量,销售价,折扣,合计,成本价,客户,日期) values ('{0}','{1}','{2}','{3}','{4}','{5}',{6},{7},{8},{9},{10},'{11}','{12}')";
                 strSql = string.Format(strSql, OrderNo2,
-                    drDet["商品编号"],
-                    drDet["商品名称"],
-                    drDet["规格"],
-                    drDet["仓库"],
-                    drDet["单位"],
+                    SqlText(drDet["商品编号"]),
+                    SqlText(drDet["商品名称"]),
+                    SqlText(drDet["规格"]),
+                    SqlText(drDet["仓库"]),
+                    SqlText(drDet["单位"]),
                     drDet["数量"],
                     drDet["销售价"],
                     1,
