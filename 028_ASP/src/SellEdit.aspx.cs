@@ -238,10 +238,12 @@ public partial class Shop_SellAdd : FunClass
         dr1["状态"] = "待处理";
         dr1["收货状态"] = "未收货";
         // If the header insert fails, the detail lines already written under this order number are
-        // removed. The status entry and draft clearing below still run.
+        // removed and the draft is kept.
         if (!RunDataAdapterInsert(sql1, dr1))
         {
             RunSql("Delete From S_订购单_明细 Where 订单号='" + SqlText(lbOrderIndex.Text) + "'");
+            MsgBox("订单保存失败，请重试。");
+            return;
         }
         // The first status entry is recorded with 客户 as the handler.
         RunSql("Insert Into S_订购单_状态 (订单号,日期,描述,经手人) values ('" + SqlText(lbOrderIndex.Text) + "','" + FunClass.GetDateTime() + "','您提交了订单，请等待系统确认','客户')");
