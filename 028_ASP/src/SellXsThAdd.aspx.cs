@@ -36,6 +36,11 @@ public class Shop_SellXsThAdd : FunClass
 
     protected void GetInfo()
     {
+        if (ViewState["SortOrder"] == null || ViewState["SortOrder"].ToString() == "")
+        {
+            ViewState["SortOrder"] = "ID";
+            ViewState["OrderDire"] = "";
+        }
         OrderList.DataSource = RunDataTable("Select * From T_销售明细 Where 经手人='" + Session["ShopClientID"] + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"]);
         OrderList.DataBind();
         if (OrderList.Items.Count >= 8)
