@@ -126,13 +126,13 @@ namespace ASP
                 writer.Write("\r\n      <tr> \r\n        <td class=\"L1\"><div align=\"center\">");
                 writer.Write(iNumber);
                 writer.Write("</div></td>\r\n        <td class=\"L1\"> ");
-                writer.Write(drm["商品编号"].ToString());
+                writer.Write(HttpUtility.HtmlEncode(drm["商品编号"].ToString()));
                 writer.Write(" </td>\r\n        <td class=\"L1\"> ");
-                writer.Write(drm["商品名称"].ToString());
+                writer.Write(HttpUtility.HtmlEncode(drm["商品名称"].ToString()));
                 writer.Write(" </td>\r\n        <td class=\"L1\"> ");
-                writer.Write(drm["规格"].ToString());
+                writer.Write(HttpUtility.HtmlEncode(drm["规格"].ToString()));
                 writer.Write("&nbsp; </td>\r\n        <td class=\"L1\"> <div align=\"center\"> ");
-                writer.Write(drm["单位"].ToString());
+                writer.Write(HttpUtility.HtmlEncode(drm["单位"].ToString()));
                 writer.Write("</div></td>\r\n        <td class=\"L1\" align=\"center\">");
                 writer.Write(drm["帐存数量"].ToString());
                 writer.Write("</td>\r\n        <td class=\"L1\" align=\"center\">");
@@ -140,7 +140,7 @@ namespace ASP
                 writer.Write("</td>\r\n        <td align=\"center\" class=\"L1\">");
                 writer.Write(drm["差异数量"].ToString());
                 writer.Write("</td>\r\n        <td class=\"L2\">&nbsp;");
-                writer.Write(drm["原因"].ToString());
+                writer.Write(HttpUtility.HtmlEncode(drm["原因"].ToString()));
                 writer.Write("</td>\r\n      </tr>\r\n      ");
             }
 
@@ -149,7 +149,7 @@ namespace ASP
             if (drM["备注"].ToString().Trim() != "")
             {
                 writer.Write("\r\n                备\u3000注：");
-                writer.Write(drM["备注"].ToString());
+                writer.Write(HttpUtility.HtmlEncode(drM["备注"].ToString()));
                 writer.Write(" \r\n                ");
             }
 
