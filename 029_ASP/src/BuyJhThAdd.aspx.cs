@@ -124,6 +124,11 @@ public partial class Product_BuyJhThAdd : FunClass
                 RunSql(sql);
             }
         }
+        else
+        {
+            MsgBox("订单保存失败！");
+            return;
+        }
         RunSql("Delete From T_进货明细 Where 经手人='" + EscapeSql(Session["UserName"]) + "'");
 
         Response.Write("<script language=JavaScript>window.returnValue = 1; window.close();</script> ");
