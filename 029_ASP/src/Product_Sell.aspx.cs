@@ -285,9 +285,11 @@ public partial class Product_Sell : FunClass
                     foreach (DataRow rw in dts.Rows)
                     {
                         iKc = StrToFloat(rw["数量"].ToString(), 0) * StrToFloat(row["数量"].ToString(), 0);
-                        if (StrToFloat(drs["库存数"], 0) < iKc)
+                        DataRow zj = RunDataRow("Select 库存数 From S_商品库存 Where 仓库='" + EscapeSqlText(row["仓库"].ToString()) + "' And 商品编号='" + EscapeSqlText(rw["商品编号"].ToString()) + "'");
+                        float iZjKc = zj == null ? 0 : StrToFloat(zj["库存数"], 0);
+                        if (iZjKc < iKc)
                         {
-                            Ts += "(" + row["商品名称"] + ")-(组件:" + rw["商品名称"] + ")库存数不足：" + (StrToFloat(drs["库存数"], 0) - iKc) + row["单位"] + "\\r\\r";
+                            Ts += "(" + row["商品名称"] + ")-(组件:" + rw["商品名称"] + ")库存数不足：" + (iZjKc - iKc) + row["单位"] + "\\r\\r";
                         }
                     }
                 }
@@ -368,9 +370,10 @@ public partial class Product_Sell : FunClass
                     if (Drs["销售单号"].ToString().Substring(0, 2) == "DH")
                     {
                         float s = StrToFloat(Session["积分设置"].ToString(), 0);
-                        string sql = "Update Client Set 会员积分=会员积分+" + Math.Round(StrToFloat(Drs["订单金额"], 0) / s, 0) + ",累计消费=累计消费+" + Drs["订单金额"] + " Where 公司='" + EscapeSqlText(Drs["客户名称"].ToString()) + "'";
+                        double iJf = s > 0 ? Math.Round(StrToFloat(Drs["订单金额"], 0) / s, 0) : 0;
+                        string sql = "Update Client Set 会员积分=会员积分+" + iJf + ",累计消费=累计消费+" + Drs["订单金额"] + " Where 公司='" + EscapeSqlText(Drs["客户名称"].ToString()) + "'";
                         RunSql(sql);
-                        RunSql("Insert Into 积分明细 (订单号,积分,日期,类别,客户名称) values ('" + EscapeSqlText(Drs["销售单号"].ToString()) + "','+" + Math.Round(StrToFloat(Drs["订单金额"], 0) / s, 0).ToString() + "',now(),'销售','" + EscapeSqlText(Drs["客户名称"].ToString()) + "')");
+                        RunSql("Insert Into 积分明细 (订单号,积分,日期,类别,客户名称) values ('" + EscapeSqlText(Drs["销售单号"].ToString()) + "','+" + iJf.ToString() + "',now(),'销售','" + EscapeSqlText(Drs["客户名称"].ToString()) + "')");
                         DataRow rs = RunDataRow("Select 推荐人 From Client Where 公司='" + EscapeSqlText(Drs["客户名称"].ToString()) + "'");
                         if (rs != null)
                         {
@@ -467,7 +470,7 @@ public partial class Product_Sell : FunClass
                     if (Drs["销售单号"].ToString().Substring(0, 2) == "DH")
                     {
                         float s = StrToFloat(Session["积分设置"].ToString(), 0);
-                        RunSql("Update Client Set 会员积分=会员积分-" + Math.Round(StrToFloat(Drs["订单金额"], 0) / s, 0) + ",累计消费=累计消费-" + Drs["订单金额"] + " Where 公司='" + EscapeSqlText(Drs["客户名称"].ToString()) + "'");
+                        RunSql("Update Client Set 会员积分=会员积分-" + (s > 0 ? Math.Round(StrToFloat(Drs["订单金额"], 0) / s, 0) : 0) + ",累计消费=累计消费-" + Drs["订单金额"] + " Where 公司='" + EscapeSqlText(Drs["客户名称"].ToString()) + "'");
                         RunSql("Delete From 积分明细 Where 订单号='" + EscapeSqlText(Drs["销售单号"].ToString()) + "'");
                         DataRow rs = RunDataRow("Select 推荐人 From Client Where 公司='" + EscapeSqlText(Drs["客户名称"].ToString()) + "'");
                         if (rs != null)
