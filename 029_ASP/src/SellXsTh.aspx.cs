@@ -265,7 +265,7 @@ public partial class Product_SellXsTh : FunClass
             {
                 //判断库存量够不够
                 DataRow drCk = RunDataRow("Select 库存数 From S_商品库存  Where 仓库='" + drDetail["仓库"] + "' And 商品编号='" + drDetail["商品编号"] + "'");
-                if (FunClass.StrToFloat(drCk["库存数"], 0) < FunClass.StrToFloat(drDetail["数量"], 0))
+                if (drCk != null && FunClass.StrToFloat(drCk["库存数"], 0) < FunClass.StrToFloat(drDetail["数量"], 0))
                 {
                     K_Data = K_Data + "(" + drDetail["商品名称"] + ")库存数不足：" + (FunClass.StrToFloat(drCk["库存数"], 0) - FunClass.StrToFloat(drDetail["数量"], 0)) + drDetail["单位"] + "\\r\\r";
                } 
