@@ -133,13 +133,15 @@ namespace ASP {
             
             WriteUTF8ResourceString(@__w, 23003, 1095, false);
             
-                float fAmount = 0;
+                decimal fAmount = 0;
                 float fQuantity = 0;
                 Int32 nIndex = 0;
                 System.Data.DataTable dt = RunDataTable("Select * From S_报价单_明细 Where 报价单号='" + (Request["OrderNo"] ?? "").Replace("'", "''") + "' Order By 商品名称 Desc");
                 foreach(System.Data.DataRow dr2 in dt.Rows)
                 {
-                    fAmount += FunClass.StrToFloat(dr2["合计"].ToString(), 0);
+                    decimal dAmount;
+                    decimal.TryParse(dr2["合计"].ToString(), out dAmount);
+                    fAmount += dAmount;
                     fQuantity += FunClass.StrToFloat(dr2["数量"].ToString(), 0);
                     
                     nIndex ++;
