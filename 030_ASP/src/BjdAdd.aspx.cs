@@ -325,7 +325,6 @@ new SqlParameter("@tspName",From.Text),
                       new SqlParameter("@ID",btn.CommandName)
                      };
             DbHelperSQL.ExecuteSql(sql, p);
-            Load_Data();
             OrderList.DataBind();
             // Count and total are recomputed from all PA_BJD4 lines of this OrderIndex; isnull
             // yields 0 when none remain. {0:F} shows two decimals.
@@ -350,7 +349,6 @@ new SqlParameter("@tspName",From.Text),
                       new SqlParameter("@ID",btn.CommandName)
                      };
                 DbHelperSQL.ExecuteSql("delete from PA_BJD4 where ID=@ID", p);
-                Load_Data();
                 OrderList.DataBind();
                 lbOrderCount.Text = DbHelperSQL.GetSingle("select isnull(sum(ProductSn),0) from PA_BJD4 where OrderIndex='" + lbOrderIndex.Text.Replace("'", "''") + "'").ToString();
                 lbOrderPrice.Text = String.Format("{0:F}", DbHelperSQL.GetSingle("select isnull(sum(ProductSn*ProductPrice),0) from PA_BJD4 where OrderIndex='" + lbOrderIndex.Text.Replace("'", "''") + "'"));
