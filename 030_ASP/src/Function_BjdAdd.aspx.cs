@@ -184,6 +184,11 @@ public partial class Function_BjdAdd : FunClass
                 RunSql(snSql);
             }
         }
+        else
+        {
+            MsgBox("报价单保存失败！");
+            return;
+        }
         Response.Write("<script language=JavaScript>window.returnValue = 1; window.close();</script> ");
     }
     protected void LinkButton1_Click(object sender, EventArgs e)
