@@ -52,6 +52,16 @@ public class Function_KdPrint : FunClass
                 drv = RunDataRow("Select 快递公司 From S_订购单 Where 订单号='" + SqlText(Request["OrderNo"]) + "'");
             }
 
+            if (drv == null)
+            {
+                if (ddlType.SelectedIndex == 0)
+                {
+                    ddlType.SelectedIndex = 1;
+                }
+                GetInfo();
+                return;
+            }
+
             if (drv["快递公司"].ToString().IndexOf("申通") > -1)
             {
                 ddlType.SelectedValue = "sto.jpg";
@@ -208,7 +218,17 @@ public class Function_KdPrint : FunClass
         }
 
         string sql = "Select * From A_快递打印 Where 物流公司='" + SqlText(ddlType.SelectedItem.Text) + "'";
-        DataRow dr = RunDataTable(sql).Rows[0];
+        DataTable dt = RunDataTable(sql);
+        DataRow dr;
+        if (dt.Rows.Count > 0)
+        {
+            dr = dt.Rows[0];
+        }
+        else
+        {
+            dr = dt.NewRow();
+            dr["物流公司"] = ddlType.SelectedItem.Text;
+        }
         dr["jjr"] = jjrX.Value + "|" + jjrY.Value;
         dr["jjrco"] = jjrcoX.Value + "|" + jjrcoY.Value;
         dr["jjrdz"] = jjrdzX.Value + "|" + jjrdzY.Value;
@@ -218,7 +238,14 @@ public class Function_KdPrint : FunClass
         dr["sjrdz"] = sjrdzX.Value + "|" + sjrdzY.Value;
         dr["sjrdh"] = sjrdhX.Value + "|" + sjrdhY.Value;
         dr["comm"] = commX.Value + "|" + commY.Value;
-        RunDataAdapterUpdate(sql,dr);
+        if (dt.Rows.Count > 0)
+        {
+            RunDataAdapterUpdate(sql, dr);
+        }
+        else
+        {
+            RunDataAdapterInsert(sql, dr);
+        }
         MsgBox("保存打印坐标成功！");
     }
 

@@ -61,7 +61,7 @@ document.onmouseup = function () { kd = null; };
     </div>
     <% DataTable dtSj = Dal.SqlHelper.Query("Select 联系人,客户名称,交货地址,客户电话 From S_销售单 Where 销售单号=?", Request["OrderNo"] ?? "");
        if (dtSj.Rows.Count == 0) dtSj = Dal.SqlHelper.Query("Select 联系人,客户名称,交货地址,客户电话 From S_订购单 Where 订单号=?", Request["OrderNo"] ?? "");
-       DataRow sj = dtSj.Rows[0]; %>
+       DataRow sj = dtSj.Rows.Count > 0 ? dtSj.Rows[0] : dtSj.NewRow(); %>
     <div id="label" style="background-image:url(../Images/Kd/<%= ddlType.SelectedValue %>)">
         <div id="jjr" style="left:<%= jjrX.Value %>px;top:<%= jjrY.Value %>px" onmousedown="return kdDown(event, this)"><%= Server.HtmlEncode(寄件人.Text) %></div>
         <div id="jjrco" style="left:<%= jjrcoX.Value %>px;top:<%= jjrcoY.Value %>px" onmousedown="return kdDown(event, this)"><%= Server.HtmlEncode(单位名称.Text) %></div>
