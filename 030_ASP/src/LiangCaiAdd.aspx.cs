@@ -101,6 +101,11 @@ public class Product_LiangCaiEdit : FunClass, System.Web.SessionState.IRequiresS
         }
         // Single quotes are doubled so the text stays inside the SQL string literals.
         DataRow KCRow = RunDataRow("Select ID From S_商品库存 Where 仓库='" + ddlCk.SelectedValue.Replace("'", "''") + "' And 商品编号='" + tbCommBh.Text.Replace("'", "''") + "'");
+        if (KCRow == null)
+        {
+            MsgBox("所选仓库中没有该商品的库存记录");
+            return;
+        }
         int id;
         int.TryParse(Request["ID"], out id);
         string mySql = "Select * From F_量采 Where ID=" + id;
