@@ -190,9 +190,9 @@ public partial class Product_SMSAdd2 : FunClass
             // contained inside a longer one that is already listed is also skipped.
             if (this.tbTel.Text.IndexOf(myRow["手机号码"].ToString()) < 0)
             {
-                // Each entry is "name number" ending in "\r", the separator that send turns into
+                // Each entry is the number ending in "\r", the separator that send turns into
                 // commas.
-                this.tbTel.Text += myRow["联系人"] + " " + myRow["手机号码"] + "\r";
+                this.tbTel.Text += myRow["手机号码"] + "\r";
             }
         }
     }
