@@ -99,8 +99,10 @@ using System.Web.UI.WebControls.WebParts;
                     " VALUES ('" + SqlText(tbCo.Text.Trim()) + "','" + SqlText(tbMan.Text.Trim()) + "','" + SqlText(tbTel.Value) + "' " +
                     ",'" + SqlText(tbDate.Text) + "'," + SqlNumber(ddlUser.SelectedValue) + ")\n";
 
-                // The id is read by this separate query before the batch below runs. It is
-                // therefore the current maximum id, not the id of the row inserted by this batch.
+                // The master row is saved first, so this separate query reads the id of the
+                // row just inserted.
+                RunSql(sqlText);
+                sqlText = "";
                 int cid = FunClass.StrToInt(RunScalar("select max(ID) from A_客户档案"));
 
                 // The first ledger row holds the amount under the type chosen in ckDfs. The row
@@ -116,7 +118,7 @@ using System.Web.UI.WebControls.WebParts;
                     "," + this.myUserID + ",'" + SqlText(tbDate.Text) + "',17,'" + SqlText(this.tbMemo.Text.Trim()) + "')";
 
 
-                // Both ledger rows and the master row are sent as one batch, joined by newlines.
+                // Both ledger rows are sent as one batch, joined by newlines.
                 RunSql(sqlText);
                
                 Response.Write("<script>alert('保存成功');</script>");
@@ -138,6 +140,8 @@ using System.Web.UI.WebControls.WebParts;
                     " VALUES ('" + SqlText(tbCo.Text.Trim()) + "','" + SqlText(tbMan.Text.Trim()) + "','" + SqlText(tbTel.Value) + "' " +
                     ",'" + SqlText(tbDate.Text) + "'," + SqlNumber(ddlUser.SelectedValue) + ")\n";
 
+                RunSql(sqlText);
+                sqlText = "";
                 int cid = FunClass.StrToInt(RunScalar("select max(ID) from A_供应商"));
 
                 // Supplier entries use row number 16, and the supplier id goes in the second
