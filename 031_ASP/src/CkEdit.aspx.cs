@@ -63,7 +63,7 @@ public partial class System_CkEdit : FunClass
         {
             // Any other row with the same name blocks the save; the record itself is excluded by
             // ID.
-            if (RunDataTrue("Select * From A_仓库 Where 仓库名称='" + SqlText(仓库名称.Text.ToString()) + "' And ID<>" + RecordId() + ""))
+            if (RunDataTrue("Select * From A_仓库 Where 仓库名称='" + SqlText(仓库名称.Text.Trim()) + "' And ID<>" + RecordId() + ""))
             {
                 MsgBox("仓库名称不能有重复，请重新填写。");
                 return;
@@ -84,7 +84,7 @@ public partial class System_CkEdit : FunClass
             strSql = "Select * From A_仓库 Where ID=" + RecordId() + "";
             DataRow Dw = RunDataTable(strSql).Rows[0];
 
-            Dw["仓库名称"] = 仓库名称.Text;
+            Dw["仓库名称"] = 仓库名称.Text.Trim();
             Dw["仓库地址"] = 仓库地址.Text;
             Dw["仓管员"] = 仓管员.Text;
             Dw["电话"] = 电话.Text;
