@@ -42,7 +42,6 @@ public partial class System_Config : System.Web.UI.Page
             cbKcs.Checked = (Convert.ToInt32(myview2.Table.Rows[0]["cbKcs"]) == 1);
 
             cbfkcs.Checked = (Convert.ToInt32(myview2.Table.Rows[0]["cbfKcs"]) == 1);
-            cbDhdsh.SelectedValue = myview2.Table.Rows[0]["dh_check_type"].ToString();
 
             cbCrk.Checked = (Convert.ToInt32(myview2.Table.Rows[0]["cbCrk"]) == 1);
             上次销售价.Checked = (Convert.ToInt32(myview2.Table.Rows[0]["上次销售价"]) == 1);
