@@ -87,7 +87,7 @@ public partial class System_Dw : FunClass
                 return;
             }
 
-            RunSql("Insert A_计量单位(ID,计量单位) values (" + RunDataGet("Select Max(ID)+1 From A_计量单位") + ",'" + tbJndw.Text.Trim().Replace("'", "") + "')");
+            RunSql("Insert A_计量单位(ID,计量单位) Select IsNull(Max(ID),0)+1,'" + tbJndw.Text.Trim().Replace("'", "") + "' From A_计量单位 WITH (TABLOCKX, HOLDLOCK)");
         }
         else
         {
