@@ -146,6 +146,12 @@ public partial class System_GysTree : FunClass, System.Web.SessionState.IRequire
             Page.ClientScript.RegisterStartupScript(this.GetType(), "message", "<script>alert('" + message + "')</script>");
             return;
         }
+        if (tbEditCode.Value == "")
+        {
+            message = "请选择要删除的目录";
+            Page.ClientScript.RegisterStartupScript(this.GetType(), "message", "<script>alert('" + message + "')</script>");
+            return;
+        }
         int selectvalue = Convert.ToInt32(tbEditCode.Value);
         int[] childitem = GetChildItem(selectvalue);//获取但前结点下所有子节点的ID值
         string ss = null;
