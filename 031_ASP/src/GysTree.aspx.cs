@@ -176,8 +176,15 @@ using System.Xml.Linq;
                 " Where 编号='" + SqlText(tbEditCode.Value) + "'";
             RunSql(sqlText);
 
-            tvTree.SelectedNode.Text = HttpUtility.HtmlEncode(tbEditName.Text.Trim());
-            tvTree.SelectedNode.ToolTip = tbEditOrder.Text;
+            if (tvTree.SelectedNode != null)
+            {
+                tvTree.SelectedNode.Text = HttpUtility.HtmlEncode(tbEditName.Text.Trim());
+                tvTree.SelectedNode.ToolTip = tbEditOrder.Text;
+            }
+            else
+            {
+                GetTree();
+            }
 
             lbTreeNode.Text = HttpUtility.HtmlEncode(tbEditName.Text.Trim());
 
@@ -241,9 +248,16 @@ using System.Xml.Linq;
                 c.Text = HttpUtility.HtmlEncode(tbTree2Name.Text.Trim());
                 c.Value = nobinhao;
                 c.ToolTip = tbTree2Order.Text;
-                // Added to the selected node in place, without a rebuild, so the displayed order
-                // is the order of insertion until Button5 or a reload.
-                tvTree.SelectedNode.ChildNodes.Add(c);
+                // Added to the selected node in place, without a rebuild when a node is selected,
+                // so the displayed order is the order of insertion until Button5 or a reload.
+                if (tvTree.SelectedNode != null)
+                {
+                    tvTree.SelectedNode.ChildNodes.Add(c);
+                }
+                else
+                {
+                    GetTree();
+                }
                 tbTree2Name.Text = "";
                 tbTree2Order.Text = "";
                 tbTree2Name.Focus();
@@ -277,7 +291,14 @@ using System.Xml.Linq;
                 c.Text = HttpUtility.HtmlEncode(tbTree2Name.Text.Trim());
                 c.Value = nobinhao;
                 c.ToolTip = tbTree2Order.Text;
-                tvTree.SelectedNode.ChildNodes.Add(c);
+                if (tvTree.SelectedNode != null)
+                {
+                    tvTree.SelectedNode.ChildNodes.Add(c);
+                }
+                else
+                {
+                    GetTree();
+                }
                 tbTree2Name.Text = "";
                 tbTree2Order.Text = "";
                 tbTree2Name.Focus();
@@ -304,7 +325,11 @@ using System.Xml.Linq;
             this.RunSql("Delete From A_供应商分组 Where 编号='" + SqlText(tbEditCode.Value) + "'");
             TreeNode node = tvTree.SelectedNode;
             // Top level nodes have no parent and are held in tvTree.Nodes directly.
-            if (node.Parent != null)
+            if (node == null)
+            {
+                GetTree();
+            }
+            else if (node.Parent != null)
             {
                 node.Parent.ChildNodes.Remove(node);
             }
