@@ -77,7 +77,9 @@ public class System_Hydj : FunClass, System.Web.SessionState.IRequiresSessionSta
             if (Request["Action"] == "Edit")
             {
                 tbTitle.Text = Request["Bank"].ToString();
-                hdID.Value = Request["Bank"].ToString();
+                DataRow drBank = RunDataRow("Select ID From A_会员等级 Where 名称='" + SqlText(Request["Bank"].ToString()) + "'");
+                hdID.Value = drBank == null ? "0" : drBank["ID"].ToString();
+                hdBank.Value = Request["Bank"].ToString();
                 tbZq.Text = Request["Zh"].ToString();
                 
                 btnAdd.Text = " 修改 ";
