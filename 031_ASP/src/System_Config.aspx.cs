@@ -160,6 +160,7 @@ public class System_Config : FunClass, System.Web.SessionState.IRequiresSessionS
                 dr["邮件提醒"] = this.邮件提醒.Text.ToString();
                 dr["短信提醒"] = this.短信提醒.Text.ToString();
                 dr["上次销售价"] = this.上次销售价.Checked.ToString();
+                dr["分批出入库"] = this.cbCrk.Checked.ToString();
                 dr["定时提醒"] = this.定时提醒.SelectedValue;                               
                 RunDataAdapterUpdate(strS, dr);
 
