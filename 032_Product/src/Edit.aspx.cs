@@ -287,7 +287,7 @@ public partial class Product_Edit : System.Web.UI.Page
 
         MyClient myclient = new MyClient();        
 
-        string sqlComm = "Update [CP_Comm] set "+ sqlIn +" where comm_Num='" + SqlText(tbCpbh.Text) + "'";
+        string sqlComm = "Update [CP_Comm] set "+ sqlIn +" where comm_Num='" + SqlText(Request.QueryString["bh"]) + "'";
         
 
         object[] objArr2 = new object[1] { sqlComm.Replace("uid=uid,", "") }; //执行表查询语句
