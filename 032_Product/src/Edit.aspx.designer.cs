@@ -288,7 +288,7 @@ public partial class Product_Edit
 
         lbReturn = NewLabel("lbReturn");
         lbReturn.ForeColor = System.Drawing.Color.Red;
-        form1.Controls.Add(lbReturn);
+        Append(lbReturn, "</td>\r\n</tr>\r\n</table></td>\r\n</tr>\r\n<tr>\r\n" + LeftCell + "&nbsp;</td>\r\n<td colspan=\"3\" bgcolor=\"#FFFFFF\" class=\"right_bg\">\r\n");
 
         cblHydj = new CheckBoxList();
         cblHydj.ID = "cblHydj";
