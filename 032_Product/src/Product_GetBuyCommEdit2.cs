@@ -344,7 +344,7 @@ public class Product_GetBuyCommEdit2 : FunClass, System.Web.SessionState.IRequir
         {
             // Each ID is stored with its trailing "|" so a re-checked box does not add the same ID
             // twice.
-            if (Session["SelectCp"].ToString().IndexOf((sender as CheckBox).CssClass + "|") < 0)
+            if (("|" + Session["SelectCp"].ToString()).IndexOf("|" + (sender as CheckBox).CssClass + "|") < 0)
             {
                 Session["SelectCp"] = String.Concat(Session["SelectCp"], (sender as CheckBox).CssClass, "|");
             }
@@ -353,7 +353,7 @@ public class Product_GetBuyCommEdit2 : FunClass, System.Web.SessionState.IRequir
         {
             // Unchecking removes the ID together with its "|", keeping every remaining entry
             // ending in "|".
-            Session["SelectCp"] = Session["SelectCp"].ToString().Replace((sender as CheckBox).CssClass + "|", "");
+            Session["SelectCp"] = ("|" + Session["SelectCp"].ToString()).Replace("|" + (sender as CheckBox).CssClass + "|", "|").Substring(1);
         }
         string[] tmpSj = Session["SelectCp"].ToString().Split(Convert.ToChar("|"));
         // Same count as on first load: the trailing "|" leaves one empty part, so "7|" shows 1 and
