@@ -97,6 +97,10 @@ public partial class Product_SellDrComm : FunClass
                 string[] ds = s.ToString().Split(Convert.ToChar(","));
                 DataRow drK = RunDataRow("Select * From S_商品库存 Where 仓库='" + SqlText(Request["CK"].ToString().Trim()) + "' And (商品编号='" + SqlText(ds[0].Trim()) + "' Or 条码='" + SqlText(ds[0].Trim()) + "')");
                 
+                if (drK == null)
+                {
+                    continue;
+                }
                 string p = drK["销售价格"].ToString();
 
                 //如果购买的那个公司不为空
