@@ -75,7 +75,8 @@ public partial class Shop_GetSellCommTh : System.Web.UI.Page
                 string strckcode = GvData.Rows[i].Cells[9].Text.Trim();
                 string strck = GvData.Rows[i].Cells[6].Text.Trim();
                 decimal decKc = Convert.ToDecimal(DbHelp.GetOneData("库存数", "仓库库存数", "商品编号='" + SqlText(strProdNo) + "' AND 仓库编号='" + SqlText(strckcode) + "'"));
-                decimal decBh = Convert.ToDecimal(DbHelp.GetOneData("可退数", "销售单", "商品编号='" + SqlText(strProdNo) + "' AND 仓库编号='" + SqlText(strckcode) + "' and 凭单编号='"+SqlText(tbKey.Text)+"'"));
+                string sBh = DbHelp.GetOneData("可退数", "销售单", "商品编号='" + SqlText(strProdNo) + "' AND 仓库编号='" + SqlText(strckcode) + "' and 凭单编号='"+SqlText(tbKey.Text)+"'");
+                decimal decBh = sBh == "" ? 0 : Convert.ToDecimal(sBh);
                 if (strck == " ")
                 {
                     strck = "";
@@ -200,7 +201,8 @@ protected void GvData_RowCreated(object sender, GridViewRowEventArgs e)
                     string strCbj = GvData.Rows[i].Cells[10].Text.Trim();
 
                     string sKc = DbHelp.GetOneData("库存数", "仓库库存数", "商品编号='" + SqlText(strProdNo) + "' AND 仓库编号='" + SqlText(strCode) + "'");
-                    decimal decBh = Convert.ToDecimal(DbHelp.GetOneData("可退数", "销售单", "商品编号='" + SqlText(strProdNo) + "' AND 仓库编号='" + SqlText(strCode) + "' and 凭单编号='" + SqlText(tbKey.Text) + "'"));
+                    string sBh = DbHelp.GetOneData("可退数", "销售单", "商品编号='" + SqlText(strProdNo) + "' AND 仓库编号='" + SqlText(strCode) + "' and 凭单编号='" + SqlText(tbKey.Text) + "'");
+                    decimal decBh = sBh == "" ? 0 : Convert.ToDecimal(sBh);
 
                     if (strck == " ")
                     {
