@@ -31,7 +31,7 @@ public class Shop_OrderFkEdit : FunClass
         if (!IsPostBack)
         {
             //使用上个页面传过来的变量
-            lbMoneyNo.Text = Request["OrderNo"];
+            lbMoneyNo.Text = HttpUtility.HtmlEncode(Request["OrderNo"]);
             tbType.Text = "采购付款";
             GetInfo();
         }
