@@ -24,7 +24,7 @@ public partial class Shop_GetComm : FunClass
             string[] aa = ss.Split(Convert.ToChar("|"));
             Button4.Text = "添加已选(" + (aa.Length - 1).ToString() + ")";
             tbKey.Attributes["onkeypress"] = "if(window.event.keyCode == 13){document.all('LinkButton2').click();return false;}";
-            lbChck.Text = Request["CK"].ToString();
+            lbChck.Text = HttpUtility.HtmlEncode(Request["CK"].ToString());
             if (Request["CK"] == "") lbChck.Text = "所有仓库";
             ViewState["SortOrder"] = "ID";
             ViewState["OrderDire"] = " DESC";
@@ -35,7 +35,7 @@ public partial class Shop_GetComm : FunClass
     protected void GetInfo()
     {
         string tempsql = "";
-        string warehouse = lbChck.Text.Replace("'", "''");
+        string warehouse = HttpUtility.HtmlDecode(lbChck.Text).Replace("'", "''");
         string category = tvTree.SelectedValue.Replace("'", "''");
         if (tvTree.SelectedValue.Trim() == "")
         {
@@ -137,7 +137,7 @@ public partial class Shop_GetComm : FunClass
                 if (a != "") tempsql2 = tempsql2 + " ((商品编号 like ('%" + key + "%')) or (商品名称 like ('%" + key + "%')) or (规格 like ('%" + key + "%')) or (拼音 like ('%" + key + "%'))) And ";
             }
         }
-        string warehouseFilter = lbChck.Text == "所有仓库" ? "" : "仓库='" + lbChck.Text.Replace("'", "''") + "' And ";
+        string warehouseFilter = lbChck.Text == "所有仓库" ? "" : "仓库='" + HttpUtility.HtmlDecode(lbChck.Text).Replace("'", "''") + "' And ";
         tempsql = "Select * From S_商品库存 Where " + tempsql2 + warehouseFilter + "上架 Order By " + OrderByClause();
         MyPage.Total = 1;
         MyPage.Query = tempsql;
@@ -195,12 +195,12 @@ public partial class Shop_GetComm : FunClass
     {
         if ((sender as CheckBox).Checked)
         {
-            if (Session["SelectCp"].ToString().IndexOf((sender as CheckBox).CssClass + "|") < 0)
+            if (("|" + Session["SelectCp"].ToString()).IndexOf("|" + (sender as CheckBox).CssClass + "|") < 0)
                 Session["SelectCp"] = Session["SelectCp"] + (sender as CheckBox).CssClass + "|";
         }
         else
         {
-            Session["SelectCp"] = Session["SelectCp"].ToString().Replace((sender as CheckBox).CssClass + "|", "");
+            Session["SelectCp"] = ("|" + Session["SelectCp"].ToString()).Replace("|" + (sender as CheckBox).CssClass + "|", "|").Substring(1);
         }
         string ss = Session["SelectCp"].ToString();
         string[] aa = ss.Split(Convert.ToChar("|"));
