@@ -115,7 +115,7 @@ public partial class Shop_SellXsThAdd2 : CommonFunction
     {
         ImageButton ibTemp = (ImageButton)sender;
         //删除订单商品
-        Session["SellTh"] = Session["SellTh"].ToString().Replace(ibTemp.CommandName, "");
+        Session["SellTh"] = Convert.ToString(Session["SellTh"]).Replace(ibTemp.CommandName, "");
         UpdateOrderList();
     }
     protected void ibUpdata_Click(object sender, ImageClickEventArgs e)
@@ -213,6 +213,8 @@ public partial class Shop_SellXsThAdd2 : CommonFunction
             }
             catch
             {
+                Response.Write("<script language=\"javascript\">alert('保存失败！')</script>");
+                return;
             }
             finally
             {
