@@ -127,6 +127,10 @@ public class Shop_SellXsThAdd2 : FunClass, System.Web.SessionState.IRequiresSess
                 RunSql(strSQL);
             }
         }
+        else {
+            MsgBox("订单保存失败！");
+            return;
+        }
         RunSql(("Delete From T_销售明细 Where 客户ID=" 
                         + (Session["ShopClientID"] + "")));
         Response.Write("<script language=JavaScript>parent.CloseReflesh();</script> ");
