@@ -54,8 +54,10 @@ public partial class Product_SellEdit : System.Web.UI.Page
         if (Request.QueryString["Act"] == "Edit")
         {
             this.dts = OwnerBill.GetOrderInfo(Request.QueryString["OrderNo"]);
-            // Assumes the order has at least one line in Tables[1]. An order with no lines throws
-            // here before any label is set.
+            // Reads the first line in Tables[1]. An order with no lines leaves the labels as they
+            // are.
+            if (dts.Tables[1].Rows.Count > 0)
+            {
             lbOrderIndex.ToolTip = dts.Tables[1].Rows[0]["ID"].ToString();
             try
             {
@@ -72,6 +74,7 @@ public partial class Product_SellEdit : System.Web.UI.Page
                 // Always runs, even after the catch. It shows the 合计 of the first line row, not a
                 // sum over the lines.
                 lbOrderCount.Text = dts.Tables[1].Rows[0]["合计"].ToString(); ;
+            }
             }
 
         }
