@@ -150,6 +150,8 @@ public class Client_GetClient : FunClass, System.Web.SessionState.IRequiresSessi
             System.IO.FileInfo new_file = new System.IO.FileInfo(file);
             System.IO.FileStream new_filestream = new_file.OpenWrite();
             System.IO.StreamWriter new_streamwriter = new System.IO.StreamWriter(new_filestream);
+            try
+            {
             new_streamwriter.BaseStream.Seek(0, System.IO.SeekOrigin.End);
             new_streamwriter.Write("<?xml version=\'1.0\' encoding=\'utf-8\'?>\r\n");
             new_streamwriter.Write("<Hardware>\r\n");
@@ -193,6 +195,13 @@ public class Client_GetClient : FunClass, System.Web.SessionState.IRequiresSessi
             new_streamwriter.Write("</Hardware>\r\n");
             new_streamwriter.Flush();
             new_streamwriter.Close();
+            }
+            catch
+            {
+                new_streamwriter.Close();
+                System.IO.File.Delete(file);
+                throw;
+            }
         }
         this.tvTree.Nodes.Clear();
         System.Web.UI.WebControls.TreeNode myTreeNode1 = new System.Web.UI.WebControls.TreeNode();
