@@ -118,7 +118,7 @@ public partial class Client_GetCoGys : FunClass
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
             //选择
-            e.Row.Attributes.Add("OnDblClick", "javascript:SetClient('" + e.Row.Cells[1].Text + "')");
+            e.Row.Attributes.Add("OnDblClick", "javascript:SetClient('" + HttpUtility.JavaScriptStringEncode(e.Row.Cells[1].Text) + "')");
         }
     }
     protected void LinkButton2_Click(object sender, EventArgs e)
