@@ -878,12 +878,12 @@ namespace ASP {
             // 860 pixels wide when its path is longer than 20 characters. If neither is longer,
             // nothing is written.
             if ((dr3["详细介绍"].ToString().Length > 20)) {
-                // These go to Response, not to the writer used for the rest of the form.
-                this.Response.Write(dr3["详细介绍"].ToString());
+                // These go to the same writer used for the rest of the form.
+                @__w.Write(dr3["详细介绍"].ToString());
             }
             else {
                 if ((dr3["图片"].ToString().Length > 20)) {
-                    this.Response.Write(("<img src=\'../" 
+                    @__w.Write(("<img src=\'../" 
                                     + (dr3["图片"].ToString() + "\' width=860 ><br>")));
                 }
             }
