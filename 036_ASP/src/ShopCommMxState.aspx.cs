@@ -28,6 +28,13 @@ public partial class Shop_ShopCommMxState : FunClass
         return Convert.ToString(value).Replace("'", "''");
     }
 
+    private bool DatesValid()
+    {
+        if (SqlDate(tbBeginDate.Text) != "" && SqlDate(tbEndDate.Text) != "") return true;
+        ClientScript.RegisterStartupScript(GetType(), "BadDate", "alert('日期格式不正确');", true);
+        return false;
+    }
+
     private static string SqlDate(string text)
     {
         DateTime date;
@@ -38,6 +45,7 @@ public partial class Shop_ShopCommMxState : FunClass
     {
         #region 查询订单信息
 
+        if (!DatesValid()) return;
         string wStr = "";
         if (tbKey.Text.Trim() != "")
         {
@@ -108,6 +116,7 @@ public partial class Shop_ShopCommMxState : FunClass
     {
         #region 导出Excel
 
+        if (!DatesValid()) return;
         // The export filters only by date range and customer, never by the search key.
         string Sql = "SELECT 日期,商品编号,商品名称,销售价*折扣 As 单价,数量,合计,订单号 From S_订购单_明细 Where (日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#" + SqlDate(tbEndDate.Text) + "#) And 客户='" + SqlEscape(Session["公司"]) + "' Order By 日期 Desc,ID Desc";
         DataTable dt = RunDataTable(Sql);
