@@ -8,10 +8,9 @@ public partial class Stat_TcSellStat:FunClass
     protected void Page_Load(object sender, EventArgs e)
     {
         ChkBraveroLogin();
+        UserAuthorized("进货统计");
         if (!IsPostBack)
         {
-
-            UserAuthorized("进货统计");
             //权限判断
             String qx = "";
             if (Request.Url.Query == "")
