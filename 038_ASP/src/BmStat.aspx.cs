@@ -47,7 +47,9 @@ public partial class Stat_BmStat : FunClass
 		int TS=0;
 		float TM=0;
         string beginDate = ToSqlDate(tbBeginDate.Text);
+        if (beginDate == "") beginDate = DateTime.Now.ToString("yyyy-MM-01");
         string endDate = ToSqlDate(tbEndDate.Text);
+        if (endDate == "") endDate = DateTime.Now.ToString("yyyy-MM-dd");
         // Between is inclusive at both ends, so both the begin and end dates are counted.
         string strDisable = " Where 状态<>'待处理' And 状态<>'订单取消' And (销售日期 Between #" + beginDate + "# And #" + endDate + "#)";
         for (int i = 0; i < t_T.Rows.Count; i++)
