@@ -48,7 +48,7 @@ public partial class Stat_QueHuoTongJi : System.Web.UI.Page
         this.MyPage.strWhere = sql;
         this.MyPage.tbName = tableName;
         this.MyPage.bindGrid();
-        DataSet ds = DbHelperSQL.Query("SELECT SUM(SL) FROM (" + strSql + sql + ") as A");
+        DataSet ds = DbHelperSQL.Query("SELECT SUM(数量) FROM (" + strSql + sql + ") as A");
         if (ds.Tables[0].Rows[0][0] != DBNull.Value)
         {
             lbCount.Text = ds.Tables[0].Rows[0][0].ToString();
