@@ -76,9 +76,10 @@ public partial class Stat_ClientDhTj : FunClass
             tbBeginDate.Text = GetDate();
             tbEndDate.Text = GetDate();
             tbCo.Text = Request["Co"];
-            // This runs after the permission pin, so a Bm value in the query string replaces the
-            // pinned department.
-            ddlBm.SelectedValue = Request["Bm"];
+            // This runs after the permission pin; only users with AllRecord take the Bm value from
+            // the query string, others keep the pinned department.
+            if (Convert.ToBoolean(Session["AllRecord"]))
+                ddlBm.SelectedValue = Request["Bm"];
             if (Request["BeginDate"] != null)
             {
                 tbBeginDate.Text = Request["BeginDate"];
