@@ -22,7 +22,7 @@ public partial class Shop_GetXsCommZp : FunClass
         ChkBraveroLogin(); //检查进销存用户是否登录
         if (!IsPostBack)
         {
-            lbChck.Text = Request["CK"].ToString();
+            lbChck.Text = HttpUtility.HtmlEncode(Request["CK"].ToString());
             ViewState["SortOrder"] = "ID";
             ViewState["OrderDire"] = " DESC";
             this.GetInfo();
@@ -39,9 +39,9 @@ public partial class Shop_GetXsCommZp : FunClass
     {
         string Sql = "";
         if (tvTree.SelectedValue.Trim() == "")
-            Sql = "Select Top 500 * From S_商品库存 Where 仓库='" + SqlStr(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            Sql = "Select Top 500 * From S_商品库存 Where 仓库='" + SqlStr(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         else
-            Sql = "Select * From S_商品库存 Where Left(商品类别," + tvTree.SelectedValue.Length + ")='" + SqlStr(tvTree.SelectedValue) + "' And 仓库='" + SqlStr(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            Sql = "Select * From S_商品库存 Where Left(商品类别," + tvTree.SelectedValue.Length + ")='" + SqlStr(tvTree.SelectedValue) + "' And 仓库='" + SqlStr(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
 
         GvData.DataSource = RunDataTable(Sql);
         GvData.DataBind();
@@ -75,7 +75,10 @@ public partial class Shop_GetXsCommZp : FunClass
         {
             ViewState["SortOrder"] = e.SortExpression;
         }
-        this.GetInfo();
+        if (ViewState["Search"] != null)
+            LinkButton2_Click(sender, EventArgs.Empty);
+        else
+            this.GetInfo();
     }
 
     protected void GvData_RowCreated(object sender, GridViewRowEventArgs e)
@@ -108,7 +111,8 @@ public partial class Shop_GetXsCommZp : FunClass
             string key = SqlStr(tbKey.Text);
             myWhere = " ((商品编号 like ('%" + key + "%')) or (商品名称 like ('%" + key + "%')) or (规格 like ('%" + key + "%')) or (拼音 like ('%" + key + "%'))) And ";
         }
-        Sql = "Select * From S_商品库存 Where " + myWhere + "仓库='" + SqlStr(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+        ViewState["Search"] = true;
+        Sql = "Select * From S_商品库存 Where " + myWhere + "仓库='" + SqlStr(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         GvData.DataSource = RunDataTable(Sql);
         GvData.DataBind();
         MyPage.Total = 1;
@@ -180,7 +184,7 @@ public partial class Shop_GetXsCommZp : FunClass
         ssRow["折扣"] = 1;
 
         ssRow["合计"] = 0;
-        ssRow["仓库"] = lbChck.Text;
+        ssRow["仓库"] = HttpUtility.HtmlDecode(lbChck.Text);
         ssRow["成本价"] = iDRow["成本价格"].ToString();
         ssRow["库存状态"] = "有货";
         RunDataAdapterInsert(ssCheckSql, ssRow);
@@ -189,6 +193,7 @@ public partial class Shop_GetXsCommZp : FunClass
     }
     protected void tvTree_SelectedNodeChanged(object sender, EventArgs e)
     {
+        ViewState["Search"] = null;
         this.GetInfo();
     }
 }
