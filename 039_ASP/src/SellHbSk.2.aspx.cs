@@ -275,12 +275,12 @@ public partial class ShopAdmin_SellHbSk : System.Web.UI.Page
                         string a1 = FunPublicClass.StrCut(ddlUser.SelectedItem.Text.Trim(), "-", 1);//未加"[]"符号
                         string b1 = FunPublicClass.StrCut(ddlUser.SelectedItem.Text.Trim(), "-", 2);//未加"[]"符号
                         string sq1 = "update 基础数据_页面填写 set 个人预存款=A.个人预存款-B.金额";
-                        sq1 += " from 基础数据_页面填写 A left join 基础数据_收支单表 B on A.编号=B.往来单位编号  where B.订单编号='*" + SqlStr(lbCo.Text.Trim()) + "'";
+                        sq1 += " from 基础数据_页面填写 A left join 基础数据_收支单表 B on A.编号=B.往来单位编号  where B.订单编号='*" + SqlStr(tbCo.Text.Trim()) + "'";
                         string[] sq2 = new string[10];
-                        sq2[0] = "delete from 基础数据_收支单表 where 订单编号='*" + SqlStr(lbCo.Text.Trim()) + "'";
+                        sq2[0] = "delete from 基础数据_收支单表 where 订单编号='*" + SqlStr(tbCo.Text.Trim()) + "'";
                         sq2[1] = "insert into 基础数据_收支单表 (订单编号,状态,资金类型,日期,往来单位编号,往来单位,金额,账户编号,账户名称,备注,经手人编号,经手人谅姓名,制单日期,制单人编号,制单人姓名 )";
                         sq2[2] = "select '*" + SqlStr(tbCo.Text.Trim()) + "'," + "0" + "," + "'" + "预存款支付" + "'," + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "'," + "'" + SqlStr(tbCo.Text.Trim()) + "'," + "'" + SqlStr(lbCo.Text) + "',";
-                        sq2[3] = "-(" + SqlNum(tbMoney.Text.Trim()) + "),'" + "m1" + "'," + "'" + "个人预存款" + "'," + "'预存款充值消费：" + SqlStr(lbCo.Text) + "',";
+                        sq2[3] = "-(" + Math.Min(xuM, FunPublicClass.StrToFloat(lbMoney.Text)).ToString(System.Globalization.CultureInfo.InvariantCulture) + "),'" + "m1" + "'," + "'" + "个人预存款" + "'," + "'预存款充值消费：" + SqlStr(lbCo.Text) + "',";
                         sq2[4] = "'" + SqlStr(a1) + "','" + SqlStr(b1) + "',getdate(),'" + SqlStr(User.Identity.Name.ToString().Trim()) + "','" + SqlStr(User.Identity.Name.ToString()) + "'";
                         sq2[5] = "insert into 基础数据_收支单表 (订单编号,状态,资金类型,日期,往来单位编号,往来单位,金额,账户编号,账户名称,备注,经手人编号,经手人谅姓名,制单日期,制单人编号,制单人姓名 )";
                         sq2[6] = "select '*" + SqlStr(tbCo.Text.Trim()) + "'," + "0" + "," + "'" + "预存款支付" + "'," + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "'," + "'" + SqlStr(tbCo.Text.Trim()) + "'," + "'" + SqlStr(lbCo.Text) + "',";
@@ -331,7 +331,7 @@ public partial class ShopAdmin_SellHbSk : System.Web.UI.Page
 
                     }
                     //自动产生编号
-                    FunPublicClass.FunExecSql("set @LsbianHao=AutoIdentity()");
+                    FunPublicClass.FunExecSql("declare @LsbianHao int set @LsbianHao=AutoIdentity()");
                     FunPublicClass.FunExecSql("update 基础数据_收支单表 Set 订单序号=A.identity_field From 基础数据_收支单表 A Where A.订单编号 in (" + (xscs + thcs).Substring(1) + ")");
                     Response.Write("<Script language='JavaScript'>alert('合并收款保存成功！');window.location.href='SellHbSk.aspx';</Script>");
                 }
