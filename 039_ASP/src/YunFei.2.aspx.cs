@@ -203,7 +203,7 @@ public partial class Shop_YunFei : System.Web.UI.Page
         string CommText = @"select    ID,Title  as 配送方式, Price as 运费,Memo as 说明 from CL_Yunfei ";
         string CommTextCM = @"select    count(ID) from CL_Yunfei  ";
 
-        CommText = CommText + " order by  ID DESC,(" + SoltTime + ") DESC";
+        CommText = CommText + " order by  " + SoltTime + " DESC" + (SoltTime == "ID" ? "" : ", ID DESC");
 
         Session["PageComm"] = CommText;
         Session["SumPage"] = CommTextCM;
