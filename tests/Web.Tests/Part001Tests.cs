@@ -62,6 +62,28 @@ public class Part001Tests
         }
     }
 
+    // A category name with an ampersand is written escaped into UploadFiles/ProdTree.xml, which stays readable XML.
+    [Fact]
+    public void CategoryTreeFileKeepsANameWithAnAmpersand()
+    {
+        var staff = new Browser(site).Staff();
+        staff.SetCookie("Bravero_CoName", "x");
+        try
+        {
+            staff.Get("System/ProductTree.aspx"); // drops the tree file
+            staff.Post("System/ProductTree.aspx", new() { ["tbTree1Name"] = "工具&配件001", ["tbTree1Order"] = "1", ["Button1"] = "添加根目录" });
+            staff.Get("BraveroLoginPage.aspx"); // writes it again
+            var tree = System.Xml.Linq.XDocument.Load(Path.Combine(site.Site, "UploadFiles", "ProdTree.xml"));
+            Assert.Contains(tree.Root!.Elements("Item"), e => (string?)e.Attribute("Text") == "工具&配件001");
+        }
+        finally
+        {
+            site.Exec("DELETE FROM A_商品类别 WHERE 类别名称='工具&配件001'");
+            staff.Get("System/ProductTree.aspx");
+            staff.Get("BraveroLoginPage.aspx");
+        }
+    }
+
     [Fact]
     public void PrintButtonWritesItsStartupScript()
     {
