@@ -171,12 +171,13 @@ public class Part002Tests
     }
 
     [Fact]
-    public void AddPageOfAnotherProgramEndsInItsError()
+    public void AddPageOfAnotherProgramSendsToItsLogin()
     {
         var b = Supplier("供应商002H", "gys002h");
         // Add.aspx reads that program's login (Session["uid"]), which nothing here sets
         b.Get("Gys/Add.aspx");
-        Assert.Equal(HttpStatusCode.InternalServerError, b.Response.StatusCode);
+        Assert.Equal(HttpStatusCode.OK, b.Response.StatusCode);
+        Assert.Contains("location.href='../login.aspx'", b.Html);
     }
 
     // The purchase list shows the logged-in supplier's own purchases (SynData.GetQx) with the state the
@@ -194,6 +195,30 @@ public class Part002Tests
         b.Get("Gys/BuyMsg.aspx?OrderNo=JH002-B1");
         b.Post("Gys/BuyMsg.aspx?OrderNo=JH002-B1", new() { ["ddlState"] = "已发货", ["物流公司"] = "快递002", ["Button1"] = " 保 存 " });
         Assert.Contains(">已发货<", b.Get("Gys/Buy.aspx"));
+    }
+
+    // The list keeps its own supplier when another supplier opens it meanwhile, and a column header sorts it.
+    [Fact]
+    public void PurchaseListKeepsItsSupplierAndSortsByAColumn()
+    {
+        site.Exec("INSERT INTO S_进货单 (进货单号, 进货日期, 供应商, 数量, 订单金额, State) VALUES ('JH002-S1', '2026-05-01 00:00:00', '供应商002S', 1, 30, '0'), ('JH002-S2', '2026-05-01 00:00:00', '供应商002S', 1, 10, '0'), ('JH002-T1', '2026-05-01 00:00:00', '供应商002T', 1, 20, '0')");
+        var b = Supplier("供应商002S", "gys002s");
+        b.Get("Gys/Buy.aspx");
+        Assert.Contains(">JH002-T1<", Supplier("供应商002T", "gys002t").Get("Gys/Buy.aspx"));
+        var html = b.Post("Gys/Buy.aspx", new() { ["__EVENTTARGET"] = "GvData", ["__EVENTARGUMENT"] = "Sort$订单金额" });
+        Assert.DoesNotContain("JH002-T1", html);
+        Assert.True(html.IndexOf(">JH002-S2<") >= 0 && html.IndexOf(">JH002-S2<") < html.IndexOf(">JH002-S1<"));
+    }
+
+    // A company name with an apostrophe still finds the supplier's goods.
+    [Fact]
+    public void SupplierWithAnApostropheSeesItsGoods()
+    {
+        ProdTree();
+        Goods("Lee's 002", "S002-Q", "引号002", 1, 0, 0);
+        var b = Supplier("Lee's 002", "gys002q");
+        Assert.Contains("S002-Q", b.Get("Gys/Index.aspx"));
+        Assert.Contains("S002-Q", b.Get("Gys/CommUpPic.aspx"));
     }
 
     static readonly byte[] Gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAICRAEAOw==");
