@@ -104,6 +104,26 @@ public class Part003Tests
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_进货退货_明细 WHERE 订单号='JT-B'"));
     }
 
+    // Settling posts the return's exact amount to the bank once: a second click from the same page changes nothing.
+    [Fact]
+    public void PurchaseReturnIsSettledOnceToTheCent()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('JT-2', '退货商品2', '总仓', 10)");
+        site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('退货银行2', 0)");
+        site.Exec("INSERT INTO S_进货退货 (订单号, 日期, 供应商, 数量, 订单金额, 经手人, 仓库, State, 银行帐号) VALUES ('JT-C', $1, '返还供方003', 1, 123456.78, '管理员', '总仓', '0', '退货银行2')", DateTime.Now.ToString("yyyy-MM-01 00:00:00"));
+        site.Exec("INSERT INTO S_进货退货_明细 (订单号, 商品编号, 商品名称, 单位, 仓库, 数量, 价格, 合计) VALUES ('JT-C', 'JT-2', '退货商品2', '个', '总仓', 1, 123456.78, 123456.78)");
+        var b = Staff();
+        b.Get("Product/BuyJhTh.aspx");
+        var page = b.Post("Product/BuyJhTh.aspx", new() { ["tbCo"] = "返还供方003", ["__EVENTTARGET"] = "LinkButton2" });
+        var row = Regex.Match(page, "name=\"(GvData\\$ctl\\d+)\\$buttState\"").Groups[1].Value;
+        b.Post("Product/BuyJhTh.aspx", Click(row + "$buttState"));
+        b.Html = page;
+        b.Post("Product/BuyJhTh.aspx", Click(row + "$buttState"));
+        Assert.Equal(123456.78, site.Scalar("SELECT 金额 FROM A_银行 WHERE 银行='退货银行2'"));
+        Assert.Equal(123456.78, site.Scalar("SELECT 金额 FROM M_收付款 WHERE 订单号='JT-C'"));
+        Assert.Equal(9.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='JT-2'"));
+    }
+
     [Fact]
     public void PurchaseReturnListShowsItsAmountToWhoSeesCosts()
     {
