@@ -7,7 +7,7 @@ public partial class Gys_Buy
 {
     void WhereSql()
     {
-        string where = SynData.GetQx(Makeman);
+        string where = SynData.GetQx(ckCookie.GetCookie("LoginGysName"));
         where = where == "all" ? "(State=0 or State=1) " : "(State=0 or State=1) AND (" + where + ") ";
         DateTime d;
         if (DateTime.TryParse(tbBeginDate.Text.Trim(), out d))
