@@ -35,6 +35,11 @@ public class Part004Tests
         Assert.Contains("未选择被拆分商品", b.Html);
         b.Html = page;
         form["tbCommBh"] = "CFA-BOX";
+        form["tbCfSn"] = "";
+        b.Post("Product/ChaiFenAdd.aspx", form);
+        Assert.Contains("被拆分商品数量不能为空", b.Html);
+        b.Html = page;
+        form["tbCfSn"] = "3";
         b.Post("Product/ChaiFenAdd.aspx", form);
         Assert.Contains("被拆分商品数量大于库存数量", b.Html); // 3 boxes asked, 2 in stock
         b.Html = page;
