@@ -84,6 +84,18 @@ public class Part006Tests
     }
 
     [Fact]
+    public void GuestIsSentToLogInFromTheReturnsAndShortageLists()
+    {
+        var b = ShopMember.Desktop(site);
+        b.Get("Mall/OrderThList.aspx"); // no session yet
+        Assert.True((int)b.Response.StatusCode < 500);
+        Assert.Contains("请登录后留言", b.Get("Mall/OrderThList.aspx")); // the guest's session
+        b = ShopMember.Desktop(site);
+        b.Get("Mall/QueHuo.aspx");
+        Assert.True((int)b.Response.StatusCode < 500);
+    }
+
+    [Fact]
     public void BrandStatisticsSumTheMembersLines()
     {
         var b = ShopMember.LogIn(site, "m06pp", out _, out var co);
@@ -152,6 +164,23 @@ public class Part006Tests
         http.DefaultRequestHeaders.Remove("User-Agent");
         http.DefaultRequestHeaders.Add("User-Agent", "Mozilla/5.0 (Linux; Android 14)");
         Assert.Contains("/wap/productshow.aspx", http.GetAsync(site.Url("Mall/ProductShow.aspx?ID=" + pid)).Result.Headers.Location.ToString());
+    }
+
+    [Fact]
+    public void ProductIsOrderedUpToItsWholeStock()
+    {
+        var was = site.Scalar("SELECT 缺货处理 FROM 销售设置");
+        site.Exec("UPDATE 销售设置 SET 缺货处理='0'"); // read at login: orders above the stock are refused
+        var b = ShopMember.LogIn(site, "m06kc", out var id, out _);
+        site.Exec("UPDATE 销售设置 SET 缺货处理=$1", was);
+        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格, 库存数, 起订量, 仓库, 上架) VALUES ('库存品06', 5, 3, 1, '总仓', 1)");
+        var url = "Mall/ProductShow.aspx?ID=" + site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品名称='库存品06'");
+        b.Get(url);
+        b.Post(url, new() { ["tbSn"] = "4", ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        Assert.Contains("库存不足", b.Html);
+        b.Post(url, new() { ["tbSn"] = "3", ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+        Assert.Contains("添加成功", b.Html);
+        Assert.Equal(3.0, site.Scalar("SELECT 数量 FROM 购物车 WHERE 客户ID=$1", id));
     }
 
     [Theory]
