@@ -60,4 +60,20 @@ public class Part008Tests
         Assert.Contains("已加入购物车", b.Html);
         Assert.Equal("2.0|25.0", site.Scalar("SELECT 数量||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=$2", id, pid));
     }
+
+    [Fact]
+    public void ProductListSortsInAPartialPostbackWithPicturesHidden()
+    {
+        var was = site.Scalar("SELECT 图片显示 FROM 销售设置");
+        site.Exec("UPDATE 销售设置 SET 图片显示=0"); // read at login
+        var b = ShopMember.LogIn(site, "m08pic", out _, out _);
+        site.Exec("UPDATE 销售设置 SET 图片显示=$1", was);
+        site.Exec("INSERT INTO S_商品库存 (商品名称, 销售价格, 库存数, 仓库, 上架) VALUES ('无图品08', 3, 10, '总仓', 1)");
+        b.Get("Shop/Product2.aspx?Keys=无图品08");
+        var http = (HttpClient)typeof(Browser).GetField("http", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(b)!;
+        http.DefaultRequestHeaders.Add("X-MicrosoftAjax", "Delta=true");
+        b.Post("Shop/Product2.aspx?Keys=无图品08", new() { ["ScriptManager1"] = "UpdatePanel1|lbOrderBy1", ["__EVENTTARGET"] = "lbOrderBy1", ["__ASYNCPOST"] = "true" });
+        Assert.Matches(@"^\d+\|updatePanel\|UpdatePanel1\|", b.Html);
+        Assert.Contains("无图品08", b.Html);
+    }
 }
