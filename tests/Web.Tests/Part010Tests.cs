@@ -59,4 +59,22 @@ public class Part010Tests
         b.Post("Shop/ShopCommState.aspx", new() { ["OrderList$ctl00$tbSn"] = "2", ["__EVENTTARGET"] = "OrderList$ctl00$buttBuy" });
         Assert.Equal("2.0|12.5|25.0", site.Scalar("SELECT 数量||'|'||价格||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1", id));
     }
+
+    [Fact]
+    public void CartLinesAreDeletedAndReAddedAsTheProduct()
+    {
+        var b = ShopMember.LogIn(site, "m10cart", out var id, out _);
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 销售价格) VALUES ('E10', '购物品10', 4)");
+        var comm = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='E10'");
+        site.Exec("INSERT INTO 购物车 (客户ID, 产品ID, 数量, 价格, 合计金额) VALUES ($1, $2, 2, 4, 8)", id, comm);
+        Assert.Matches("id=\"lbCartSn\"[^>]*>2<", b.Get("Shop/ShopCommState.aspx"));
+        b.Post("Shop/ShopCommState.aspx", new() { ["__EVENTTARGET"] = "CartList$ctl00$buttDel" });
+        Assert.Matches("id=\"lbCartSn\"[^>]*>0<", b.Html); // the cart is shown again without the line
+        // a line removed elsewhere (another window) after the page was shown is added again as its product
+        site.Exec("INSERT INTO 购物车 (客户ID, 产品ID, 数量, 价格, 合计金额) VALUES ($1, $2, 2, 4, 8)", id, comm);
+        b.Get("Shop/ShopCommState.aspx");
+        site.Exec("DELETE FROM 购物车 WHERE 客户ID=$1", id);
+        b.Post("Shop/ShopCommState.aspx", new() { ["CartList$ctl00$tbSn"] = "3", ["__EVENTTARGET"] = "ibCartEdit" });
+        Assert.Equal(comm + "|3.0|4.0|12.0", site.Scalar("SELECT 产品ID||'|'||数量||'|'||价格||'|'||合计金额 FROM 购物车 WHERE 客户ID=$1", id));
+    }
 }
