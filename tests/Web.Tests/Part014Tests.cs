@@ -68,6 +68,18 @@ public class Part014Tests
     }
 
     [Fact]
+    public void SaleToPurchaseTakesThePendingLinesOnce()
+    {
+        site.Exec("DELETE FROM T_进货明细 WHERE 经手人='管理员'");
+        site.Exec("INSERT INTO T_进货明细 (商品编号, 商品名称, 单位, 仓库, 数量, 进货价, 合计, 经手人) VALUES ('STB-2', '转采购二', '件', '总仓', 1, 5, 5, '管理员')");
+        var b = Staff();
+        b.Get("Product/SellToBuy.aspx");
+        b.Post("Product/SellToBuy.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbFy"] = "0", ["Button1"] = "转采购单" });
+        Assert.Contains("转采购单成功", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_进货明细 WHERE 经手人='管理员'"));
+    }
+
+    [Fact]
     public void StockLossEditSavesTheDateHandlerAndReason()
     {
         site.Exec("INSERT INTO S_报损 (日期, 商品编号, 商品名称, 仓库, 报损数量, 经手人, 备注) VALUES ('2026-12-02 00:00:00', 'BS-1', '报损商品', '总仓', 2, '管理员', '')");
@@ -134,6 +146,21 @@ public class Part014Tests
         b.Get("Product/QiTaCuKu.aspx");
         b.Post("Product/QiTaCuKu.aspx", Click(b.Html, "QC-9", "buttDel"));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM C_其它出库 WHERE 订单号='QC-9'"));
+    }
+
+    [Fact]
+    public void OtherStockOutClickedAgainFromTheOldListTakesTheStockOnce()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('QC-2', '其它出库二', '总仓', 10)");
+        site.Exec("INSERT INTO C_其它出库 (订单号, 日期, 类别, 仓库, 合计数量, 经手人, State) VALUES ('QC-8', $1, '领用出库', '总仓', 3, '管理员', '0')", DateTime.Now.ToString("yyyy-MM-01 00:00:00"));
+        site.Exec("INSERT INTO C_其它出库_明细 (订单号, 商品编号, 商品名称, 仓库, 数量, 价格, 合计) VALUES ('QC-8', 'QC-2', '其它出库二', '总仓', 3, 2, 6)");
+        var b = Staff();
+        var list = b.Get("Product/QiTaCuKu.aspx");
+        b.Post("Product/QiTaCuKu.aspx", Click(list, "QC-8", "buttState"));
+        b.Html = list;
+        b.Post("Product/QiTaCuKu.aspx", Click(list, "QC-8", "buttState"));
+        Assert.Contains("订单状态已变更", b.Html);
+        Assert.Equal(7.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='QC-2'"));
     }
 
     [Fact]

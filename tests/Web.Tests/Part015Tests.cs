@@ -109,6 +109,28 @@ public class Part015Tests
         Assert.Contains("乙P15-2", html);
     }
 
+    [Theory]
+    [InlineData("ShopAdmin/OrderPrint.aspx", "KP15-1")]
+    [InlineData("ShopAdmin/OrderPrintPhd.aspx", "KP15-2")]
+    public void PrintingAKitWhosePartsAreShortShipsNothingAndSaysSo(string page, string no)
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 计量单位, 库存数, 组装) VALUES ($1, '礼包', '总仓', '套', 10, 1), ($1 || 'P', '礼包件', '总仓', '个', 1, 0)", no);
+        site.Exec("INSERT INTO S_商品组装 (商品ID, 数量, 商品编号, 商品名称) SELECT ID, 2, $1 || 'P', '礼包件' FROM S_商品库存 WHERE 商品编号=$1", no);
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 经手人, State, 状态, 仓库) VALUES ($1, '2025-03-01 10:00:00', '散客', '管理员', 0, '待处理', '总仓')", no);
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 日期, 商品编号, 商品名称, 仓库, 单位, 数量) VALUES ($1, '2025-03-01 10:00:00', $1, '礼包', '总仓', '套', 1)", no);
+        site.Exec("UPDATE A_企业信息 SET 负库存数=1 WHERE ID=1"); // stock may not go below zero
+        try
+        {
+            var b = Staff(site);
+            b.Get(page + "?OrderNo=" + no);
+            b.Post(page + "?OrderNo=" + no, new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
+            Assert.Contains("出库失败", b.Html); // 2 parts needed, 1 in stock
+        }
+        finally { site.Exec("UPDATE A_企业信息 SET 负库存数=0 WHERE ID=1"); }
+        Assert.Equal(1.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号=$1", no + "P"));
+        Assert.Equal(0L, site.Scalar("SELECT State FROM S_订购单 WHERE 订单号=$1", no));
+    }
+
     [Fact]
     public void MergedAndContinuousPrintsShowTheOrdersAndSetThemPicking()
     {
@@ -188,6 +210,22 @@ public class Part015Tests
         b.Post("Shop/PicShow.aspx?ID=" + id, new() { ["__EVENTTARGET"] = "lbGz" });
         Assert.Contains("已加入关注", b.Html);
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 关注商品 WHERE 客户ID=1 AND 产品ID=" + id));
+    }
+
+    [Fact]
+    public void GuestMayOrderExactlyTheStockOfAProduct()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 库存数, 起订量, 销售价格) VALUES ('PS15-3', '余量商品', '件', 3, 1, 4)");
+        var id = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='PS15-3'").ToString();
+        site.Exec("UPDATE 销售设置 SET 缺货处理='0' WHERE ID=1"); // goods out of stock may not be ordered
+        try
+        {
+            var b = Guest(site, "Shop/PicShow.aspx?ID=" + id);
+            b.Post("Shop/PicShow.aspx?ID=" + id, new() { ["tbSn"] = "3", ["ImageButton1.x"] = "1", ["ImageButton1.y"] = "1" });
+            Assert.DoesNotContain("库存不足", b.Html);
+        }
+        finally { site.Exec("UPDATE 销售设置 SET 缺货处理='' WHERE ID=1"); }
+        Assert.Equal(3.0, site.Scalar("SELECT 数量 FROM 购物车 WHERE 客户ID=1 AND 产品ID=" + id));
     }
 
     [Fact]

@@ -74,6 +74,21 @@ public class Part016Tests
     }
 
     [Fact]
+    public void SalesReturnLineEditListsTheUsersLines()
+    {
+        site.Exec("INSERT INTO S_订购单 (订单号, 客户名称) VALUES ('XSTH-2', '退货客户')");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 商品名称, 单位, 仓库, 数量, 销售价) VALUES ('XSTH-2', 'P1', '甲商品', '个', '总仓', 3, 50)");
+        var b = Staff();
+        b.Get("Product/SellXsThAdd2.aspx");
+        b.Post("Product/SellXsThAdd2.aspx", new() { ["tbOrderNo"] = "XSTH-2", ["__EVENTTARGET"] = "LinkButton2" });
+        site.Exec("INSERT INTO T_销售明细 (商品编号, 商品名称, 数量, 销售价, 经手人) VALUES ('TH16', '退货草稿', 1, 50, '管理员')");
+        b.Post("Product/SellXsThAdd2.aspx", new() { ["OrderList$ctl00$tbSn"] = "1", ["OrderList$ctl00$tbPrice"] = "50", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });
+        Assert.DoesNotContain("读取数据异常", b.Html);
+        Assert.Contains("退货草稿", b.Html);
+        site.Exec("DELETE FROM T_销售明细 WHERE 经手人='管理员'");
+    }
+
+    [Fact]
     public void DisassemblyListAndDeleteChecksTheStock()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('CF-A', '整箱', '总仓', 1), ('CF-B', '单瓶', '总仓', 5)");
@@ -192,5 +207,13 @@ public class Part016Tests
         Assert.Contains("赠品入库", html);
         Assert.Contains("入库品", html);
         Assert.Contains("6.00", html);
+    }
+
+    [Fact]
+    public void OtherStockInPrintTotalsLargeAmountsToTheCent()
+    {
+        site.Exec("INSERT INTO C_其它入库 (订单号, 日期, 类别, 仓库, 经手人) VALUES ('QR-2', '2026-12-01 00:00:00', '赠品入库', '总仓', '管理员')");
+        site.Exec("INSERT INTO C_其它入库_明细 (订单号, 商品编号, 商品名称, 数量, 价格, 合计) VALUES ('QR-2', 'QR-A', '大额品', 1, 1234567.89, 1234567.89), ('QR-2', 'QR-B', '小额品', 1, 0.02, 0.02)");
+        Assert.Contains("1234567.91", Staff().Get("Product/QiTaRuKuPrint.aspx?OrderNo=QR-2"));
     }
 }

@@ -34,6 +34,15 @@ public class Part017Tests
     }
 
     [Fact]
+    public void HelpListWithAnUnknownArticleStillShowsTheList()
+    {
+        site.Exec("INSERT INTO News (标题, 内容, 类别, 排序, 点击量) VALUES ('P17未知', 'P17未知正文', '帮助中心', 99, 0)");
+        var b = Part015Tests.Guest(site, "Shop/ShopNews.aspx?ID=abc");
+        Assert.Equal(System.Net.HttpStatusCode.OK, b.Response.StatusCode);
+        Assert.Contains("P17未知", b.Html);
+    }
+
+    [Fact]
     public void ShopReturnsListTotalsAndLinksEachPrint()
     {
         var b = ShopMember.LogIn(site, "m17th", out _, out var co);
