@@ -63,6 +63,38 @@ public class Part019Tests
     }
 
     [Fact]
+    public void SettlingFromAStalePageMovesTheGoodsOnce()
+    {
+        site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('分仓19')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('TDB19-S', '调拨品十九', '总仓', 10)");
+        site.Exec("INSERT INTO S_调拨单 (订单号, 日期, 调出仓库, 调入仓库, 数量, 经手人, State) VALUES ('DB19-S', $1, '总仓', '分仓19', 4, '管理员', '0')", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 10:00:00"));
+        site.Exec("INSERT INTO S_调拨单_明细 (订单号, 商品编号, 商品名称, 数量) VALUES ('DB19-S', 'TDB19-S', '调拨品十九', 4)");
+        Browser first = Staff(site), second = Staff(site);
+        var button = RowButton(first.Get("Product/Kcdb.aspx"), "DB19-S", "buttState");
+        second.Get("Product/Kcdb.aspx"); // a second window still shows the transfer open
+        first.Post("Product/Kcdb.aspx", new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        second.Post("Product/Kcdb.aspx", new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        Assert.Equal(6.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='TDB19-S' AND 仓库='总仓'"));
+        Assert.Equal(4.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='TDB19-S' AND 仓库='分仓19'"));
+    }
+
+    [Fact]
+    public void SettlingStopsBeforeAnyStockMovesWhenTheSourceLacksAGoods()
+    {
+        site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('分仓19')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('TDB19-M1', '调拨品十九甲', '总仓', 10)");
+        site.Exec("INSERT INTO S_调拨单 (订单号, 日期, 调出仓库, 调入仓库, 数量, 经手人, State) VALUES ('DB19-M', $1, '总仓', '分仓19', 3, '管理员', '0')", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 10:00:00"));
+        site.Exec("INSERT INTO S_调拨单_明细 (订单号, 商品编号, 商品名称, 数量) VALUES ('DB19-M', 'TDB19-M1', '调拨品十九甲', 2), ('DB19-M', 'TDB19-M2', '调拨品十九乙', 1)");
+        var b = Staff(site);
+        var button = RowButton(b.Get("Product/Kcdb.aspx"), "DB19-M", "buttState");
+        b.Post("Product/Kcdb.aspx", new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        Assert.Contains("调出(发货)仓库未找到调拨商品(调拨品十九乙)", b.Html);
+        Assert.Equal(10.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='TDB19-M1' AND 仓库='总仓'"));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_商品库存 WHERE 仓库='分仓19' AND 商品编号 LIKE 'TDB19-M%'"));
+        Assert.Equal("0", site.Scalar("SELECT State FROM S_调拨单 WHERE 订单号='DB19-M'")?.ToString());
+    }
+
+    [Fact]
     public void StockWarningsCountOpenOrdersAgainstTheLowerLimit()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 库存下限) VALUES ('W19-1', '预警品十九', '总仓', 10, 5), ('W19-2', '充足品十九', '总仓', 10, 0), ('W19-3', '无单品十九', '总仓', 45, 10)");
