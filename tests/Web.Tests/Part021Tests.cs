@@ -86,4 +86,14 @@ void Page_Load(object sender, EventArgs e)
         b.Post("Shop/YunFei_Sf.aspx", new() { ["lbSF"] = "江苏", ["Button2"] = "x" });
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 单价_配送方式 WHERE 省份='江苏'"));
     }
+
+    [Fact]
+    public void AddingOneProvinceWithoutRatesStoresItsRecord()
+    {
+        site.Exec("DELETE FROM 单价_配送方式 WHERE 类型='顺丰' AND 省份='台湾'");
+        var b = new Browser(site);
+        b.Get("Shop/YunFei_Sf.aspx");
+        b.Post("Shop/YunFei_Sf.aspx", new() { ["省份"] = "台湾", ["Button1"] = "x" });
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 单价_配送方式 WHERE 类型='顺丰' AND 省份='台湾'"));
+    }
 }
