@@ -119,10 +119,10 @@ public class Part023Tests
         Assert.Contains("G023-7B", html);
         Assert.DoesNotContain("G023-7X", html);
         Assert.Contains("25.00", html);
-        // printing marks the order 配货中 only for the back office's staff
+        // the supplier's print marks the order 配货中
         b.Post("Gys/OrderPrintPhd.aspx?OrderNo=DD023-7", new() { ["MyPrint.x"] = "1", ["MyPrint.y"] = "1" });
         Assert.Contains("preview()", b.Html);
-        Assert.Equal("待处理", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号='DD023-7'"));
+        Assert.Equal("配货中", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号='DD023-7'"));
     }
 
     [Fact]
