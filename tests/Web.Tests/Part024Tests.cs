@@ -120,6 +120,31 @@ public class Part024Tests
         Assert.Contains("价格品二四", b.Html);
     }
 
+    // A code with a quote shows in the grid HTML-encoded: the price lookup decodes it before it escapes it.
+    [Fact]
+    public void ClientPricesShowThePriceOfGoodsWithAQuoteInTheirCode()
+    {
+        site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('价仓24')");
+        site.Exec("INSERT INTO Client (公司) VALUES ('引号客户二四')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 销售价格) VALUES ('P24''Q', '引号品二四', '价仓24', 12)");
+        var b = Staff(site);
+        b.Get("Product/CommClientPrice2.aspx");
+        b.Post("Product/CommClientPrice2.aspx", new() { ["tbCo"] = "引号客户二四", ["ddlCk"] = "价仓24", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains(">12.00<", b.Html.Split("<tr").First(r => r.Contains("引号品二四")));
+    }
+
+    // The name fields take any text; the digits-only rules and the 11-character limit are the phone field's.
+    [Fact]
+    public void OrderNoticeKeepsThePhoneRulesOnThePhoneField()
+    {
+        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 联系人, 客户电话, 经手人, 仓库, State) VALUES ('XS24-N', '2026-12-01 10:00:00', '名称客户二四', '李四', '13800000025', '管理员', '总仓', '1')");
+        var html = Staff(site).Get("Product/TongZhi.aspx?OrderNo=XS24-N");
+        string Input(string id) => Regex.Match(html, "<input[^>]*id=\"" + id + "\"[^>]*>").Value;
+        Assert.DoesNotContain("onKeyUp", Input("tbCo"));
+        Assert.DoesNotContain("maxlength", Input("tbMan"));
+        Assert.Contains("maxlength=\"11\"", Input("tbTel"));
+    }
+
     [Fact]
     public void OrderNoticeGoesOutBySmsWithTheShopsSignature()
     {

@@ -63,6 +63,13 @@ public class Part026Tests
     }
 
     [Fact]
+    public void QuotationListShowsTheQuotesOfTheWholeEndDay()
+    {
+        site.Exec("INSERT INTO S_报价单 (报价单号, 日期, 经手人, State) VALUES ('BJ-2641', $1, '管理员', 0)", DateTime.Now.ToString("yyyy-MM-dd 23:00:00"));
+        Assert.Contains("BJ-2641", Staff().Get("Function/Bjd.aspx"));
+    }
+
+    [Fact]
     public void QuotationStateButtonTogglesTheState()
     {
         site.Exec("INSERT INTO S_报价单 (报价单号, 日期, 经手人, State) VALUES ('BJ-2611', $1, '管理员', 0)", DateTime.Now.ToString("yyyy-MM-dd 00:00:00"));
@@ -91,6 +98,17 @@ public class Part026Tests
         Assert.Contains("window.close()", b.Html);
         Assert.Equal("改价", site.Scalar("SELECT 备注 FROM S_报价单 WHERE 报价单号='BJ-2621'"));
         Assert.Equal(5.0, site.Scalar("SELECT 数量 FROM S_报价单 WHERE 报价单号='BJ-2621'"));
+    }
+
+    [Fact]
+    public void QuotationEditKeepsTheCentsOfALargeLineTotal()
+    {
+        site.Exec("INSERT INTO S_报价单 (报价单号, 日期, 经手人, State, 仓库) VALUES ('BJ-2622', '2026-12-05 10:00:00', '管理员', 0, '总仓')");
+        site.Exec("INSERT INTO S_报价单_明细 (报价单号, 商品编号, 商品名称, 数量, 单价, 合计, 仓库) VALUES ('BJ-2622', 'P2', '商品二', 1, 1, 1, '总仓')");
+        var b = Staff();
+        b.Get("Function/BjdEdit.aspx?OrderNo=BJ-2622");
+        b.Post("Function/BjdEdit.aspx?OrderNo=BJ-2622", new() { ["OrderList$ctl00$tbSn"] = "1", ["OrderList$ctl00$tbPrice"] = "123456.78", ["ddlUser"] = "管理员", ["__EVENTTARGET"] = "LinkButton1" });
+        Assert.Equal(123456.78, site.Scalar("SELECT 合计 FROM S_报价单_明细 WHERE 报价单号='BJ-2622'"));
     }
 
     [Fact]
@@ -232,6 +250,16 @@ public class Part026Tests
         Assert.Equal("下线", site.Scalar("SELECT 状态 FROM F_量采 WHERE 商品编号='LC26'"));
         b.Post("Function/LiangCai.aspx", new() { [InRow(b.Html, "十件起批", "chkDelete")] = "on", ["Button6"] = "上架" });
         Assert.Equal("正常", site.Scalar("SELECT 状态 FROM F_量采 WHERE 商品编号='LC26'"));
+    }
+
+    [Fact]
+    public void BulkPurchaseAddRefusesGoodsTheWarehouseDoesNotStock()
+    {
+        var b = Staff();
+        b.Get("Function/LiangCaiAdd.aspx");
+        b.Post("Function/LiangCaiAdd.aspx", new() { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbCommBh"] = "LC26-0", ["tbCommMc"] = "无库存商品", ["标题"] = "无库存团购", ["Button1"] = " 保 存 " });
+        Assert.Equal("所选仓库中没有该商品的库存记录", Alert(b.Html));
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM F_量采 WHERE 商品编号='LC26-0'"));
     }
 
     [Fact]

@@ -84,6 +84,18 @@ public class Part027Tests
     }
 
     [Fact]
+    public void PurchaseImportReportsALineWithAnExtraComma()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 成本价格) VALUES ('I27-2', '导入品二七乙', '总仓', 2)");
+        var b = Staff(site);
+        const string page = "Product/BuyDrComm.aspx?CK=%E6%80%BB%E4%BB%93"; // CK=总仓
+        b.Get(page);
+        b.Post(page, new() { ["tbDr"] = "I27-2,3\nI27-2,1,2", ["Button1"] = " 导 入 " });
+        Assert.Contains("第2行(I27-2,1,2)导入格式错误", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_进货明细 WHERE 商品编号='I27-2'"));
+    }
+
+    [Fact]
     public void PurchasePaymentIsBookedFromTheBankAndCanBeTakenBack()
     {
         site.Exec("INSERT INTO A_银行 (银行, 金额) VALUES ('建行27', 100)");

@@ -31,6 +31,18 @@ public class Part028Tests
     }
 
     [Fact]
+    public void SplittingKeepsGoodsWhoseNameHasAnApostrophe()
+    {
+        Part015Tests.Order(site, "P28-7", 0, "待处理");
+        site.Exec("UPDATE S_订购单_明细 SET 商品名称='乙''s P28-7' WHERE 订单号='P28-7' AND 商品编号='P28-7B'");
+        var b = Part015Tests.Staff(site);
+        b.Get("Mall/OrderChaiFen.aspx?OrderNo=P28-7");
+        b.Post("Mall/OrderChaiFen.aspx?OrderNo=P28-7", new() { ["ddlUser"] = "管理员", ["OrderList$ctl00$tbSn"] = "1", ["OrderList$ctl01$tbSn"] = "1", ["Button2"] = " 保 存 " });
+        Assert.Contains("window.close()", b.Html);
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_明细 WHERE 商品名称='乙''s P28-7' AND 订单号<>'P28-7'"));
+    }
+
+    [Fact]
     public void ShippedOrderCannotBeSplit()
     {
         Part015Tests.Order(site, "P28-3", 1, "已发货");
