@@ -91,6 +91,18 @@ public class Part029Tests
     }
 
     [Fact]
+    public void UndoingASalesReturnWhoseGoodsHaveNoStockRowCompletes()
+    {
+        site.Exec("INSERT INTO S_销售退货 (订单号, 日期, 客户名称, 订单金额, 经手人, 仓库, State) VALUES ('XT29-3', $1, '客户二九', 30, '管理员', '总仓', '1')", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd 10:00:00"));
+        site.Exec("INSERT INTO S_销售退货_明细 (订单号, 商品编号, 商品名称, 仓库, 数量) VALUES ('XT29-3', 'NS29-3', '无库存品二九', '总仓', 2)");
+        var b = Staff(site);
+        var button = RowButton(SalesReturns(b), "XT29-3", "buttState");
+        b.Post("Product/SellXsTh.aspx", new() { [button + ".x"] = "1", [button + ".y"] = "1" });
+        Assert.Contains("反结算退货单完成", b.Html);
+        Assert.Equal("0", site.Scalar("SELECT State FROM S_销售退货 WHERE 订单号='XT29-3'")?.ToString());
+    }
+
+    [Fact]
     public void CountImportRecordsBookAndCountedQuantities()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 条码, 仓库, 库存数) VALUES ('C29-1', '盘点品二九', '690029', '总仓', 7), ('C29-2', '盘点品二九乙', '', '总仓', 1)");
