@@ -155,6 +155,18 @@ public class Part030Tests
     }
 
     [Fact]
+    public void BulkPurchaseEditWithoutAStockRowTellsAndKeepsTheOffer()
+    {
+        site.Exec("INSERT INTO F_量采 (商品编号, 仓库, 标题, 状态, 经手人) VALUES ('LC31', '总仓', '无库存标题', '下线', '管理员')");
+        var id = site.Scalar("SELECT ID FROM F_量采 WHERE 商品编号='LC31'");
+        var b = Staff();
+        b.Get("Function/LiangCaiEdit.aspx?ID=" + id);
+        b.Post("Function/LiangCaiEdit.aspx?ID=" + id, new() { ["ddlCk"] = "总仓", ["ddlUser"] = "管理员", ["tbCommBh"] = "LC31", ["标题"] = "新标题", ["Button1"] = " 保 存 " });
+        Assert.Contains("所选仓库中没有该商品的库存记录", b.Html);
+        Assert.Equal("无库存标题", site.Scalar("SELECT 标题 FROM F_量采 WHERE ID=$1", id));
+    }
+
+    [Fact]
     public void ExpressLabelPicksTheCarrierAndSavesSenderAndMarks()
     {
         site.Exec("INSERT INTO S_订购单 (订单号, 快递公司) VALUES ('DD-3001', '顺丰速运')");
@@ -170,6 +182,18 @@ public class Part030Tests
         Assert.Equal("10|20", site.Scalar("SELECT jjr FROM A_快递打印 WHERE 物流公司='顺丰快递'"));
         b.Post("Function/KdPrint.aspx?OrderNo=DD-3001", new() { ["ddlType"] = "sf.jpg", ["Button2"] = " 打 印 " });
         Assert.Equal(1L, site.Scalar("SELECT 快递打印 FROM S_订购单 WHERE 订单号='DD-3001'"));
+    }
+
+    [Fact]
+    public void ExpressLabelSavesMarksForACarrierWithoutLayout()
+    {
+        site.Exec("DELETE FROM A_快递打印 WHERE 物流公司='快捷快递'");
+        site.Exec("INSERT INTO S_订购单 (订单号, 快递公司) VALUES ('DD-3009', '快捷快递')");
+        var b = Staff();
+        Assert.Contains("selected=\"selected\" value=\"kjkd.jpg\"", b.Get("Function/KdPrint.aspx?OrderNo=DD-3009"));
+        b.Post("Function/KdPrint.aspx?OrderNo=DD-3009", new() { ["ddlType"] = "kjkd.jpg", ["jjrX"] = "30", ["jjrY"] = "40", ["Button1"] = "保存打印坐标" });
+        Assert.Equal("保存打印坐标成功！", Alert(b.Html));
+        Assert.Equal("30|40", site.Scalar("SELECT jjr FROM A_快递打印 WHERE 物流公司='快捷快递'"));
     }
 
     [Fact]
