@@ -122,6 +122,22 @@ public class Part031Tests
     }
 
     [Fact]
+    public void SupplierGroupDeletedAfterTheTreeIsRefreshed()
+    {
+        var b = Staff();
+        b.Get("System/GysTree.aspx");
+        b.Post("System/GysTree.aspx", new() { ["tbTree1Name"] = "辅料供应", ["tbTree1Order"] = "2", ["Button1"] = "Button1" });
+        var code = (string)site.Scalar("SELECT 编号 FROM A_供应商分组 WHERE 类别名称='辅料供应'");
+        var node = System.Text.RegularExpressions.Regex.Match(System.Net.WebUtility.HtmlDecode(b.Html), @"'tvTree','([^']*)'\)"">辅料供应<").Groups[1].Value;
+        b.Post("System/GysTree.aspx", new() { ["__EVENTTARGET"] = "tvTree", ["__EVENTARGUMENT"] = node });
+        Assert.Equal(code, System.Text.RegularExpressions.Regex.Match(b.Html, "name=\"tbEditCode\" value=\"([^\"]*)\"").Groups[1].Value);
+        b.Post("System/GysTree.aspx", new() { ["Button5"] = "Button5" });
+        b.Post("System/GysTree.aspx", new() { ["Button4"] = "Button4" });
+        Assert.DoesNotContain("Exception", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM A_供应商分组 WHERE 编号=$1", code));
+    }
+
+    [Fact]
     public void YearCloseRemovesOldPaymentsOnlyForTheSuperAdmin()
     {
         site.Exec("INSERT INTO M_收付款 (流水账号, 日期, 金额) VALUES ('OLD-1', '1999-05-01 00:00:00', 1), ('NEW-1', '2026-05-01 00:00:00', 1)");
@@ -184,5 +200,18 @@ public class Part031Tests
         b.Post("System/CkEdit.aspx?ID=" + id, new() { ["仓库名称"] = "东二仓", ["仓库地址"] = "东路2号", ["Button1"] = " 保 存 " });
         Assert.Equal("东路2号", site.Scalar("SELECT 仓库地址 FROM A_仓库 WHERE ID=$1", id));
         Assert.Equal("东二仓", site.Scalar("SELECT 仓库 FROM Client WHERE 公司='东仓客户'"));
+    }
+
+    [Fact]
+    public void WarehouseEditStoresTheTrimmedNameItCascades()
+    {
+        site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('西仓')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 仓库) VALUES ('CK31-1', '西仓')");
+        var id = site.Scalar("SELECT ID FROM A_仓库 WHERE 仓库名称='西仓'");
+        var b = Staff();
+        b.Get("System/CkEdit.aspx?ID=" + id);
+        b.Post("System/CkEdit.aspx?ID=" + id, new() { ["仓库名称"] = "西二仓 ", ["Button1"] = " 保 存 " });
+        Assert.Equal("西二仓", site.Scalar("SELECT 仓库名称 FROM A_仓库 WHERE ID=$1", id));
+        Assert.Equal("西二仓", site.Scalar("SELECT 仓库 FROM S_商品库存 WHERE 商品编号='CK31-1'"));
     }
 }
