@@ -105,6 +105,10 @@ public class Part032Tests
         b.Post(page, new() { ["tbDr"] = "690032,2\nI32-1", ["Button1"] = "x" });
         Assert.Equal(3.0, site.Scalar("SELECT SUM(数量) FROM T_销售明细 WHERE 商品编号='I32-1'"));
         Assert.Equal(12.0, site.Scalar("SELECT SUM(合计) FROM T_销售明细 WHERE 商品编号='I32-1'"));
+        // a line of three fields is not imported, whether its goods exist or not; the other lines are
+        b.Get(page);
+        b.Post(page, new() { ["tbDr"] = "I32-405,1,x\nI32-1", ["Button1"] = "x" });
+        Assert.Equal(4.0, site.Scalar("SELECT SUM(数量) FROM T_销售明细 WHERE 商品编号='I32-1'"));
     }
 
     // Posts the form of the page last read back to path as multipart/form-data, with one file.

@@ -161,6 +161,22 @@ public class Part033Tests
         Assert.Equal(8.0, site.Scalar("SELECT 价格 FROM 购物车 WHERE 客户ID=$1 AND 产品ID=(SELECT ID FROM S_商品库存 WHERE 商品编号='GC33-1')", id));
     }
 
+    [Fact]
+    public void TickingAGoodsWhoseIdEndsAnotherTickedIdAddsIt()
+    {
+        // ID 903302 ends the ticked ID 1903302: each ID is a selection entry of its own
+        site.Exec("INSERT INTO S_商品库存 (ID, 商品编号, 商品名称, 仓库, 销售价格) VALUES (1903302, 'GC33-3', '长号33', '号尾仓33', 5), (903302, 'GC33-4', '短号33', '号尾仓33', 5)");
+        var b = ShopMember.LogIn(site, "m33ids", out _, out _);
+        b.Get("Shop/GetComm.aspx?CK=" + Uri.EscapeDataString("号尾仓33"));
+        b.Post("Shop/GetComm.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["__EVENTTARGET"] = "GvData$ctl02$chkSelect" });
+        b.Post("Shop/GetComm.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["GvData$ctl03$chkSelect"] = "on", ["__EVENTTARGET"] = "GvData$ctl03$chkSelect" });
+        Assert.Contains("添加已选(2)", b.Html);
+        b.Post("Shop/GetComm.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["__EVENTTARGET"] = "GvData$ctl03$chkSelect" }); // untick 903302
+        Assert.Contains("添加已选(1)", b.Html);
+        b.Post("Shop/GetComm.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["Button4"] = "添加已选(1)" });
+        Assert.Equal("GC33-3", site.Scalar("SELECT group_concat(商品编号) FROM 购物车 JOIN S_商品库存 ON S_商品库存.ID=购物车.产品ID WHERE 商品编号 LIKE 'GC33-_' AND 仓库='号尾仓33'"));
+    }
+
     // A goods' 添加 in the cart picker puts it into the member's cart; the answer's parent.CloseReflesh() (the site's
     // script, under node) shows the cart page that opened the picker again and closes the picker.
     [Fact]

@@ -109,6 +109,12 @@ public class Part037Tests
         b.Post("Stat/TcSellStat.aspx", Form("2021-04", "LinkButton2"));
         Assert.Matches("P037上级</td><td[^>]*>1</td><td[^>]*>￥200.00</td><td[^>]*>￥10.00</td>", b.Html);
         Assert.Contains("TcSellStatMx.aspx?Co=P037上级", b.Html);
+        // a staff member without the right is refused on the postback too
+        site.Exec("INSERT INTO A_人事 (姓名, 密码, 进货统计) VALUES ('P037无权', 'e10adc3949ba59abbe56e057f20f883e', 0)");
+        b = new Browser(site).Staff("P037无权");
+        b.Post("Stat/TcSellStat.aspx", Form("2021-04", "LinkButton2"));
+        Assert.Contains("没有使用权限", b.Html);
+        Assert.DoesNotContain("P037上级", b.Html);
     }
 
     [Fact]

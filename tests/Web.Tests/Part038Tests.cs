@@ -36,6 +36,8 @@ public class Part038Tests
         b.Get("Stat/BmStat.aspx");
         b.Post("Stat/BmStat.aspx", Form("2021-09", "LinkButton2"));
         Assert.Contains("<td>P038部</td><td>2</td><td>90</td><td>20</td><td>70</td>", b.Html); // qty 3-1; the pending order is left out
+        b.Post("Stat/BmStat.aspx", Form("2021-09", "LinkButton2", ("tbBeginDate", ""))); // a cleared date box: this month's first day
+        Assert.Contains("<td>P038部</td>", b.Html);
     }
 
     [Fact]

@@ -99,6 +99,9 @@ public class Part039Tests
         Assert.Contains("赠品杯", b.Get(page));
         b.Post(page, new() { ["tbKey"] = "盘", ["__EVENTTARGET"] = "LinkButton2" });
         Assert.DoesNotContain("赠品杯", b.Html);
+        b.Post(page, new() { ["tbKey"] = "盘", ["__EVENTTARGET"] = "GvData", ["__EVENTARGUMENT"] = "Sort$商品名称" }); // sorting keeps to the search
+        Assert.Contains("赠品盘", b.Html);
+        Assert.DoesNotContain("赠品杯", b.Html);
         b.Post(page, new() { ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
         Assert.Contains("window.returnValue = 1", b.Html);
         Assert.Equal("ZP-P2|【赠】赠品盘|1.0|0.0|0.0|4.0", site.Scalar("SELECT 商品编号 || '|' || 商品名称 || '|' || 数量 || '|' || 销售价 || '|' || 合计 || '|' || 成本价 FROM S_订购单_明细 WHERE 订单号='ZP-DD'"));
