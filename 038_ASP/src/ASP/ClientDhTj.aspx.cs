@@ -218,7 +218,7 @@ namespace ASP
             writer.Write("\t\r\n    <table width=\"" + (t_公司.Rows.Count * 60 + 310) + "\" border=\"0\" align=\"center\" cellpadding=\"0\" cellspacing=\"1\" bgcolor=\"#dfdfdf\"> \r\n <tr> \r\n <td width=\"70\" align=\"center\" background=\"../Shop/Images/tablethbg.gif\"><strong>商品编号</strong></td> \r\n          <td width=\"120\" align=\"center\" background=\"../Shop/Images/tablethbg.gif\"><strong>商品名称</strong></td> \r\n        ");
             foreach (DataRow r in t_公司.Rows)
             {
-                writer.Write("\r\n        <td width=\"68\" align=\"center\" background=\"../Shop/Images/tablethbg.gif\"><strong> \r\n          " + SubStr(r["客户"].ToString(), 6).Replace("...", "") + "\r\n          </strong></td>\r\n        ");
+                writer.Write("\r\n        <td width=\"68\" align=\"center\" background=\"../Shop/Images/tablethbg.gif\"><strong> \r\n          " + Server.HtmlEncode(SubStr(r["客户"].ToString(), 6).Replace("...", "")) + "\r\n          </strong></td>\r\n        ");
             }
             writer.Write("\r\n        <td width=\"60\" align=\"center\" background=\"../Shop/Images/tablethbg.gif\"><strong>合计数量</strong></td>\r\n      </tr>\r\n      ");
 
@@ -227,11 +227,11 @@ namespace ASP
             foreach (DataRow r in t_Goods.Rows)
             {
                 TotalCount = 0;
-                writer.Write("\r\n      <tr bgcolor=\"#FFFFFF\"> \r\n        <td align=center> \r\n          " + r["商品编号"].ToString() + "\r\n        </td>\r\n        <td align=center> \r\n          " + r["商品名称"].ToString() + "\r\n        </td>\r\n        ");
+                writer.Write("\r\n      <tr bgcolor=\"#FFFFFF\"> \r\n        <td align=center> \r\n          " + Server.HtmlEncode(r["商品编号"].ToString()) + "\r\n        </td>\r\n        <td align=center> \r\n          " + Server.HtmlEncode(r["商品名称"].ToString()) + "\r\n        </td>\r\n        ");
 
                 foreach (DataRow r1 in t_公司.Rows)
                 {
-                    DataRow r2 = this.RunDataRow("Select Sum(数量) From S_订购单_明细 Where 日期>=#" + SqlDate(Request["BeginDate"]) + "# And 日期<=#" + SqlDate(Request["EndDate"]) + "# And 客户='" + SqlText(r1["客户"]) + "' And 商品名称='" + SqlText(r["商品名称"]) + "'" + wh_状态);
+                    DataRow r2 = this.RunDataRow("Select Sum(数量) From S_订购单_明细 Where 日期>=#" + SqlDate(Request["BeginDate"]) + "# And 日期<=#" + SqlDate(Request["EndDate"]) + "# And 客户='" + SqlText(r1["客户"]) + "' And 商品编号='" + SqlText(r["商品编号"]) + "' And 商品名称='" + SqlText(r["商品名称"]) + "'" + wh_状态);
                     writer.Write("\r\n        <td align=\"center\"> \r\n          " + global::FunClass.StrToFloat(r2[0].ToString()) + "\r\n          ");
                     TotalCount += global::FunClass.StrToFloat(r2[0].ToString());
                     writer.Write("\r\n        </td>\r\n        ");
