@@ -42,7 +42,7 @@ public class Shop_GetXsComm : FunClass
         if (!Page.IsPostBack)
         {
             // Throws on first load when the CK query value is missing.
-            lbChck.Text = Request["CK"].ToString();
+            lbChck.Text = HttpUtility.HtmlEncode(Request["CK"].ToString());
             ViewState["SortOrder"] = "ID";
             ViewState["OrderDire"] = " Desc";
 
@@ -57,14 +57,14 @@ public class Shop_GetXsComm : FunClass
         if (tvTree.SelectedValue.Trim() == "")
         {
             // With no category selected, at most 500 rows are listed.
-            MySql = "Select Top 500 * From S_商品库存 Where 仓库='" + SqlStr(lbChck.Text) + "' Order By " + SqlColumn(ViewState["SortOrder"]) + ViewState["OrderDire"];
+            MySql = "Select Top 500 * From S_商品库存 Where 仓库='" + SqlStr(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + SqlColumn(ViewState["SortOrder"]) + ViewState["OrderDire"];
         }
         else
         {
             // Case-insensitive substring match on "|" plus the category, so the category list is
             // expected to be "|"-delimited.
             MySql = "Select * From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlStr(tvTree.SelectedValue) + "'),0)<>0 " +
-                "And 仓库='" + SqlStr(lbChck.Text) + "' " +
+                "And 仓库='" + SqlStr(HttpUtility.HtmlDecode(lbChck.Text)) + "' " +
                 "Order By " + SqlColumn(ViewState["SortOrder"]) + ViewState["OrderDire"];
         }
 
@@ -143,7 +143,7 @@ public class Shop_GetXsComm : FunClass
                 "(拼音 like ('%" + SqlStr(tbKey.Text) + "%'))) And ";
         }
 
-        MySql = "Select * From S_商品库存 Where " + MyWehe + "仓库='" + SqlStr(lbChck.Text) + "' Order By " + SqlColumn(ViewState["SortOrder"]) + ViewState["OrderDire"];
+        MySql = "Select * From S_商品库存 Where " + MyWehe + "仓库='" + SqlStr(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + SqlColumn(ViewState["SortOrder"]) + ViewState["OrderDire"];
 
         GvData.DataSource = RunDataTable(MySql);
         GvData.DataBind();
@@ -266,7 +266,7 @@ public class Shop_GetXsComm : FunClass
         // unit's price.
         MyData["折扣"] = 1;
         MyData["合计"] = MyPrice;
-        MyData["仓库"] = lbChck.Text;
+        MyData["仓库"] = HttpUtility.HtmlDecode(lbChck.Text);
         MyData["成本价"] = MyView["成本价格"].ToString();
         MyData["库存状态"] = "有货";
 
