@@ -201,9 +201,8 @@ public partial class Product_GetKcPdComm : FunClass
         }
         else
         {
-            // Removes the "ID|" token. A plain substring replace, so one ID could also match the
-            // tail of a longer ID.
-            Session["SelectCp"] = Session["SelectCp"].ToString().Replace((sender as CheckBox).CssClass + "|", "");
+            // Removes the "ID|" token, matched whole so that it can't be the tail of a longer ID.
+            Session["SelectCp"] = ("|" + Session["SelectCp"].ToString()).Replace("|" + (sender as CheckBox).CssClass + "|", "|").Substring(1);
         }
         string cp = Session["SelectCp"].ToString();
         string[] cpJh;
