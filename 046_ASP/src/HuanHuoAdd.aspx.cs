@@ -59,7 +59,7 @@ public partial class Shop_HuanHuoAdd : FunClass
                         {
                             DateTime t1 = DateTime.Now;//获取当前系统时间
                             string str1 = t1.ToString("yyyyMMddHHmmssfff");//转换为文件保存的样式20071213105012123
-                            filename = str1 + "." + extname.ToLower();
+                            filename = str1 + "_" + i + "." + extname.ToLower();
                             //保存文件的完整路径（服务器上）；
                             fu.PostedFile.SaveAs(Server.MapPath("../UploadFiles/Images/" + filename));
                         }
