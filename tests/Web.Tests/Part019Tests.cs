@@ -25,11 +25,11 @@ public class Part019Tests
     [Fact]
     public void CategoryTreePageShowsTheWarehouseGoods()
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 商品类别) VALUES ('C19-1', '分类品十九', '总仓', '')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 商品类别) VALUES ('C19-1', '0分类品十九', '总仓', '')");
         var b = Staff(site);
         var html = b.Get("Product/CommUpTree.aspx");
-        Assert.Contains("分类品十九", html);
-        b.Post("Product/CommUpTree.aspx", new() { [RowInput(html, "分类品十九", "chkDelete")] = "on", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("0分类品十九", html);
+        b.Post("Product/CommUpTree.aspx", new() { [RowInput(html, "0分类品十九", "chkDelete")] = "on", ["__EVENTTARGET"] = "LinkButton2" });
         Assert.Contains("提醒，你未选择新商品分类", b.Html);
     }
 
