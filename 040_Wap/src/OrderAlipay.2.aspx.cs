@@ -272,6 +272,14 @@ public partial class Wap_OrderAlipay : System.Web.UI.Page
                 {
                     T = Convert.ToInt32(Request.QueryString["FKID"]);
                 }
+                else
+                {
+                    DataRow drFk = bll.GetDataRow(SysFunction.GetSql("GetIDBy", "@Table=tbOrderFk", "@order=where 编号='" + lbPhotoNum + "'"));
+                    if (drFk != null && Object.Equals(drFk[0], DBNull.Value) == false && drFk[0].ToString().Trim() != "")
+                    {
+                        T = Convert.ToInt32(drFk[0]);
+                    }
+                }
                 string lbFkNo = T.ToString();
                 FileInfo file = new FileInfo(upflie.FileName);
 
@@ -294,7 +302,7 @@ public partial class Wap_OrderAlipay : System.Web.UI.Page
                 }
 
                 // 取新名称
-                string strNewName = lbPhotoNum + "." + file.Extension;
+                string strNewName = lbPhotoNum + file.Extension;
                 // 写入数据库
                 string cWLOption = SysFunction.GetSql("SetPictureOption", "@HuaID=" + lbFkNo, "@PhotoNum=" + lbPhotoNum, "@PhotoType=" + iPhotoType, "@UsedState=1", "@Source=" + Request.UserHostAddress.ToString(), "@IsMainPic=0");
                 int i = bll.ExeSql(cWLOption);
@@ -492,7 +500,7 @@ public partial class Wap_OrderAlipay : System.Web.UI.Page
                 return;
             }
 
-            if (this.tbFkje0.Text == "0.00" || this.tbFkje0.Text == "" || this.tbFkje0.Text == null)
+            if (this.tbFkje0.Text == "0.00" || this.tbFkje0.Text == "" || this.tbFkje0.Text == null || Convert.ToDouble(this.tbFkje0.Text) <= 0)
             {
                 string strLabScript = "<<script language=\"javascript\" type=\"text/javascript\">alert('你未输入付款金额！')</scr" + "ipt>";
                 Page.RegisterClientScriptBlock("aa", strLabScript);
@@ -559,7 +567,7 @@ public partial class Wap_OrderAlipay : System.Web.UI.Page
                     sqlkt = sqlkt.Replace("$cim_AccountID", UserRight.UserID.ToString()); //操作人
                     sqlkt = sqlkt.Replace("$cim_Remark", ccMemo); //备注
                     sqlkt = sqlkt.Replace("$cim_Module", "1");  //类型：1在线付款-预存款付款
-                    sqlkt = sqlkt.Replace("$FCode", ccOrderFK);
+                    sqlkt = sqlkt.Replace("$FCode", ccId);
                     arr.Add(sqlkt);
                     if (bll.Transaction(arr) == true)
                     {
