@@ -73,6 +73,10 @@ public class Wap_OrderAlipay : FunClass, System.Web.SessionState.IRequiresSessio
             }
             GetInfo();
         }
+        else if (!RunDataTrue("Select ID From S_订购单 Where 订单号='" + SqlText(Request["OrderNo"]) + "' And 客户名称='" + SqlText(Convert.ToString(Session["公司"])) + "'"))
+        {
+            Response.Redirect("OrderList.aspx");
+        }
     }
     private static string SqlText(string Str)
     {
@@ -80,8 +84,8 @@ public class Wap_OrderAlipay : FunClass, System.Web.SessionState.IRequiresSessio
     }
     protected void GetInfo()
     {
-        lbOrderNo.Text = Request["OrderNo"];
-        DataRow dr = RunDataRow("Select * From S_订购单 Where 订单号='" + SqlText(Request["OrderNo"]) + "'");
+        lbOrderNo.Text = HttpUtility.HtmlEncode(Request["OrderNo"]);
+        DataRow dr = RunDataRow("Select * From S_订购单 Where 订单号='" + SqlText(Request["OrderNo"]) + "' And 客户名称='" + SqlText(Convert.ToString(Session["公司"])) + "'");
         if (dr == null)
         {
             MsgBoxUrl("访问错误，订单号不存在！", "OrderList.aspx");
@@ -228,13 +232,16 @@ public class Wap_OrderAlipay : FunClass, System.Web.SessionState.IRequiresSessio
             tbFkje0.Focus();
             return;
         }
-        if (StrToFloat(tbFkje0.Text, 0) > StrToFloat(lbWsk.ToolTip, 0))
+        DataRow drChk = RunDataRow("Select 订单金额 From S_订购单 Where 订单号='" + SqlText(Request["OrderNo"]) + "' And 客户名称='" + SqlText(Convert.ToString(Session["公司"])) + "'");
+        DataRow drPaid = RunDataRow("Select IIF(IsNULL(Sum(金额)),0,Sum(金额)) From M_收付款 Where 订单号='" + SqlText(Request["OrderNo"]) + "'");
+        if (drChk == null || StrToFloat(tbFkje0.Text, 0) > StrToFloat(drChk["订单金额"], 0) - StrToFloat(drPaid[0].ToString(), 0))
         {
             MsgBox("付款金额大于订单未付款金额");
             tbFkje0.Focus();
             return;
         }
-        if (StrToFloat(tbFkje0.Text, 0) > StrToFloat(lbYck.ToolTip, 0))
+        DataRow drYck = RunDataRow("Select 预存款 From Client Where ID=" + Session["ShopClientID"]);
+        if (StrToFloat(tbFkje0.Text, 0) > StrToFloat(drYck["预存款"], 0))
         {
             MsgBox("付款金额大于预存款余额，付款失败。");
             tbFkje0.Focus();
