@@ -19,7 +19,7 @@ public partial class System_EditPass : FunClass
     {
         string n;
         DataRow dr;
-        n = "select * from sysUser where 用户名='" + Session["BBTA_UserName"] + "'";
+        n = "select * from sysUser where 用户名='" + Convert.ToString(Session["BBTA_UserName"]).Replace("'", "''") + "'";
         dr = RunDataTable(n).Rows[0];
         if (dr["密码"].ToString().Trim() != 原密码.Text.Trim())
         {
@@ -35,7 +35,7 @@ public partial class System_EditPass : FunClass
             新密码.Focus();
             return;
         }
-        RunSql("update sysUser set 密码='" + 新密码.Text.Trim().Replace("'", "''") + "' where 用户名='" + Session["BBTA_UserName"] + "'");
+        RunSql("update sysUser set 密码='" + 新密码.Text.Trim().Replace("'", "''") + "' where 用户名='" + Convert.ToString(Session["BBTA_UserName"]).Replace("'", "''") + "'");
         Session["BBTA_UserPassWord"] = 新密码.Text.Trim();
         Page.RegisterClientScriptBlock("", "<script language=JavaScript>alert('保存成功');window.close();</script>");
     }
