@@ -181,9 +181,9 @@ public partial class System_ProductTree : FunClass, System.Web.SessionState.IReq
             ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('类别名称不能为空');", true);
             return;
         }
-        // lbTreeNode is only filled by selecting a node, so this ensures tvTree.SelectedNode
-        // exists before children are added to it.
-        if (lbTreeNode.Text.Length == 0)
+        // lbTreeNode is only filled by selecting a node; together with the SelectedNode test this
+        // ensures tvTree.SelectedNode exists before children are added to it.
+        if (lbTreeNode.Text.Length == 0 || tvTree.SelectedNode == null)
         {
             ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('请在左侧选择上级目录');", true);
             return;
@@ -299,7 +299,7 @@ public partial class System_ProductTree : FunClass, System.Web.SessionState.IReq
 
         // tbEditCode is only set by selecting a node and cleared after a delete, so a repeat
         // delete without reselecting is stopped here.
-        if (tbEditCode.Value == "")
+        if (tbEditCode.Value == "" || tvTree.SelectedNode == null)
         {
             ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('请先选择分类目录，再删除。');", true);
             return;
