@@ -436,7 +436,7 @@ public partial class System_UserEdit : System.Web.UI.Page
 
         string flag= UserPower.DataControl(users.UpData(tbName.Text.Trim(), hdName.Value, ddlCk.SelectedValue, tbPass.Text.Trim(), tbTel.Text.Trim(), tbMail.Text.Trim(), tbQQ.Text.Trim(), ddlBm.SelectedValue, tbGz.Text.Trim(), tbTc.Text.Trim(), int.Parse(Request["pid"]), tbBH.Text.Trim(), Createpower()), UserPower.UserId(), "编辑用户");
         //状态:flag=0代表添加失败,flag=1代表添加成功,flag=2代表没有权限哦,flag=3代表通讯失败
-        if (flag == "0")
+        if (flag != "1")
         {
             MessageBox.Show(this, "保存失败！");
         }
