@@ -106,14 +106,14 @@ public partial class Money_FenXiDuiZhangYjExcel : FunClass
 
         //合计
         DataRow SumRow = RunDataRow("Select Sum(订单金额) From S_销售单 Where State=1 And 销售日期>=#" + BegDate + "# And 销售日期<=#" + EndDate + "# And 客户名称='" + CoName + "'");
-        // With no matching rows, the sum is null and the fallback 0 given to StrToFloat applies.
+        // With no matching rows, the sum is null and the fallback 0 given to StrToDecimal applies.
         // Only sales orders with State=1 count.
-        float OrderSum = StrToFloat(SumRow[0].ToString(), 0);
+        decimal OrderSum = StrToDecimal(SumRow[0].ToString(), 0);
         SumRow = RunDataRow("Select Sum(金额) From M_收付款 Where 日期>=#" + BegDate + "# And 日期<=#" + EndDate + "# And 客户名称='" + CoName + "'");
-        float PaidSum = StrToFloat(SumRow[0].ToString(), 0);
+        decimal PaidSum = StrToDecimal(SumRow[0].ToString(), 0);
         // This is the amount still owed. For example, orders of 1200.00 minus receipts of 450.50
         // give 749.50; the result is negative if receipts exceed orders.
-        float Debt = OrderSum - PaidSum;
+        decimal Debt = OrderSum - PaidSum;
         w.Write("\r\n        <td height=\"31\">本期订单总金额：<strong>");
         w.Write(OrderSum.ToString("F2"));
         w.Write("</strong> | \r\n          合计已收款：<strong>");
@@ -135,5 +135,11 @@ public partial class Money_FenXiDuiZhangYjExcel : FunClass
     private static string SqlDate(string Value)
     {
         return Value == null ? null : Value.Replace("#", "").Replace("'", "''");
+    }
+
+    private static decimal StrToDecimal(string Value, decimal Default)
+    {
+        decimal Result;
+        return decimal.TryParse(Value, out Result) ? Result : Default;
     }
 }
