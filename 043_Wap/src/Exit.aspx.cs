@@ -13,6 +13,10 @@ public class Wap_Exit : FunClass
     protected void Page_Load(object sender, EventArgs e)
     {
         Session["SendBool"] = null;
+        Session.Clear();
+        Session.Abandon();
+        Response.Cookies["NetAboutUser"].Expires = DateTime.Now.AddDays(-1);
+        Response.Cookies["NetHyUser"].Expires = DateTime.Now.AddDays(-1);
         Server.Transfer("Home.aspx");
     }
 }
