@@ -33,24 +33,30 @@ public partial class Wap_ProductShow : FunClass
     protected void buyNow_goods_Click(object sender, EventArgs e)
     {
         if ((Request.Url.Host.ToString() != "localhost") && (Request.Url.Host.ToString() != "www.shop.example")) { return; }
+        if (Session["ShopClientID"] == null)
+        {
+            MsgBox("请登录后购买商品！");
+            return;
+        }
         int iID = 0;
         int.TryParse(Request["ID"], out iID);
         DataTable tm = RunDataTable("Select * From S_商品库存 Where ID=" + iID);
-        DataTable tg = RunDataTable("Select * From S_商品规格 Where 编号=" + iID + " And 规格名称='" + SqlQuote(Request.Cookies["BuyGGTypeName"].Value) + "'");
+        string sGGName = Request.Cookies["BuyGGTypeName"] == null ? "" : Request.Cookies["BuyGGTypeName"].Value;
+        DataTable tg = RunDataTable("Select * From S_商品规格 Where 编号=" + iID + " And 规格名称='" + SqlQuote(sGGName) + "'");
 
         double Jg = 0;//单价
-        if (tg != null)
+        if (tg != null && tg.Rows.Count > 0 && tm != null && tm.Rows.Count > 0)
         {
             tm.Rows[0]["商品价格"] = tg.Rows[0]["标准价"].ToString();
             Jg = FunClass.StrToFloat(tg.Rows[0]["标准价"].ToString(), 0);//单价
         }
-        if (tm.Rows.Count < 0)
+        if (tm == null || tm.Rows.Count == 0)
         {
             MsgBoxUrl("商品库存数据有误！", Request.Url.AbsoluteUri.ToString());
             return;
         }
 
-        DataRow trGetStock = RunDataRow("SELECT IFNULL(sum(商品数量),0) 有效 FROM S_订单明细 where 商品编号='" + iID + "' and 订单号 in (SELECT all_number FROM order_receive where orderflag is null or orderflag=0) and (规格='" + SqlQuote(Request.Cookies["BuyGGTypeName"].Value) + "' or 规格 is null)");
+        DataRow trGetStock = RunDataRow("SELECT ISNULL(sum(商品数量),0) 有效 FROM S_订单明细 where 商品编号='" + iID + "' and 订单号 in (SELECT all_number FROM order_receive where orderflag is null or orderflag=0) and (规格='" + SqlQuote(sGGName) + "' or 规格 is null)");
         float numstock = float.Parse(tm.Rows[0]["库存数"].ToString());
         if (trGetStock != null)
         {
@@ -79,7 +85,7 @@ public partial class Wap_ProductShow : FunClass
         string sset2 = "Select * From 销售设置 Where ID=1";
         DataTable Dtset2 = RunDataTable(sset2);
 
-        string sCmd = "insert into S_订单明细(订单号,客户,商品编号,商品名称,规格,商品编码,商品单位,商品数量,商品单价,商品合计,今日特价) Values('" + SqlQuote(Request.Cookies["OrderNumber"].Value) + "','" + SqlQuote(Session["ShopClientID"].ToString()) + "'," + tm.Rows[0]["ID"].ToString() + ",'" + SqlQuote(tm.Rows[0]["商品名称"].ToString()) + "','" + SqlQuote(Request.Cookies["BuyGGTypeName"].Value) + "','" + SqlQuote(tm.Rows[0]["商品编码"].ToString()) + "','" + SqlQuote(tm.Rows[0]["计量单位"].ToString()) + "'," + FunClass.StrToFloat(prosum.Text.Trim(), 0).ToString() + "," + Jg.ToString("f2").Trim() + ",0";
+        string sCmd = "insert into S_订单明细(订单号,客户,商品编号,商品名称,规格,商品编码,商品单位,商品数量,商品单价,商品合计,今日特价) Values('" + SqlQuote(Request.Cookies["OrderNumber"].Value) + "','" + SqlQuote(Session["ShopClientID"].ToString()) + "'," + tm.Rows[0]["ID"].ToString() + ",'" + SqlQuote(tm.Rows[0]["商品名称"].ToString()) + "','" + SqlQuote(sGGName) + "','" + SqlQuote(tm.Rows[0]["商品编码"].ToString()) + "','" + SqlQuote(tm.Rows[0]["计量单位"].ToString()) + "'," + FunClass.StrToFloat(prosum.Text.Trim(), 0).ToString() + "," + Jg.ToString("f2").Trim() + ",0";
         if (Jg > 0)
         {
             Session["buyNow"] = FunClass.StrToTMoney((string[])Session["NetAppType"], tm.Rows[0]["商品编码"].ToString(), Jg.ToString("f2"), Convert.ToBoolean(Dtset2.Rows[0]["特价方式"].ToString()) ? 1 : 0).ToString("f2");
