@@ -13,6 +13,7 @@ public partial class Wap_Exit : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         Session.RemoveAll();
+        Response.Cookies["NetHyUser"].Expires = System.DateTime.Now.AddDays(-1);
         Response.Cookies["ShopClientID"].Value = null;
         Response.Cookies["ShopClientID"].Expires = System.DateTime.Now.AddHours(28);
         Response.Cookies["NetAboutUser"].Value = null;
