@@ -158,7 +158,7 @@ public partial class Wap_OrderEdit : FunClass
         RunSql("Update S_订购单_明细 Set 数量=" + StrToFloat(sn, 0) + ",合计=" + qdl + " Where ID=" + ID);
 
         GetInfo();
-        RunSql("Update S_订购单 Set 订单金额=" + lbMoneyOK.ToolTip + ",数量=" + lbSnCount.Text + " Where 订单号='" + SafeOrderNo() + "'");
+        RunSql("Update S_订购单 Set 订单金额=" + lbMoneyOK.ToolTip + "+IIf(IsNull(运费),0,运费),数量=" + lbSnCount.Text + " Where 订单号='" + SafeOrderNo() + "'");
         MsgBox("修改成功！");
 
 
@@ -175,7 +175,7 @@ public partial class Wap_OrderEdit : FunClass
         int num = StrToInt((sender as System.Web.UI.WebControls.LinkButton).CssClass);
         RunSql("Delete From S_订购单_明细 Where ID=" + ID);
         GetInfo();
-        RunSql("Update S_订购单 Set 订单金额=" + lbMoneyOK.ToolTip + ",数量=" + lbSnCount.Text + " Where 订单号='" + SafeOrderNo() + "'");
+        RunSql("Update S_订购单 Set 订单金额=" + lbMoneyOK.ToolTip + "+IIf(IsNull(运费),0,运费),数量=" + lbSnCount.Text + " Where 订单号='" + SafeOrderNo() + "'");
     }
 
     protected void LinkButton1_Click(object sender, EventArgs e)
@@ -225,8 +225,8 @@ public partial class Wap_OrderEdit : FunClass
             if (dr2 != null)
             {
                 dr["快递公司"] = dr2["配送方式"].ToString();
-                dr["运费"] = dr2["运费"].ToString();
-                dr["订单金额"] = (StrToFloat(lbMoneyOK.ToolTip, 0) + StrToFloat(dr2["运费"].ToString(), 0)).ToString();
+                dr["运费"] = (StrToFloat(lb免运费金额.ToolTip, 0) > 0 && StrToFloat(lbMoneyOK.ToolTip, 0) >= StrToFloat(lb免运费金额.ToolTip, 0)) ? "0" : dr2["运费"].ToString();
+                dr["订单金额"] = (StrToFloat(lbMoneyOK.ToolTip, 0) + StrToFloat(dr["运费"].ToString(), 0)).ToString();
             }
             else {
                 dr["运费"] = 0;
