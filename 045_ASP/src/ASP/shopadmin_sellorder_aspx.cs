@@ -1227,7 +1227,7 @@ namespace ASP {
             // The order number, customer name and order total are passed in the query string to
             // the payment window, in that order.
             @__ctrl.NavigateUrl = System.Convert.ToString((((((((((((("javascript:openwin(\'SellXsSk.aspx?OrderNo=" 
-                            + (this.Eval("订单号") + ("&Client=" + (this.Eval("客户名称") + ("&Money=" + (this.Eval("订单金额") + "\',\'680\',\'468\')"))))))))))))))))), System.Globalization.CultureInfo.CurrentCulture);
+                            + (this.Eval("订单号") + ("&Client=" + (System.Web.HttpUtility.UrlEncode(System.Convert.ToString(this.Eval("客户名称"), System.Globalization.CultureInfo.CurrentCulture), this.Request.ContentEncoding).Replace("%", "%25").Replace("'", "%2527") + ("&Money=" + (this.Eval("订单金额") + "\',\'680\',\'468\')"))))))))))))))))), System.Globalization.CultureInfo.CurrentCulture);
             // Both amounts are parsed as float, with 0 as the fallback. If the order total is
             // greater than the amount already received, the unpaid icon is shown; otherwise the
             // paid icon is. For example, 120.00 against 80.00 gives the unpaid icon, and 120.00
