@@ -223,9 +223,11 @@ public partial class Shop_OrderKdd : FunClass
                         foreach (DataRow r in dtt.Rows)
                         {
                             Count = StrToFloat(r["数量"].ToString(), 0) * StrToFloat(row1["数量"].ToString(), 0);
-                            if (StrToFloat(Rows["库存数"], 0) < Count)
+                            DataRow cr = RunDataRow("Select 库存数 From S_商品库存 Where 仓库='" + EscapeSqlText(row1["仓库"].ToString()) + "' And 商品编号='" + EscapeSqlText(r["商品编号"].ToString()) + "'");
+                            float stock = cr == null ? 0 : StrToFloat(cr["库存数"], 0);
+                            if (stock < Count)
                             {
-                                Key = Key + "(" + row1["商品名称"] + ")-(组件:" + r["商品名称"] + ")库存数不足：" + (StrToFloat(Rows["库存数"], 0) - Count).ToString() + row1["单位"] + "\\r\\r";
+                                Key = Key + "(" + row1["商品名称"] + ")-(组件:" + r["商品名称"] + ")库存数不足：" + (stock - Count).ToString() + row1["单位"] + "\\r\\r";
                             }
                         }
                     }
@@ -504,15 +506,15 @@ public partial class Shop_OrderKdd : FunClass
             DataTable dt = RunDataTable("Select * From A_商品类别 Where Len(编号)=2 Order By 排序");
             foreach (DataRow row in dt.Rows)
             {
-                sw.Write("<Item Text='" + row["类别名称"].ToString() + "' Value='" + row["编号"].ToString() + "'>\r\n");
+                sw.Write("<Item Text='" + System.Security.SecurityElement.Escape(row["类别名称"].ToString()) + "' Value='" + System.Security.SecurityElement.Escape(row["编号"].ToString()) + "'>\r\n");
                 DataTable dt2 = RunDataTable("Select * From A_商品类别 Where Len(编号)=4 And Left(编号,2)='" + EscapeSqlText(row["编号"].ToString()) + "' Order By 排序");
                 foreach (DataRow row2 in dt2.Rows)
                 {
-                    sw.Write("<Item2 Text='" + row2["类别名称"].ToString() + "' Value='" + row2["编号"].ToString() + "'>\r\n");
+                    sw.Write("<Item2 Text='" + System.Security.SecurityElement.Escape(row2["类别名称"].ToString()) + "' Value='" + System.Security.SecurityElement.Escape(row2["编号"].ToString()) + "'>\r\n");
                     DataTable dt3 = RunDataTable("Select * From A_商品类别 Where Len(编号)=6 And Left(编号,4)='" + EscapeSqlText(row2["编号"].ToString()) + "' Order By 排序");
                     foreach (DataRow row3 in dt3.Rows)
                     {
-                        sw.Write("<Item3 Text='" + row3["类别名称"].ToString() + "' Value='" + row3["编号"].ToString() + "'/>\r\n");
+                        sw.Write("<Item3 Text='" + System.Security.SecurityElement.Escape(row3["类别名称"].ToString()) + "' Value='" + System.Security.SecurityElement.Escape(row3["编号"].ToString()) + "'/>\r\n");
                     }
                     sw.Write("</Item2>\r\n");
                 }
