@@ -13,6 +13,7 @@ using System.Xml;
 using System.IO;
 
 using System.Text;
+using System.Security;
 using System.Web.Profile;
 using System.Drawing;
 
@@ -21,14 +22,13 @@ public partial class Shop_SellOrder : FunClass
     protected void Page_Load(object sender, EventArgs e)
     {
         ChkBraveroLogin();
-        if (!IsPostBack)
+        if (!UserAuthorizedBool("客户订单"))
         {
-            if (!UserAuthorizedBool("客户订单"))
-            {
                 Response.Write("<title>星禾订货系统　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　</title><link href='../www.bravero.co_CSS/style2.css' rel='stylesheet' type='text/css' /><br><div align='center'><img src='../Images/Error.gif' align='absmiddle' /><font color='#FF0000' size='2'><strong> 没有使用权限！</strong></font></div>");
                 Response.End();
-            }
-
+        }
+        if (!IsPostBack)
+        {
             GetGroup();
             ViewState["SortOrder"] = "ID";
             ViewState["OrderDire"] = " Desc";
@@ -353,9 +353,11 @@ public partial class Shop_SellOrder : FunClass
                             foreach (DataRow drA1 in dtA1.Rows)
                             {
                                 zzs = StrToFloat(drA1["数量"].ToString(), 0) * StrToFloat(dr1["数量"].ToString(), 0);
-                                if (StrToFloat(drk["库存数"], 0) < zzs)
+                                DataRow drZ = RunDataRow("Select 库存数 From S_商品库存 Where 仓库='" + SqlText(dr1["仓库"].ToString()) + "' And 商品编号='" + SqlText(drA1["商品编号"].ToString()) + "'");
+                                float zkc = drZ == null ? 0 : StrToFloat(drZ["库存数"], 0);
+                                if (zkc < zzs)
                                 {
-                                    msts = msts + "(" + dr1["商品名称"] + ")-(组件:" + drA1["商品名称"] + ")库存数不足：" + (StrToFloat(drk["库存数"], 0) - zzs).ToString() + dr1["单位"] + "\\r\\r";
+                                    msts = msts + "(" + dr1["商品名称"] + ")-(组件:" + drA1["商品名称"] + ")库存数不足：" + (zkc - zzs).ToString() + dr1["单位"] + "\\r\\r";
                                 }
                             }
                         }
@@ -517,14 +519,15 @@ public partial class Shop_SellOrder : FunClass
             }
 
 
-            RunSql("Update S_订购单 Set State=0,状态='配货中' Where 订单号='" + SqlText(((ImageButton)sender).CommandName) + "'");
-            RunSql("Update S_订购单_明细 Set State=0,状态='配货中' Where 订单号='" + SqlText(((ImageButton)sender).CommandName) + "'");
+            RunSql("Update S_订购单 Set State=0 Where 订单号='" + SqlText(((ImageButton)sender).CommandName) + "'");
+            RunSql("Update S_订购单_明细 Set State=0 Where 订单号='" + SqlText(((ImageButton)sender).CommandName) + "'");
             RunSql("Delete From S_销售单 Where 销售单号='" + SqlText(((ImageButton)sender).CommandName) + "'");
             RunSql("Delete From S_销售单_明细 Where 销售单号='" + SqlText(((ImageButton)sender).CommandName) + "'");
             if (((ImageButton)sender).CssClass != "已完成")
             {
                 //如果是已完成状态，则不需要修改订单当前状态
                 RunSql("Update S_订购单 Set 状态='配货中' Where 订单号='" + SqlText(((ImageButton)sender).CommandName) + "'");
+                RunSql("Update S_订购单_明细 Set 状态='配货中' Where 订单号='" + SqlText(((ImageButton)sender).CommandName) + "'");
             }
             RunSql("Update S_销售单_明细 Set State=0 Where 销售单号='" + SqlText(((ImageButton)sender).CommandName) + "'");
 
@@ -547,7 +550,7 @@ public partial class Shop_SellOrder : FunClass
                             float tcjf = StrToFloat(Session["推荐消费积分"].ToString(), 0);
                             if (tcjf > 0)
                             {
-                                RunSql("Update Client Set 会员积分=会员积分-" + Math.Round(jifen, 0) + " Where 公司='" + SqlText(dr["推荐人"].ToString()) + "'");
+                                RunSql("Update Client Set 会员积分=会员积分-" + Math.Round(StrToFloat(drs["订单金额"], 0) / tcjf, 0).ToString() + " Where 公司='" + SqlText(dr["推荐人"].ToString()) + "'");
                             }
                         }
                     }
@@ -621,7 +624,30 @@ public partial class Shop_SellOrder : FunClass
         }
         if (ddlState.SelectedIndex > 0)
         {
-            sbm += " 状态='" + SqlText(ddlState.SelectedValue) + "' And ";
+            switch (ddlState.SelectedValue)
+            {
+                case "已付款":
+                    sbm += " 订单金额=已收款 And ";
+                    break;
+                case "未收款订单":
+                    sbm += " 订单金额>已收款 And ";
+                    break;
+                case "未发货未收款":
+                    sbm += " (已收款<=0 And State=0) And ";
+                    break;
+                case "已发货未收款":
+                    sbm += " (已收款<=0 And State=1) And ";
+                    break;
+                case "未发货已收款":
+                    sbm += " (已收款>0 And State=0) And ";
+                    break;
+                case "已发货已收款":
+                    sbm += " (已收款>0 And State=1) And ";
+                    break;
+                default:
+                    sbm += " 状态='" + SqlText(ddlState.SelectedValue) + "' And ";
+                    break;
+            }
         }
         if (tbKey.Text.Trim() != "")
         {
@@ -875,17 +901,17 @@ public partial class Shop_SellOrder : FunClass
             DataTable dtTreeSP = RunDataTable("Select * From A_客户分组 Where Len(编号)=2 Order By 排序");
             foreach (DataRow dr in dtTreeSP.Rows)
             {
-                str.Write("<Item Text='" + dr["类别名称"].ToString() + "' Value='" + dr["编号"].ToString() + "'>\r\n");
+                str.Write("<Item Text='" + SecurityElement.Escape(dr["类别名称"].ToString()) + "' Value='" + SecurityElement.Escape(dr["编号"].ToString()) + "'>\r\n");
                 //递归去遍历２
                 DataTable dtTreeSP2 = RunDataTable("Select * From A_客户分组 Where Len(编号)=4 And Left(编号,2)='" + SqlText(dr["编号"].ToString()) + "' Order By 排序");
                 foreach (DataRow dr2 in dtTreeSP2.Rows)
                 {
-                    str.Write("<Item2 Text='" + dr2["类别名称"].ToString() + "' Value='" + dr2["编号"].ToString() + "'>\r\n");
+                    str.Write("<Item2 Text='" + SecurityElement.Escape(dr2["类别名称"].ToString()) + "' Value='" + SecurityElement.Escape(dr2["编号"].ToString()) + "'>\r\n");
                     //递归去遍历３
                     DataTable dtTreeSP3 = RunDataTable("Select * From A_客户分组 Where Len(编号)=6 And Left(编号,4)='" + SqlText(dr2["编号"].ToString()) + "' Order By 排序");
                     foreach (DataRow dr3 in dtTreeSP3.Rows)
                     {
-                        str.Write("<Item3 Text='" + dr3["类别名称"].ToString() + "' Value='" + dr3["编号"].ToString() + "'/>\r\n");
+                        str.Write("<Item3 Text='" + SecurityElement.Escape(dr3["类别名称"].ToString()) + "' Value='" + SecurityElement.Escape(dr3["编号"].ToString()) + "'/>\r\n");
                     }
                     str.Write("</Item2>\r\n");
                 }
