@@ -19,9 +19,9 @@ public partial class Shop_OrderHbDd : FunClass
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (IsPostBack) return;
         ChkBraveroLogin();
         UserAuthorized("销售订单添加");
+        if (IsPostBack) return;
         //绑定时间控件
         tbBeginDate.Text = GetDateOne();
         tbEndDate.Text = GetDate();
@@ -92,21 +92,29 @@ public partial class Shop_OrderHbDd : FunClass
             }
         }
         //合并重复明细
-        DataTable DtBj = RunDataTable("SELECT 仓库,商品编号,Sum(数量) As 数量2,avg(销售价) As 销售价2 From S_订购单_明细 Where 订单号='" + jdrCode + "' Group By 商品编号,仓库");
+        DataTable DtBj = RunDataTable("SELECT 仓库,商品编号,Sum(数量) As 数量2,销售价 As 销售价2,折扣,Sum(合计) As 合计2,Max(商品名称) As 商品名称2,Max(规格) As 规格2,Max(单位) As 单位2,Max(成本价) As 成本价2 From S_订购单_明细 Where 订单号='" + jdrCode + "' Group By 商品编号,仓库,销售价,折扣");
         RunSql("Delete From S_订购单_明细 Where 订单号='" + jdrCode + "'");
         //生成合并明细
         string ck = "";
         foreach (DataRow dr in DtBj.Rows)
         {
             DataRow dg = RunDataRow("Select 商品编号,商品名称,规格,仓库,计量单位,成本价格 From S_商品库存 Where 商品编号='" + SqlText(Convert.ToString(dr["商品编号"])) + "' And 仓库='" + SqlText(Convert.ToString(dr["仓库"])) + "'");
+            float zk = StrToFloat(Convert.ToString(dr["折扣"]), 1);
             if (dg != null)
             {
                 ck = dg["仓库"].ToString();
-                float jine = StrToFloat(dr["数量2"].ToString(), 0) * StrToFloat(dr["销售价2"].ToString(), 0);
+                float jine = StrToFloat(dr["合计2"].ToString(), 0);
                 //生成订单明细
                 string strSql = "Insert Into S_订购单_明细 (订单号,商品编号,商品名称,规格,仓库,单位,数量,销售价,折扣,合计,成本价,客户,日期) values ('{0}','{1}','{2}','{3}','{4}','{5}',{6},{7},{8},{9},{10},'{11}','{12}')";
-                strSql = string.Format(strSql, jdrCode, SqlText(Convert.ToString(dg["商品编号"])), SqlText(Convert.ToString(dg["商品名称"])), SqlText(Convert.ToString(dg["规格"])), SqlText(Convert.ToString(dg["仓库"])), SqlText(Convert.ToString(dg["计量单位"])), dr["数量2"], dr["销售价2"], 1, jine, dg["成本价格"], SqlText(tbCo.Text), GetDate());
+                strSql = string.Format(strSql, jdrCode, SqlText(Convert.ToString(dg["商品编号"])), SqlText(Convert.ToString(dg["商品名称"])), SqlText(Convert.ToString(dg["规格"])), SqlText(Convert.ToString(dg["仓库"])), SqlText(Convert.ToString(dg["计量单位"])), dr["数量2"], dr["销售价2"], zk, jine, dg["成本价格"], SqlText(tbCo.Text), GetDate());
                 RunSql(strSql);
+            }
+            else
+            {
+                float jine2 = StrToFloat(dr["合计2"].ToString(), 0);
+                string strSql2 = "Insert Into S_订购单_明细 (订单号,商品编号,商品名称,规格,仓库,单位,数量,销售价,折扣,合计,成本价,客户,日期) values ('{0}','{1}','{2}','{3}','{4}','{5}',{6},{7},{8},{9},{10},'{11}','{12}')";
+                strSql2 = string.Format(strSql2, jdrCode, SqlText(Convert.ToString(dr["商品编号"])), SqlText(Convert.ToString(dr["商品名称2"])), SqlText(Convert.ToString(dr["规格2"])), SqlText(Convert.ToString(dr["仓库"])), SqlText(Convert.ToString(dr["单位2"])), dr["数量2"], dr["销售价2"], zk, jine2, StrToFloat(Convert.ToString(dr["成本价2"]), 0), SqlText(tbCo.Text), GetDate());
+                RunSql(strSql2);
             }
         }
 
