@@ -643,7 +643,7 @@ namespace ASP
             this.WriteUTF8ResourceString(@__w, 15911, 382, true);
             if ((System.Convert.ToBoolean(Session["图片显示"]) == false))
             {
-                Response.Write("style=\'DISPLAY:none\'");
+                @__w.Write("style=\'DISPLAY:none\'");
             }
             parameterContainer.Controls[0].RenderControl(@__w);
             parameterContainer.Controls[1].RenderControl(@__w);
