@@ -22,12 +22,12 @@ public class Shop_Fxd : FunClass, System.Web.SessionState.IRequiresSessionState
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["ShopClientID"].ToString() == DemoID)
+        ChkShopLogin();
+        if (Convert.ToString(Session["ShopClientID"]) == DemoID)
         {
             Response.Redirect("Login.aspx");
             Response.End();
         }
-        ChkShopLogin();
         if (!IsPostBack)
         {
             GetInfo();
