@@ -176,9 +176,9 @@ public partial class Mall_Product2 : FunClass
         if (Request.QueryString["Pp"] != null)
         {
             if (lbDir.Text.Trim() == "")
-                lbDir.Text += Request.QueryString["Pp"].ToString();
+                lbDir.Text += HttpUtility.HtmlEncode(Request.QueryString["Pp"].ToString());
             else
-                lbDir.Text += " > " + Request.QueryString["Pp"].ToString();
+                lbDir.Text += " > " + HttpUtility.HtmlEncode(Request.QueryString["Pp"].ToString());
         }
     }
     #endregion
