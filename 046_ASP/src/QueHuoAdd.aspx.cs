@@ -18,6 +18,7 @@ public partial class Shop_HuanHuoAdd : System.Web.UI.Page
         bool tsdvsd;       
     
         string str产品名称, str单位,str到货时间,str备注,str图片链接 = "";
+        string[] str图片链接组 = new string[11];
         Int32 i数量;
         double i单价;
 
@@ -49,6 +50,7 @@ public partial class Shop_HuanHuoAdd : System.Web.UI.Page
             if (fpt.FileName != "")
             {
                 str图片链接 = FileUpLoad(fpt);
+                str图片链接组[i] = str图片链接;
                 if (str图片链接 == "0")
                 {
                     this.RegisterStartupScript("block", "<script language=javascript>alert('只允许上传\".gif\",\".jpg\",\".jpeg\",',点击确定将进入登录页面');window.location.href='QueHuoAdd.aspx';</script>");
@@ -79,8 +81,8 @@ public partial class Shop_HuanHuoAdd : System.Web.UI.Page
 
                 if (i数量 > 0)
                 {
-                    // This holds the path from the last successful upload in the earlier loop, not
-                    // this row's own file.
+                    // This holds the path of this row's own upload from the earlier loop.
+                    str图片链接 = str图片链接组[i] ?? "";
                     if (str图片链接 == "")
                     {
                         this.RegisterStartupScript("block", "<script language=javascript>alert('数量不为空请上传相应产品名称图片！');window.history.back(-1);</script>");
@@ -102,7 +104,10 @@ public partial class Shop_HuanHuoAdd : System.Web.UI.Page
             this.RegisterStartupScript("block", "<script language=javascript>window.parent.commonFrame.location.reload();alert('申请成功！');</script>");
         }
 
-        catch { }                  
+        catch
+        {
+            this.RegisterStartupScript("block", "<script language=javascript>alert('提交失败，请检查数量和单价后重试！');</script>");
+        }
         
     }
 
