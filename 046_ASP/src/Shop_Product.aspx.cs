@@ -206,11 +206,11 @@ public partial class Shop_Product : FunClass
         {
             if (lbDir.Text.Trim() == "")
             {
-                lbDir.Text += Request.QueryString["Pp"].ToString();
+                lbDir.Text += HttpUtility.HtmlEncode(Request.QueryString["Pp"].ToString());
             }
             else
             {
-                lbDir.Text += " > " + Request.QueryString["Pp"].ToString();
+                lbDir.Text += " > " + HttpUtility.HtmlEncode(Request.QueryString["Pp"].ToString());
             }
         }
     }
@@ -387,6 +387,8 @@ public partial class Shop_Product : FunClass
             case "2": val = "会员价格2"; break;
             case "3": val = "会员价格3"; break;
             case "4": val = "会员价格4"; break;
+            case "5": val = "会员价格5"; break;
+            case "6": val = "会员价格6"; break;
             default: val = "销售价格"; break;
         }
 
@@ -588,7 +590,7 @@ public partial class Shop_Product : FunClass
     {
         string id = ((LinkButton)sender).CommandName;
         int row = StrToInt(((LinkButton)sender).CssClass);
-        RunSql("Delete From 购物车 Where ID=" + id);
+        RunSql("Delete From 购物车 Where 客户ID=" + Session["ShopClientID"] + " And ID=" + id);
         GetInfo();
     }
     //产品批量定购
