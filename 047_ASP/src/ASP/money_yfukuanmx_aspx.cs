@@ -424,10 +424,15 @@ namespace ASP {
             // this.Eval reads from the row being bound, so each link carries that row's order
             // number, supplier and order amount. For example, order A1, supplier S and amount 10
             // give ../Product/BuyJhFk.aspx?OrderNo=A1&Client=S&Money=10 inside the openwin call.
-            @__ctrl.NavigateUrl = System.Convert.ToString(((("javascript:openwin(\'../Product/BuyJhFk.aspx?OrderNo=" + this.Eval("进货单号")) 
-                            + ("&Client=" + this.Eval("供应商"))) 
-                            + ("&Money=" + this.Eval("订单金额"))) 
+            @__ctrl.NavigateUrl = System.Convert.ToString(((("javascript:openwin(\'../Product/BuyJhFk.aspx?OrderNo=" + __JsUrlArg(this.Eval("进货单号"))) 
+                            + ("&Client=" + __JsUrlArg(this.Eval("供应商")))) 
+                            + ("&Money=" + __JsUrlArg(this.Eval("订单金额")))) 
                             + "\',\'680\',\'468\')", System.Globalization.CultureInfo.CurrentCulture);
+        }
+        
+        private static string __JsUrlArg(object value) {
+            string text = System.Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
+            return HttpUtility.UrlEncode(HttpUtility.JavaScriptStringEncode(HttpUtility.UrlEncode(text)));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -482,7 +487,7 @@ namespace ASP {
             BindingContainer = ((System.Web.UI.IDataItemContainer)(@__ctrl.BindingContainer));
             // Only the order number is passed on this link. For order A1 the address becomes
             // ../Product/BuyPrint.aspx?OrderNo=A1.
-            @__ctrl.NavigateUrl = System.Convert.ToString(((("javascript:openwin(\'../Product/BuyPrint.aspx?OrderNo=" + this.Eval("进货单号")) 
+            @__ctrl.NavigateUrl = System.Convert.ToString(((("javascript:openwin(\'../Product/BuyPrint.aspx?OrderNo=" + __JsUrlArg(this.Eval("进货单号"))) 
                             + "\',\'850\',\'520\')")), System.Globalization.CultureInfo.CurrentCulture);
         }
         
