@@ -154,7 +154,7 @@ public partial class Money_FenXiDuiZhang : FunClass
         strUnionAll = GetCaiGouUnionAllSql();
         // Fills the $CaiGouNo placeholder with a leading column list, so the exported select
         // starts with order number, amount and net paid ahead of the base columns.
-        strUnionAll = strUnionAll.Replace("$CaiGouNo", "CaiGouDan.进货单号 asc'订单号', CaiGouDan.订单金额, (isnull(CaiGouDan.付款, 0) - isnull(ad.出库,0)) as 实收金额");
+        strUnionAll = strUnionAll.Replace("$CaiGouNo", "CaiGouDan.进货单号 as '订单号', CaiGouDan.订单金额, (isnull(CaiGouDan.付款, 0) - isnull(ad.出库,0)) as 实收金额, ");
         // The export buttons read this session value, so an export only works after a query has
         // run in this session.
         Session["FenXiDuiZhang"] = strUnionAll;
@@ -180,7 +180,7 @@ public partial class Money_FenXiDuiZhang : FunClass
         {
             strWhere += " and  CaiGouDan.供货商='" + tbCo.Text.Trim().Replace("'", "''") + "'";
         }
-        sb.Append("select $CaiGouNo  convert(varchar(10), 进货日期, 23)'进货日期',  进货单号, 订单金额, (isnull(付款,0) - isnull(ad.出库,0)) as 实收金额 " + sbTotalPage.ToString() + strWhere);
+        sb.Append("select $CaiGouNo  convert(varchar(10), 进货日期, 23)'进货日期',  CaiGouDan.进货单号, 订单金额, (isnull(付款,0) - isnull(ad.出库,0)) as 实收金额 " + sbTotalPage.ToString() + strWhere);
         return sb.ToString();
     }
     #endregion
