@@ -58,8 +58,10 @@ public partial class Money_ChartFenXiRi : FunClass
             // Spending likewise leaves out internal transfers out (内部转出).
             dr = RunDataRow("Select IIf(IsNull(sum(金额)),0,sum(金额)) From M_收付款 Where 类别='支出' And 收付方式<>'内部转出' And 日期>=#" + day + "# And 日期<=#" + day + "#");
             lbx1.Items.Add(new ListItem(i.ToString() + "号", dr[0].ToString()));
-            // Only income values feed maxValue.
+            float zValue = StrToFloat(dr[0].ToString(), 0);
+            // Both income and spending values feed maxValue.
             if (sValue > maxValue) maxValue = sValue;
+            if (zValue > maxValue) maxValue = zValue;
         }
         //*******************      收/支示意图      ***************
         chart3.Width = 1500;
@@ -116,7 +118,7 @@ public partial class Money_ChartFenXiRi : FunClass
         chart3.ChartAreas["ChartArea1"].AxisX.MajorGrid.LineColor = Color.Blue;
         chart3.ChartAreas["ChartArea1"].AxisY.MajorGrid.LineColor = Color.Blue;
         chart3.ChartAreas["ChartArea1"].AxisX.Interval = 1;
-        // The Y step is a fifth of the largest daily income. For example, a maximum of 1234.5
+        // The Y step is a fifth of the largest daily income or spending. For example, a maximum of 1234.5
         // gives an interval of 246.
         chart3.ChartAreas["ChartArea1"].AxisY.Interval = Math.Floor(maxValue/5);
         chart3.ChartAreas["ChartArea1"].AxisX.MajorGrid.Interval = 1;
