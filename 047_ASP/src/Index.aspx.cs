@@ -337,7 +337,16 @@ public partial class Money_Index : FunClass
         }
         string beginDate = tbBeginDate.Text.Replace("#", "").Replace("'", "");
         string endDate = tbEndDate.Text.Replace("#", "").Replace("'", "");
-        string sql = "Select 日期,流水账号,类别,收付方式,金额,银行,经手人,客户名称,备注 From M_收付款 Where 日期>=#" + beginDate + "# And 日期<=#" + endDate + "# Order By 日期 Desc";
+        string U = "";
+        if (!Convert.ToBoolean(Session["AllRecord"]))
+        {
+            U = " And (经手人 in (Select 姓名 From A_人事 Where 部门='" + Session["UserBm"].ToString().Replace("'", "''") + "')) ";
+            if (!(Session["订货单审核"].ToString() == "1" || Convert.ToBoolean(Session["BmAdmin"])))
+            {
+                U = U + " And 经手人='" + Session["UserName"].ToString().Replace("'", "''") + "' ";
+            }
+        }
+        string sql = "Select 日期,流水账号,类别,收付方式,金额,银行,经手人,客户名称,备注 From M_收付款 Where 日期>=#" + beginDate + "# And 日期<=#" + endDate + "#" + U + " Order By 日期 Desc";
         DataTable myDataTable = RunDataTable(sql);
         DataTableToExcel(myDataTable, Fun_CoTitle + "财务查询");
     }
