@@ -89,7 +89,14 @@ public partial class Money_Index : System.Web.UI.Page
         StringBuilder sbWhere = new StringBuilder();
         if (a==2)
         {
-            sbWhere.Append(" where 银行='" + SqlEscape(ddlbank) + "'");
+            if (ddlbank == "全部")
+            {
+                sbWhere.Append(" where 1=1");
+            }
+            else
+            {
+                sbWhere.Append(" where 银行='" + SqlEscape(ddlbank) + "'");
+            }
         }
         if (a == 1)
         {
