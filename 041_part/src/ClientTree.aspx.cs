@@ -148,7 +148,7 @@ public partial class System_ClientTree : FunClass,  IRequiresSessionState
             ScriptManager.RegisterStartupScript(this, this.GetType(), "ok", "alert('类别名称不能为空');", true);
             return;
         }
-        if (lbTreeNode.Text.Length == 0)
+        if (lbTreeNode.Text.Length == 0 || tvTree.SelectedNode == null)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "ok", "alert('请在左侧选择上级目录');", true);
             return;
@@ -233,7 +233,7 @@ public partial class System_ClientTree : FunClass,  IRequiresSessionState
     }
     protected void Button4_Click(object sender, EventArgs e)
     {
-        if (tbEditCode.Value == "")
+        if (tbEditCode.Value == "" || tvTree.SelectedNode == null)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "ok", "alert('请先选择分类目录，再删除。');", true);
             return;
