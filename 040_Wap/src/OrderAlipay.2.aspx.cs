@@ -122,7 +122,7 @@ public partial class Wap_OrderAlipay : System.Web.UI.Page
             }
             BllClass bll = new BllClass();
 
-            if (tbFkje.Text == "0.00" || tbFkje.Text == "" || tbFkje.Text == null)
+            if (tbFkje.Text == "0.00" || tbFkje.Text == "" || tbFkje.Text == null || Convert.ToDouble(tbFkje.Text) <= 0)
             {
                 string strLabScript = "<<script language=\"javascript\" type=\"text/javascript\">alert('你未输入付款金额！')</scr" + "ipt>";
                 Page.RegisterClientScriptBlock("aa", strLabScript);
