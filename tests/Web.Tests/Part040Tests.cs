@@ -162,6 +162,38 @@ public class Part040Tests
     }
 
     [Fact]
+    public void PaymentPageShowsAndTakesPaymentsForTheMembersOwnOrdersOnly()
+    {
+        Wap.NewMember(site, "wpayowner");
+        Wap.NewOrder(site, "WO-1", "wpayowner公司", "他人的商品", 2, 50);
+        site.Exec("INSERT INTO A_银行 (银行, 帐号, 状态) VALUES ('手机他人银行', '6223', '1')");
+        var b = Wap.Member(site, "wpayother");
+        Wap.NewOrder(site, "WO-2", "wpayother公司", "自己的商品", 1, 10);
+        Assert.Contains("订单号不存在", b.Get("Wap/OrderAlipay.aspx?OrderNo=WO-1"));
+        Assert.DoesNotContain("100.00", b.Html);
+        // the form of the member's own order posted back under the other order's number
+        Assert.Contains("10.00", b.Get("Wap/OrderAlipay.aspx?OrderNo=WO-2"));
+        b.Post("Wap/OrderAlipay.aspx?OrderNo=WO-1", new() { ["tbFkje"] = "10", ["ddlBank"] = "手机他人银行", ["Button1"] = "x" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 订单号='WO-1'"));
+    }
+
+    [Fact]
+    public void PrepaidPaymentSentTwiceFromOnePageIsTakenOnce()
+    {
+        var client = Wap.NewMember(site, "wpaytwice", prepaid: 100);
+        Wap.NewOrder(site, "WD-1", "wpaytwice公司", "两次付款商品", 3, 10);
+        var b = Wap.Login(site, "wpaytwice");
+        var page = b.Get("Wap/OrderAlipay.aspx?OrderNo=WD-1");
+        b.Post("Wap/OrderAlipay.aspx?OrderNo=WD-1", new() { ["tbFkje0"] = "30", ["Button2"] = "x" });
+        Assert.Contains("付款完成", b.Html);
+        b.Html = page; // the same page sent again (a second tab, a double submit)
+        b.Post("Wap/OrderAlipay.aspx?OrderNo=WD-1", new() { ["tbFkje0"] = "30", ["Button2"] = "x" });
+        Assert.Contains("付款金额大于订单未付款金额", b.Html);
+        Assert.Equal(70.0, site.Scalar("SELECT 预存款 FROM Client WHERE ID=$1", client));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM M_收付款 WHERE 订单号='WD-1'"));
+    }
+
+    [Fact]
     public void GoodsStatisticsSumTheMembersOrderedGoods()
     {
         var b = Wap.Member(site, "wstat");
