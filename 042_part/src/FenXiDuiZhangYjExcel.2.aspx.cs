@@ -93,7 +93,7 @@ public partial class Money_FenXiDuiZhangYjExcel : FunClass
             w.Write("</td>\r\n              <td>");
             w.Write(HttpUtility.HtmlEncode(DRow["收付方式"].ToString()));
             w.Write("</td>\r\n              <td>");
-            w.Write(StrToFloat(DRow["金额"].ToString(), 0).ToString("F2").Replace("￥", ""));
+            w.Write(StrToDecimal(DRow["金额"].ToString(), 0).ToString("F2").Replace("￥", ""));
             w.Write("</td>\r\n              <td>");
             w.Write(HttpUtility.HtmlEncode(DRow["发票类型"].ToString()));
             w.Write("</td>\r\n              <td> ");
