@@ -61,22 +61,22 @@ public partial class Money_FenXiDuiZhangYj : FunClass
 
         DataRow dr;
         // Only sales orders with State=1 count toward the sales total. When nothing matches, Sum
-        // returns null and StrToFloat falls back to 0.
+        // returns null and the total falls back to 0.
         strSql = "Select Sum(订单金额) From S_销售单 Where State=1 And 销售日期>=#" + SqlDate(tbBeginDate.Text) + "# And 销售日期<=#"
             + SqlDate(tbEndDate.Text) + "# And 客户名称='" + SqlText(tbCo.Text.Trim()) + "'";
         dr = RunDataRow(strSql);
-        lbSellSum.Text = StrToFloat(dr[0].ToString(), 0).ToString("F2");
+        lbSellSum.Text = (dr[0] is DBNull ? 0 : Convert.ToDecimal(dr[0])).ToString("F2");
          // Receipts count only payments whose method is 销售收款, within the same range and for the
          // same customer as the sales total.
          strSql = "Select Sum(金额) From M_收付款 Where 收付方式='销售收款' And 日期>=#" + SqlDate(tbBeginDate.Text) + "# And 日期<=#"
             + SqlDate(tbEndDate.Text) + "# And 客户名称='" + SqlText(tbCo.Text.Trim()) + "'";
         dr = RunDataRow(strSql);
-        lbSkSum.Text = StrToFloat(dr[0].ToString(), 0).ToString("F2");
+        lbSkSum.Text = (dr[0] is DBNull ? 0 : Convert.ToDecimal(dr[0])).ToString("F2");
 
         // The balance owed is sales minus receipts, read back from the two labels after their F2
         // rounding. For example, 1500.00 - 1200.50 gives 299.50, and a negative result means the
         // customer has overpaid.
-        lbQkSum.Text = (StrToFloat(lbSellSum.Text, 0) - StrToFloat(lbSkSum.Text, 0)).ToString("F2");
+        lbQkSum.Text = (Convert.ToDecimal(lbSellSum.Text) - Convert.ToDecimal(lbSkSum.Text)).ToString("F2");
         hlExcel.Enabled = true;
         // The export links carry the current filter values, so they must be rebuilt on each
         // search. Until the first search they stay disabled.
