@@ -137,6 +137,39 @@ public class Part044Tests
         Assert.Contains("改了", b.Get("Wap/OrderEdit.aspx?OrderNo=WE-1")); // the note saved is the note shown
     }
 
+    // An order placed from the cart with its delivery's freight: a changed quantity keeps the freight in
+    // the order's amount, and saving above the free-shipping amount that the page names leaves it out.
+    [Fact]
+    public void OrderEditKeepsTheFreightAndDropsItAboveTheFreeShippingAmount()
+    {
+        var id = Wap.NewGoods(site, "运费改单商品", 10);
+        site.Exec("INSERT INTO 配送方式 (配送方式, 运费) VALUES ('运费改单快递', 8)");
+        var ems = site.Scalar("SELECT ID FROM 配送方式 WHERE 配送方式='运费改单快递'").ToString();
+        var free = site.Scalar("SELECT 免运费金额 FROM 销售设置 WHERE ID=1");
+        site.Exec("UPDATE 销售设置 SET 免运费金额=50 WHERE ID=1");
+        try
+        {
+            var b = Wap.Member(site, "wfreight");
+            b.Get($"Wap/ProductShow.aspx?ID={id}");
+            b.Post($"Wap/ProductShow.aspx?ID={id}", new() { ["prosum"] = "2", ["__EVENTTARGET"] = "toCart_goods" });
+            b.Get("Wap/CartList.aspx");
+            b.Post("Wap/CartList.aspx", new() { ["ddlEMS"] = ems, ["tbMan"] = "王五", ["tbTel"] = "138", ["tbAddr"] = "人民路1号", ["Button1"] = "确认提交订单" });
+            var order = site.Scalar("SELECT 订单号 FROM S_订购单 WHERE 客户名称='wfreight公司'").ToString();
+            Assert.Equal(28.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", order));
+
+            Assert.Contains("订单满(50)元免运费", b.Get($"Wap/OrderEdit.aspx?OrderNo={order}"));
+            b.Post($"Wap/OrderEdit.aspx?OrderNo={order}", new() { ["OrderList$ctl00$tbSn"] = "3", ["__EVENTTARGET"] = "OrderList$ctl00$ibEdit" });
+            Assert.Contains("修改成功", b.Html);
+            Assert.Equal(38.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", order));
+
+            b.Post($"Wap/OrderEdit.aspx?OrderNo={order}", new() { ["OrderList$ctl00$tbSn"] = "6", ["__EVENTTARGET"] = "OrderList$ctl00$ibEdit" });
+            b.Post($"Wap/OrderEdit.aspx?OrderNo={order}", new() { ["tbMan"] = "王五", ["tbTel"] = "138", ["tbAddr"] = "人民路1号", ["ddlEMS"] = ems, ["Button1"] = "x" });
+            Assert.Contains("订单修改成功", b.Html);
+            Assert.Equal("0.0|60.0", site.Scalar("SELECT 运费 || '|' || 订单金额 FROM S_订购单 WHERE 订单号=$1", order));
+        }
+        finally { site.Exec("UPDATE 销售设置 SET 免运费金额=$1 WHERE ID=1", free); }
+    }
+
     [Fact]
     public void PaymentListShowsTheMembersPayments()
     {
