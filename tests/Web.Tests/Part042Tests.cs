@@ -32,6 +32,23 @@ public class Part042Tests
         Assert.Contains("500.00", html);
     }
 
+    // A customer owing 1234567.89 from two opening receivables (made on Client/ChuShiYsk.aspx): the sheet
+    // keeps the cents of totals in the millions.
+    [Fact]
+    public void StatementExportKeepsTheCentsOfTotalsInTheMillions()
+    {
+        var b = Staff();
+        b.Get("Client/Add.aspx");
+        b.Post("Client/Add.aspx", new() { ["tbCoName"] = "百万导出公司", ["tbName"] = "钱四二", ["tbMoveTel"] = "13800000042", ["tbUserName"] = "qian042", ["tbPassWord"] = "abc", ["Button1"] = "Button1" });
+        b.Html = ""; // the form of Client/ChuShiYsk.aspx, not the one last read
+        foreach (var amount in new[] { "1234567", "0.89" })
+            b.Post("Client/ChuShiYsk.aspx", new() { ["RadioButtonList1"] = "客户应收款", ["tbCo"] = "百万导出公司", ["tbMan"] = "钱四二", ["tbPrice"] = amount, ["tbDate"] = "2026-02-10", ["Button1"] = "Button1" });
+        try { b.Get("Money/FenXiDuiZhangYjExcel.aspx?CoName=百万导出公司&BegDate=2026-02-01&EndDate=2026-02-28"); } catch (AggregateException) { }
+        var html = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result);
+        Assert.Contains("本期订单总金额：<strong>1234567.89", html);
+        Assert.Contains("#FF0000\">1234567.89", html);
+    }
+
     [Fact]
     public void PaymentIsRecordedBeforeTheKeyCheck()
     {
