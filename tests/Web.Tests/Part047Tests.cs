@@ -33,6 +33,23 @@ public class Part047Tests
         Assert.Contains("FenXiDuiZhangYjExcel.aspx?BegDate=2026-03-01&amp;EndDate=2026-03-31&amp;Ck=&amp;CoName=对帐公司", b.Html);
     }
 
+    // A customer owing 1234567.89 from two opening receivables (made on Client/ChuShiYsk.aspx): the
+    // statement keeps the cents of totals in the millions.
+    [Fact]
+    public void CustomerStatementKeepsTheCentsOfTotalsInTheMillions()
+    {
+        var b = Staff();
+        b.Get("Client/Add.aspx");
+        b.Post("Client/Add.aspx", new() { ["tbCoName"] = "百万对帐公司", ["tbName"] = "钱四七", ["tbMoveTel"] = "13800000047", ["tbUserName"] = "qian047", ["tbPassWord"] = "abc", ["Button1"] = "Button1" });
+        b.Html = ""; // the form of Client/ChuShiYsk.aspx, not the one last read
+        foreach (var amount in new[] { "1234567", "0.89" })
+            b.Post("Client/ChuShiYsk.aspx", new() { ["RadioButtonList1"] = "客户应收款", ["tbCo"] = "百万对帐公司", ["tbMan"] = "钱四七", ["tbPrice"] = amount, ["tbDate"] = "2026-03-10", ["Button1"] = "Button1" });
+        b.Get("Money/FenXiDuiZhangYj.aspx");
+        b.Post("Money/FenXiDuiZhangYj.aspx", new() { ["tbCo"] = "百万对帐公司", ["tbBeginDate"] = "2026-03-01", ["tbEndDate"] = "2026-03-31", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("id=\"lbSellSum\">1234567.89<", b.Html);
+        Assert.Contains("id=\"lbQkSum\">1234567.89<", b.Html);
+    }
+
     [Fact]
     public void SupplierPayableDetailListsDoneOrders()
     {
