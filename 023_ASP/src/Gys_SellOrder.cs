@@ -211,9 +211,11 @@ public class Gys_SellOrder : FunClass, System.Web.SessionState.IRequiresSessionS
                             foreach (DataRow Row in dt.Rows)
                             {
                                 vCol = StrToFloat(Row["数量"].ToString(), 0) * StrToFloat(vRowG1["数量"].ToString(), 0);
-                                if (StrToFloat(vRowKc["库存数"], 0) < vCol)
+                                DataRow vRowZj = RunDataRow("Select 库存数 From S_商品库存 Where 仓库='" + vRowG1["仓库"].ToString().Replace("'", "''") + "' And 商品编号='" + Row["商品编号"].ToString().Replace("'", "''") + "'");
+                                float vZjKc = vRowZj == null ? 0 : StrToFloat(vRowZj["库存数"], 0);
+                                if (vZjKc < vCol)
                                 {
-                                    vWarnList += "(" + vRowG1["商品名称"] + ")-(组件:" + Row["商品名称"] + ")库存数不足：" + (StrToFloat(vRowKc["库存数"], 0) - vCol).ToString() + vRowG1["单位"] + "\\r\\r";
+                                    vWarnList += "(" + vRowG1["商品名称"] + ")-(组件:" + Row["商品名称"] + ")库存数不足：" + (vZjKc - vCol).ToString() + vRowG1["单位"] + "\\r\\r";
                                 }
                             }
                         }
