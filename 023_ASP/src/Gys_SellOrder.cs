@@ -510,15 +510,15 @@ public class Gys_SellOrder : FunClass, System.Web.SessionState.IRequiresSessionS
             DataTable vTable = RunDataTable("Select * From A_客户分组 Where Len(编号)=2 Order By 排序");
             foreach (DataRow vRow in vTable.Rows)
             {
-                StrmWriter.Write("<Item Text='" + vRow["类别名称"].ToString() + "' Value='" + vRow["编号"].ToString() + "'>\r\n");
+                StrmWriter.Write("<Item Text='" + System.Security.SecurityElement.Escape(vRow["类别名称"].ToString()) + "' Value='" + System.Security.SecurityElement.Escape(vRow["编号"].ToString()) + "'>\r\n");
                 DataTable vTable2 = RunDataTable("Select * From A_客户分组 Where Len(编号)=4 And Left(编号,2)='" + vRow["编号"].ToString() + "' Order By 排序");
                 foreach (DataRow vRow2 in vTable2.Rows)
                 {
-                    StrmWriter.Write("<Item2 Text='" + vRow2["类别名称"].ToString() + "' Value='" + vRow2["编号"].ToString() + "'>\r\n");
+                    StrmWriter.Write("<Item2 Text='" + System.Security.SecurityElement.Escape(vRow2["类别名称"].ToString()) + "' Value='" + System.Security.SecurityElement.Escape(vRow2["编号"].ToString()) + "'>\r\n");
                     DataTable vTable3 = RunDataTable("Select * From A_客户分组 Where Len(编号)=6 And Left(编号,4)='" + vRow2["编号"].ToString() + "' Order By 排序");
                     foreach (DataRow vRow3 in vTable3.Rows)
                     {
-                        StrmWriter.Write("<Item3 Text='" + vRow3["类别名称"].ToString() + "' Value='" + vRow3["编号"].ToString() + "'/>\r\n");
+                        StrmWriter.Write("<Item3 Text='" + System.Security.SecurityElement.Escape(vRow3["类别名称"].ToString()) + "' Value='" + System.Security.SecurityElement.Escape(vRow3["编号"].ToString()) + "'/>\r\n");
                     }
                     StrmWriter.Write("</Item2>\r\n");
                 }
