@@ -152,4 +152,39 @@ public class Part045Tests
         Assert.DoesNotContain("__VIEWSTATE", html); // no key file: the page shows no orders
         Assert.DoesNotContain("SO-KEY", html);
     }
+
+    [Fact]
+    public void SalesOrderPostbacksNeedTheClientOrderRight()
+    {
+        var b = Staff(site);
+        b.Get("System/Bm.aspx");
+        b.Post("System/Bm.aspx", new() { ["tbJndw"] = "C1部", ["btnAdd"] = " 添加 " });
+        b.Get("System/UserAdd.aspx"); // a staff member without the right 客户订单
+        b.Post("System/UserAdd.aspx", new() { ["tbBH"] = "E045", ["tbName"] = "C1无单员", ["tbPass"] = "123456", ["ddlBm"] = "C1部", ["收款"] = "on", ["Button1"] = "Button1" });
+        var none = new Browser(site).Staff("C1无单员");
+        none.Html = "";
+        none.Post("ShopAdmin/SellOrder.aspx", new() { ["__EVENTTARGET"] = "LinkButton17" }); // 批量打印
+        Assert.Contains("没有使用权限", none.Html);
+        Assert.DoesNotContain("未选择订单", none.Html);
+        b.Html = "";
+        b.Post("ShopAdmin/SellOrder.aspx", new() { ["__EVENTTARGET"] = "LinkButton17" });
+        Assert.Contains("未选择订单", b.Html);
+    }
+
+    [Fact]
+    public void SupplierOrdersOpenWhenAClientGroupNameHasAnAmpersand()
+    {
+        var b = Staff(site);
+        b.Get("System/ClientTree.aspx"); // drops the cached group file (UploadFiles/ClientTree.xml)
+        b.Post("System/ClientTree.aspx", new() { ["tbTree1Name"] = "批发&零售", ["tbTree1Order"] = "1", ["Button1"] = "Button1" });
+        b.Get("Client/GysAdd.aspx");
+        b.Post("Client/GysAdd.aspx", new() { ["tbCoName"] = "C1供应商", ["tbName"] = "赵一", ["tbUserName"] = "gysc1", ["tbPassWord"] = "123456", ["ddlCk"] = "总仓", ["Button1"] = " 保 存 " });
+        var g = new Browser(site);
+        g.Post("MallGysLogin.aspx", new() { ["tbUserName"] = "gysc1", ["tbPassWord"] = "123456", ["tbCode"] = g.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        g.Get("Gys/SellOrder.aspx"); // writes the group file, then reads it back
+        Assert.Equal(System.Net.HttpStatusCode.OK, g.Response.StatusCode);
+        Assert.Contains("lbOrderCount", g.Html);
+        var file = System.Xml.Linq.XDocument.Load(Path.Combine(site.Site, "UploadFiles", "ClientTree.xml"));
+        Assert.Contains(file.Root.Elements("Item"), e => (string)e.Attribute("Text") == "批发&零售");
+    }
 }
