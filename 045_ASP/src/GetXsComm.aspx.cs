@@ -99,7 +99,14 @@ public class Shop_GetXsComm : FunClass
             ViewState["SortOrder"] = e.SortExpression;
         }
 
-        GetInfo();
+        if (ViewState["Search"] != null)
+        {
+            LinkButton2_Click(sender, e);
+        }
+        else
+        {
+            GetInfo();
+        }
 
     }
     protected void GvData_RowCreated(object sender, GridViewRowEventArgs e)
@@ -148,6 +155,7 @@ public class Shop_GetXsComm : FunClass
         GvData.DataSource = RunDataTable(MySql);
         GvData.DataBind();
         MyPage.Total = 1; MyPage.Query = MySql;
+        ViewState["Search"] = true;
     }
     protected void buttState_Click(object sender, EventArgs e)
     {
@@ -281,6 +289,7 @@ public class Shop_GetXsComm : FunClass
 
     protected void tvTree_SelectedNodeChanged(object sender, EventArgs e)
     {
+        ViewState["Search"] = null;
         GetInfo();
     }
 
