@@ -246,7 +246,7 @@ public class Shop_GetXsComm : FunClass
         else
         {
             //综合折扣
-            MyPrice = (StrToFloat(MyView["销售价格"].ToString(), 0) * StrToFloat(MyEd, 0)).ToString();
+            MyPrice = (StrToFloat(MyView["销售价格"].ToString(), 0) * StrToFloat(MyEd, 1)).ToString();
         }
 
         //判断是否有指定价格
