@@ -175,7 +175,7 @@
                     <asp:TemplateField HeaderText="收款"><ItemTemplate> 
               <asp:HyperLink ID="HyperLink5" runat="server" 
                     ImageUrl='<%# Convert.ToString(FunClass.StrToFloat(Eval("订单金额").ToString(), 0) > FunClass.StrToFloat(Eval("已收款").ToString(), 0) ? "../www.bravero.co/01/pur_payment.gif" : "../www.bravero.co/01/pur_payment2.gif")%>' 
-                    NavigateUrl='<%# Convert.ToString("javascript:openwin(\u0027SellXsSk.aspx?OrderNo=" + Eval("销售单号") + "&Client=" + Eval("客户名称") + "&Money=" + Eval("订单金额") + "\u0027,\u0027680\u0027,\u0027468\u0027)")%>' 
+                    NavigateUrl='<%# Convert.ToString("javascript:openwin(\u0027SellXsSk.aspx?OrderNo=" + Eval("销售单号") + "&Client=" + HttpUtility.UrlEncode(Convert.ToString(Eval("客户名称")), Request.ContentEncoding).Replace("%", "%25").Replace("\u0027", "%2527") + "&Money=" + Eval("订单金额") + "\u0027,\u0027680\u0027,\u0027468\u0027)")%>' 
                     Text="销售收款" align="absmiddle" ></asp:HyperLink> 
             </ItemTemplate><ItemStyle HorizontalAlign="Center" VerticalAlign="Middle" 
                             Width="30px" /> </asp:TemplateField> 
