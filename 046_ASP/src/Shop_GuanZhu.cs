@@ -12,11 +12,11 @@ public partial class Shop_GuanZhu : FunClass, System.Web.SessionState.IRequiresS
     public StringBuilder MyTree = new StringBuilder("");
 
     protected void Page_Load(object sender, EventArgs e) {
+        ChkShopLogin();
         if (Session["ShopClientID"].ToString() == DemoID) {
             Response.Redirect("Login.aspx");
             Response.End();
         }
-        ChkShopLogin();
         if (!IsPostBack) {
             GetInfo();
         }
