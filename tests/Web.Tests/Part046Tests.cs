@@ -151,6 +151,20 @@ public class Part046Tests
         Assert.EndsWith("/Mall/Login.aspx", b.Location);
     }
 
+    // A guest whose session has ended (the shop's cookie kept) opens a members' page: the login check
+    // starts the guest's session again and the page sends him to log in.
+    [Theory]
+    [InlineData("Mall/Fxd.aspx", "/Mall/Login.aspx")]
+    [InlineData("Shop/GuanZhu.aspx", "/Shop/Login.aspx")]
+    public void MembersPagesSendAGuestWhoseSessionEndedToLogIn(string page, string login)
+    {
+        var b = Guest(site, "Mall/Product2.aspx");
+        foreach (System.Net.Cookie c in b.Cookies.GetAllCookies())
+            if (c.Name == "ASP.NET_SessionId") c.Expired = true;
+        b.Get(page);
+        Assert.EndsWith(login, b.Location);
+    }
+
     [Fact]
     public void FollowedGoodsCartKeepsToTheGoodsLimitsAndIsEmptied()
     {
@@ -223,5 +237,58 @@ public class Part046Tests
         var html = b.Get("Mall/CartList.aspx");
         Assert.Contains("onclick=\"SetComm();", html);
         Assert.Matches("FunScript\\.js\"></script>[\\s\\S]*<script[^>]*>\\s*function SetComm\\(\\) \\{\\s*openwin\\('\\.\\./Shop/GetComm\\.aspx\\?CK=选品仓46', 780, 460\\);", html);
+    }
+
+    // The price ranges of the goods list take the member's own price (会员价格N of his level), as the list shows it.
+    [Fact]
+    public void PriceRangeTakesTheLevelFiveMembersPrice()
+    {
+        var was = site.Scalar("SELECT Price1||'|'||Price2||'|'||Price3||'|'||Price4||'|'||Price5||'|'||Price6 FROM 销售设置").ToString()!.Split('|');
+        site.Exec("UPDATE 销售设置 SET Price1='30', Price2='50', Price3='100', Price4='200', Price5='300', Price6='500'"); // read at login
+        var user = "m46lv5";
+        ShopMember.Add(site, user);
+        site.Exec("UPDATE Client SET 会员等级='钻石会员' WHERE 用户名=$1", user);
+        var b = ShopMember.AtLogin(site, out var code);
+        b.Post("Mall/Login.aspx", ShopMember.LoginForm(user, "123456", code));
+        site.Exec("UPDATE 销售设置 SET Price1=$1, Price2=$2, Price3=$3, Price4=$4, Price5=$5, Price6=$6", was[0], was[1], was[2], was[3], was[4], was[5]);
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 会员价格5, 库存数, 上架, 排序) VALUES ('区间低046', '区间低046', '个', '总仓', 100, 20, 10, 1, 9), ('区间高046', '区间高046', '个', '总仓', 10, 80, 10, 1, 9)");
+        MallControls(site);
+        b.Get("Mall/Product.aspx");
+        b.Post("Mall/Product.aspx", new() { ["__EVENTTARGET"] = "lbPrice2" }); // 30元以下
+        Assert.Contains("区间低046", b.Html);
+        Assert.DoesNotContain("区间高046", b.Html);
+    }
+
+    // The goods list of the Mall refreshes the cart in a partial postback while the pictures are hidden: the hiding
+    // style stays inside the list, and the answer is the panel's update.
+    [Fact]
+    public void MallGoodsListRefreshesInAPartialPostbackWithPicturesHidden()
+    {
+        var was = site.Scalar("SELECT 图片显示 FROM 销售设置");
+        site.Exec("UPDATE 销售设置 SET 图片显示=0"); // read at login
+        var b = ShopMember.LogIn(site, "m46pic", out _, out _);
+        site.Exec("UPDATE 销售设置 SET 图片显示=$1", was);
+        AddGoods("无图品046", 0, 0);
+        b.Get("Mall/Product2.aspx?Keys=无图品046");
+        var http = (HttpClient)typeof(Browser).GetField("http", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(b)!;
+        http.DefaultRequestHeaders.Add("X-MicrosoftAjax", "Delta=true");
+        b.Post("Mall/Product2.aspx?Keys=无图品046", new() { ["ScriptManager1"] = "UpdatePanel1|ibUpdata", ["__EVENTTARGET"] = "ibUpdata", ["__ASYNCPOST"] = "true" });
+        Assert.Matches(@"^\d+\|updatePanel\|UpdatePanel1\|", b.Html);
+        Assert.Contains("无图品046", b.Html);
+    }
+
+    // A brand's name is shown as text after the category in the goods lists' path.
+    [Theory]
+    [InlineData("Mall/Product.aspx")]
+    [InlineData("Mall/Product2.aspx")]
+    public void GoodsListShowsTheBrandAfterTheCategory(string page)
+    {
+        var staff = new Browser(site).Staff();
+        staff.Get("System/ProductTree.aspx");
+        staff.Post("System/ProductTree.aspx", new() { ["tbTree1Name"] = "品牌类046", ["tbTree1Order"] = "1", ["Button1"] = "添加根目录" });
+        var code = (string)site.Scalar("SELECT 编号 FROM A_商品类别 WHERE 类别名称='品牌类046' ORDER BY ID DESC");
+        MallControls(site);
+        var b = Guest(site, page + "?Code=" + code + "&Pp=" + Uri.EscapeDataString("Johnson & Johnson"));
+        Assert.Matches("id=\"lbDir\"[^>]*>品牌类046 > Johnson &amp; Johnson<", b.Html);
     }
 }
