@@ -61,14 +61,13 @@ public class Money_ChartFenXiYue : FunClass
             // as income.
             dr = RunDataRow("Select IIf(IsNull(sum(金额)),0,sum(金额)) / 1000 From M_收付款 Where 类别='收入' And 收付方式<>'内部转入' And 日期>=#" + d1 + "# And 日期<=#" + d2 + "#");
             dll.Items.Add(new ListItem(i.ToString() + "月", FunClass.StrToFloat(dr[0].ToString(), 0).ToString("F2")));
-            // Only income feeds maxAmount, so a month whose spending exceeds every income month
-            // can rise above the top gridline.
             sumAmount = FunClass.StrToFloat(dr[0].ToString(), 0);
             // Spending excludes internal transfers out, mirroring the income query.
             dr = RunDataRow("Select IIf(IsNull(sum(金额)),0,sum(金额)) / 1000 From M_收付款 Where 类别='支出' And 收付方式<>'内部转出' And 日期>=#" + d1 + "# And 日期<=#" + d2 + "#");
             dlc.Items.Add(new ListItem(i.ToString() + "月", FunClass.StrToFloat(dr[0].ToString(), 0).ToString("F2")));
-            // Highest monthly income, in thousands, used to space the Y axis.
+            // Highest monthly income or spending, in thousands, used to space the Y axis.
             if (sumAmount > maxAmount) { maxAmount = sumAmount; }//取出统计图表年度最大值
+            if (FunClass.StrToFloat(dr[0].ToString(), 0) > maxAmount) { maxAmount = FunClass.StrToFloat(dr[0].ToString(), 0); }
         }
 
         chart3.Width = 1000;
