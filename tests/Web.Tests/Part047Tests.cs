@@ -127,4 +127,55 @@ public class Part047Tests
         Assert.Contains(">300.00<", b.Html);
         Assert.Contains("id=\"lbCount\">380.00<", b.Html);
     }
+
+    // The pay link of a supplier's order (openwin in a javascript: link) carries a supplier name
+    // with an ampersand whole to the payment page, as the browser reads the link.
+    [Fact]
+    public void SupplierPayableDetailPayLinkCarriesTheWholeSupplierName()
+    {
+        site.Exec("INSERT INTO S_进货单 (进货单号, 供应商, 进货日期, 订单金额, State) VALUES ('JHFK-1', '甲&乙商行', '2026-05-03 00:00:00', 300, '1')");
+        var b = Staff();
+        var html = b.Get("Money/YFuKuanMx.aspx?Co=" + Uri.EscapeDataString("甲&乙商行") + "&BeginDate=2026-05-01&EndDate=2026-05-31");
+        var href = System.Text.RegularExpressions.Regex.Match(html, "href=\"(javascript:openwin\\([^\"]*BuyJhFk[^\"]*)\"").Groups[1].Value;
+        var script = Uri.UnescapeDataString(System.Net.WebUtility.HtmlDecode(href));
+        var url = System.Text.RegularExpressions.Regex.Unescape(System.Text.RegularExpressions.Regex.Match(script, "openwin\\('\\.\\./((?:[^'\\\\]|\\\\.)*)'").Groups[1].Value);
+        var page = b.Get(url);
+        Assert.Equal("甲&乙商行", System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(page, "id=\"lbClient\">([^<]*)<").Groups[1].Value));
+        Assert.Contains("id=\"lbZje\">300.00<", page);
+    }
+
+    // 客户对帐单 exports the searched supplier's done orders in the range.
+    [Fact]
+    public void PurchaseStatementSheetExportsTheSearchedOrders()
+    {
+        site.Exec("INSERT INTO S_进货单 (进货单号, 进货日期, 供应商, 订单金额, 已付款, State) VALUES ('CGDC-1', '2025-04-03 00:00:00', '导出采购商', 80, 20, '1'), ('CGDC-2', '2025-05-03 00:00:00', '导出采购商', 7, 0, '1'), ('CGDC-3', '2025-04-04 00:00:00', '别的导出商', 9, 0, '1')");
+        var b = Staff();
+        b.Get("Money/BuyDuiZhang.aspx");
+        b.Post("Money/BuyDuiZhang.aspx", new() { ["tbBeginDate"] = "2025-04-01", ["tbEndDate"] = "2025-04-30", ["tbCo"] = "导出采购商", ["__EVENTTARGET"] = "LinkButton2" });
+        try { b.Post("Money/BuyDuiZhang.aspx", new() { ["tbBeginDate"] = "2025-04-01", ["tbEndDate"] = "2025-04-30", ["tbCo"] = "导出采购商", ["__EVENTTARGET"] = "LinkButton12" }); } catch (AggregateException) { }
+        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+        var sheet = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result);
+        Assert.Contains("CGDC-1", sheet);
+        Assert.DoesNotContain("CGDC-2", sheet);
+        Assert.DoesNotContain("CGDC-3", sheet);
+    }
+
+    // A staff member who may export but sees only their own records exports only those.
+    [Fact]
+    public void MoneyExportOfAStaffMemberHoldsOnlyTheirOwnRecords()
+    {
+        var admin = Staff();
+        admin.Get("System/Bm.aspx");
+        admin.Post("System/Bm.aspx", new() { ["tbJndw"] = "出纳部", ["btnAdd"] = " 添加 " });
+        admin.Get("System/UserAdd.aspx");
+        admin.Post("System/UserAdd.aspx", new() { ["tbBH"] = "E047", ["tbName"] = "出纳甲", ["tbPass"] = "123456", ["ddlBm"] = "出纳部", ["财务查询"] = "on", ["财务导出"] = "on", ["Button1"] = "Button1" });
+        site.Exec("INSERT INTO M_收付款 (流水账号, 类别, 收付方式, 日期, 金额, 经手人) VALUES ('SFK-OWN', '收入', '销售收款', '2026-02-03 00:00:00', 10, '出纳甲'), ('SFK-OTHER', '收入', '销售收款', '2026-02-04 00:00:00', 20, '管理员')");
+        var b = new Browser(site).Staff("出纳甲");
+        b.Html = "";
+        try { b.Post("Money/index.aspx", new() { ["tbBeginDate"] = "2026-02-01", ["tbEndDate"] = "2026-02-28", ["__EVENTTARGET"] = "LinkButton7" }); } catch (AggregateException) { }
+        Assert.Equal("application/vnd.ms-excel", b.Response.Content.Headers.ContentType?.MediaType);
+        var sheet = System.Text.Encoding.UTF8.GetString(b.Response.Content.ReadAsByteArrayAsync().Result);
+        Assert.Contains("SFK-OWN", sheet);
+        Assert.DoesNotContain("SFK-OTHER", sheet);
+    }
 }
