@@ -81,9 +81,9 @@ public class Money_YFuKuanMx : FunClass
             // Rows in edit, insert or selected state get no double-click handler.
             if (e.Row.RowState == DataControlRowState.Normal || e.Row.RowState == DataControlRowState.Alternate)
             {
-                // Cells[1] must hold the order number; the cell text is placed into the script
-                // unencoded.
-                e.Row.Attributes.Add("ondblclick", "javascript:openwin('../Product/BuyPrint.aspx?OrderNo=" + e.Row.Cells[1].Text + "','850','520')");
+                // Cells[1] must hold the order number; the cell text (HTML-encoded by the BoundField)
+                // is decoded and URL-encoded before it is placed into the script.
+                e.Row.Attributes.Add("ondblclick", "javascript:openwin('../Product/BuyPrint.aspx?OrderNo=" + HttpUtility.UrlEncode(HttpUtility.HtmlDecode(e.Row.Cells[1].Text)) + "','850','520')");
 
             }
         }
