@@ -12,15 +12,15 @@ public partial class Shop_OrderKdd : FunClass
     protected void Page_Load(object sender, EventArgs e)
     {
         ChkBraveroLogin();
-        if (!IsPostBack)
-        {
-            if (!UserAuthorizedBool("客户订单"))
+        if (!UserAuthorizedBool("客户订单"))
             {
                 Response.Write("<title>雨田进销存　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　　</title>" +
                     "<link href='../www.bravero.co_CSS/Style2.css' rel='stylesheet' type='text/css' />" +
                     "<br><div align='center'><img src='../Images/Error.gif' align='absmiddle' /><font color='#FF0000' size='2'><strong> 没有使用权限！</strong></font></div>");
                 Response.End();
             }
+        if (!IsPostBack)
+        {
             ddlBm.DataSource = RunDataTable("Select 部门 From A_部门 Order By 部门 Desc");
             ddlBm.DataTextField = "部门";
             ddlBm.DataValueField = "部门";
