@@ -265,7 +265,7 @@ public class Part045Tests
     }
 
     [Fact]
-    public void StaffWithoutTheRightCannotMergeByPostingBack()
+    public void StaffWithoutTheRightCannotMergeOrListExpressOrdersByPostingBack()
     {
         var admin = Staff(site);
         admin.Get("System/Bm.aspx");
@@ -278,5 +278,9 @@ public class Part045Tests
         Merge(site, b, "C2权客户");
         Assert.Contains("没有使用权限", b.Html);
         Assert.Equal(2L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号 IN ('C2Q-1', 'C2Q-2')"));
+        b.Html = "";
+        b.Post("ShopAdmin/OrderKdd.aspx", new() { ["tbCo"] = "C2权客户", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("没有使用权限", b.Html);
+        Assert.DoesNotContain("C2Q-1", b.Html);
     }
 }
