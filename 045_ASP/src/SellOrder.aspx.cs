@@ -75,30 +75,7 @@ public partial class Shop_SellOrder : FunClass
         }
         if (ddlState.SelectedIndex > 0)
         {
-            switch (ddlState.SelectedValue)
-            {
-                case "已付款":
-                    sbm += " 订单金额=已收款 And ";
-                    break;
-                case "未收款订单":
-                    sbm += " 订单金额>已收款 And ";
-                    break;
-                case "未发货未收款":
-                    sbm += " (已收款<=0 And State=0) And ";
-                    break;
-                case "已发货未收款":
-                    sbm += " (已收款<=0 And State=1) And ";
-                    break;
-                case "未发货已收款":
-                    sbm += " (已收款>0 And State=0) And ";
-                    break;
-                case "已发货已收款":
-                    sbm += " (已收款>0 And State=1) And ";
-                    break;
-                default:
-                    sbm += " 状态='" + SqlText(ddlState.SelectedValue) + "' And ";
-                    break;
-            }
+            sbm += StateSql();
         }
         if (tbKey.Text.Trim() != "")
         {
@@ -608,6 +585,36 @@ public partial class Shop_SellOrder : FunClass
         Response.Redirect("Book.aspx");
     }
 
+    // The state list's filter: 已付款 and the payment/shipping pairs are read from the amounts and State, the rest from 状态.
+    private string StateSql()
+    {
+        string sbm = "";
+        switch (ddlState.SelectedValue)
+        {
+            case "已付款":
+                sbm += " 订单金额=已收款 And ";
+                break;
+            case "未收款订单":
+                sbm += " 订单金额>已收款 And ";
+                break;
+            case "未发货未收款":
+                sbm += " (已收款<=0 And State=0) And ";
+                break;
+            case "已发货未收款":
+                sbm += " (已收款<=0 And State=1) And ";
+                break;
+            case "未发货已收款":
+                sbm += " (已收款>0 And State=0) And ";
+                break;
+            case "已发货已收款":
+                sbm += " (已收款>0 And State=1) And ";
+                break;
+            default:
+                sbm += " 状态='" + SqlText(ddlState.SelectedValue) + "' And ";
+                break;
+        }
+        return sbm;
+    }
     protected void LinkButton10_Click(object sender, EventArgs e)
     {
         //订单查询
@@ -624,30 +631,7 @@ public partial class Shop_SellOrder : FunClass
         }
         if (ddlState.SelectedIndex > 0)
         {
-            switch (ddlState.SelectedValue)
-            {
-                case "已付款":
-                    sbm += " 订单金额=已收款 And ";
-                    break;
-                case "未收款订单":
-                    sbm += " 订单金额>已收款 And ";
-                    break;
-                case "未发货未收款":
-                    sbm += " (已收款<=0 And State=0) And ";
-                    break;
-                case "已发货未收款":
-                    sbm += " (已收款<=0 And State=1) And ";
-                    break;
-                case "未发货已收款":
-                    sbm += " (已收款>0 And State=0) And ";
-                    break;
-                case "已发货已收款":
-                    sbm += " (已收款>0 And State=1) And ";
-                    break;
-                default:
-                    sbm += " 状态='" + SqlText(ddlState.SelectedValue) + "' And ";
-                    break;
-            }
+            sbm += StateSql();
         }
         if (tbKey.Text.Trim() != "")
         {
