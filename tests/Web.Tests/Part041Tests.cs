@@ -130,40 +130,24 @@ public class Part041Tests
 
     // refreshing the tree (排序刷新) drops its selection: adding under or deleting the group the
     // labels still name asks for it to be chosen again, and writes nothing
-    [Fact]
-    public void ProductCategoryTreeAsksForTheGroupAgainAfterARefresh()
+    [Theory]
+    [InlineData("System/ProductTree.aspx", "A_商品类别", "刷新茶叶", "刷新红茶")]
+    [InlineData("System/ClientTree.aspx", "A_客户分组", "刷新客户", "刷新华东")]
+    public void TreeAsksForTheGroupAgainAfterARefresh(string page, string table, string group, string child)
     {
         var b = Staff();
-        b.Get("System/ProductTree.aspx");
-        b.Post("System/ProductTree.aspx", new() { ["tbTree1Name"] = "刷新茶叶", ["tbTree1Order"] = "1", ["Button1"] = "添加根目录" });
-        var arg = System.Text.RegularExpressions.Regex.Match(b.Html, "__doPostBack\\(&#39;tvTree&#39;,&#39;([^&]*)&#39;\\)[^>]*>刷新茶叶<").Groups[1].Value;
+        b.Get(page);
+        b.Post(page, new() { ["tbTree1Name"] = group, ["tbTree1Order"] = "1", ["Button1"] = "Button1" });
+        var arg = System.Text.RegularExpressions.Regex.Match(b.Html, "__doPostBack\\(&#39;tvTree&#39;,&#39;([^&]*)&#39;\\)[^>]*>" + group + "<").Groups[1].Value;
         Assert.NotEqual("", arg);
-        b.Post("System/ProductTree.aspx", new() { ["__EVENTTARGET"] = "tvTree", ["__EVENTARGUMENT"] = arg });
-        b.Post("System/ProductTree.aspx", new() { ["Button5"] = " 排序刷新 " });
-        b.Post("System/ProductTree.aspx", new() { ["tbTree2Name"] = "刷新红茶", ["tbTree2Order"] = "1", ["Button2"] = "添加子目录" });
+        b.Post(page, new() { ["__EVENTTARGET"] = "tvTree", ["__EVENTARGUMENT"] = arg });
+        b.Post(page, new() { ["Button5"] = "Button5" });
+        b.Post(page, new() { ["tbTree2Name"] = child, ["tbTree2Order"] = "1", ["Button2"] = "Button2" });
         Assert.Contains("请在左侧选择上级目录", b.Html);
-        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM A_商品类别 WHERE 类别名称='刷新红茶'"));
-        b.Post("System/ProductTree.aspx", new() { ["Button4"] = " 删除 " });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM " + table + " WHERE 类别名称=$1", child));
+        b.Post(page, new() { ["Button4"] = "Button4" });
         Assert.Contains("请先选择分类目录，再删除", b.Html);
-        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM A_商品类别 WHERE 类别名称='刷新茶叶'"));
-    }
-
-    [Fact]
-    public void ClientGroupTreeAsksForTheGroupAgainAfterARefresh()
-    {
-        var b = Staff();
-        b.Get("System/ClientTree.aspx");
-        b.Post("System/ClientTree.aspx", new() { ["tbTree1Name"] = "刷新客户", ["tbTree1Order"] = "1", ["Button1"] = "Button1" });
-        var arg = System.Text.RegularExpressions.Regex.Match(b.Html, "__doPostBack\\(&#39;tvTree&#39;,&#39;([^&]*)&#39;\\)[^>]*>刷新客户<").Groups[1].Value;
-        Assert.NotEqual("", arg);
-        b.Post("System/ClientTree.aspx", new() { ["__EVENTTARGET"] = "tvTree", ["__EVENTARGUMENT"] = arg });
-        b.Post("System/ClientTree.aspx", new() { ["Button5"] = "Button5" });
-        b.Post("System/ClientTree.aspx", new() { ["tbTree2Name"] = "刷新华东", ["tbTree2Order"] = "1", ["Button2"] = "Button2" });
-        Assert.Contains("请在左侧选择上级目录", b.Html);
-        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM A_客户分组 WHERE 类别名称='刷新华东'"));
-        b.Post("System/ClientTree.aspx", new() { ["Button4"] = "Button4" });
-        Assert.Contains("请先选择分类目录，再删除", b.Html);
-        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM A_客户分组 WHERE 类别名称='刷新客户'"));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM " + table + " WHERE 类别名称=$1", group));
     }
 
     // System/Bank.aspx keeps the program's bank accounts (A_银行), which the payment pages read.
