@@ -1038,36 +1038,36 @@ namespace System.Data.OleDb
 
         // ----- the SQL rewriter -----
 
-        enum T { Space, Word, Number, Str, DateLit, DqStr, Bracket, Backtick, Param, Qmark, Comment, Punct }
+        enum TokenKind { Space, Word, Number, Str, DateLit, DqStr, Bracket, Backtick, Param, Qmark, Comment, Punct }
 
-        sealed class Tok
+        sealed class Token
         {
-            public T K; public string S;
-            public Tok(T k, string s) { K = k; S = s; }
+            public TokenKind Kind; public string Text;
+            public Token(TokenKind kind, string text) { Kind = kind; Text = text; }
         }
 
         static bool IsWordStart(char c) { return char.IsLetter(c) || c == '_' || c > 127; }
         static bool IsWordChar(char c) { return char.IsLetterOrDigit(c) || c == '_' || c == '$' || c > 127; }
 
-        static List<Tok> Tokenize(string sql, SqlDialect dialect)
+        static List<Token> Tokenize(string sql, SqlDialect dialect)
         {
-            List<Tok> toks = new List<Tok>();
+            List<Token> tokens = new List<Token>();
             int i = 0, n = sql.Length;
             while (i < n)
             {
                 char c = sql[i];
                 int start = i;
-                if (char.IsWhiteSpace(c)) { while (i < n && char.IsWhiteSpace(sql[i])) i++; toks.Add(new Tok(T.Space, sql.Substring(start, i - start))); continue; }
+                if (char.IsWhiteSpace(c)) { while (i < n && char.IsWhiteSpace(sql[i])) i++; tokens.Add(new Token(TokenKind.Space, sql.Substring(start, i - start))); continue; }
                 if (dialect == SqlDialect.TSql && c == '-' && i + 1 < n && sql[i + 1] == '-')
                 {
                     while (i < n && sql[i] != '\n') i++;
-                    toks.Add(new Tok(T.Comment, sql.Substring(start, i - start))); continue;
+                    tokens.Add(new Token(TokenKind.Comment, sql.Substring(start, i - start))); continue;
                 }
                 if (dialect == SqlDialect.TSql && c == '/' && i + 1 < n && sql[i + 1] == '*')
                 {
                     int end = sql.IndexOf("*/", i + 2, StringComparison.Ordinal);
                     i = end < 0 ? n : end + 2;
-                    toks.Add(new Tok(T.Comment, sql.Substring(start, i - start))); continue;
+                    tokens.Add(new Token(TokenKind.Comment, sql.Substring(start, i - start))); continue;
                 }
                 if (c == '\'' || c == '"' || c == '`')
                 {
@@ -1077,13 +1077,13 @@ namespace System.Data.OleDb
                         if (sql[i] == c) { if (i + 1 < n && sql[i + 1] == c && c != '`') { i += 2; continue; } i++; break; }
                         i++;
                     }
-                    toks.Add(new Tok(c == '\'' ? T.Str : c == '"' ? T.DqStr : T.Backtick, sql.Substring(start, i - start))); continue;
+                    tokens.Add(new Token(c == '\'' ? TokenKind.Str : c == '"' ? TokenKind.DqStr : TokenKind.Backtick, sql.Substring(start, i - start))); continue;
                 }
                 if (c == '[')
                 {
                     i++;
                     while (i < n) { if (sql[i] == ']') { if (i + 1 < n && sql[i + 1] == ']') { i += 2; continue; } i++; break; } i++; }
-                    toks.Add(new Tok(T.Bracket, sql.Substring(start, i - start))); continue;
+                    tokens.Add(new Token(TokenKind.Bracket, sql.Substring(start, i - start))); continue;
                 }
                 if (c == '#' && dialect == SqlDialect.Jet)
                 {
@@ -1091,7 +1091,7 @@ namespace System.Data.OleDb
                     if (end > i + 1 && end - i < 40 && Regex.IsMatch(sql.Substring(i + 1, end - i - 1), @"^[0-9A-Za-z/:\-\. ,]+$"))
                     {
                         i = end + 1;
-                        toks.Add(new Tok(T.DateLit, sql.Substring(start, i - start))); continue;
+                        tokens.Add(new Token(TokenKind.DateLit, sql.Substring(start, i - start))); continue;
                     }
                 }
                 if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
@@ -1103,37 +1103,37 @@ namespace System.Data.OleDb
                         if (i < n && (sql[i] == 'e' || sql[i] == 'E') && i + 1 < n && (char.IsDigit(sql[i + 1]) || ((sql[i + 1] == '+' || sql[i + 1] == '-') && i + 2 < n && char.IsDigit(sql[i + 2]))))
                         { i += 2; while (i < n && char.IsDigit(sql[i])) i++; }
                     }
-                    toks.Add(new Tok(T.Number, sql.Substring(start, i - start))); continue;
+                    tokens.Add(new Token(TokenKind.Number, sql.Substring(start, i - start))); continue;
                 }
-                if (c == '@' && i + 1 < n && sql[i + 1] == '@') { i += 2; while (i < n && IsWordChar(sql[i])) i++; toks.Add(new Tok(T.Word, sql.Substring(start, i - start))); continue; }
-                if ((c == '@' || c == ':' || c == '$') && i + 1 < n && IsWordStart(sql[i + 1])) { i++; while (i < n && IsWordChar(sql[i])) i++; toks.Add(new Tok(T.Param, sql.Substring(start, i - start))); continue; }
-                if (IsWordStart(c)) { while (i < n && IsWordChar(sql[i])) i++; toks.Add(new Tok(T.Word, sql.Substring(start, i - start))); continue; }
-                if (c == '?') { i++; toks.Add(new Tok(T.Qmark, "?")); continue; }
+                if (c == '@' && i + 1 < n && sql[i + 1] == '@') { i += 2; while (i < n && IsWordChar(sql[i])) i++; tokens.Add(new Token(TokenKind.Word, sql.Substring(start, i - start))); continue; }
+                if ((c == '@' || c == ':' || c == '$') && i + 1 < n && IsWordStart(sql[i + 1])) { i++; while (i < n && IsWordChar(sql[i])) i++; tokens.Add(new Token(TokenKind.Param, sql.Substring(start, i - start))); continue; }
+                if (IsWordStart(c)) { while (i < n && IsWordChar(sql[i])) i++; tokens.Add(new Token(TokenKind.Word, sql.Substring(start, i - start))); continue; }
+                if (c == '?') { i++; tokens.Add(new Token(TokenKind.Qmark, "?")); continue; }
                 if (i + 1 < n)
                 {
                     string two = sql.Substring(i, 2);
-                    if (two == "<>" || two == "<=" || two == ">=" || two == "!=" || two == "||" || two == "==") { i += 2; toks.Add(new Tok(T.Punct, two)); continue; }
+                    if (two == "<>" || two == "<=" || two == ">=" || two == "!=" || two == "||" || two == "==") { i += 2; tokens.Add(new Token(TokenKind.Punct, two)); continue; }
                 }
                 i++;
-                toks.Add(new Tok(T.Punct, c.ToString()));
+                tokens.Add(new Token(TokenKind.Punct, c.ToString()));
             }
-            return toks;
+            return tokens;
         }
 
-        static int NextSig(List<Tok> t, int i)
+        static int NextSig(List<Token> t, int i)
         {
-            for (int j = i + 1; j < t.Count; j++) if (t[j].K != T.Space && t[j].K != T.Comment) return j;
+            for (int j = i + 1; j < t.Count; j++) if (t[j].Kind != TokenKind.Space && t[j].Kind != TokenKind.Comment) return j;
             return -1;
         }
 
-        static int PrevSig(List<Tok> t, int i)
+        static int PrevSig(List<Token> t, int i)
         {
-            for (int j = i - 1; j >= 0; j--) if (t[j].K != T.Space && t[j].K != T.Comment) return j;
+            for (int j = i - 1; j >= 0; j--) if (t[j].Kind != TokenKind.Space && t[j].Kind != TokenKind.Comment) return j;
             return -1;
         }
 
-        static bool Is(List<Tok> t, int i, string s) { return i >= 0 && i < t.Count && string.Equals(t[i].S, s, StringComparison.OrdinalIgnoreCase); }
-        static bool IsWord(List<Tok> t, int i, string s) { return i >= 0 && i < t.Count && t[i].K == T.Word && string.Equals(t[i].S, s, StringComparison.OrdinalIgnoreCase); }
+        static bool Is(List<Token> t, int i, string s) { return i >= 0 && i < t.Count && string.Equals(t[i].Text, s, StringComparison.OrdinalIgnoreCase); }
+        static bool IsWord(List<Token> t, int i, string s) { return i >= 0 && i < t.Count && t[i].Kind == TokenKind.Word && string.Equals(t[i].Text, s, StringComparison.OrdinalIgnoreCase); }
 
         static string Quote(string s) { return "'" + s.Replace("'", "''") + "'"; }
 
@@ -1179,79 +1179,79 @@ namespace System.Data.OleDb
 
         internal static string Rewrite(string sql, SqlDialect dialect)
         {
-            List<Tok> t = Tokenize(sql, dialect);
+            List<Token> t = Tokenize(sql, dialect);
             bool jet = dialect == SqlDialect.Jet;
             for (int i = 0; i < t.Count; i++)
             {
-                Tok k = t[i];
-                if (k.K == T.DateLit)
+                Token token = t[i];
+                if (token.Kind == TokenKind.DateLit)
                 {
-                    string inner = k.S.Substring(1, k.S.Length - 2);
+                    string inner = token.Text.Substring(1, token.Text.Length - 2);
                     DateTime d;
-                    k.S = TryParseDate(inner, out d) ? Quote(FormatDate(d)) : Quote(inner);
+                    token.Text = TryParseDate(inner, out d) ? Quote(FormatDate(d)) : Quote(inner);
                 }
-                else if (k.K == T.Str && SlashDate.IsMatch(k.S))
+                else if (token.Kind == TokenKind.Str && SlashDate.IsMatch(token.Text))
                 {
                     // a date as this culture writes it (2026/12/5 10:00:00): stored as the engine stores dates
                     DateTime d;
-                    if (TryParseDate(k.S.Substring(1, k.S.Length - 2), out d)) k.S = Quote(FormatDate(d));
+                    if (TryParseDate(token.Text.Substring(1, token.Text.Length - 2), out d)) token.Text = Quote(FormatDate(d));
                 }
-                else if (k.K == T.DqStr && jet)
+                else if (token.Kind == TokenKind.DqStr && jet)
                 {
-                    string inner = k.S.Length >= 2 && k.S[k.S.Length - 1] == '"' ? k.S.Substring(1, k.S.Length - 2) : k.S.Substring(1);
-                    k.K = T.Str; k.S = Quote(inner.Replace("\"\"", "\""));
+                    string inner = token.Text.Length >= 2 && token.Text[token.Text.Length - 1] == '"' ? token.Text.Substring(1, token.Text.Length - 2) : token.Text.Substring(1);
+                    token.Kind = TokenKind.Str; token.Text = Quote(inner.Replace("\"\"", "\""));
                 }
-                else if (k.K == T.Punct && k.S == "&" && jet) k.S = "||";
-                else if (k.K == T.Param && jet) { k.K = T.Qmark; k.S = "?"; }
-                else if (k.K == T.Word)
+                else if (token.Kind == TokenKind.Punct && token.Text == "&" && jet) token.Text = "||";
+                else if (token.Kind == TokenKind.Param && jet) { token.Kind = TokenKind.Qmark; token.Text = "?"; }
+                else if (token.Kind == TokenKind.Word)
                 {
                     int next = NextSig(t, i), prev = PrevSig(t, i);
                     bool call = Is(t, next, "(");
-                    if (k.S.Equals("N", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].K == T.Str) k.S = "";
-                    else if (k.S.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) k.S = "last_insert_rowid()";
-                    else if (call && Renamed.ContainsKey(k.S) && !Is(t, prev, ".")) k.S = Renamed[k.S];
-                    else if (call && (k.S.Equals("DateDiff", StringComparison.OrdinalIgnoreCase) || k.S.Equals("DateAdd", StringComparison.OrdinalIgnoreCase) || k.S.Equals("DatePart", StringComparison.OrdinalIgnoreCase)))
+                    if (token.Text.Equals("N", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].Kind == TokenKind.Str) token.Text = "";
+                    else if (token.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) token.Text = "last_insert_rowid()";
+                    else if (call && Renamed.ContainsKey(token.Text) && !Is(t, prev, ".")) token.Text = Renamed[token.Text];
+                    else if (call && (token.Text.Equals("DateDiff", StringComparison.OrdinalIgnoreCase) || token.Text.Equals("DateAdd", StringComparison.OrdinalIgnoreCase) || token.Text.Equals("DatePart", StringComparison.OrdinalIgnoreCase)))
                     {
                         int arg = NextSig(t, next);
-                        if (arg >= 0 && t[arg].K == T.Word && Intervals.ContainsKey(t[arg].S) && Is(t, NextSig(t, arg), ","))
-                        { t[arg].K = T.Str; t[arg].S = Quote(Intervals[t[arg].S]); }
+                        if (arg >= 0 && t[arg].Kind == TokenKind.Word && Intervals.ContainsKey(t[arg].Text) && Is(t, NextSig(t, arg), ","))
+                        { t[arg].Kind = TokenKind.Str; t[arg].Text = Quote(Intervals[t[arg].Text]); }
                     }
-                    else if (!jet && call && k.S.Equals("convert", StringComparison.OrdinalIgnoreCase) && !Is(t, prev, "."))
+                    else if (!jet && call && token.Text.Equals("convert", StringComparison.OrdinalIgnoreCase) && !Is(t, prev, "."))
                     {
                         // convert(varchar(10), x, 23) -> tsql_convert('varchar(10)', x, 23)
                         int ty = NextSig(t, next), end = ty;
-                        if (ty < 0 || t[ty].K != T.Word) continue;
-                        string type = t[ty].S;
+                        if (ty < 0 || t[ty].Kind != TokenKind.Word) continue;
+                        string type = t[ty].Text;
                         int n = NextSig(t, NextSig(t, ty));
-                        if (Is(t, NextSig(t, ty), "(") && n >= 0 && t[n].K == T.Number && Is(t, NextSig(t, n), ")")) { type += "(" + t[n].S + ")"; end = NextSig(t, n); }
-                        for (int j = ty; j <= end; j++) t[j].S = "";
-                        t[ty].K = T.Str; t[ty].S = Quote(type);
-                        k.S = "tsql_convert";
+                        if (Is(t, NextSig(t, ty), "(") && n >= 0 && t[n].Kind == TokenKind.Number && Is(t, NextSig(t, n), ")")) { type += "(" + t[n].Text + ")"; end = NextSig(t, n); }
+                        for (int j = ty; j <= end; j++) t[j].Text = "";
+                        t[ty].Kind = TokenKind.Str; t[ty].Text = Quote(type);
+                        token.Text = "tsql_convert";
                     }
-                    else if (jet && !call && k.S.Equals("Mod", StringComparison.OrdinalIgnoreCase) && prev >= 0 && (t[prev].K == T.Word || t[prev].K == T.Number || t[prev].K == T.Bracket || Is(t, prev, ")"))) k.S = "%";
-                    else if (jet && k.S.Equals("DISTINCTROW", StringComparison.OrdinalIgnoreCase)) k.S = "DISTINCT";
-                    else if (jet && !call && k.S.Equals("Now", StringComparison.OrdinalIgnoreCase) && !Is(t, prev, ".")) k.S = "now()";
-                    else if (!jet && k.S.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].S == ".") { k.S = ""; t[i + 1].S = ""; }
-                    else if (!jet && k.S.Equals("WITH", StringComparison.OrdinalIgnoreCase) && call)
+                    else if (jet && !call && token.Text.Equals("Mod", StringComparison.OrdinalIgnoreCase) && prev >= 0 && (t[prev].Kind == TokenKind.Word || t[prev].Kind == TokenKind.Number || t[prev].Kind == TokenKind.Bracket || Is(t, prev, ")"))) token.Text = "%";
+                    else if (jet && token.Text.Equals("DISTINCTROW", StringComparison.OrdinalIgnoreCase)) token.Text = "DISTINCT";
+                    else if (jet && !call && token.Text.Equals("Now", StringComparison.OrdinalIgnoreCase) && !Is(t, prev, ".")) token.Text = "now()";
+                    else if (!jet && token.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].Text == ".") { token.Text = ""; t[i + 1].Text = ""; }
+                    else if (!jet && token.Text.Equals("WITH", StringComparison.OrdinalIgnoreCase) && call)
                     {
                         int h = NextSig(t, next), close = NextSig(t, h);
-                        if (h >= 0 && t[h].K == T.Word && Regex.IsMatch(t[h].S, "^(NOLOCK|READUNCOMMITTED|ROWLOCK|UPDLOCK|HOLDLOCK|READPAST|TABLOCK)$", RegexOptions.IgnoreCase) && Is(t, close, ")"))
-                            for (int j = i; j <= close; j++) t[j].S = "";
+                        if (h >= 0 && t[h].Kind == TokenKind.Word && Regex.IsMatch(t[h].Text, "^(NOLOCK|READUNCOMMITTED|ROWLOCK|UPDLOCK|HOLDLOCK|READPAST|TABLOCK)$", RegexOptions.IgnoreCase) && Is(t, close, ")"))
+                            for (int j = i; j <= close; j++) t[j].Text = "";
                     }
                 }
-                else if (k.K == T.Bracket && !jet && k.S.Equals("[dbo]", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].S == ".") { k.S = ""; t[i + 1].S = ""; }
+                else if (token.Kind == TokenKind.Bracket && !jet && token.Text.Equals("[dbo]", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].Text == ".") { token.Text = ""; t[i + 1].Text = ""; }
             }
             for (int i = 0; i < t.Count; i++)
-                if (t[i].K == T.Punct && t[i].S == "+")
+                if (t[i].Kind == TokenKind.Punct && t[i].Text == "+")
                 {
                     int p = PrevSig(t, i), n = NextSig(t, i);
-                    if ((p >= 0 && t[p].K == T.Str) || (n >= 0 && t[n].K == T.Str)) t[i].S = "||";
+                    if ((p >= 0 && t[p].Kind == TokenKind.Str) || (n >= 0 && t[n].Kind == TokenKind.Str)) t[i].Text = "||";
                 }
             RewriteTop(t);
             if (jet) RewriteAliases(t);
             else NameBareColumns(t);
             StringBuilder sb = new StringBuilder(sql.Length + 16);
-            foreach (Tok k in t) sb.Append(k.S);
+            foreach (Token token in t) sb.Append(token.Text);
             return jet ? RewriteUpdateJoin(sb.ToString()) : sb.ToString();
         }
 
@@ -1269,7 +1269,7 @@ namespace System.Data.OleDb
             return "UPDATE " + m.Groups["t1"].Value + " AS " + a1 + " SET " + set.Trim() + " FROM " + m.Groups["t2"].Value + " AS " + m.Groups["a2"].Value + " WHERE " + where;
         }
 
-        static void RewriteTop(List<Tok> t)
+        static void RewriteTop(List<Token> t)
         {
             for (int i = 0; i < t.Count; i++)
             {
@@ -1280,30 +1280,30 @@ namespace System.Data.OleDb
                 int num = NextSig(t, j), last;
                 bool paren = Is(t, num, "(");
                 if (paren) num = NextSig(t, num);
-                if (num < 0 || t[num].K != T.Number) continue;
+                if (num < 0 || t[num].Kind != TokenKind.Number) continue;
                 last = paren ? NextSig(t, num) : num;
                 if (paren && !Is(t, last, ")")) continue;
                 if (IsWord(t, NextSig(t, last), "PERCENT")) continue;   // not turned: SQLite has no TOP n PERCENT
-                string count = t[num].S;
+                string count = t[num].Text;
                 if (IsWord(t, NextSig(t, last), "WITH") && IsWord(t, NextSig(t, NextSig(t, last)), "TIES")) last = NextSig(t, NextSig(t, last));
-                for (int k = j; k <= last; k++) t[k].S = "";
+                for (int k = j; k <= last; k++) t[k].Text = "";
                 // The end of this SELECT: the ')' closing the parentheses it stands in, a ';', or the end.
                 int depth = 0, end = t.Count;
                 for (int k = last + 1; k < t.Count; k++)
                 {
-                    if (t[k].K != T.Punct) continue;
-                    if (t[k].S == "(") depth++;
-                    else if (t[k].S == ")") { if (depth == 0) { end = k; break; } depth--; }
-                    else if (t[k].S == ";" && depth == 0) { end = k; break; }
+                    if (t[k].Kind != TokenKind.Punct) continue;
+                    if (t[k].Text == "(") depth++;
+                    else if (t[k].Text == ")") { if (depth == 0) { end = k; break; } depth--; }
+                    else if (t[k].Text == ";" && depth == 0) { end = k; break; }
                 }
-                while (end > 0 && (t[end - 1].K == T.Space || t[end - 1].K == T.Comment || t[end - 1].S.Length == 0)) end--;
-                t.Insert(end, new Tok(T.Word, " LIMIT " + count));
+                while (end > 0 && (t[end - 1].Kind == TokenKind.Space || t[end - 1].Kind == TokenKind.Comment || t[end - 1].Text.Length == 0)) end--;
+                t.Insert(end, new Token(TokenKind.Word, " LIMIT " + count));
             }
         }
 
         // Jet lets a select item name an alias given earlier in the same list (Sum(a) As x, x/2 As y);
         // SQLite does not: such a name is replaced by the earlier item's expression, in parentheses.
-        static void RewriteAliases(List<Tok> t)
+        static void RewriteAliases(List<Token> t)
         {
             for (int i = 0; i < t.Count; i++)
             {
@@ -1312,25 +1312,25 @@ namespace System.Data.OleDb
                 int depth = 0, start = i + 1;
                 for (int k = i + 1; k <= t.Count; k++)
                 {
-                    bool end = k == t.Count || (depth == 0 && (IsWord(t, k, "FROM") || (t[k].K == T.Punct && (t[k].S == ")" || t[k].S == ";"))));
-                    if (!end && t[k].K == T.Punct && t[k].S == "(") depth++;
-                    else if (!end && t[k].K == T.Punct && t[k].S == ")") depth--;
-                    if (!end && !(depth == 0 && t[k].K == T.Punct && t[k].S == ",")) continue;
+                    bool end = k == t.Count || (depth == 0 && (IsWord(t, k, "FROM") || (t[k].Kind == TokenKind.Punct && (t[k].Text == ")" || t[k].Text == ";"))));
+                    if (!end && t[k].Kind == TokenKind.Punct && t[k].Text == "(") depth++;
+                    else if (!end && t[k].Kind == TokenKind.Punct && t[k].Text == ")") depth--;
+                    if (!end && !(depth == 0 && t[k].Kind == TokenKind.Punct && t[k].Text == ",")) continue;
                     // the item t[start..k): replace earlier aliases in it, then note its own
                     int last = PrevSig(t, k), asAt = PrevSig(t, last);
-                    bool named = last > start && IsWord(t, asAt, "AS") && (t[last].K == T.Word || t[last].K == T.Bracket);
+                    bool named = last > start && IsWord(t, asAt, "AS") && (t[last].Kind == TokenKind.Word || t[last].Kind == TokenKind.Bracket);
                     for (int m = start; m < (named ? asAt : k); m++)
-                        if (t[m].K == T.Word && aliases.ContainsKey(t[m].S) && !Is(t, NextSig(t, m), "(") && !Is(t, PrevSig(t, m), "."))
-                            t[m].S = "(" + aliases[t[m].S] + ")";
+                        if (t[m].Kind == TokenKind.Word && aliases.ContainsKey(t[m].Text) && !Is(t, NextSig(t, m), "(") && !Is(t, PrevSig(t, m), "."))
+                            t[m].Text = "(" + aliases[t[m].Text] + ")";
                     if (named)
                     {
-                        string name = t[last].K == T.Bracket ? t[last].S.Trim('[', ']') : t[last].S;
+                        string name = t[last].Kind == TokenKind.Bracket ? t[last].Text.Trim('[', ']') : t[last].Text;
                         var expr = new StringBuilder();
                         bool self = false;
                         for (int m = start; m < asAt; m++)
                         {
-                            expr.Append(t[m].S);
-                            if ((t[m].K == T.Word || t[m].K == T.Bracket) && string.Equals(t[m].S.Trim('[', ']'), name, StringComparison.OrdinalIgnoreCase)) self = true;
+                            expr.Append(t[m].Text);
+                            if ((t[m].Kind == TokenKind.Word || t[m].Kind == TokenKind.Bracket) && string.Equals(t[m].Text.Trim('[', ']'), name, StringComparison.OrdinalIgnoreCase)) self = true;
                         }
                         if (!self && expr.ToString().Trim().Length > 0) aliases[name] = expr.ToString().Trim();
                     }
@@ -1345,7 +1345,7 @@ namespace System.Data.OleDb
         // calls it ambiguous. So a select item that is a bare qualified column (a.col, a.[col]) gets
         // AS col (its result name stays col), where no other item of the list is named col (then
         // SQL Server too calls it ambiguous).
-        static void NameBareColumns(List<Tok> t)
+        static void NameBareColumns(List<Token> t)
         {
             for (int i = 0; i < t.Count; i++)
             {
@@ -1355,13 +1355,13 @@ namespace System.Data.OleDb
                 int depth = 0;
                 for (int k = i + 1; k < t.Count; k++)
                 {
-                    Tok x = t[k];
-                    if (x.K == T.Space || x.K == T.Comment || x.S.Length == 0) continue;
-                    if (depth == 0 && (x.S == ")" || x.S == ";" || (x.K == T.Word && Regex.IsMatch(x.S, "^(FROM|INTO|UNION|EXCEPT|INTERSECT|ORDER|LIMIT)$", RegexOptions.IgnoreCase)))) break;
-                    if (x.S == "(") depth++;
-                    else if (x.S == ")") depth--;
-                    if (depth == 0 && x.S == ",") { items.Add(item); item = new List<int>(); continue; }
-                    if (items.Count == 0 && item.Count == 0 && x.K == T.Word && Regex.IsMatch(x.S, "^(DISTINCT|ALL)$", RegexOptions.IgnoreCase)) continue;
+                    Token token = t[k];
+                    if (token.Kind == TokenKind.Space || token.Kind == TokenKind.Comment || token.Text.Length == 0) continue;
+                    if (depth == 0 && (token.Text == ")" || token.Text == ";" || (token.Kind == TokenKind.Word && Regex.IsMatch(token.Text, "^(FROM|INTO|UNION|EXCEPT|INTERSECT|ORDER|LIMIT)$", RegexOptions.IgnoreCase)))) break;
+                    if (token.Text == "(") depth++;
+                    else if (token.Text == ")") depth--;
+                    if (depth == 0 && token.Text == ",") { items.Add(item); item = new List<int>(); continue; }
+                    if (items.Count == 0 && item.Count == 0 && token.Kind == TokenKind.Word && Regex.IsMatch(token.Text, "^(DISTINCT|ALL)$", RegexOptions.IgnoreCase)) continue;
                     item.Add(k);
                 }
                 items.Add(item);
@@ -1370,53 +1370,53 @@ namespace System.Data.OleDb
                 for (int n = 0; n < items.Count; n++)
                 {
                     List<int> it = items[n];
-                    if (it.Count != 3 || t[it[1]].S != "." || (t[it[0]].K != T.Word && t[it[0]].K != T.Bracket) || (t[it[2]].K != T.Word && t[it[2]].K != T.Bracket)) continue;
+                    if (it.Count != 3 || t[it[1]].Text != "." || (t[it[0]].Kind != TokenKind.Word && t[it[0]].Kind != TokenKind.Bracket) || (t[it[2]].Kind != TokenKind.Word && t[it[2]].Kind != TokenKind.Bracket)) continue;
                     string name = names[n];
                     if (names.FindAll(m => string.Equals(m, name, StringComparison.OrdinalIgnoreCase)).Count != 1) continue;
-                    t[it[2]].S += " AS " + t[it[2]].S;
+                    t[it[2]].Text += " AS " + t[it[2]].Text;
                 }
             }
         }
 
         // The result name of a select item (its significant tokens), or null where none is seen.
-        static string ItemName(List<Tok> t, List<int> it)
+        static string ItemName(List<Token> t, List<int> it)
         {
             if (it.Count == 0) return null;
-            Tok last = t[it[it.Count - 1]];
-            if (it.Count >= 3 && t[it[1]].S == "=" && (t[it[0]].K == T.Word || t[it[0]].K == T.Bracket)) return Unquote(t[it[0]].S);   // name = expr
-            if (last.K != T.Word && last.K != T.Bracket && last.K != T.Str && last.K != T.DqStr) return null;
-            string name = last.K == T.Str ? last.S.Trim('\'') : Unquote(last.S);
-            if (it.Count == 1) return last.K == T.Str ? null : name;
-            Tok before = t[it[it.Count - 2]];
-            if (before.S == "." || IsWordAs(before) || before.S == ")" || before.K == T.Word || before.K == T.Bracket || before.K == T.Str || before.K == T.Number) return name;
+            Token last = t[it[it.Count - 1]];
+            if (it.Count >= 3 && t[it[1]].Text == "=" && (t[it[0]].Kind == TokenKind.Word || t[it[0]].Kind == TokenKind.Bracket)) return Unquote(t[it[0]].Text);   // name = expr
+            if (last.Kind != TokenKind.Word && last.Kind != TokenKind.Bracket && last.Kind != TokenKind.Str && last.Kind != TokenKind.DqStr) return null;
+            string name = last.Kind == TokenKind.Str ? last.Text.Trim('\'') : Unquote(last.Text);
+            if (it.Count == 1) return last.Kind == TokenKind.Str ? null : name;
+            Token before = t[it[it.Count - 2]];
+            if (before.Text == "." || IsWordAs(before) || before.Text == ")" || before.Kind == TokenKind.Word || before.Kind == TokenKind.Bracket || before.Kind == TokenKind.Str || before.Kind == TokenKind.Number) return name;
             return null;
         }
 
-        static bool IsWordAs(Tok k) { return k.K == T.Word && k.S.Equals("AS", StringComparison.OrdinalIgnoreCase); }
+        static bool IsWordAs(Token token) { return token.Kind == TokenKind.Word && token.Text.Equals("AS", StringComparison.OrdinalIgnoreCase); }
 
         // The one table a SELECT reads (for the command builder), or null when it reads several.
         internal static string SingleTableOf(string sql, SqlDialect dialect)
         {
-            List<Tok> t = Tokenize(sql ?? "", dialect);
+            List<Token> t = Tokenize(sql ?? "", dialect);
             int depth = 0;
             for (int i = 0; i < t.Count; i++)
             {
-                if (t[i].K == T.Punct && t[i].S == "(") depth++;
-                else if (t[i].K == T.Punct && t[i].S == ")") depth--;
+                if (t[i].Kind == TokenKind.Punct && t[i].Text == "(") depth++;
+                else if (t[i].Kind == TokenKind.Punct && t[i].Text == ")") depth--;
                 else if (depth == 0 && IsWord(t, i, "FROM"))
                 {
                     int j = NextSig(t, i);
                     string name = null;
-                    while (j >= 0 && (t[j].K == T.Word || t[j].K == T.Bracket || t[j].K == T.Backtick || t[j].K == T.DqStr))
+                    while (j >= 0 && (t[j].Kind == TokenKind.Word || t[j].Kind == TokenKind.Bracket || t[j].Kind == TokenKind.Backtick || t[j].Kind == TokenKind.DqStr))
                     {
-                        name = Unquote(t[j].S);
+                        name = Unquote(t[j].Text);
                         int dot = NextSig(t, j);
                         if (!Is(t, dot, ".")) { j = dot; break; }
                         j = NextSig(t, dot);
                     }
                     if (name == null) return null;
                     if (IsWord(t, j, "AS")) j = NextSig(t, j);
-                    if (j >= 0 && t[j].K == T.Word && !NotAliases.Contains(t[j].S)) j = NextSig(t, j);   // an alias
+                    if (j >= 0 && t[j].Kind == TokenKind.Word && !NotAliases.Contains(t[j].Text)) j = NextSig(t, j);   // an alias
                     if (j < 0 || Is(t, j, ";") || IsWord(t, j, "WHERE") || IsWord(t, j, "ORDER") || IsWord(t, j, "GROUP") || IsWord(t, j, "HAVING") || IsWord(t, j, "LIMIT") || IsWord(t, j, "WITH"))
                         return name;
                     return null;
