@@ -1017,7 +1017,7 @@ namespace System.Data.OleDb
                 case ColKind.Int:
                     if (v is bool) return (bool)v ? 1L : 0L;
                     if (!(v is DateTime) && TryDouble(v, out x))
-                        return Math.Floor(x) == x && Math.Abs(x) < 9.2e18 ? (object)(long)x : (object)(long)Math.Round(x);
+                        return Math.Floor(x) == x && Math.Abs(x) < 9.2e18 ? (long)x : (long)Math.Round(x);
                     break;
                 case ColKind.Real:
                 case ColKind.Money:
@@ -1796,7 +1796,7 @@ namespace System.Data.OleDb
     [SqliteFunction(Name = "clng", Arguments = 1, FuncType = FunctionType.Scalar)]
     internal sealed class FnCLng : JetScalar { protected override object Call(object[] a) { return JetFn.Null(a[0]) ? DBNull.Value : (object)JetFn.Int(a[0]); } }
     [SqliteFunction(Name = "cdbl", Arguments = 1, FuncType = FunctionType.Scalar)]
-    internal sealed class FnCDbl : JetScalar { protected override object Call(object[] a) { object n = JetFn.Number(a[0]); return n is long ? (object)Convert.ToDouble(n) : n; } }
+    internal sealed class FnCDbl : JetScalar { protected override object Call(object[] a) { object n = JetFn.Number(a[0]); return n is long ? Convert.ToDouble(n) : n; } }
     [SqliteFunction(Name = "cdate", Arguments = 1, FuncType = FunctionType.Scalar)]
     internal sealed class FnCDate : JetScalar { protected override object Call(object[] a) { return JetFn.DateOut(JetFn.Date(a[0])); } }
     [SqliteFunction(Name = "cbool", Arguments = 1, FuncType = FunctionType.Scalar)]
@@ -1806,7 +1806,7 @@ namespace System.Data.OleDb
     [SqliteFunction(Name = "ucase", Arguments = 1, FuncType = FunctionType.Scalar)]
     internal sealed class FnUCase : JetScalar { protected override object Call(object[] a) { return JetFn.Null(a[0]) ? DBNull.Value : (object)JetFn.Str(a[0]).ToUpperInvariant(); } }
     [SqliteFunction(Name = "int", Arguments = 1, FuncType = FunctionType.Scalar)]
-    internal sealed class FnInt : JetScalar { protected override object Call(object[] a) { object n = JetFn.Number(a[0]); return n is double ? (object)Math.Floor((double)n) : n; } }
+    internal sealed class FnInt : JetScalar { protected override object Call(object[] a) { object n = JetFn.Number(a[0]); return n is double ? Math.Floor((double)n) : n; } }
     [SqliteFunction(Name = "fix", Arguments = 1, FuncType = FunctionType.Scalar)]
-    internal sealed class FnFix : JetScalar { protected override object Call(object[] a) { object n = JetFn.Number(a[0]); return n is double ? (object)Math.Truncate((double)n) : n; } }
+    internal sealed class FnFix : JetScalar { protected override object Call(object[] a) { object n = JetFn.Number(a[0]); return n is double ? Math.Truncate((double)n) : n; } }
 }
