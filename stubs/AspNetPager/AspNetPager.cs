@@ -28,7 +28,7 @@ namespace Wuqi.Webdiyer
 
         public AspNetPager() : base(HtmlTextWriterTag.Div) { }
 
-        int Get(string key, int value) { object o = ViewState[key]; return o == null ? value : (int)o; }
+        int Get(string key, int defaultValue) { object o = ViewState[key]; return o == null ? defaultValue : (int)o; }
 
         public int RecordCount { get { return Get("RecordCount", 0); } set { ViewState["RecordCount"] = value; } }
         public int PageSize { get { return Get("PageSize", 10); } set { ViewState["PageSize"] = value; } }
