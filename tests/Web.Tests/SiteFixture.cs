@@ -27,7 +27,7 @@ public sealed class SiteFixture : IDisposable
         }
         foreach (var d in Directory.GetDirectories(Path.Combine(Root, "web", "UploadFiles"))) Directory.CreateDirectory(Path.Combine(Site, "UploadFiles", Path.GetFileName(d)));
         File.Delete(Path.Combine(Site, "ErrorLog.txt"));
-        var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); Port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+        var listener = new TcpListener(IPAddress.Loopback, 0); listener.Start(); Port = ((IPEndPoint)listener.LocalEndpoint).Port; listener.Stop();
         var psi = new ProcessStartInfo("setsid", $"bash {Root}/scripts/serve.sh {Site} {Port}") { RedirectStandardOutput = true, RedirectStandardError = true };
         server = Process.Start(psi);
         server.OutputDataReceived += (_, _) => { }; server.ErrorDataReceived += (_, _) => { };
