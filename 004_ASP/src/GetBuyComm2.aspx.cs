@@ -4,8 +4,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 /// <summary>
-/// Gap: the class of web/Product/GetBuyComm2.aspx (the goods picker of the purchase pages), which no part
-/// holds; written from its markup's handlers, as its sale twin Product_GetSellComm2 (016) does them. The
+/// The class of web/Product/GetBuyComm2.aspx (the goods picker of the purchase pages), written from its
+/// markup's handlers, as its sale twin Product_GetSellComm2 (016) does them. The
 /// goods of the warehouse CK are listed; a picked row, or the rows checked (kept in Session["SelectCp"]),
 /// become draft purchase lines (T_进货明细) of the user at the cost price, as BuyAdd and SellToBuy read them.
 /// </summary>
