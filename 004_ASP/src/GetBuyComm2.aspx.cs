@@ -38,11 +38,11 @@ public partial class Product_GetBuyComm2 : FunClass
             sql += " And InStr(1,LCase(商品类别),LCase('|" + SqlStr(tvTree.SelectedValue) + "'),0)<>0";
         if (tbKey.Text.Trim() != "")
         {
-            foreach (string i in tbKey.Text.Trim().Split(Convert.ToChar(" ")))
+            foreach (string word in tbKey.Text.Trim().Split(Convert.ToChar(" ")))
             {
-                if (i == "") continue;
-                string k = SqlStr(i);
-                sql += " And ((商品编号 like ('%" + k + "%')) or (商品名称 like ('%" + k + "%')) or (规格 like ('%" + k + "%')) or (拼音 like ('%" + k + "%')))";
+                if (word == "") continue;
+                string key = SqlStr(word);
+                sql += " And ((商品编号 like ('%" + key + "%')) or (商品名称 like ('%" + key + "%')) or (规格 like ('%" + key + "%')) or (拼音 like ('%" + key + "%')))";
             }
         }
         MyPage.Total = 1;
@@ -125,10 +125,10 @@ public partial class Product_GetBuyComm2 : FunClass
             ScriptManager.RegisterStartupScript(this, GetType(), "ok", "alert('未选择添加商品！');", true);
             return;
         }
-        foreach (string s in Convert.ToString(Session["SelectCp"]).Split(Convert.ToChar("|")))
+        foreach (string id in Convert.ToString(Session["SelectCp"]).Split(Convert.ToChar("|")))
         {
-            if (s.Trim() == "") continue;
-            DataRow dr = RunDataRow("Select 商品编号 From S_商品库存 Where ID=" + StrToInt(s));
+            if (id.Trim() == "") continue;
+            DataRow dr = RunDataRow("Select 商品编号 From S_商品库存 Where ID=" + StrToInt(id));
             if (dr != null) AddLine(dr["商品编号"].ToString());
         }
         Session["SelectCp"] = "";
