@@ -23,23 +23,23 @@ public partial class Gys_Add : System.Web.UI.Page
         if (!Page.IsPostBack)
         {
             //品牌
-            string text2, ResrMsg, tmp0, tmp10;
-            tmp0 = "";
-            tmp10 = "";
-            text2 = "select gysmc from gys ";
-            ResrMsg = test.DbRead(text2).Trim();
+            string gysSql, ResrMsg, frag, subFlag;
+            frag = "";
+            subFlag = "";
+            gysSql = "select gysmc from gys ";
+            ResrMsg = test.DbRead(gysSql).Trim();
 
-            DataSet ds000 = DBHelper.GetDataSet(text2);
-            if (ds000.Tables[0].Rows.Count > 0)
+            DataSet dsGys = DBHelper.GetDataSet(gysSql);
+            if (dsGys.Tables[0].Rows.Count > 0)
             {
-                for (int k = 0; k < ds000.Tables[0].Rows.Count; k++)
+                for (int k = 0; k < dsGys.Tables[0].Rows.Count; k++)
                 {
-                    tmp0 = tmp0 + "~" + ds000.Tables[0].Rows[k]["gysmc"].ToString().Trim();
-                    tmp10 = tmp10 + "~" + ds000.Tables[0].Rows[k]["gysmc"].ToString().Trim();
+                    frag = frag + "~" + dsGys.Tables[0].Rows[k]["gysmc"].ToString().Trim();
+                    subFlag = subFlag + "~" + dsGys.Tables[0].Rows[k]["gysmc"].ToString().Trim();
                 }
                 tbPp.Attributes.Add("autocomplete", "on");
-                tbPp.Attributes.Add("frag", tmp0);
-                tbPp.Attributes.Add("subFlag", tmp10);
+                tbPp.Attributes.Add("frag", frag);
+                tbPp.Attributes.Add("subFlag", subFlag);
             }
 
             //绑定树
@@ -56,9 +56,9 @@ public partial class Gys_Add : System.Web.UI.Page
 
             //采购通知书--公司采购商品入库选择绑定仓库
 
-            SqlParameter[] param999 = new SqlParameter[] { new SqlParameter("@uid", Session["uid"].ToString()) };
-            DataSet ds999 = DBHelper.GetDataSet("ckgl_xs", param999, CommandType.StoredProcedure);
-            ddlCk.DataSource = ds999.Tables[0];
+            SqlParameter[] paramCk = new SqlParameter[] { new SqlParameter("@uid", Session["uid"].ToString()) };
+            DataSet dsCk = DBHelper.GetDataSet("ckgl_xs", paramCk, CommandType.StoredProcedure);
+            ddlCk.DataSource = dsCk.Tables[0];
             ddlCk.DataTextField = "dh";
             ddlCk.DataValueField = "dh";
             ddlCk.DataBind();
