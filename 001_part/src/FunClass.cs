@@ -1372,11 +1372,11 @@ using System.Web.UI.WebControls;
     public static string MoneyToUpper(string strAmount)
     {
         string TransString = null;
-        bool flag = false;
+        bool negative = false;
         if (strAmount.Trim().Substring(0, 1) == "-")
         {
             strAmount = strAmount.Trim().Remove(0, 1);
-            flag = true;
+            negative = true;
         }
         string TempString = null;
         string Digit = null;
@@ -1526,7 +1526,7 @@ using System.Web.UI.WebControls;
             InverseString = "零圆整";
         }
         TransString = InverseString;
-        if (flag) { return "负" + TransString; }
+        if (negative) { return "负" + TransString; }
         return TransString;
     }
 
