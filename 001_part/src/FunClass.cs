@@ -1533,8 +1533,7 @@ using System.Web.UI.WebControls;
     public static string GetDate()
     {
         DateTime Day = System.DateTime.Now;
-        string date = Day.ToString("yyyy-MM-dd");
-        return date;
+        return Day.ToString("yyyy-MM-dd");
     }
 
     public static string GetDate(string datetimestr, string replacestr)
@@ -1558,15 +1557,13 @@ using System.Web.UI.WebControls;
     public static string GetTime()
     {
         DateTime Day = System.DateTime.Now;
-        string date = Day.ToString("HH:mm:ss");
-        return date;
+        return Day.ToString("HH:mm:ss");
     }
 
     public static string GetDateTime()
     {
         DateTime Day = System.DateTime.Now;
-        string date = Day.ToString("yyyy-MM-dd HH:mm:ss");
-        return date;
+        return Day.ToString("yyyy-MM-dd HH:mm:ss");
     }
 
     public static string GetDateOne()
@@ -1576,8 +1573,7 @@ using System.Web.UI.WebControls;
         int iMonth = Convert.ToInt32(iTime.Month);
         DateTime Day = new DateTime(iYear, iMonth, 1);
 
-        string date = Day.ToString("yyyy-MM-dd");
-        return date;
+        return Day.ToString("yyyy-MM-dd");
     }
 
     public static string GetTrueWebSitePath()
