@@ -1569,8 +1569,8 @@ using System.Web.UI.WebControls;
     public static string GetDateOne()
     {
         DateTime iTime = System.DateTime.Now;
-        int iYear = Convert.ToInt32(iTime.Year);
-        int iMonth = Convert.ToInt32(iTime.Month);
+        int iYear = iTime.Year;
+        int iMonth = iTime.Month;
         DateTime Day = new DateTime(iYear, iMonth, 1);
 
         return Day.ToString("yyyy-MM-dd");
