@@ -17,15 +17,15 @@ public partial class Shop_GuanZhu
         TextBox Sn = (TextBox)OrderList.Items[StrToInt(bt.CssClass, 0)].FindControl("tbSn");
         float MySn = StrToFloat(Sn.Text.Trim(), 0);
         float MyPrice = StrToFloat(Sn.ValidationGroup, 0);
-        DataTable dr = Query("Select 库存数,起订量,限购数量,计量单位 From S_商品库存 Where ID=?", Id);
-        if (StrToFloat(dr.Rows[0]["限购数量"], 0) > 0 && MySn > StrToFloat(dr.Rows[0]["限购数量"], 0))
+        DataTable stock = Query("Select 库存数,起订量,限购数量,计量单位 From S_商品库存 Where ID=?", Id);
+        if (StrToFloat(stock.Rows[0]["限购数量"], 0) > 0 && MySn > StrToFloat(stock.Rows[0]["限购数量"], 0))
         {
-            lbErr.Text = "该商品最大限购" + dr.Rows[0]["限购数量"] + dr.Rows[0]["计量单位"] + "，无法订购！";
+            lbErr.Text = "该商品最大限购" + stock.Rows[0]["限购数量"] + stock.Rows[0]["计量单位"] + "，无法订购！";
             return;
         }
-        if (MySn > 0 && MySn < StrToFloat(dr.Rows[0]["起订量"], 0))
+        if (MySn > 0 && MySn < StrToFloat(stock.Rows[0]["起订量"], 0))
         {
-            lbErr.Text = "该商品最低起订量" + dr.Rows[0]["起订量"] + dr.Rows[0]["计量单位"] + "，订购数不足！";
+            lbErr.Text = "该商品最低起订量" + stock.Rows[0]["起订量"] + stock.Rows[0]["计量单位"] + "，订购数不足！";
             return;
         }
         lbErr.Text = "";
