@@ -12,7 +12,7 @@ namespace Dal
     {
         static string ConnStr()
         {
-            string strPath = HttpContext.Current.Request.PhysicalApplicationPath.ToString() + "\\App_Data\\#www.vendor.example_Data#.mdb";
+            string strPath = HttpContext.Current.Request.PhysicalApplicationPath + "\\App_Data\\#www.vendor.example_Data#.mdb";
             return "Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Jet OLEDB:Database Password=DB_PASSWORD;Data Source=" + strPath;
         }
 
