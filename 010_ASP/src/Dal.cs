@@ -83,7 +83,7 @@ namespace Dal.Shop
         }
 
         // Deletes the member's order with its lines: 4 when it has been paid (it stays), 0 when deleted.
-        public static int DelOrder(string state, string orderNo, string userName)
+        public static int DelOrder(string state, string orderNo, string clientId)
         {
             DataTable dt = SqlHelper.Query("Select 已收款 From S_订购单 Where 订单号=? And 客户名称=?", orderNo, Company());
             if (dt.Rows.Count > 0 && FunClass.StrToFloat(dt.Rows[0][0].ToString(), 0) > 0)
