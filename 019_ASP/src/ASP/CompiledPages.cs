@@ -1,4 +1,4 @@
-// Gap: the compiled pages that FastObjectFactory_app_web_gwqbs0ou (ASP/App_Web_gwqbs0ou.0.cs) creates
+// The compiled pages that FastObjectFactory_app_web_gwqbs0ou (ASP/App_Web_gwqbs0ou.0.cs) creates
 // and nobody holds. The site serves these pages from their markup in web/Product/; the factory only
 // names the classes.
 namespace ASP
