@@ -1,6 +1,6 @@
 using System.Data;
 
-// Gap: the static data helper that YunFei_Sf.aspx.cs (the SF freight page) calls and nobody holds,
+// The static data helper that YunFei_Sf.aspx.cs (the SF freight page) calls and nobody holds,
 // written from its calls. It works on the program's database through FunClass.
 public static class Method
 {
