@@ -1,4 +1,4 @@
-// Gap: the namespace DotNet.Utilities that the compiled page stat_jingyingfenxi_aspx names in a
+// The namespace DotNet.Utilities that the compiled page stat_jingyingfenxi_aspx names in a
 // using directive; the page calls nothing of it, so it holds no class.
 namespace DotNet.Utilities
 {
