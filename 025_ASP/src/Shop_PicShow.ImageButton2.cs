@@ -1,9 +1,8 @@
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-// Gap: the compiled page mall_picshow_aspx (/Mall/PicShow.aspx) builds a follow button ImageButton2
-// (gz.jpg) with the handler ImageButton2_Click, which Shop_PicShow does not hold; its follow
-// action is lbGz_Click.
+// The follow button ImageButton2 (gz.jpg) that the compiled page mall_picshow_aspx (/Mall/PicShow.aspx)
+// builds, and its handler ImageButton2_Click: it follows the product as lbGz_Click does.
 public partial class Shop_PicShow
 {
     protected ImageButton ImageButton2;
