@@ -25,8 +25,8 @@ public class Function_SMSTemplate : FunClass, System.Web.SessionState.IRequiresS
 
     protected void GetInfo()
     {
-        ((usercontrol_PageNavigator2)MyPage).Total = 1;
-        ((usercontrol_PageNavigator2)MyPage).Query = "Select * From 短信常用语 Order By ID";
+        MyPage.Total = 1;
+        MyPage.Query = "Select * From 短信常用语 Order By ID";
     }
 
     protected void GvData_RowDataBound(object sender, GridViewRowEventArgs e)

@@ -49,8 +49,8 @@ public class Product_Fxd : FunClass, System.Web.SessionState.IRequiresSessionSta
         }
         lbOrderCount.Text = dt.Rows.Count.ToString();
         lbOrderMoney.Text = money.ToString("C");
-        ((usercontrol_PageNavigator)MyPage).Total = 1;
-        ((usercontrol_PageNavigator)MyPage).Query = query;
+        MyPage.Total = 1;
+        MyPage.Query = query;
     }
 
     protected void GvData_RowDataBound(object sender, GridViewRowEventArgs e)

@@ -45,8 +45,8 @@ public class Product_LiangCai : FunClass, IRequiresSessionState
             + "发布日期>=#" + tbBeginDate.Text.Replace("#", "")
             + "# And 发布日期<=#" + tbEndDate.Text.Replace("#", "")
             + " 23:59:59# Order By 排序 Desc,ID Desc";
-        ((usercontrol_PageNavigator)MyPage).Total = 1;
-        ((usercontrol_PageNavigator)MyPage).Query = query;
+        MyPage.Total = 1;
+        MyPage.Query = query;
     }
 
     protected void GvData_RowDataBound(object sender, GridViewRowEventArgs e)
