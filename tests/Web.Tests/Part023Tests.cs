@@ -168,10 +168,10 @@ public class Part023Tests
     [Fact]
     public void BulkUpdateSavesTheSuppliersGoods()
     {
-        var s = new Browser(site); // the category list the page reads is written by the back office
-        s.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = s.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        s.SetCookie("Bravero_CoName", "x");
-        s.Get("BraveroLoginPage.aspx");
+        var staff = new Browser(site); // the category list the page reads is written by the back office
+        staff.Post("Login.aspx", new() { ["tbUserName"] = "管理员", ["tbPassWord"] = "123456", ["tbCode"] = staff.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        staff.SetCookie("Bravero_CoName", "x");
+        staff.Get("BraveroLoginPage.aspx");
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 销售价格, 成本价格, 供应商) VALUES ('G023-U', '改价023', 'W023', 5, 10, 6, '供应商023G')");
         var b = Supplier("供应商023G", "gys023g");
         Assert.Contains("G023-U", b.Get("Gys/CommUpdate.aspx"));
