@@ -140,8 +140,8 @@ public class Gys_FkMx : FunClass
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
             //求当前的记录
-            int nextRecord = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if ((e.Row.DataItemIndex <= nextRecord) && (e.Row.DataItemIndex >= nextRecord - Convert.ToInt16(Session["PageSize"])))
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if ((e.Row.DataItemIndex <= lastRowIndex) && (e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"])))
             {
                 HyperLink lnkEdit = e.Row.Cells[2].FindControl("hlPz") as HyperLink;
                 if (lnkEdit.ToolTip == "")

@@ -132,8 +132,8 @@ public class Gys_SellOrder : FunClass, System.Web.SessionState.IRequiresSessionS
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int num = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if (e.Row.DataItemIndex <= num && e.Row.DataItemIndex >= num - Convert.ToInt16(Session["PageSize"]))
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"]))
             {
                 e.Row.Attributes.Add("ondblclick", "javascript:openwin2('OrderPrintPhd.aspx?OrderNo=" + e.Row.Cells[1].Text + "','850','520')");
             }
