@@ -108,10 +108,10 @@ public partial class Product_QiTaRuKu : FunClass
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
 
-            int xPageIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
 
 
-            if (e.Row.DataItemIndex <= xPageIndex && e.Row.DataItemIndex >= xPageIndex - Convert.ToInt16(Session["PageSize"]))
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"]))
             {
 
                 ImageButton div = e.Row.Cells[2].FindControl("buttState") as ImageButton;
