@@ -181,8 +181,8 @@ public partial class Product_CommClientPrice2 : FunClass
         //添加序号
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int vRecordCount = (GvData.PageIndex + 1) * 10 - 1; //当前页索引
-            if (e.Row.DataItemIndex <= vRecordCount && e.Row.DataItemIndex >= vRecordCount - 10)
+            int lastRowIndex = (GvData.PageIndex + 1) * 10 - 1; //当前页索引
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - 10)
             {
                 DataRow rDR = RunDataRow("Select 销售价格,会员价格1,会员价格2,会员价格3,会员价格4,会员价格5,会员价格6,(Select Price From S_商品指定价 Where CommID=S_商品库存.ID And ClientID=" + StrToInt(hdClientID.Value) + ") As 指定价 From S_商品库存 Where 商品编号='" + EscSql(HttpUtility.HtmlDecode(e.Row.Cells[1].Text)) + "' And 仓库='" + EscSql(HttpUtility.HtmlDecode(e.Row.Cells[4].Text)) + "'");
                 if (rDR != null)
