@@ -1,4 +1,4 @@
-// Gap: the namespace ExceptionClass that BuyJhThShenHe.aspx.cs names in a using; it uses none of its types.
+// The namespace ExceptionClass that BuyJhThShenHe.aspx.cs names in a using; it uses none of its types.
 namespace ExceptionClass
 {
 }
