@@ -3,9 +3,9 @@ using System.Data;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
-// Gap filled from its caller: the page logic behind the compiled page ASP.client_cztk_aspx
-// (Client/CzTk.aspx, refund of a member's prepaid money). The page holds these controls and wires
-// Button1_Click; the rest follows Client_HuiYuanCz, the top-up page it mirrors.
+// The page logic behind the compiled page ASP.client_cztk_aspx (Client/CzTk.aspx, refund of a
+// member's prepaid money). The page holds these controls and wires Button1_Click; the rest follows
+// Client_HuiYuanCz, the top-up page it mirrors.
 public class Client_CzTk : FunClass
 {
     protected HtmlForm form1;
