@@ -46,14 +46,14 @@ public partial class Product_SellDrComm : FunClass
 
         tbDr.Text = tbDr.Text.Replace("，", ",");
 
-        string str = "";
-        int num = 0;
+        string errors = "";
+        int lineNo = 0;
         string[] ss = tbDr.Text.Trim().Split(Convert.ToChar("\n"));
         foreach (string s in ss)
         {
             if (s.Trim() != "")
             {
-                num++;
+                lineNo++;
 
                 string[] ds = s.ToString().Split(Convert.ToChar(","));
                 if (ds.Length == 2)
@@ -61,11 +61,11 @@ public partial class Product_SellDrComm : FunClass
                     DataRow drQx = RunDataRow("Select ID From S_商品库存 Where 仓库='" + SqlText(Request["CK"].ToString().Trim()) + "' And (商品编号='" + SqlText(ds[0].Trim())+"' Or 条码='"+SqlText(ds[0].Trim())+"')");
                     if (drQx == null)
                     {
-                        str = str + "第" + num + "行(" + ScriptText(s.ToString().Trim()) + ")该商品不存在\\r\\r";
+                        errors = errors + "第" + lineNo + "行(" + ScriptText(s.ToString().Trim()) + ")该商品不存在\\r\\r";
                     }
                     else if (!IsNumber(ds[1].Trim()))
                     {
-                        str = str + "第" + num + "行(" + ScriptText(s.ToString().Trim()) + ")导入数量类型错误\\r\\r";
+                        errors = errors + "第" + lineNo + "行(" + ScriptText(s.ToString().Trim()) + ")导入数量类型错误\\r\\r";
                     }
                 }
                 if (ds.Length == 1)
@@ -73,15 +73,15 @@ public partial class Product_SellDrComm : FunClass
                     DataRow drQx = RunDataRow("Select ID From S_商品库存 Where 仓库='" + SqlText(Request["CK"].ToString().Trim()) + "' And (商品编号='" + SqlText(ds[0].Trim()) + "' Or 条码='" + SqlText(ds[0].Trim()) + "')");
                     if (drQx == null)
                     {
-                        str = str + "第" + num + "行(" + ScriptText(s.ToString().Trim()) + ")该商品不存在\\r\\r";
+                        errors = errors + "第" + lineNo + "行(" + ScriptText(s.ToString().Trim()) + ")该商品不存在\\r\\r";
                     }
                 }
             }
         }
-        if(str!="")
+        if(errors!="")
         {
-            str = str + "     ------ 导入数据错误，请检查 ------                    \\r\\r";
-            MsgBox(str);
+            errors = errors + "     ------ 导入数据错误，请检查 ------                    \\r\\r";
+            MsgBox(errors);
             return;
         }
 
@@ -106,28 +106,28 @@ public partial class Product_SellDrComm : FunClass
                 //如果购买的那个公司不为空
                 if (hdCo.Value.Trim() != "" && drUserLevel != null)
                 {
-                    string num2 = "";
+                    string memberPrice = "";
                     if (drUserLevel["折扣"].ToString() == "1")
                     {
                         switch (drUserLevel["会员ID"].ToString())
                         {
                             case "1":
-                                num2 = StrToFloat(drK["会员价格1"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格1"].ToString();
+                                memberPrice = StrToFloat(drK["会员价格1"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格1"].ToString();
                                 break;
                             case "2":
-                                num2 = StrToFloat(drK["会员价格2"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格2"].ToString();
+                                memberPrice = StrToFloat(drK["会员价格2"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格2"].ToString();
                                 break;
                             case "3":
-                                num2 = StrToFloat(drK["会员价格3"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格3"].ToString();
+                                memberPrice = StrToFloat(drK["会员价格3"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格3"].ToString();
                                 break;
                             case "4":
-                                num2 = StrToFloat(drK["会员价格4"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格4"].ToString();
+                                memberPrice = StrToFloat(drK["会员价格4"].ToString()) == 0 ? drK["销售价格"].ToString() : drK["会员价格4"].ToString();
                                 break;
                             default:
-                                num2 = drK["销售价格"].ToString();
+                                memberPrice = drK["销售价格"].ToString();
                                 break;
                         }
-                        p = num2;
+                        p = memberPrice;
                     }
                     else
                     {
