@@ -103,11 +103,11 @@ public class Shop_JiFen : FunClass
 
     protected void buttState_Click(object sender, EventArgs e)
     {
-        string flag = (sender as ImageButton).CommandArgument;
+        string state = (sender as ImageButton).CommandArgument;
 
         DataRow Dr = base.RunDataRow("Select * From 积分兑换 Where ID=" + SqlId((sender as ImageButton).CommandName) + "");
 
-        if (flag == "0")
+        if (state == "0")
         {
             DataRow dr = base.RunDataRow("Select ID,库存数 From S_商品库存  Where 仓库='" + SqlText(Dr["仓库"]) + "' And 商品编号='" + SqlText(Dr["商品编号"]) + "'");
             if (dr == null)
