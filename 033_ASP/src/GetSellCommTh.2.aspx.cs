@@ -179,8 +179,8 @@ protected void GvData_RowCreated(object sender, GridViewRowEventArgs e)
     #region 选择多个商品        
     protected void Button4_Click(object sender, EventArgs e)
     {
-        string str3 = DbHelp.GetOneData("name", "供应商退货表", "供应商编号='" + SqlText(hdCo.Value.Trim()) + "' and 凭单编号='" + SqlText(tbKey.Text) + "'");
-        if (str3 == "")
+        string existingName = DbHelp.GetOneData("name", "供应商退货表", "供应商编号='" + SqlText(hdCo.Value.Trim()) + "' and 凭单编号='" + SqlText(tbKey.Text) + "'");
+        if (existingName == "")
         {
             string strCoName = DbHelp.GetOneData("供应商名称", "供应商信息", "供应商编号='" + SqlText(hdCo.Value.Trim()) + "'");
             string strFzr = DbHelp.GetOneData("负责人", "供应商信息", "供应商编号='" + SqlText(hdCo.Value.Trim()) + "'");
@@ -215,18 +215,18 @@ protected void GvData_RowCreated(object sender, GridViewRowEventArgs e)
                     string sc = DbHelp.GetOneData("退货数", "供应商退货表", "商品编号='" + SqlText(strProdNo) + "' AND 仓库编号='" + SqlText(strCode) + "' AND 凭单编号='" + SqlText(tbKey.Text) + "'");
                     if (sc == "")
                     {
-                        string str4 = "insert into 供应商退货表(商品编号,商品名称,规格型号,单位,仓库,仓库编号,库存数,成本价,可退数,退货数,凭单编号)"
+                        string insertSql = "insert into 供应商退货表(商品编号,商品名称,规格型号,单位,仓库,仓库编号,库存数,成本价,可退数,退货数,凭单编号)"
                             + "values('" + SqlText(strProdNo) + "','" + SqlText(strProdCname) + "','" + SqlText(strProdName) + "','" + SqlText(strUnit) + "','" + SqlText(strck) + "','" + SqlText(strCode) + "'," + Convert.ToDecimal(sKc) + "," +
                             Convert.ToDecimal(strCbj) + ","+Convert.ToDecimal(decBh)+",0 ,'" + SqlText(tbKey.Text) + "')";
-                        DbHelp.RunSql(str4);
+                        DbHelp.RunSql(insertSql);
                     }
                 }
             }
             if (DbHelp.GetCount("供应商退货表", "凭单编号='" + SqlText(tbKey.Text) + "'") != 0)
             {
-                string str5 = "update 供应商退货表 set 供应商编号='" + SqlText(hdCo.Value.Trim()) + "',name='" + SqlText(strFzr) + "',供应商名称='" + SqlText(strCoName) + "'" +
+                string updateSql = "update 供应商退货表 set 供应商编号='" + SqlText(hdCo.Value.Trim()) + "',name='" + SqlText(strFzr) + "',供应商名称='" + SqlText(strCoName) + "'" +
                     ",stas='制单',制单人='" + SqlText(Session["UserName"].ToString()) + "',制单时间='" + DbHelp.GetDate() + "' where 凭单编号='" + SqlText(tbKey.Text) + "' and 供应商编号='" + SqlText(hdCo.Value.Trim()) + "'";
-                DbHelp.RunSql(str5);
+                DbHelp.RunSql(updateSql);
                 mothed();
                 if (CheckBox1.Checked == true)
                 {
