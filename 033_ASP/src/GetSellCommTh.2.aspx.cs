@@ -217,7 +217,7 @@ protected void GvData_RowCreated(object sender, GridViewRowEventArgs e)
                     {
                         string insertSql = "insert into 供应商退货表(商品编号,商品名称,规格型号,单位,仓库,仓库编号,库存数,成本价,可退数,退货数,凭单编号)"
                             + "values('" + SqlText(strProdNo) + "','" + SqlText(strProdCname) + "','" + SqlText(strProdName) + "','" + SqlText(strUnit) + "','" + SqlText(strck) + "','" + SqlText(strCode) + "'," + Convert.ToDecimal(sKc) + "," +
-                            Convert.ToDecimal(strCbj) + ","+Convert.ToDecimal(decBh)+",0 ,'" + SqlText(tbKey.Text) + "')";
+                            Convert.ToDecimal(strCbj) + ","+decBh+",0 ,'" + SqlText(tbKey.Text) + "')";
                         DbHelp.RunSql(insertSql);
                     }
                 }
