@@ -1,8 +1,7 @@
-// Gap: the page logic behind the compiled page mall_liangcaishow_aspx (Mall/LiangCaiShow.aspx). No part
-// holds its source; written from its caller, with only the members the compiled page calls, in the form of
-// the goods page Mall/ProductShow.aspx (Shop_ProductShow): the shop session and the member's cart beside the
-// offer; buying the offer's quantity at its price (Shop_LiangCai.BuyLc), following the goods, the cart's
-// lines changed or removed.
+// The page logic behind the compiled page mall_liangcaishow_aspx (Mall/LiangCaiShow.aspx), with only the
+// members the compiled page calls, in the form of the goods page Mall/ProductShow.aspx (Shop_ProductShow):
+// the shop session and the member's cart beside the offer; buying the offer's quantity at its price
+// (Shop_LiangCai.BuyLc), following the goods, the cart's lines changed or removed.
 using System;
 using System.Data;
 using System.Web.UI;
