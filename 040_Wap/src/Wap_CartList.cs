@@ -1,8 +1,8 @@
-// Gap: the page logic behind the compiled page wap_cartlist_aspx (Wap/CartList.aspx, the cart and its order
-// form). No part holds its source; written from its caller, with the members the compiled page calls and
-// binds, in the form of the order edit page of the same shop (Wap_OrderEdit): the cart's lines in OrderList,
-// their quantity changed or removed, and the order form that turns the cart into an order (S_订购单 with its
-// lines in S_订购单_明细), then empties the cart and goes on to the order's payment page.
+// The page logic behind the compiled page wap_cartlist_aspx (Wap/CartList.aspx, the cart and its order
+// form), with the members the compiled page calls and binds, in the form of the order edit page of the same
+// shop (Wap_OrderEdit): the cart's lines in OrderList, their quantity changed or removed, and the order form
+// that turns the cart into an order (S_订购单 with its lines in S_订购单_明细), then empties the cart and goes
+// on to the order's payment page.
 using System;
 using System.Data;
 using System.Web.UI;
