@@ -31,21 +31,21 @@ public class Wap_CartList : FunClass
         ChkWapLogin();
         if (!IsPostBack)
         {
-            DataRow dr1 = RunDataRow("Select 免运费金额 From 销售设置 Where ID=1");
-            if (StrToFloat(dr1["免运费金额"], 0) > 0)
+            DataRow settings = RunDataRow("Select 免运费金额 From 销售设置 Where ID=1");
+            if (StrToFloat(settings["免运费金额"], 0) > 0)
             {
-                lb免运费金额.Text = "订单满(" + dr1["免运费金额"] + ")元免运费！";
-                lb免运费金额.ToolTip = dr1["免运费金额"].ToString();
+                lb免运费金额.Text = "订单满(" + settings["免运费金额"] + ")元免运费！";
+                lb免运费金额.ToolTip = settings["免运费金额"].ToString();
             }
             tbCo.Text = Convert.ToString(Session["公司"]);
             tbMan.Text = Convert.ToString(Session["姓名"]);
             tbTel.Text = Convert.ToString(Session["电话"]);
             tbAddr.Text = Convert.ToString(Session["地址"]);
             ddlEMS.Items.Clear();
-            foreach (DataRow m in RunDataTable("Select * From 配送方式 Order By ID").Rows)
+            foreach (DataRow ems in RunDataTable("Select * From 配送方式 Order By ID").Rows)
             {
-                ddlEMS.Items.Add(new ListItem(m["配送方式"].ToString() + " " + StrToFloat(m["运费"], 0).ToString("F2"), m["ID"].ToString()));
-                if (Convert.ToString(Session["默认物流"]) == m["配送方式"].ToString())
+                ddlEMS.Items.Add(new ListItem(ems["配送方式"].ToString() + " " + StrToFloat(ems["运费"], 0).ToString("F2"), ems["ID"].ToString()));
+                if (Convert.ToString(Session["默认物流"]) == ems["配送方式"].ToString())
                 {
                     ddlEMS.SelectedIndex = ddlEMS.Items.Count - 1;
                 }
@@ -188,11 +188,11 @@ public static class ShopCart
             p.MsgBox("购物车中没有商品，订单不能为空！");
             return;
         }
-        foreach (DataRow d in dt.Rows)
+        foreach (DataRow item in dt.Rows)
         {
-            if (Convert.ToString(p.Session["缺货处理"]) == "0" && FunClass.StrToFloat(d["库存数"], 0) < FunClass.StrToFloat(d["数量"], 0))
+            if (Convert.ToString(p.Session["缺货处理"]) == "0" && FunClass.StrToFloat(item["库存数"], 0) < FunClass.StrToFloat(item["数量"], 0))
             {
-                p.MsgBox(d["商品名称"] + "库存不足，无法订购！");
+                p.MsgBox(item["商品名称"] + "库存不足，无法订购！");
                 return;
             }
         }
@@ -200,25 +200,25 @@ public static class ShopCart
         string date = FunClass.GetDate();
         float sn = 0, money = 0;
         string company = Convert.ToString(p.Session["公司"]);
-        foreach (DataRow d in dt.Rows)
+        foreach (DataRow item in dt.Rows)
         {
             DataRow line = p.RunDataTable("Select * From S_订购单_明细 Where ID=0").NewRow();
             line["订单号"] = orderNo;
-            line["商品编号"] = d["商品编号"];
-            line["商品名称"] = d["商品名称"];
-            line["规格"] = d["规格"];
-            line["仓库"] = d["仓库"];
-            line["单位"] = d["计量单位"];
-            line["数量"] = FunClass.StrToFloat(d["数量"], 0);
-            line["销售价"] = FunClass.StrToFloat(d["价格"], 0);
+            line["商品编号"] = item["商品编号"];
+            line["商品名称"] = item["商品名称"];
+            line["规格"] = item["规格"];
+            line["仓库"] = item["仓库"];
+            line["单位"] = item["计量单位"];
+            line["数量"] = FunClass.StrToFloat(item["数量"], 0);
+            line["销售价"] = FunClass.StrToFloat(item["价格"], 0);
             line["折扣"] = 1;
-            line["合计"] = FunClass.StrToFloat(d["合计金额"], 0);
-            line["成本价"] = FunClass.StrToFloat(d["成本价"], 0);
+            line["合计"] = FunClass.StrToFloat(item["合计金额"], 0);
+            line["成本价"] = FunClass.StrToFloat(item["成本价"], 0);
             line["客户"] = company;
             line["日期"] = date;
             p.RunDataAdapterInsert("Select * From S_订购单_明细 Where ID=0", line);
-            sn += FunClass.StrToFloat(d["数量"], 0);
-            money += FunClass.StrToFloat(d["合计金额"], 0);
+            sn += FunClass.StrToFloat(item["数量"], 0);
+            money += FunClass.StrToFloat(item["合计金额"], 0);
         }
         DataRow ems = p.RunDataRow("Select 运费,配送方式 From 配送方式 Where ID=" + FunClass.StrToInt(emsID));
         float freight = ems == null ? 0 : FunClass.StrToFloat(ems["运费"], 0);
