@@ -8,7 +8,7 @@ public partial class Stat_BmStat
     protected global::System.Web.UI.WebControls.TextBox tbBeginDate;
     protected global::System.Web.UI.WebControls.TextBox tbEndDate;
 
-    // Gap: called first by GvData_RowDataBound, which then sets the rows' hover scripts itself.
+    // Called first by GvData_RowDataBound, which then sets the rows' hover scripts itself; adds nothing.
     protected void DataBindMouseOverStyle(object sender, System.Web.UI.WebControls.GridViewRowEventArgs e)
     {
     }

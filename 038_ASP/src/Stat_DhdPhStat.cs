@@ -4,8 +4,8 @@ using System.Data.OleDb;
 using System.Web.UI.WebControls;
 
 /// <summary>
-/// Gap: the page logic behind the compiled page stat_dhdphstat_aspx (~/Stat/DhdPhStat.aspx, 商品配货中心),
-/// written from its callers: the controls it builds, its handlers and its grid's columns. The lines
+/// The page logic behind the compiled page stat_dhdphstat_aspx (~/Stat/DhdPhStat.aspx, 商品配货中心),
+/// with the controls the compiled page builds, the handlers it calls and its grid's columns. The lines
 /// of the orders (S_订购单_明细) in the chosen states, dates, warehouse, supplier and client, with
 /// their count and total; the Excel button exports them.
 /// </summary>

@@ -4,8 +4,8 @@ using System.Data.OleDb;
 using System.Web.UI.WebControls;
 
 /// <summary>
-/// Gap: the page logic behind the compiled page stat_sellstat_aspx (~/Stat/SellStat.aspx, 销售统计),
-/// written from its callers: the controls it builds, its handlers and its grid's columns. The sales
+/// The page logic behind the compiled page stat_sellstat_aspx (~/Stat/SellStat.aspx, 销售统计),
+/// with the controls the compiled page builds, the handlers it calls and its grid's columns. The sales
 /// orders (S_销售单) of the dates, client and handler chosen, with their count, sales, cost and profit
 /// (the amount less the order's 费用 and its lines' 成本价 × 数量); the Excel button exports them.
 /// (037's SellStat.aspx.cs is the purchase page, Stat_BuyStat.)
