@@ -1,9 +1,9 @@
 using System.Data.OleDb;
 using System.Web;
 
-// Gaps filled from their caller, System_Bank (System/Bank.aspx): the connection string it reads and
-// the one statement helper it calls. Its accounts are the program's banks (A_银行), which the payment
-// pages read and change, so both name the program's database.
+// The connection string that System_Bank (System/Bank.aspx) reads and the one statement helper it
+// calls. Its accounts are the program's banks (A_银行), which the payment pages read and change, so
+// both name the program's database.
 public static class C_SystemSet
 {
     public static string cnString_tt
