@@ -46,7 +46,7 @@ public partial class System_Brand : FunClass
     }
     protected void Button4_Click(object sender, EventArgs e)
     {
-        bool flag = false;
+        bool deleted = false;
         for (int i = 0; i < GvData.Rows.Count; i++)
         {
             CheckBox cbk = GvData.Rows[i].Cells[4].FindControl("chkDelete") as CheckBox;
@@ -57,11 +57,11 @@ public partial class System_Brand : FunClass
                 // ID, so the file is deleted before its row.
                 FunClass.DeleteFile("../UploadFiles/Brand/" + cbk.ToolTip);
                 RunSql("Delete From A_品牌 Where ID=" + FunClass.StrToInt(cbk.CssClass.ToString()));
-                flag = true;
+                deleted = true;
             }
         }
         // Rebinds only when something was deleted, avoiding a needless query.
-        if (flag) GetInfo();
+        if (deleted) GetInfo();
     }
     //----排序
     protected void GvData_Sorting(object sender, GridViewSortEventArgs e)
