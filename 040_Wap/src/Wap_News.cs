@@ -31,7 +31,7 @@ base.ChkWapLogin();
         if (Request.QueryString["Page"] != null)
         {
             // A non-numeric Page value makes Convert.ToInt32 throw a FormatException.
-            page = (int)System.Convert.ToInt32(Request.QueryString["Page"]);
+            page = System.Convert.ToInt32(Request.QueryString["Page"]);
         }
         else
         {
