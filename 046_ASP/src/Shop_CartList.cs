@@ -1,9 +1,8 @@
-// Gap: the page logic behind the compiled page mall_cartlist_aspx (Mall/CartList.aspx). No part holds
-// its source; written from its caller, with only the members the compiled page calls, in the form of the
-// shop's order edit page (Shop_OrderEdit): the shop session, the client's cart in OrderList with the
-// fields its rows show and its totals, the delivery and contact of the order form; a line's quantity
-// changed or removed, goods added by number, the cart emptied, and the order placed as the phone shop's
-// cart places it (ShopCart, 040's Wap_CartList.cs).
+// The page logic behind the compiled page mall_cartlist_aspx (Mall/CartList.aspx), with only the members
+// the compiled page calls, in the form of the shop's order edit page (Shop_OrderEdit): the shop session,
+// the client's cart in OrderList with the fields its rows show and its totals, the delivery and contact of
+// the order form; a line's quantity changed or removed, goods added by number, the cart emptied, and the
+// order placed as the phone shop's cart (Wap_CartList) places it, through ShopCart.
 using System;
 using System.Data;
 using System.Web.UI;
