@@ -1,8 +1,8 @@
 using System.Web;
 
-// Gaps filled from their caller, LinkButton2_Click of this page: the members it calls before and
-// after a search (the saved export query is dropped; the two export links are pointed at the
-// statement pages Money/BuyDuiZhangExcel.aspx and BuyDuiZhangExcelMx.aspx for the searched range).
+// The members that LinkButton2_Click of this page calls before and after a search (the saved export
+// query is dropped; the two export links are pointed at the statement pages Money/BuyDuiZhangExcel.aspx
+// and BuyDuiZhangExcelMx.aspx for the searched range).
 public partial class Money_FenXiDuiZhang
 {
     private void CleanSession()

@@ -5,8 +5,8 @@ using System.IO;
 using System.Web;
 using System.Web.UI;
 
-// Gaps filled from their caller, Money_FenXiDuiZhang (Money/BuyDuiZhang.aspx), which reads its
-// purchase statements from a SQL Server database: the query helper and the export helpers it calls.
+// The query helper and the export helpers that Money_FenXiDuiZhang (Money/BuyDuiZhang.aspx) calls; it
+// reads its purchase statements from a SQL Server database.
 public static class DbHelperSQL
 {
     public static DataSet Query(string sql)

@@ -1,7 +1,7 @@
 using System;
 using System.Web.UI.HtmlControls;
 
-// Gap filled from its caller: the page logic behind the compiled page
+// The page logic behind the compiled page
 // ASP.money_buyduizhangexcelmx_aspx (Money/BuyDuiZhangExcelMx.aspx), which renders the statement
 // lines itself and uses only form1 and the staff login, as Money_FenXiDuiZhangExcel does.
 public class Product_FenXiDuiZhangExcelMx : FunClass
