@@ -111,10 +111,10 @@ public partial class Shop_OrderHbDd : FunClass
             }
             else
             {
-                float jine2 = StrToFloat(dr["合计2"].ToString(), 0);
-                string strSql2 = "Insert Into S_订购单_明细 (订单号,商品编号,商品名称,规格,仓库,单位,数量,销售价,折扣,合计,成本价,客户,日期) values ('{0}','{1}','{2}','{3}','{4}','{5}',{6},{7},{8},{9},{10},'{11}','{12}')";
-                strSql2 = string.Format(strSql2, jdrCode, SqlText(Convert.ToString(dr["商品编号"])), SqlText(Convert.ToString(dr["商品名称2"])), SqlText(Convert.ToString(dr["规格2"])), SqlText(Convert.ToString(dr["仓库"])), SqlText(Convert.ToString(dr["单位2"])), dr["数量2"], dr["销售价2"], zk, jine2, StrToFloat(Convert.ToString(dr["成本价2"]), 0), SqlText(tbCo.Text), GetDate());
-                RunSql(strSql2);
+                float jine = StrToFloat(dr["合计2"].ToString(), 0);
+                string strSql = "Insert Into S_订购单_明细 (订单号,商品编号,商品名称,规格,仓库,单位,数量,销售价,折扣,合计,成本价,客户,日期) values ('{0}','{1}','{2}','{3}','{4}','{5}',{6},{7},{8},{9},{10},'{11}','{12}')";
+                strSql = string.Format(strSql, jdrCode, SqlText(Convert.ToString(dr["商品编号"])), SqlText(Convert.ToString(dr["商品名称2"])), SqlText(Convert.ToString(dr["规格2"])), SqlText(Convert.ToString(dr["仓库"])), SqlText(Convert.ToString(dr["单位2"])), dr["数量2"], dr["销售价2"], zk, jine, StrToFloat(Convert.ToString(dr["成本价2"]), 0), SqlText(tbCo.Text), GetDate());
+                RunSql(strSql);
             }
         }
 
