@@ -188,7 +188,7 @@ public class Part045Tests
         Assert.Contains(file.Root.Elements("Item"), e => (string)e.Attribute("Text") == "批发&零售");
     }
 
-    // Issue 32 (C2): the goods picker, the express-order shipping and the order merge.
+    // The goods picker, the express-order shipping and the order merge.
     [Fact]
     public void GoodsPickedWithNoClientChosenKeepTheListPrice()
     {
