@@ -17,8 +17,8 @@ public class Part046Tests
         return b;
     }
 
-    // Mall pages register the Mall header and footer (Mall/Top.ascx, Mall/End.ascx) of part 011. Until
-    // that part is in the build, the test gives the site copy empty ones.
+    // Mall pages register the Mall header and footer (Mall/Top.ascx, Mall/End.ascx); where the site copy
+    // lacks one, the test gives it an empty one.
     static void MallControls(SiteFixture site)
     {
         foreach (var name in new[] { "Top", "End" })
