@@ -179,11 +179,11 @@ public class Part045Tests
         b.Post("System/ClientTree.aspx", new() { ["tbTree1Name"] = "批发&零售", ["tbTree1Order"] = "1", ["Button1"] = "Button1" });
         b.Get("Client/GysAdd.aspx");
         b.Post("Client/GysAdd.aspx", new() { ["tbCoName"] = "C1供应商", ["tbName"] = "赵一", ["tbUserName"] = "gysc1", ["tbPassWord"] = "123456", ["ddlCk"] = "总仓", ["Button1"] = " 保 存 " });
-        var g = new Browser(site);
-        g.Post("MallGysLogin.aspx", new() { ["tbUserName"] = "gysc1", ["tbPassWord"] = "123456", ["tbCode"] = g.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
-        g.Get("Gys/SellOrder.aspx"); // writes the group file, then reads it back
-        Assert.Equal(System.Net.HttpStatusCode.OK, g.Response.StatusCode);
-        Assert.Contains("lbOrderCount", g.Html);
+        var supplier = new Browser(site);
+        supplier.Post("MallGysLogin.aspx", new() { ["tbUserName"] = "gysc1", ["tbPassWord"] = "123456", ["tbCode"] = supplier.CheckCode(), ["ImageButton1.x"] = "5", ["ImageButton1.y"] = "5" });
+        supplier.Get("Gys/SellOrder.aspx"); // writes the group file, then reads it back
+        Assert.Equal(System.Net.HttpStatusCode.OK, supplier.Response.StatusCode);
+        Assert.Contains("lbOrderCount", supplier.Html);
         var file = System.Xml.Linq.XDocument.Load(Path.Combine(site.Site, "UploadFiles", "ClientTree.xml"));
         Assert.Contains(file.Root.Elements("Item"), e => (string)e.Attribute("Text") == "批发&零售");
     }
