@@ -156,8 +156,8 @@ public class Gys_Index : FunClass, System.Web.SessionState.IRequiresSessionState
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int iDBindCount = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if (e.Row.DataItemIndex <= iDBindCount && e.Row.DataItemIndex >= iDBindCount - Convert.ToInt16(Session["PageSize"]))
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"]))
             {
                 LinkButton lbt = e.Row.Cells[10].FindControl("lbState") as LinkButton;
                 if (Convert.ToBoolean(lbt.CommandName) == true)

@@ -158,8 +158,8 @@ public partial class Product_Buy : FunClass
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int sqlIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if (e.Row.DataItemIndex <= sqlIndex && e.Row.DataItemIndex >= sqlIndex - Convert.ToInt16(Session["PageSize"]))
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"]))
             {
                 ImageButton menuEdit = e.Row.Cells[9].FindControl("buttState") as ImageButton;
                 if (e.Row.Cells[14].Text == "0")

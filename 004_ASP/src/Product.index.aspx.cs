@@ -171,8 +171,8 @@ public class Product_Index : FunClass, System.Web.SessionState.IRequiresSessionS
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int d = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if (e.Row.DataItemIndex <= d && e.Row.DataItemIndex >= d - Convert.ToInt16(Session["PageSize"]))
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"]))
             {
                 LinkButton lb = e.Row.Cells[10].FindControl("lbState") as LinkButton;
                 if (Convert.ToBoolean(lb.CommandName))

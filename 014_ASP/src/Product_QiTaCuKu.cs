@@ -77,8 +77,8 @@ public partial class Product_QiTaCuKu : FunClass
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int dr = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if (e.Row.DataItemIndex <= dr && e.Row.DataItemIndex >= dr - Convert.ToInt16(Session["PageSize"]))
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"]))
             {
                 ImageButton bt = e.Row.Cells[2].FindControl("buttState") as ImageButton;
                 if (bt.CommandArgument == "0")

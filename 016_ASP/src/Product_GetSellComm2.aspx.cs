@@ -131,8 +131,8 @@ public partial class Product_GetSellComm2 : FunClass
         {
             // Bounds for the rows on the current 10-row page. On page 0, Sq = 9 and the range is
             // -1..9. On page 2, it is 19..29.
-            int Sq = (GvData.PageIndex + 1) * 10 - 1;
-            if (e.Row.DataItemIndex <= Sq && e.Row.DataItemIndex >= Sq - 10)
+            int lastRowIndex = (GvData.PageIndex + 1) * 10 - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - 10)
             {
                 ImageButton ibSetProd = e.Row.Cells[7].FindControl("ibSetProd") as ImageButton;
                 // Stores the row's position on the page so ibSetProd_Click can find the row and

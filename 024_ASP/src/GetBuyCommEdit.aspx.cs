@@ -124,9 +124,9 @@ public partial class Product_GetBuyCommEdit : FunClass
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
             //绑定颜色分类
-            int index = (GvData.PageIndex + 1) * 10 - 1;
+            int lastRowIndex = (GvData.PageIndex + 1) * 10 - 1;
 
-            if ((e.Row.DataItemIndex <= index) && (e.Row.DataItemIndex >= (index - 10)))
+            if ((e.Row.DataItemIndex <= lastRowIndex) && (e.Row.DataItemIndex >= (lastRowIndex - 10)))
             {
                 // A cell with no value renders as "&nbsp;", so such a row gets no entries in its
                 // colour list.

@@ -143,8 +143,8 @@ public partial class Product_Sell : FunClass
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int PageMax = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if (e.Row.DataItemIndex <= PageMax && e.Row.DataItemIndex >= PageMax - Convert.ToInt16(Session["PageSize"]))
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"]))
             {
                 ImageButton btn1 = e.Row.Cells[9].FindControl("buttState") as ImageButton;
                 if (btn1.CommandArgument == "0")

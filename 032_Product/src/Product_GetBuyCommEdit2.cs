@@ -186,8 +186,8 @@ public class Product_GetBuyCommEdit2 : FunClass, System.Web.SessionState.IRequir
         {
             // MaxId is the last row index on a page of 10, e.g. page 0 gives 9 and page 2 gives
             // 29; the check below accepts indexes from MaxId - 10 to MaxId.
-            int MaxId = (GvData.PageIndex + 1) * 10 - 1;
-            if (e.Row.DataItemIndex <= MaxId && e.Row.DataItemIndex >= (MaxId - 10))
+            int lastRowIndex = (GvData.PageIndex + 1) * 10 - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= (lastRowIndex - 10))
             {
                 if (Convert.ToBoolean(Session["ShowCpjg"]) == false)
                 {

@@ -155,9 +155,9 @@ public partial class Product_GetQiTaCuKuEdit : FunClass
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
             //获取分页后当页的末行索引
-            int PageRowIndex = (GvData.PageIndex + 1) * 10 - 1;
+            int lastRowIndex = (GvData.PageIndex + 1) * 10 - 1;
 
-            if (e.Row.DataItemIndex <= PageRowIndex && e.Row.DataItemIndex >= PageRowIndex - 10) //注：当为DataRow时，RowIndex获取的不正确，要用DataItemIndex获取
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - 10) //注：当为DataRow时，RowIndex获取的不正确，要用DataItemIndex获取
             {
                 if (!Convert.ToBoolean(Session["ShowCpjg"]))
                 {

@@ -202,8 +202,8 @@ public class Shop_GetSellCommTh : FunClass, System.Web.SessionState.IRequiresSes
         {
             #region 绑定GridView
 
-            int srow = (GvData.PageIndex + 1) * 10 - 1;
-            if (e.Row.DataItemIndex <= srow && e.Row.DataItemIndex >= srow - 10)
+            int lastRowIndex = (GvData.PageIndex + 1) * 10 - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - 10)
             {
                 ImageButton ibSetProd = e.Row.Cells[7].FindControl("ibSetProd") as ImageButton;
                 ibSetProd.CommandName = e.Row.RowIndex.ToString();              

@@ -111,8 +111,8 @@ public partial class Shop_GetComm : FunClass
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int rowNo = (GvData.PageIndex + 1) * 10 - 1;
-            if (e.Row.DataItemIndex <= rowNo && e.Row.DataItemIndex >= rowNo - 10)
+            int lastRowIndex = (GvData.PageIndex + 1) * 10 - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - 10)
             {
                 string ss = Session["SelectCp"].ToString();
                 string[] aa = ss.Split(Convert.ToChar("|"));

@@ -146,8 +146,8 @@ public partial class Shop_OrderKdd : FunClass
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int p = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if (e.Row.DataItemIndex <= p && e.Row.DataItemIndex >= p - Convert.ToInt16(Session["PageSize"]))
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"]))
             {
                 TextBox tbKddh = e.Row.Cells[8].FindControl("tbKddh") as TextBox;
                 DropDownList ddlEms = e.Row.Cells[8].FindControl("ddlEms") as DropDownList;

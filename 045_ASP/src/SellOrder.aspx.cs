@@ -167,8 +167,8 @@ public partial class Shop_SellOrder : FunClass
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int ibFenYe = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if (e.Row.DataItemIndex <= ibFenYe && e.Row.DataItemIndex >= ibFenYe - Convert.ToInt16(Session["PageSize"]))
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"]))
             {
                 //财务审核
                 ImageButton lbCwShenhe = (ImageButton)e.Row.Cells[9].FindControl("buttCwState");

@@ -96,11 +96,11 @@ public partial class Money_FenXiDuiZhangYj : FunClass
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int index = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if (e.Row.DataItemIndex <= index)
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex)
             {
                 int index0 = e.Row.DataItemIndex;
-                int index1 = index - Convert.ToInt16(Session["PageSize"]);
+                int index1 = lastRowIndex - Convert.ToInt16(Session["PageSize"]);
             }
         }
     }

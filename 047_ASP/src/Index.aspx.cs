@@ -198,8 +198,8 @@ public partial class Money_Index : FunClass
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            int bound = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
-            if (e.Row.DataItemIndex <= bound && e.Row.DataItemIndex >= bound - Convert.ToInt16(Session["PageSize"]))
+            int lastRowIndex = (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1;
+            if (e.Row.DataItemIndex <= lastRowIndex && e.Row.DataItemIndex >= lastRowIndex - Convert.ToInt16(Session["PageSize"]))
             {
                 HyperLink hlPz = e.Row.Cells[2].FindControl("hlPz") as HyperLink;
                 if (hlPz.ToolTip == "")
