@@ -112,33 +112,33 @@ public partial class Client_Edit : FunClass
 				}
 			}
 		}
-		DataRow row8=RunDataTable("Select * From Client Where ID="+ClientId()).Rows[0];
-		this.tbCoName.Text=row8["公司"].ToString();
-		this.hdCoName.Value=row8["公司"].ToString();
-		this.tbName.Text=row8["姓名"].ToString();
-		this.tbTel.Text=row8["电话"].ToString();
-		this.tbMoveTel.Text=row8["手机"].ToString();
-		this.tbFax.Text=row8["传真"].ToString();
-		this.tbMail.Text=row8["邮件"].ToString();
-		this.tbAddr.Text=row8["地址"].ToString();
-		this.tbWebUrl.Text=row8["网址"].ToString();
-		this.tbMome.Text=row8["备注"].ToString();
-		this.tbQQ.Text=row8["QQ"].ToString();
-		this.tbWang.Text=row8["旺旺"].ToString();
-		this.ddlHydj.Text=row8["会员等级"].ToString();
-		this.ddlGroup.SelectedValue=row8["分组"].ToString();
-		this.tbUserName.Text=row8["用户名"].ToString();
-		this.tbPassWord.Text=row8["密码"].ToString();
-		this.tbLjxf.Text=row8["累计消费"].ToString();
-		this.tbYck.Text=row8["预存款"].ToString();
-		this.tbHyjf.Text=row8["会员积分"].ToString();
-		this.ddlUser.SelectedValue=row8["经手人"].ToString();
-		this.ddlBm.SelectedValue=row8["部门"].ToString();
-		this.ddlCk.SelectedValue=row8["仓库"].ToString();
-		this.登陆次数.Text=row8["登陆次数"].ToString();
-		this.最近登陆.Text=row8["上次登陆"].ToString();
-		this.ddlEMS.SelectedValue = row8["默认物流"].ToString();
-		this.tbCo.Text = row8["推荐人"].ToString();
+		DataRow client=RunDataTable("Select * From Client Where ID="+ClientId()).Rows[0];
+		this.tbCoName.Text=client["公司"].ToString();
+		this.hdCoName.Value=client["公司"].ToString();
+		this.tbName.Text=client["姓名"].ToString();
+		this.tbTel.Text=client["电话"].ToString();
+		this.tbMoveTel.Text=client["手机"].ToString();
+		this.tbFax.Text=client["传真"].ToString();
+		this.tbMail.Text=client["邮件"].ToString();
+		this.tbAddr.Text=client["地址"].ToString();
+		this.tbWebUrl.Text=client["网址"].ToString();
+		this.tbMome.Text=client["备注"].ToString();
+		this.tbQQ.Text=client["QQ"].ToString();
+		this.tbWang.Text=client["旺旺"].ToString();
+		this.ddlHydj.Text=client["会员等级"].ToString();
+		this.ddlGroup.SelectedValue=client["分组"].ToString();
+		this.tbUserName.Text=client["用户名"].ToString();
+		this.tbPassWord.Text=client["密码"].ToString();
+		this.tbLjxf.Text=client["累计消费"].ToString();
+		this.tbYck.Text=client["预存款"].ToString();
+		this.tbHyjf.Text=client["会员积分"].ToString();
+		this.ddlUser.SelectedValue=client["经手人"].ToString();
+		this.ddlBm.SelectedValue=client["部门"].ToString();
+		this.ddlCk.SelectedValue=client["仓库"].ToString();
+		this.登陆次数.Text=client["登陆次数"].ToString();
+		this.最近登陆.Text=client["上次登陆"].ToString();
+		this.ddlEMS.SelectedValue = client["默认物流"].ToString();
+		this.tbCo.Text = client["推荐人"].ToString();
 	}
 
 	protected void Button1_Click(object sender,EventArgs e)
