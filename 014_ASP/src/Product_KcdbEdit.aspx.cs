@@ -73,13 +73,13 @@ public partial class Product_KcdbEdit : FunClass
         {
             MyWidth = "100%";
         }
-        float OrderPrice = 0;		//累计合计变量
+        float OrderCount = 0;		//累计合计变量
         for (int i = 0; i < OrderList.Items.Count; i++)
         {
             string Sn = ((TextBox)OrderList.Items[i].Controls[3].FindControl("tbSn")).Text;
-            OrderPrice = OrderPrice + StrToFloat(Sn, 0);
+            OrderCount = OrderCount + StrToFloat(Sn, 0);
         }
-        lbOrderCount.Text = OrderPrice.ToString();
+        lbOrderCount.Text = OrderCount.ToString();
     }
     protected void ibEdit_Click(object sender, EventArgs e)
     {
