@@ -192,19 +192,19 @@ public class Part045Tests
     [Fact]
     public void GoodsPickedWithNoClientChosenKeepTheListPrice()
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 成本价格, 库存数) VALUES ('C2-P1', '无客户水杯', '个', 'C2仓', 3, 1, 50)");
-        var page = "ShopAdmin/GetXsComm.aspx?CK=" + Uri.EscapeDataString("C2仓") + "&OrderNo=C2-DD";
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 成本价格, 库存数) VALUES ('M45-P1', '无客户水杯', '个', 'M45仓', 3, 1, 50)");
+        var page = "ShopAdmin/GetXsComm.aspx?CK=" + Uri.EscapeDataString("M45仓") + "&OrderNo=M45-DD";
         var b = Staff(site);
         b.Get(page);
         b.Post(page, new() { ["hdCo"] = "", ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
-        Assert.Equal(3.0, site.Scalar("SELECT 销售价 FROM S_订购单_明细 WHERE 订单号='C2-DD'"));
+        Assert.Equal(3.0, site.Scalar("SELECT 销售价 FROM S_订购单_明细 WHERE 订单号='M45-DD'"));
     }
 
     [Fact]
     public void SortingThePickersSearchResultsKeepsTheSearch()
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 库存数) VALUES ('C2-S1', '排序水杯', '个', 'C2排序仓', 3, 5), ('C2-S2', '排序茶壶', '个', 'C2排序仓', 9, 5)");
-        var page = "ShopAdmin/GetXsComm.aspx?CK=" + Uri.EscapeDataString("C2排序仓") + "&OrderNo=C2-PX";
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 销售价格, 库存数) VALUES ('M45-S1', '排序水杯', '个', 'M45排序仓', 3, 5), ('M45-S2', '排序茶壶', '个', 'M45排序仓', 9, 5)");
+        var page = "ShopAdmin/GetXsComm.aspx?CK=" + Uri.EscapeDataString("M45排序仓") + "&OrderNo=M45-PX";
         var b = Staff(site);
         b.Get(page);
         b.Post(page, new() { ["tbKey"] = "水杯", ["__EVENTTARGET"] = "LinkButton2" });
@@ -216,22 +216,22 @@ public class Part045Tests
     [Fact]
     public void ShippingAKitWhosePartIsShortIsRefused()
     {
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 库存数, 组装) VALUES ('C2-KIT', '快递礼包', '套', '快递仓', 10, 1), ('C2-KITP', '快递礼包件', '个', '快递仓', 1, 0)");
-        site.Exec("INSERT INTO S_商品组装 (商品ID, 数量, 商品编号, 商品名称) SELECT ID, 2, 'C2-KITP', '快递礼包件' FROM S_商品库存 WHERE 商品编号='C2-KIT'");
-        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态, State) VALUES ('KDD-C2', '2026-06-05 10:00:00', '礼包单客户', '已审核', 0)");
-        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 商品名称, 仓库, 单位, 数量) VALUES ('KDD-C2', 'C2-KIT', '快递礼包', '快递仓', '套', 1)");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 库存数, 组装) VALUES ('M45-KIT', '快递礼包', '套', '快递仓', 10, 1), ('M45-KITP', '快递礼包件', '个', '快递仓', 1, 0)");
+        site.Exec("INSERT INTO S_商品组装 (商品ID, 数量, 商品编号, 商品名称) SELECT ID, 2, 'M45-KITP', '快递礼包件' FROM S_商品库存 WHERE 商品编号='M45-KIT'");
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态, State) VALUES ('KDD-M45', '2026-06-05 10:00:00', '礼包单客户', '已审核', 0)");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 商品名称, 仓库, 单位, 数量) VALUES ('KDD-M45', 'M45-KIT', '快递礼包', '快递仓', '套', 1)");
         site.Exec("UPDATE A_企业信息 SET 负库存数=1 WHERE ID=1"); // stock may not go below zero
         try
         {
             var b = Staff(site);
             ListKdd(b, "礼包单客户");
-            var ship = RowField(b.Html, "KDD-C2", "buttState");
+            var ship = RowField(b.Html, "KDD-M45", "buttState");
             b.Post("ShopAdmin/OrderKdd.aspx", new() { [ship + ".x"] = "1", [ship + ".y"] = "1" });
             Assert.Contains("出库失败", b.Html); // 2 parts needed, 1 in stock
         }
         finally { site.Exec("UPDATE A_企业信息 SET 负库存数=0 WHERE ID=1"); }
-        Assert.Equal(1.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='C2-KITP'"));
-        Assert.Equal(0L, site.Scalar("SELECT State FROM S_订购单 WHERE 订单号='KDD-C2'"));
+        Assert.Equal(1.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='M45-KITP'"));
+        Assert.Equal(0L, site.Scalar("SELECT State FROM S_订购单 WHERE 订单号='KDD-M45'"));
     }
 
     static string Merge(SiteFixture site, Browser b, string client)
@@ -244,11 +244,11 @@ public class Part045Tests
     [Fact]
     public void MergingKeepsEachLinesPrice()
     {
-        site.Exec("INSERT INTO Client (公司, 用户名) VALUES ('C2价客户', 'c2jia')");
-        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 成本价格, 销售价格) VALUES ('C2-HP', '合并螺母', '个', '总仓', 1, 2)");
-        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态) VALUES ('C2J-1', '2026-06-01 10:00:00', 'C2价客户', '待处理'), ('C2J-2', '2026-06-02 10:00:00', 'C2价客户', '待处理')");
-        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 仓库, 数量, 销售价, 折扣, 合计) VALUES ('C2J-1', 'C2-HP', '总仓', 10, 2, 1, 20), ('C2J-2', 'C2-HP', '总仓', 5, 3, 1, 15)");
-        var merged = Merge(site, Staff(site), "C2价客户");
+        site.Exec("INSERT INTO Client (公司, 用户名) VALUES ('M45价客户', 'c2jia')");
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 仓库, 成本价格, 销售价格) VALUES ('M45-HP', '合并螺母', '个', '总仓', 1, 2)");
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态) VALUES ('M45J-1', '2026-06-01 10:00:00', 'M45价客户', '待处理'), ('M45J-2', '2026-06-02 10:00:00', 'M45价客户', '待处理')");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 仓库, 数量, 销售价, 折扣, 合计) VALUES ('M45J-1', 'M45-HP', '总仓', 10, 2, 1, 20), ('M45J-2', 'M45-HP', '总仓', 5, 3, 1, 15)");
+        var merged = Merge(site, Staff(site), "M45价客户");
         Assert.Equal(35.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", merged));
         Assert.Equal("10.0|2.0|20.0,5.0|3.0|15.0", site.Scalar("SELECT group_concat(数量 || '|' || 销售价 || '|' || 合计) FROM (SELECT * FROM S_订购单_明细 WHERE 订单号=$1 ORDER BY 销售价)", merged));
     }
@@ -256,10 +256,10 @@ public class Part045Tests
     [Fact]
     public void MergingKeepsALineWhoseGoodsLeftTheStockList()
     {
-        site.Exec("INSERT INTO Client (公司, 用户名) VALUES ('C2停售客户', 'c2ts')");
-        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态) VALUES ('C2T-1', '2026-06-01 10:00:00', 'C2停售客户', '待处理'), ('C2T-2', '2026-06-02 10:00:00', 'C2停售客户', '待处理')");
-        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 商品名称, 仓库, 单位, 数量, 销售价, 折扣, 合计) VALUES ('C2T-1', 'C2-GONE', '停售垫片', '总仓', '个', 4, 5, 1, 20), ('C2T-2', 'C2-GONE', '停售垫片', '总仓', '个', 2, 5, 1, 10)");
-        var merged = Merge(site, Staff(site), "C2停售客户");
+        site.Exec("INSERT INTO Client (公司, 用户名) VALUES ('M45停售客户', 'c2ts')");
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态) VALUES ('M45T-1', '2026-06-01 10:00:00', 'M45停售客户', '待处理'), ('M45T-2', '2026-06-02 10:00:00', 'M45停售客户', '待处理')");
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 商品名称, 仓库, 单位, 数量, 销售价, 折扣, 合计) VALUES ('M45T-1', 'M45-GONE', '停售垫片', '总仓', '个', 4, 5, 1, 20), ('M45T-2', 'M45-GONE', '停售垫片', '总仓', '个', 2, 5, 1, 10)");
+        var merged = Merge(site, Staff(site), "M45停售客户");
         Assert.Equal("停售垫片|6.0|30.0", site.Scalar("SELECT 商品名称 || '|' || 数量 || '|' || 合计 FROM S_订购单_明细 WHERE 订单号=$1", merged));
         Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", merged));
     }
@@ -269,18 +269,18 @@ public class Part045Tests
     {
         var admin = Staff(site);
         admin.Get("System/Bm.aspx");
-        admin.Post("System/Bm.aspx", new() { ["tbJndw"] = "C2部", ["btnAdd"] = " 添加 " });
+        admin.Post("System/Bm.aspx", new() { ["tbJndw"] = "M45部", ["btnAdd"] = " 添加 " });
         admin.Get("System/UserAdd.aspx");
-        admin.Post("System/UserAdd.aspx", new() { ["tbBH"] = "C2-045", ["tbName"] = "C2无合并权", ["tbPass"] = "123456", ["ddlBm"] = "C2部", ["Button1"] = "Button1" });
-        site.Exec("INSERT INTO Client (公司, 用户名) VALUES ('C2权客户', 'c2qx')");
-        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态) VALUES ('C2Q-1', '2026-06-01 10:00:00', 'C2权客户', '待处理'), ('C2Q-2', '2026-06-02 10:00:00', 'C2权客户', '待处理')");
-        var b = new Browser(site).Staff("C2无合并权");
-        Merge(site, b, "C2权客户");
+        admin.Post("System/UserAdd.aspx", new() { ["tbBH"] = "M45-045", ["tbName"] = "M45无合并权", ["tbPass"] = "123456", ["ddlBm"] = "M45部", ["Button1"] = "Button1" });
+        site.Exec("INSERT INTO Client (公司, 用户名) VALUES ('M45权客户', 'c2qx')");
+        site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态) VALUES ('M45Q-1', '2026-06-01 10:00:00', 'M45权客户', '待处理'), ('M45Q-2', '2026-06-02 10:00:00', 'M45权客户', '待处理')");
+        var b = new Browser(site).Staff("M45无合并权");
+        Merge(site, b, "M45权客户");
         Assert.Contains("没有使用权限", b.Html);
-        Assert.Equal(2L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号 IN ('C2Q-1', 'C2Q-2')"));
+        Assert.Equal(2L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号 IN ('M45Q-1', 'M45Q-2')"));
         b.Html = "";
-        b.Post("ShopAdmin/OrderKdd.aspx", new() { ["tbCo"] = "C2权客户", ["__EVENTTARGET"] = "LinkButton2" });
+        b.Post("ShopAdmin/OrderKdd.aspx", new() { ["tbCo"] = "M45权客户", ["__EVENTTARGET"] = "LinkButton2" });
         Assert.Contains("没有使用权限", b.Html);
-        Assert.DoesNotContain("C2Q-1", b.Html);
+        Assert.DoesNotContain("M45Q-1", b.Html);
     }
 }
