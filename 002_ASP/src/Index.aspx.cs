@@ -34,7 +34,7 @@ public partial class Gys_Index : Authority
         }
     }
     #region 自定义函数
-    void DataBind()
+    string Wheres()
     {
         string wheres = Class.Kong(Session["Where"]);
         if (tbKey.Text.Trim() != "Search" && ddlPp.SelectedValue.ToString() != "请选择" & ddlPp.Items[0].Text != "请选择") wheres += " and (商品编号 like '%" + tbKey.Text.Trim().Replace("'", "''") + "%' or 助记符 like '%" + tbKey.Text.Trim().Replace("'", "''") + "%' or 供应商 like '%" + tbKey.Text.Trim().Replace("'", "''") + "%')";
@@ -49,6 +49,12 @@ public partial class Gys_Index : Authority
             case "缺货商品": wheres += " and (库存数<=库存预警)"; break;
         }
         wheres += " and (仓库='" + ddlCk.SelectedValue.ToString().Replace("'", "''") + "')";
+        return wheres;
+    }
+
+    void DataBind()
+    {
+        string wheres = Wheres();
 
         string Sql = @"select ID,商品编号,商品名称,单位,库存数,计量单位,成本价格,销售价格,上架,点击量,缩略图,简图,备注,规格,仓库,(库存数*成本价格) as 成本小计,信息形式 from Lordelix_Product where (删除=0 or 删除 is null)  and " + wheres;
         string sortName = Class.Kong(Session["SortName"]);
@@ -200,19 +206,7 @@ public partial class Gys_Index : Authority
     #region 导出Excel
     protected void LinkButton7_Click(object sender, EventArgs e)
     {
-        string wheres = Class.Kong(Session["Where"]);
-        if (tbKey.Text.Trim() != "Search" && ddlPp.SelectedValue.ToString() != "请选择" & ddlPp.Items[0].Text != "请选择") wheres += " and (商品编号 like '%" + tbKey.Text.Trim().Replace("'", "''") + "%' or 助记符 like '%" + tbKey.Text.Trim().Replace("'", "''") + "%' or 供应商 like '%" + tbKey.Text.Trim().Replace("'", "''") + "%')";
-        switch (ddlType.SelectedValue.ToString())
-        {
-            case "上架商品": wheres += " and (上架=1)"; break;
-            case "下架商品": wheres += " and (上架=0)"; break;
-            case "推荐商品": wheres += " and (推荐=1)"; break;
-            case "促销商品": wheres += " and (促销=1)"; break;
-            case "新品上架": wheres += " and (新品=1)"; break;
-            case "积分礼品": wheres += " and (礼品=1)"; break;
-            case "缺货商品": wheres += " and (库存数<=库存预警)"; break;
-        }
-        wheres += " and (仓库='" + ddlCk.SelectedValue.ToString().Replace("'", "''") + "')";
+        string wheres = Wheres();
         string Sql = @"select ID,商品编号,商品名称,单位,库存数,计量单位,成本价格,销售价格,上架,点击量,缩略图,简图,备注,规格,仓库,(库存数*成本价格) as 成本小计 from Lordelix_Product where (删除=0 or 删除 is null)  and " + wheres;
         Sql += " order by ID desc";
         DataSet ds = Class.GetDataSet(Sql);
