@@ -33,7 +33,7 @@ public class Shop_OrderKuaiDi : FunClass
     protected void GetInfo()
     {
         lbOrderNo.Text = HttpUtility.HtmlEncode(Request["OrderNo"]);
-        DataRow MyRow = RunDataRow("Select * From S_订购单 Where 订单号='" + (Request["OrderNo"] ?? "").Replace("'", "''") + "'" );
+        DataRow MyRow = RunDataRow("Select * From S_订购单 Where 订单号='" + (Request["OrderNo"] ?? "").Replace("'", "''") + "' And 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "'" );
         if (MyRow == null)
         {
             MsgBoxUrl("访问错误，订单号不存在！", "OrderList.aspx");
