@@ -14,9 +14,9 @@ public partial class ShopAdmin_YunFei : FunClass
     {        
         //检查登职及权限///////////////////
         this.ChkBraveroLogin();
+        this.UserAuthorized("客户销售设置");
         if (!IsPostBack)
         {
-            this.UserAuthorized("客户销售设置");
             //授权检查//////////////
             string TextKeyltr = "";
             if (Request.Url.Query == "")

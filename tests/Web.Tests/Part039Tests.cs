@@ -118,6 +118,22 @@ public class Part039Tests
     }
 
     [Fact]
+    public void FreightMethodIsNotAddedByStaffWithoutTheSalesSettingsRight()
+    {
+        var admin = Staff(site);
+        admin.Get("System/Bm.aspx");
+        admin.Post("System/Bm.aspx", new() { ["tbJndw"] = "039运费部", ["btnAdd"] = " 添加 " });
+        admin.Get("System/UserAdd.aspx");
+        admin.Post("System/UserAdd.aspx", new() { ["tbBH"] = "E039", ["tbName"] = "039无设置权", ["tbPass"] = "123456", ["ddlBm"] = "039运费部", ["Button1"] = "Button1" });
+        var b = new Browser(site).Staff("039无设置权");
+        b.Html = "";
+        var before = (long)site.Scalar("SELECT COUNT(*) FROM 配送方式");
+        b.Post("ShopAdmin/YunFei.aspx", new() { ["__EVENTTARGET"] = "LinkButton3" });
+        Assert.Contains("没有使用权限", b.Html);
+        Assert.Equal(before, site.Scalar("SELECT COUNT(*) FROM 配送方式"));
+    }
+
+    [Fact]
     public void AdPicturesListByTabAndSaveTheirLinks()
     {
         site.Exec("INSERT INTO 广告图片 (图片, 链接, 类别, 说明) VALUES ('', '', 'pc', '电脑横幅039'), ('', '', 'wap', '手机横幅039')");
