@@ -9,6 +9,7 @@ public partial class Wap_GuanZhu : FunClass
     //加载
     protected void Page_Load(object sender, EventArgs e)
     {
+        ChkWapLogin();
         foreach (RepeaterItem item in OrderList.Items)
             ((ImageButton)item.FindControl("ibBuy")).Click += ibEdit_Click;
         if (!IsPostBack)
@@ -21,7 +22,6 @@ public partial class Wap_GuanZhu : FunClass
             }
             
 
-            ChkWapLogin();
             GetOrderList();
         }
     }

@@ -204,4 +204,17 @@ public class Part040Tests
         Assert.Contains("数量：5", html);
         Assert.Contains("金额：50.00", html);
     }
+
+    [Fact]
+    public void FavouritesPostedBackAfterTheLoginEndsAskForTheLoginAgain()
+    {
+        var id = Wap.NewGoods(site, "过期收藏商品", 9);
+        var client = Wap.NewMember(site, "wfavgone");
+        site.Exec("INSERT INTO 关注商品 (客户ID, 产品ID) VALUES ($1, $2)", client, id);
+        var page = Wap.Login(site, "wfavgone").Get("Wap/GuanZhu.aspx");
+        var b = Wap.Phone(site); // the same page sent from a browser whose login has ended
+        b.Html = page;
+        b.Post("Wap/GuanZhu.aspx", new() { ["__EVENTTARGET"] = "OrderList$ctl00$lbGz" });
+        Assert.Contains("会话过期，请重新登陆", b.Html);
+    }
 }
