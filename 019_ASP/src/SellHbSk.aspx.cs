@@ -12,10 +12,10 @@ public partial class Product_SellHbSk : FunClass
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        ChkBraveroLogin();
+        UserAuthorized("收款");
         if (!IsPostBack)
         {
-            ChkBraveroLogin();
-            UserAuthorized("收款");
             GetInfo();
             if (Request["Co"] != null)
             {

@@ -161,6 +161,23 @@ public class Part019Tests
         Assert.Equal(20.0, site.Scalar("SELECT 金额 FROM M_收付款 WHERE 订单号='HB19-1' AND 收付方式='销售收款'"));
     }
 
+    [Fact]
+    public void MergedReceiptIsNotBookedByStaffWithoutTheReceiptRight()
+    {
+        var admin = Staff(site);
+        admin.Get("System/Bm.aspx");
+        admin.Post("System/Bm.aspx", new() { ["tbJndw"] = "无收款部19", ["btnAdd"] = " 添加 " });
+        admin.Get("System/UserAdd.aspx");
+        admin.Post("System/UserAdd.aspx", new() { ["tbBH"] = "E019", ["tbName"] = "无收款员19", ["tbPass"] = "123456", ["ddlBm"] = "无收款部19", ["Button1"] = "Button1" });
+        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 订单金额, 已收款, 经手人, 仓库, State) VALUES ('HB19-N', '2026-12-03 10:00:00', '无权客户十九', 30, 0, '管理员', '总仓', '1')");
+        var b = new Browser(site).Staff("无收款员19");
+        b.Html = "";
+        b.Post("Product/SellHbSk.aspx", new() { ["tbCo"] = "无权客户十九", ["__EVENTTARGET"] = "LinkButton1" });
+        b.Post("Product/SellHbSk.aspx", new() { ["GvData$ctl02$chkSelect"] = "on", ["Button1"] = "x" });
+        Assert.Contains("没有使用权限", b.Html);
+        Assert.Equal(0.0, site.Scalar("SELECT 已收款 FROM S_销售单 WHERE 销售单号='HB19-N'"));
+    }
+
     // Transfers are made by KcdbAdd.aspx, which stops at its page key (NewTransferAsksForItsWarehouses): they are put in by SQL.
     static void Transfer(SiteFixture site, string no, string goods)
     {
