@@ -34,7 +34,7 @@ public class Gys_BuyMsg : FunClass
 
     protected void GetInfo()
     {
-        DataRow dr = RunDataRow("Select * From S_进货单 Where 进货单号='" + SqlText(Request["OrderNo"]) + "'");
+        DataRow dr = RunDataRow("Select * From S_进货单 Where 进货单号='" + SqlText(Request["OrderNo"]) + "' And 供应商='" + SqlText(Session["BraveroGysName"]) + "'");
 
         物流公司.Text = dr["物流公司"].ToString();
         物流单号.Text = dr["物流单号"].ToString();
@@ -78,11 +78,11 @@ public class Gys_BuyMsg : FunClass
     {
         if (ddlState.SelectedValue == "已发货")
         {
-            RunSql("Update S_进货单 Set 发货日期='" + SqlText(tbDate.Text) + "',状态='" + SqlText(ddlState.SelectedValue) + "',物流公司='" + SqlText(物流公司.Text) + "',物流单号='" + SqlText(物流单号.Text) + "',供应商备注='" + SqlText(备注.Text) + "' Where 进货单号='" + SqlText(Request["OrderNo"]) + "'");
+            RunSql("Update S_进货单 Set 发货日期='" + SqlText(tbDate.Text) + "',状态='" + SqlText(ddlState.SelectedValue) + "',物流公司='" + SqlText(物流公司.Text) + "',物流单号='" + SqlText(物流单号.Text) + "',供应商备注='" + SqlText(备注.Text) + "' Where 进货单号='" + SqlText(Request["OrderNo"]) + "' And 供应商='" + SqlText(Session["BraveroGysName"]) + "'");
         }
         else
         {
-            RunSql("Update S_进货单 Set 状态='" + SqlText(ddlState.SelectedValue) + "',物流公司='" + SqlText(物流公司.Text) + "',物流单号='" + SqlText(物流单号.Text) + "',供应商备注='" + SqlText(备注.Text) + "' Where 进货单号='" + SqlText(Request["OrderNo"]) + "'");
+            RunSql("Update S_进货单 Set 状态='" + SqlText(ddlState.SelectedValue) + "',物流公司='" + SqlText(物流公司.Text) + "',物流单号='" + SqlText(物流单号.Text) + "',供应商备注='" + SqlText(备注.Text) + "' Where 进货单号='" + SqlText(Request["OrderNo"]) + "' And 供应商='" + SqlText(Session["BraveroGysName"]) + "'");
         }
         Response.Write("<script language=JavaScript>window.returnValue = 1; window.close();</script> ");
     }

@@ -141,6 +141,18 @@ public class Part023Tests
         Assert.StartsWith("2026-12-02", site.Scalar("SELECT 发货日期 FROM S_进货单 WHERE 进货单号='JH023-1'").ToString());
     }
 
+    // Another supplier's purchase order number neither shows that order's shipping data nor changes it.
+    [Fact]
+    public void ShippingMessageKeepsToTheSuppliersPurchaseOrders()
+    {
+        site.Exec("INSERT INTO S_进货单 (进货单号, 进货日期, 供应商, 状态, 物流单号) VALUES ('JH023-9', $1, '供应商023Y', '生产完成', 'SF023Y')", Day);
+        var b = Supplier("供应商023X", "gys023x");
+        Assert.DoesNotContain("SF023Y", b.Get("Gys/BuyMsg.aspx?OrderNo=JH023-9"));
+        b.Post("Gys/BuyMsg.aspx?OrderNo=JH023-9", new() { ["ddlState"] = "已发货", ["物流单号"] = "SF023X", ["Button1"] = " 保 存 " });
+        Assert.Equal("生产完成", site.Scalar("SELECT 状态 FROM S_进货单 WHERE 进货单号='JH023-9'"));
+        Assert.Equal("SF023Y", site.Scalar("SELECT 物流单号 FROM S_进货单 WHERE 进货单号='JH023-9'"));
+    }
+
     [Fact]
     public void GoodsSalesStatSumsTheSuppliersGoods()
     {
