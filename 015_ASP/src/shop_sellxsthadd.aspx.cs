@@ -143,7 +143,7 @@ public class Shop_SellXsThAdd : FunClass,System.Web.SessionState.IRequiresSessio
             return;
         }
         DataTable rsOrder=new DataTable();
-        rsOrder=RunDataTable("Select * From S_订购单_明细 Where 订单号='"+tbOrderNo.Text.Trim().Replace("'","''")+"' Order By ID");
+        rsOrder=RunDataTable("Select * From S_订购单_明细 Where 订单号='"+tbOrderNo.Text.Trim().Replace("'","''")+"' And 订单号 In (Select 订单号 From S_订购单 Where 客户名称='"+Convert.ToString(Session["公司"]).Replace("'","''")+"') Order By ID");
         if(rsOrder.Rows.Count==0)
         {
             MsgBox("订货单内容不存在");

@@ -152,7 +152,7 @@ public class Shop_SellXsThAdd : FunClass
             tbOrderNo.Focus();
             return;
         }
-        DataTable dt = RunDataTable("Select * From S_订购单_明细 Where 订单号='" + tbOrderNo.Text.Trim().Replace("'", "''") + "' Order By ID");
+        DataTable dt = RunDataTable("Select * From S_订购单_明细 Where 订单号='" + tbOrderNo.Text.Trim().Replace("'", "''") + "' And 订单号 In (Select 订单号 From S_订购单 Where 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "') Order By ID");
         if (dt.Rows.Count == 0)
         {
             MsgBox("订货单内容不存在");

@@ -263,6 +263,18 @@ public class Part015Tests
     }
 
     [Fact]
+    public void GuestFindsNoLinesOfAnotherClientsOrderToReturn()
+    {
+        Order(site, "P15-10", 1, "已发货");
+        site.Exec("UPDATE S_订购单 SET 客户名称='别家P15' WHERE 订单号='P15-10'");
+        site.Exec("UPDATE S_订购单_明细 SET 客户='别家P15' WHERE 订单号='P15-10'");
+        var b = Guest(site, "Shop/SellXsThAdd.aspx");
+        b.Post("Shop/SellXsThAdd.aspx", new() { ["tbOrderNo"] = "P15-10", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("订货单内容不存在", b.Html);
+        Assert.DoesNotContain("甲P15-10", b.Html);
+    }
+
+    [Fact]
     public void ExportPagesNeedAUserOrAClient()
     {
         var b = new Browser(site);
