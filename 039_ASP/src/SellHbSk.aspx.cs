@@ -15,10 +15,10 @@ public partial class ShopAdmin_SellHbSk : FunClass
 
     protected void Page_Load(object sender, System.EventArgs e)
     {
+        ChkBraveroLogin();
+        UserAuthorized("收款");
         if (IsPostBack == false)
         {
-            ChkBraveroLogin();
-            UserAuthorized("收款");
             tbBeginDate.Text = GetDateOne();
             tbEndDate.Text = GetDate();
             GetInfo();
