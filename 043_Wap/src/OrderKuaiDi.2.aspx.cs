@@ -16,7 +16,7 @@ public partial class Wap_OrderKuaiDi : FunClass
         ChkWapLogin();
         if (!IsPostBack && Request["OrderNo"] != null)
         {
-            DataRow drOrder = RunDataRow("Select * From S_订购单 Where 订单号='" + Request["OrderNo"].Replace("'", "''") + "'");
+            DataRow drOrder = RunDataRow("Select * From S_订购单 Where 订单号='" + Request["OrderNo"].Replace("'", "''") + "' And 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "'");
             if (drOrder == null)
             {
                 MsgBoxUrl("访问错误，订单号不存在！", "OrderList.aspx");

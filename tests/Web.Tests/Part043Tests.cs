@@ -196,6 +196,8 @@ public class Part043Tests
         Assert.Contains("顺丰", html);
         Assert.Contains("postid=SF123", html);
         Assert.Contains("订单号不存在", b.Get("Wap/OrderKuaiDi.aspx?OrderNo=WK-none"));
+        Wap.NewOrder(site, "WK-2", "wexpress另一公司", "快递商品", 1, 10);
+        Assert.Contains("订单号不存在", b.Get("Wap/OrderKuaiDi.aspx?OrderNo=WK-2"));
     }
 
     [Fact]
