@@ -45,7 +45,7 @@ public partial class Shop_OrderEdit : FunClass
                 lb免运费金额.ToolTip = dr["免运费金额"].ToString();
             }
 
-            dr = RunDataRow("Select * From S_订购单 Where 订单号='" + SqlText(Request["OrderNo"]) + "'");
+            dr = RunDataRow("Select * From S_订购单 Where 订单号='" + SqlText(Request["OrderNo"]) + "' And 客户名称='" + SqlText(Session["公司"]) + "'");
             lbOrderNo.Text = dr["订单号"].ToString();
             lbDate.Text = StrToDate(dr["销售日期"].ToString());
 
@@ -88,7 +88,7 @@ public partial class Shop_OrderEdit : FunClass
     private void GetInfo()
     {
         string ss;
-        ss = "Select S_订购单_明细.*,S_商品库存.ID As CommID,S_商品库存.图片,S_商品库存.缩略图,S_商品库存.销售价格,S_商品库存.起订量,S_商品库存.限购数量 From S_订购单_明细,S_商品库存 Where S_商品库存.商品编号=S_订购单_明细.商品编号 And S_商品库存.仓库=S_订购单_明细.仓库 And 订单号='" + SqlText(Request["OrderNo"]) + "'";
+        ss = "Select S_订购单_明细.*,S_商品库存.ID As CommID,S_商品库存.图片,S_商品库存.缩略图,S_商品库存.销售价格,S_商品库存.起订量,S_商品库存.限购数量 From S_订购单_明细,S_商品库存 Where S_商品库存.商品编号=S_订购单_明细.商品编号 And S_商品库存.仓库=S_订购单_明细.仓库 And 订单号='" + SqlText(Request["OrderNo"]) + "' And 订单号 In (Select 订单号 From S_订购单 Where 客户名称='" + SqlText(Session["公司"]) + "')";
         DataTable dt = RunDataTable(ss);
         OrderList.DataSource = dt;
         OrderList.DataBind();
@@ -176,7 +176,7 @@ public partial class Shop_OrderEdit : FunClass
             return;
         }
 
-        string ss = "Select * From S_订购单 Where 订单号='" + SqlText(Request["OrderNo"]) + "'";
+        string ss = "Select * From S_订购单 Where 订单号='" + SqlText(Request["OrderNo"]) + "' And 客户名称='" + SqlText(Session["公司"]) + "'";
         DataRow dr = RunDataTable(ss).Rows[0];
         dr["客户名称"] = tbCo.Text;
         dr["联系人"] = tbMan.Text;
@@ -313,7 +313,7 @@ public partial class Shop_OrderEdit : FunClass
             ss = "Select * From S_订购单_明细 Where ID=0";
             DataTable DTab1 = RunDataTable(ss);
             DataRow newDr = DTab1.NewRow();
-            newDr["订单号"] = Request["OrderNo"];
+            newDr["订单号"] = lbOrderNo.Text;
             newDr["商品编号"] = dr["商品编号"].ToString();
             newDr["商品名称"] = dr["商品名称"].ToString();
             newDr["规格"] = dr["规格"].ToString();
