@@ -35,7 +35,7 @@ public partial class Wap_OrderEdit : FunClass
             }
             
 
-            DataRow dr = RunDataRow("Select * From S_订购单 Where 订单号='" + SafeOrderNo() + "'");
+            DataRow dr = RunDataRow("Select * From S_订购单 Where 订单号='" + SafeOrderNo() + "' And 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "'");
             lbOrderNo.Text = dr["订单号"].ToString();
             lbDate.Text = StrToDate(dr["销售日期"].ToString());
             tbCo.Text = dr["客户名称"].ToString();
@@ -74,7 +74,7 @@ public partial class Wap_OrderEdit : FunClass
     protected void GetInfo()
     {
         string SqlStr = "";
-        SqlStr="Select S_订购单_明细.*,S_商品库存.ID As CommID,S_商品库存.图片,S_商品库存.缩略图,S_商品库存.销售价格,S_商品库存.起订量,S_商品库存.限购数量,S_商品库存.重量 From S_订购单_明细,S_商品库存 Where S_商品库存.商品编号=S_订购单_明细.商品编号 And S_商品库存.仓库=S_订购单_明细.仓库 And 订单号='"+SafeOrderNo()+"'";
+        SqlStr="Select S_订购单_明细.*,S_商品库存.ID As CommID,S_商品库存.图片,S_商品库存.缩略图,S_商品库存.销售价格,S_商品库存.起订量,S_商品库存.限购数量,S_商品库存.重量 From S_订购单_明细,S_商品库存 Where S_商品库存.商品编号=S_订购单_明细.商品编号 And S_商品库存.仓库=S_订购单_明细.仓库 And 订单号='"+SafeOrderNo()+"' And 订单号 In (Select 订单号 From S_订购单 Where 客户名称='"+Convert.ToString(Session["公司"]).Replace("'", "''")+"')";
         DataTable dt = RunDataTable(SqlStr);
         OrderList.DataSource = dt;
         OrderList.DataBind();
@@ -158,7 +158,7 @@ public partial class Wap_OrderEdit : FunClass
         RunSql("Update S_订购单_明细 Set 数量=" + StrToFloat(sn, 0) + ",合计=" + qdl + " Where ID=" + ID);
 
         GetInfo();
-        RunSql("Update S_订购单 Set 订单金额=" + lbMoneyOK.ToolTip + "+IIf(IsNull(运费),0,运费),数量=" + lbSnCount.Text + " Where 订单号='" + SafeOrderNo() + "'");
+        RunSql("Update S_订购单 Set 订单金额=" + lbMoneyOK.ToolTip + "+IIf(IsNull(运费),0,运费),数量=" + lbSnCount.Text + " Where 订单号='" + SafeOrderNo() + "' And 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "'");
         MsgBox("修改成功！");
 
 
@@ -175,7 +175,7 @@ public partial class Wap_OrderEdit : FunClass
         int num = StrToInt((sender as System.Web.UI.WebControls.LinkButton).CssClass);
         RunSql("Delete From S_订购单_明细 Where ID=" + ID);
         GetInfo();
-        RunSql("Update S_订购单 Set 订单金额=" + lbMoneyOK.ToolTip + "+IIf(IsNull(运费),0,运费),数量=" + lbSnCount.Text + " Where 订单号='" + SafeOrderNo() + "'");
+        RunSql("Update S_订购单 Set 订单金额=" + lbMoneyOK.ToolTip + "+IIf(IsNull(运费),0,运费),数量=" + lbSnCount.Text + " Where 订单号='" + SafeOrderNo() + "' And 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "'");
     }
 
     protected void LinkButton1_Click(object sender, EventArgs e)
@@ -210,7 +210,7 @@ public partial class Wap_OrderEdit : FunClass
             return;
         }
 
-        string SqlStr = "Select * From S_订购单 Where 订单号='" + SafeOrderNo() + "'";
+        string SqlStr = "Select * From S_订购单 Where 订单号='" + SafeOrderNo() + "' And 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "'";
         DataRow dr = RunDataTable(SqlStr).Rows[0];
 
             dr["客户名称"] = tbCo.Text;

@@ -137,6 +137,20 @@ public class Part044Tests
         Assert.Contains("改了", b.Get("Wap/OrderEdit.aspx?OrderNo=WE-1")); // the note saved is the note shown
     }
 
+    [Fact]
+    public void OrderEditNeitherShowsNorSavesAnotherMembersOrder()
+    {
+        Wap.NewGoods(site, "他人改单商品", 4);
+        Wap.NewOrder(site, "WX-1", "wxother公司", "他人改单商品", 2, 4);
+        site.Exec("UPDATE S_订购单 SET 交货地址='他人的地址' WHERE 订单号='WX-1'");
+        var b = Wap.Member(site, "wxown");
+        Wap.NewOrder(site, "WX-2", "wxown公司", "他人改单商品", 1, 4);
+        Assert.DoesNotContain("他人的地址", b.Get("Wap/OrderEdit.aspx?OrderNo=WX-1"));
+        b.Get("Wap/OrderEdit.aspx?OrderNo=WX-2");
+        b.Post("Wap/OrderEdit.aspx?OrderNo=WX-1", new() { ["tbMan"] = "赵六", ["tbTel"] = "137", ["tbAddr"] = "新地址", ["Button1"] = "x" });
+        Assert.Equal("他人的地址", site.Scalar("SELECT 交货地址 FROM S_订购单 WHERE 订单号='WX-1'"));
+    }
+
     // An order placed from the cart with its delivery's freight: a changed quantity keeps the freight in
     // the order's amount, and saving above the free-shipping amount that the page names leaves it out.
     [Fact]
