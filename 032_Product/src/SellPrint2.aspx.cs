@@ -15,6 +15,7 @@ public partial class Product_SellPrint2 : FunClass
         Response.Expires = -1;
         Response.Expires = 0;
         Response.CacheControl = "no-cache";
+        ChkBraveroLogin();
 
         if (!IsPostBack)
         {

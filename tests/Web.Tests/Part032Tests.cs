@@ -81,6 +81,16 @@ public class Part032Tests
     }
 
     [Fact]
+    public void ContinuousPrintAsksForTheLogin()
+    {
+        site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 数量, 订单金额, 经手人, 仓库, State) VALUES ('XS32-3', '2026-12-01 10:00:00', '连印登录客户三二', 1, 5, '管理员', '总仓', '1')");
+        var html = new Browser(site).Get("Product/SellPrint2.aspx?OrderList=XS32-3");
+        Assert.Contains("会话过期", html);
+        Assert.DoesNotContain("连印登录客户三二", html);
+        Assert.Contains("连印登录客户三二", Staff(site).Get("Product/SellPrint2.aspx?OrderList=XS32-3"));
+    }
+
+    [Fact]
     public void OtherStockOutPickerFindsGoodsByTheirKey()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('Q32-1', '搜出品三二', '总仓')");
