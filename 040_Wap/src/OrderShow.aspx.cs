@@ -14,7 +14,7 @@ public partial class Wap_OrderShow : FunClass
         ChkWapLogin();
         if (!IsPostBack)
         {
-            DataRow dr = RunDataRow("Select * From S_订购单 Where 订单号='" + GetOrderNo() + "'");
+            DataRow dr = RunDataRow("Select * From S_订购单 Where 订单号='" + GetOrderNo() + "' And 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "'");
             lbOrderNo.Text = dr["订单号"].ToString();
             lbDate.Text = StrToDate(dr["销售日期"].ToString());
             tbCo.Text = dr["客户名称"].ToString();

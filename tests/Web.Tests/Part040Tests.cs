@@ -131,6 +131,16 @@ public class Part040Tests
     }
 
     [Fact]
+    public void OrderPageDoesNotShowAnotherMembersOrder()
+    {
+        Wap.NewGoods(site, "他人查看商品", 7);
+        Wap.NewOrder(site, "WS-2", "wshowother公司", "他人查看商品", 1, 7);
+        site.Exec("UPDATE S_订购单 SET 交货地址='他人查看地址' WHERE 订单号='WS-2'");
+        var b = Wap.Member(site, "wshowown");
+        Assert.DoesNotContain("他人查看地址", b.Get("Wap/OrderShow.aspx?OrderNo=WS-2"));
+    }
+
+    [Fact]
     public void PaymentPageTakesTransfersAndPrepaidMoneyUpToTheUnpaidAmount()
     {
         var client = Wap.NewMember(site, "wpay", prepaid: 30);
