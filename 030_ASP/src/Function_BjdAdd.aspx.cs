@@ -23,6 +23,7 @@ public partial class Function_BjdAdd : FunClass
         Response.Expires = 0;
         Response.CacheControl = "no-cache";
         ChkBraveroLogin();
+        UserAuthorized("报价单");
 
         if (!IsPostBack)
         {

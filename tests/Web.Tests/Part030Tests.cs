@@ -63,6 +63,15 @@ public class Part030Tests
     }
 
     [Fact]
+    public void QuotationAddNeedsTheQuotationRight()
+    {
+        site.Exec("INSERT INTO A_人事 (姓名, 密码) VALUES ('P030无报价', 'e10adc3949ba59abbe56e057f20f883e')");
+        site.Exec("UPDATE A_人事 SET 报价单=0 WHERE 姓名='P030无报价'");
+        Assert.Contains("没有使用权限", new Browser(site).Staff("P030无报价").Get("Function/BjdAdd.aspx"));
+        Assert.DoesNotContain("没有使用权限", Staff().Get("Function/BjdAdd.aspx"));
+    }
+
+    [Fact]
     public void QuotationGoodsPickerAddsALineOnce()
     {
         site.Exec("INSERT INTO S_商品库存 (仓库, 商品编号, 商品名称, 规格, 计量单位, 库存数, 销售价格, 成本价格) VALUES ('总仓', 'P3002', '商品三二', '大', '箱', 10, 100, 60)");
