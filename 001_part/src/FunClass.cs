@@ -61,7 +61,7 @@ using System.Web.UI.WebControls;
     {
         Session.Timeout = 180;
 
-        if (Request.Cookies["LoginUser"] != null && Server.UrlDecode(Request.Cookies["LoginUser"].Value) != "" && Session["BraveroUserName"] == null)
+        if (Request.Cookies["LoginUser"] != null && Server.UrlDecode(Request.Cookies["LoginUser"].Value) != "" && Session["BraveroUserName"] == null && LoginTicketOk("LoginUser"))
         {
             Session["BraveroUserName"] = Server.UrlDecode(Request.Cookies["LoginUser"].Value);
             SysInit();
@@ -101,6 +101,20 @@ using System.Web.UI.WebControls;
             Session["UserName"] = Session["BraveroUserName"];
         }
         SetXmlTree();
+    }
+
+    //身份Cookie(name)的值与登陆时同写的票据Cookie(name + "Ticket")相符
+    protected bool LoginTicketOk(string name)
+    {
+        try
+        {
+            FormsAuthenticationTicket ticket = FormsAuthentication.Decrypt(Request.Cookies[name + "Ticket"].Value);
+            return ticket != null && !ticket.Expired && ticket.Name == Request.Cookies[name].Value;
+        }
+        catch (Exception)
+        {
+            return false;
+        }
     }
 
     //检查客户登陆
@@ -681,7 +695,7 @@ using System.Web.UI.WebControls;
     public void UserAuthorized(string MyCode)
     {
         //检查登陆令牌
-        if (Request.Cookies["LoginUser"] == null)
+        if (Request.Cookies["LoginUser"] == null || !LoginTicketOk("LoginUser"))
         {
             Response.Write("<script language=javascript>alert('" + "会话过期，请重新登陆！" + "');parent.location.href='../Exit.aspx'</script>");
             Response.End();

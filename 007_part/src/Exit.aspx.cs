@@ -22,6 +22,8 @@ public partial class Exit : FunClass
        
         Response.Cookies["LoginUser"].Value = null;
         Response.Cookies["LoginUser"].Expires = DateTime.Now.AddHours(10);
+        Response.Cookies["LoginUserTicket"].Value = null;
+        Response.Cookies["LoginUserTicket"].Expires = DateTime.Now.AddHours(10);
         Response.Redirect("Login.aspx");
     }
 }

@@ -58,6 +58,19 @@ public class Part007Tests
     }
 
     [Fact]
+    public void TheStaffNameCookieAloneOpensNoStaffPage()
+    {
+        var b = new Browser(site);
+        b.SetCookie("LoginUser", "%e7%ae%a1%e7%90%86%e5%91%98"); // 管理员, as the login sets it
+        Assert.Contains("会话过期", b.Get("torvivik.aspx"));
+        Assert.Contains("会话过期", b.Get("System/Brand.aspx"));
+        b.Post("Login.aspx", LoginForm("管理员", "123456", b.CheckCode()));
+        Assert.Contains("FrameMain", b.Get("torvivik.aspx"));
+        Assert.DoesNotContain("会话过期", b.Get("System/Brand.aspx"));
+        Assert.Equal(System.Net.HttpStatusCode.OK, b.Response.StatusCode);
+    }
+
+    [Fact]
     public void ExitEndsTheSession()
     {
         var b = new Browser(site);
