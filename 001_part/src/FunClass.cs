@@ -135,7 +135,7 @@ using System.Web.UI.WebControls;
         
             Session.Timeout = 180;
 
-            if (Request.Cookies["ShopClientID"] == null)
+            if (Request.Cookies["ShopClientID"] == null || (Session["公司"] == null && Request.Cookies["ShopClientID"].Value != DemoID && !LoginTicketOk("ShopClientID")))
             {
                 Response.Write("<script language=javascript>alert('" + "会话过期，请重新登陆！" + "');parent.location.href='Exit.aspx'</script>");
                 Response.End();
@@ -212,7 +212,7 @@ using System.Web.UI.WebControls;
     {
         try
         {
-            if (Request.Cookies["ShopClientID"] == null)
+            if (Request.Cookies["ShopClientID"] == null || (Session["公司"] == null && Request.Cookies["ShopClientID"].Value != DemoID && !LoginTicketOk("ShopClientID")))
             {
                 Response.Write("<script language=javascript>alert('" + "会话过期，请重新登陆！" + "');parent.location.href='Exit.aspx'</script>");
                 Response.End();

@@ -16,9 +16,11 @@ public partial class Shop_Exit : System.Web.UI.Page
 
         //清除客户信息
         Response.Cookies["ShopClientID"].Value = null;
-        // Clears the stored client ID and login name; the value is emptied, though the expiry is
+        // Clears the stored client ID, its ticket and the login name; the value is emptied, though the expiry is
         // still set ahead, not in the past.
         Response.Cookies["ShopClientID"].Expires = System.DateTime.Now.AddHours(10);
+        Response.Cookies["ShopClientIDTicket"].Value = null;
+        Response.Cookies["ShopClientIDTicket"].Expires = System.DateTime.Now.AddHours(10);
         Response.Cookies["NetAboutUser"].Value = null;
         Response.Cookies["NetAboutUser"].Expires = System.DateTime.Now.AddDays(10); 
 

@@ -13,6 +13,8 @@ public partial class Shop_Exit : System.Web.UI.Page
         Session.RemoveAll();
         Response.Cookies["ShopClientID"].Value = null;
         Response.Cookies["ShopClientID"].Expires = DateTime.Now.AddHours(30);
+        Response.Cookies["ShopClientIDTicket"].Value = null;
+        Response.Cookies["ShopClientIDTicket"].Expires = DateTime.Now.AddHours(30);
         Response.Cookies["NetAboutUser"].Value = null;
         Response.Cookies["NetAboutUser"].Expires = DateTime.Now.AddDays(10);
         Response.Redirect("../Default.aspx");

@@ -16,6 +16,8 @@ public partial class Wap_Exit : System.Web.UI.Page
         Response.Cookies["NetHyUser"].Expires = System.DateTime.Now.AddDays(-1);
         Response.Cookies["ShopClientID"].Value = null;
         Response.Cookies["ShopClientID"].Expires = System.DateTime.Now.AddHours(28);
+        Response.Cookies["ShopClientIDTicket"].Value = null;
+        Response.Cookies["ShopClientIDTicket"].Expires = System.DateTime.Now.AddHours(28);
         Response.Cookies["NetAboutUser"].Value = null;
         Response.Cookies["NetAboutUser"].Expires = System.DateTime.Now.AddDays(10);
         Response.Redirect("Default.aspx");

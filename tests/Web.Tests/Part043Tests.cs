@@ -133,6 +133,18 @@ public class Part043Tests
     }
 
     [Fact]
+    public void AnotherBrowserWithTheMembersIdCookieSeesNoneOfTheAccount()
+    {
+        var member = Wap.Member(site, "wcookie", prepaid: 66);
+        Assert.Contains("wcookie公司", member.Get("Wap/HyZx.aspx"));
+        var other = Wap.Phone(site);
+        other.SetCookie("ShopClientID", member.Cookie("ShopClientID"));
+        var html = other.Get("Wap/HyZx.aspx");
+        Assert.DoesNotContain("wcookie公司", html);
+        Assert.DoesNotContain("66.00", html);
+    }
+
+    [Fact]
     public void ExitEndsTheMembersSession()
     {
         var b = Wap.Member(site, "wexit");
