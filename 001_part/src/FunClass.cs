@@ -165,7 +165,7 @@ using System.Web.UI.WebControls;
     //检查供应商登陆
     protected void ChkGysLogin()
     {
-        if (Request.Cookies["LoginGysName"] == null)
+        if (Request.Cookies["LoginGysName"] == null || (Session["BraveroGysName"] == null && !LoginTicketOk("LoginGysName")))
         {
             Response.Write("<script language=javascript>alert('" + "会话过期，请重新登陆！" + "');parent.location.href='Exit.aspx'</script>");
             Response.End();

@@ -118,6 +118,8 @@ public class _GysLogin : FunClass
             Session["BraveroGysName"] = er["公司"].ToString();
             Response.Cookies["LoginGysName"].Value = Server.UrlEncode(er["公司"].ToString());
             Response.Cookies["LoginGysName"].Expires = System.DateTime.Now.AddHours(10);
+            Response.Cookies["LoginGysNameTicket"].Value = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(Response.Cookies["LoginGysName"].Value, false, 600));
+            Response.Cookies["LoginGysNameTicket"].Expires = Response.Cookies["LoginGysName"].Expires;
             SysInitGys();
             Response.Redirect("Gys/torvivik.aspx");
         }
