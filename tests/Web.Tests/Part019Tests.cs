@@ -164,11 +164,7 @@ public class Part019Tests
     [Fact]
     public void MergedReceiptIsNotBookedByStaffWithoutTheReceiptRight()
     {
-        var admin = Staff(site);
-        admin.Get("System/Bm.aspx");
-        admin.Post("System/Bm.aspx", new() { ["tbJndw"] = "无收款部19", ["btnAdd"] = " 添加 " });
-        admin.Get("System/UserAdd.aspx");
-        admin.Post("System/UserAdd.aspx", new() { ["tbBH"] = "E019", ["tbName"] = "无收款员19", ["tbPass"] = "123456", ["ddlBm"] = "无收款部19", ["Button1"] = "Button1" });
+        Staff(site).AddStaff("无收款部19", "E019", "无收款员19");
         site.Exec("INSERT INTO S_销售单 (销售单号, 销售日期, 客户名称, 订单金额, 已收款, 经手人, 仓库, State) VALUES ('HB19-N', '2026-12-03 10:00:00', '无权客户十九', 30, 0, '管理员', '总仓', '1')");
         var b = new Browser(site).Staff("无收款员19");
         b.Html = "";

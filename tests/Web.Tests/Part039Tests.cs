@@ -120,11 +120,7 @@ public class Part039Tests
     [Fact]
     public void FreightMethodIsNotAddedByStaffWithoutTheSalesSettingsRight()
     {
-        var admin = Staff(site);
-        admin.Get("System/Bm.aspx");
-        admin.Post("System/Bm.aspx", new() { ["tbJndw"] = "039运费部", ["btnAdd"] = " 添加 " });
-        admin.Get("System/UserAdd.aspx");
-        admin.Post("System/UserAdd.aspx", new() { ["tbBH"] = "E039", ["tbName"] = "039无设置权", ["tbPass"] = "123456", ["ddlBm"] = "039运费部", ["Button1"] = "Button1" });
+        Staff(site).AddStaff("039运费部", "E039", "039无设置权");
         var b = new Browser(site).Staff("039无设置权");
         b.Html = "";
         var before = (long)site.Scalar("SELECT COUNT(*) FROM 配送方式");

@@ -157,10 +157,7 @@ public class Part045Tests
     public void SalesOrderPostbacksNeedTheClientOrderRight()
     {
         var b = Staff(site);
-        b.Get("System/Bm.aspx");
-        b.Post("System/Bm.aspx", new() { ["tbJndw"] = "C1部", ["btnAdd"] = " 添加 " });
-        b.Get("System/UserAdd.aspx"); // a staff member without the right 客户订单
-        b.Post("System/UserAdd.aspx", new() { ["tbBH"] = "E045", ["tbName"] = "C1无单员", ["tbPass"] = "123456", ["ddlBm"] = "C1部", ["收款"] = "on", ["Button1"] = "Button1" });
+        b.AddStaff("C1部", "E045", "C1无单员", "收款"); // a staff member without the right 客户订单
         var none = new Browser(site).Staff("C1无单员");
         none.Html = "";
         none.Post("ShopAdmin/SellOrder.aspx", new() { ["__EVENTTARGET"] = "LinkButton17" }); // 批量打印
@@ -268,10 +265,7 @@ public class Part045Tests
     public void StaffWithoutTheRightCannotMergeOrListExpressOrdersByPostingBack()
     {
         var admin = Staff(site);
-        admin.Get("System/Bm.aspx");
-        admin.Post("System/Bm.aspx", new() { ["tbJndw"] = "M45部", ["btnAdd"] = " 添加 " });
-        admin.Get("System/UserAdd.aspx");
-        admin.Post("System/UserAdd.aspx", new() { ["tbBH"] = "M45-045", ["tbName"] = "M45无合并权", ["tbPass"] = "123456", ["ddlBm"] = "M45部", ["Button1"] = "Button1" });
+        admin.AddStaff("M45部", "M45-045", "M45无合并权");
         site.Exec("INSERT INTO Client (公司, 用户名) VALUES ('M45权客户', 'c2qx')");
         site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态) VALUES ('M45Q-1', '2026-06-01 10:00:00', 'M45权客户', '待处理'), ('M45Q-2', '2026-06-02 10:00:00', 'M45权客户', '待处理')");
         var b = new Browser(site).Staff("M45无合并权");

@@ -165,10 +165,7 @@ public class Part047Tests
     public void MoneyExportOfAStaffMemberHoldsOnlyTheirOwnRecords()
     {
         var admin = Staff();
-        admin.Get("System/Bm.aspx");
-        admin.Post("System/Bm.aspx", new() { ["tbJndw"] = "出纳部", ["btnAdd"] = " 添加 " });
-        admin.Get("System/UserAdd.aspx");
-        admin.Post("System/UserAdd.aspx", new() { ["tbBH"] = "E047", ["tbName"] = "出纳甲", ["tbPass"] = "123456", ["ddlBm"] = "出纳部", ["财务查询"] = "on", ["财务导出"] = "on", ["Button1"] = "Button1" });
+        admin.AddStaff("出纳部", "E047", "出纳甲", "财务查询", "财务导出");
         site.Exec("INSERT INTO M_收付款 (流水账号, 类别, 收付方式, 日期, 金额, 经手人) VALUES ('SFK-OWN', '收入', '销售收款', '2026-02-03 00:00:00', 10, '出纳甲'), ('SFK-OTHER', '收入', '销售收款', '2026-02-04 00:00:00', 20, '管理员')");
         var b = new Browser(site).Staff("出纳甲");
         b.Html = "";

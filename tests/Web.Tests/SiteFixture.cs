@@ -123,6 +123,19 @@ public sealed class Browser
         return this;
     }
 
+    // Adds, as the administrator this browser is, a department and a staff member of it with the given
+    // rights, through System/Bm.aspx and System/UserAdd.aspx.
+    public void AddStaff(string department, string no, string name, params string[] rights)
+    {
+        Get("System/Bm.aspx");
+        Post("System/Bm.aspx", new() { ["tbJndw"] = department, ["btnAdd"] = " 添加 " });
+        Get("System/UserAdd.aspx");
+        var form = new Dictionary<string, string> { ["tbBH"] = no, ["tbName"] = name, ["tbPass"] = "123456", ["ddlBm"] = department };
+        foreach (var right in rights) form[right] = "on";
+        form["Button1"] = "Button1";
+        Post("System/UserAdd.aspx", form);
+    }
+
     // Posts the form of the page last read back to path. A page that stopped its first GET (the
     // licence check) showed no form: a bare postback gets it first, as the check runs on GET only.
     public string Post(string path, Dictionary<string, string> fields)
