@@ -117,6 +117,13 @@ using System.Web.UI.WebControls;
         }
     }
 
+    //写与身份Cookie(name)同值、同期的票据Cookie(name + "Ticket")
+    protected void WriteLoginTicket(string name)
+    {
+        Response.Cookies[name + "Ticket"].Value = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(Response.Cookies[name].Value, false, (int)(Response.Cookies[name].Expires - DateTime.Now).TotalMinutes));
+        Response.Cookies[name + "Ticket"].Expires = Response.Cookies[name].Expires;
+    }
+
     //检查客户登陆
     protected void ChkShopLogin()
     {

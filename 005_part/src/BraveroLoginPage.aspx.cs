@@ -37,8 +37,7 @@ public class BraveroLoginPage : FunClass, IRequiresSessionState
                     Session["BraveroUserName"] = Request.QueryString["UserName"].ToString().Trim();
                     Response.Cookies["LoginUser"].Value = Server.UrlEncode(Request.QueryString["UserName"].ToString().Trim());
                     Response.Cookies["LoginUser"].Expires = DateTime.Now.AddHours(10);
-                    Response.Cookies["LoginUserTicket"].Value = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(Response.Cookies["LoginUser"].Value, false, 600));
-                    Response.Cookies["LoginUserTicket"].Expires = Response.Cookies["LoginUser"].Expires;
+                    WriteLoginTicket("LoginUser");
                     SysInit();
                     Server.Transfer("www.bravero.co.aspx");
                 }

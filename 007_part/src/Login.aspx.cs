@@ -110,8 +110,7 @@ public partial class _Login : FunClass
             Session["BraveroUserName"] = tbUserName.Text.ToString().Trim();
             Response.Cookies["LoginUser"].Value = Server.UrlEncode(tbUserName.Text.ToString().Trim());
             Response.Cookies["LoginUser"].Expires = System.DateTime.Now.AddHours(10);
-            Response.Cookies["LoginUserTicket"].Value = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(Response.Cookies["LoginUser"].Value, false, 600));
-            Response.Cookies["LoginUserTicket"].Expires = Response.Cookies["LoginUser"].Expires;
+            WriteLoginTicket("LoginUser");
             SysInit();
             Response.Redirect("torvivik.aspx");
         }

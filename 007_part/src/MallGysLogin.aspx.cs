@@ -118,8 +118,7 @@ public class _GysLogin : FunClass
             Session["BraveroGysName"] = er["公司"].ToString();
             Response.Cookies["LoginGysName"].Value = Server.UrlEncode(er["公司"].ToString());
             Response.Cookies["LoginGysName"].Expires = System.DateTime.Now.AddHours(10);
-            Response.Cookies["LoginGysNameTicket"].Value = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(Response.Cookies["LoginGysName"].Value, false, 600));
-            Response.Cookies["LoginGysNameTicket"].Expires = Response.Cookies["LoginGysName"].Expires;
+            WriteLoginTicket("LoginGysName");
             SysInitGys();
             Response.Redirect("Gys/torvivik.aspx");
         }

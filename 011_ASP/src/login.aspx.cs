@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Web;
-using System.Web.Security;
 using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -109,8 +108,7 @@ public class Shop_Login : FunClass
 		Session["ShopClientID"]=dr["ID"].ToString();
 		Response.Cookies["ShopClientID"].Value = dr["ID"].ToString();
 		Response.Cookies["ShopClientID"].Expires = DateTime.Now.AddHours(30);
-		Response.Cookies["ShopClientIDTicket"].Value = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(Response.Cookies["ShopClientID"].Value, false, 1800));
-		Response.Cookies["ShopClientIDTicket"].Expires = Response.Cookies["ShopClientID"].Expires;
+		WriteLoginTicket("ShopClientID");
 		SysShopInit(); //读取基本信息
 		
 		//写自动登陆cookie

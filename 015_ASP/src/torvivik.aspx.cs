@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using System.Web.Security;
 using System.Web.SessionState;
 
 public class torvivik : FunClass, IRequiresSessionState
@@ -33,8 +32,7 @@ public class torvivik : FunClass, IRequiresSessionState
                     Session["ShopClientID"] = dr["ID"].ToString();
                     Response.Cookies["ShopClientID"].Value = dr["ID"].ToString();
                     Response.Cookies["ShopClientID"].Expires = System.DateTime.Now.AddHours(10);
-                    Response.Cookies["ShopClientIDTicket"].Value = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(Response.Cookies["ShopClientID"].Value, false, 600));
-                    Response.Cookies["ShopClientIDTicket"].Expires = Response.Cookies["ShopClientID"].Expires;
+                    WriteLoginTicket("ShopClientID");
 
                     SysShopInit();
                     Response.Redirect("Index.aspx");

@@ -45,8 +45,7 @@ public class Wap_Default : FunClass
                 Session["ShopClientID"] = cookieClientId.ToString();
                 Response.Cookies["ShopClientID"].Value = cookieClientId.ToString();
                 Response.Cookies["ShopClientID"].Expires = DateTime.Now.AddHours(30);
-                Response.Cookies["ShopClientIDTicket"].Value = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(Response.Cookies["ShopClientID"].Value, false, 1800));
-                Response.Cookies["ShopClientIDTicket"].Expires = Response.Cookies["ShopClientID"].Expires;
+                WriteLoginTicket("ShopClientID");
                 DataRow MyDr = RunDataRow("Select ID From Client Where ID=" + Session["ShopClientID"] + "");
                 if (MyDr == null)
                 {
@@ -126,8 +125,7 @@ public class Wap_Default : FunClass
             Session["ShopClientID"] = MyDr["ID"].ToString();
             Response.Cookies["ShopClientID"].Value = MyDr["ID"].ToString();
             Response.Cookies["ShopClientID"].Expires = DateTime.Now.AddHours(30);
-            Response.Cookies["ShopClientIDTicket"].Value = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(Response.Cookies["ShopClientID"].Value, false, 1800));
-            Response.Cookies["ShopClientIDTicket"].Expires = Response.Cookies["ShopClientID"].Expires;
+            WriteLoginTicket("ShopClientID");
             Response.Cookies["NetAboutUser"].Value = ProtectClientId(MyDr["ID"].ToString());
             Response.Cookies["NetAboutUser"].Expires = DateTime.Now.AddDays(30);
             if (this.ibLogin.Text == "绑定微信帐号")
