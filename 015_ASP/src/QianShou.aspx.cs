@@ -26,7 +26,7 @@ public class Shop_QianShou : FunClass, IRequiresSessionState
     }
     protected void GetInfo()
     {
-        DataRow dr = RunDataRow("Select * From S_订购单 Where 订单号='" + (Request["OrderNo"] ?? "").Replace("'", "''") + "'");
+        DataRow dr = RunDataRow("Select * From S_订购单 Where 订单号='" + (Request["OrderNo"] ?? "").Replace("'", "''") + "' And 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "'");
         if (dr["状态"].ToString() != "已发货" && dr["状态"].ToString() != "已完成")
             MsgBoxClose("订单还未发货，不能签收评价。");
 
@@ -35,7 +35,7 @@ public class Shop_QianShou : FunClass, IRequiresSessionState
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        RunSql("Update S_订购单 Set 评价等级='" + ddlType.SelectedValue.Replace("'", "''") + "',评价内容='" + 评价.Text.Trim().Replace("'", "''") + "',收货状态='已收货',评价人='" + Convert.ToString(Session["姓名"]).Replace("'", "''") + "' Where 订单号='" + (Request["OrderNo"] ?? "").Replace("'", "''") + "'");
+        RunSql("Update S_订购单 Set 评价等级='" + ddlType.SelectedValue.Replace("'", "''") + "',评价内容='" + 评价.Text.Trim().Replace("'", "''") + "',收货状态='已收货',评价人='" + Convert.ToString(Session["姓名"]).Replace("'", "''") + "' Where 订单号='" + (Request["OrderNo"] ?? "").Replace("'", "''") + "' And 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "' And 状态 In ('已发货','已完成')");
         MsgBoxClose("感谢你的签收评价。");
     }
 }

@@ -243,6 +243,21 @@ public class Part015Tests
     }
 
     [Fact]
+    public void GuestSignsForNoOtherClientsOrderNorAnUnshippedOne()
+    {
+        Order(site, "P15-11", 1, "已发货");
+        site.Exec("UPDATE S_订购单 SET 客户名称='别家P15' WHERE 订单号='P15-11'");
+        Order(site, "P15-12", 1, "待处理");
+        var b = Guest(site, "Shop/QianShou.aspx?OrderNo=P15-12");
+        b.Post("Shop/QianShou.aspx?OrderNo=P15-12", new() { ["ddlType"] = "满意", ["评价"] = "很好", ["Button1"] = "签收" });
+        b.Get("Shop/QianShou.aspx?OrderNo=P15-11");
+        b.Post("Shop/QianShou.aspx?OrderNo=P15-11", new() { ["ddlType"] = "满意", ["评价"] = "很好", ["Button1"] = "签收" });
+        Assert.Equal("", site.Scalar("SELECT 收货状态 FROM S_订购单 WHERE 订单号='P15-12'"));
+        Assert.Equal("", site.Scalar("SELECT 收货状态 FROM S_订购单 WHERE 订单号='P15-11'"));
+        Assert.Equal("", site.Scalar("SELECT 评价等级 FROM S_订购单 WHERE 订单号='P15-11'"));
+    }
+
+    [Fact]
     public void GuestAsksToReturnGoodsOfAnOrder()
     {
         Order(site, "P15-7", 1, "已发货");
