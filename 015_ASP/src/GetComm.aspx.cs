@@ -23,7 +23,7 @@ public partial class Product_GetComm : FunClass
             if (!IsPostBack)
             {
                 tbKey.Attributes["onkeypress"] = "if(window.event.keyCode == 13){document.all('LinkButton2').click();return false;} ";
-                lbChck.Text = Convert.ToString(Request["CK"]);
+                lbChck.Text = HttpUtility.HtmlEncode(Convert.ToString(Request["CK"]));
                 if (string.IsNullOrEmpty(Request["CK"]))
                 {
                     lbChck.Text = "所有仓库";
@@ -62,7 +62,7 @@ public partial class Product_GetComm : FunClass
                 else
                 {
                     // 按仓库查询
-                    strQuery = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 上架 And 仓库='" + SqlText(lbChck.Text) + "' Order By " + OrderByClause();
+                    strQuery = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 上架 And 仓库='" + SqlText(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + OrderByClause();
                 }
             }
             else
@@ -75,7 +75,7 @@ public partial class Product_GetComm : FunClass
                 else
                 {
                     // 按仓库查询
-                    strQuery = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 上架 And InStr(1,LCase(商品类别),LCase('|" + SqlText(tvTree.SelectedValue) + "'),0)<>0 And 仓库='" + SqlText(lbChck.Text) + "' Order By " + OrderByClause();
+                    strQuery = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 上架 And InStr(1,LCase(商品类别),LCase('|" + SqlText(tvTree.SelectedValue) + "'),0)<>0 And 仓库='" + SqlText(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + OrderByClause();
                 }
 
             }
@@ -160,7 +160,7 @@ public partial class Product_GetComm : FunClass
                 }
             }
 
-            strQuery = "Select * From S_商品库存 Where " + strQueryTmp + (lbChck.Text == "所有仓库" ? "上架" : "仓库='" + SqlText(lbChck.Text) + "'") + " Order By " + OrderByClause();
+            strQuery = "Select * From S_商品库存 Where " + strQueryTmp + (lbChck.Text == "所有仓库" ? "上架" : "仓库='" + SqlText(HttpUtility.HtmlDecode(lbChck.Text)) + "'") + " Order By " + OrderByClause();
             MyPage.Total = 1;
             MyPage.Query = strQuery;
         }

@@ -311,4 +311,17 @@ public class Part015Tests
         b.Post("Product/GetComm.aspx", new() { ["tbKey"] = "挑选商品15", ["__EVENTTARGET"] = "LinkButton2" });
         Assert.Contains("GC15-1", b.Html);
     }
+
+    [Fact]
+    public void GoodsPickerShowsTheWarehouseAsText()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 计量单位) VALUES ('GC15-2', '标记商品15', '<i>标记仓15</i>', 4, '只')");
+        var b = Staff(site);
+        b.SetCookie("Bravero_CoName", "x");
+        b.Get("BraveroLoginPage.aspx");
+        var html = b.Get("Product/GetComm.aspx?CK=" + Uri.EscapeDataString("<i>标记仓15</i>"));
+        Assert.Contains("&lt;i&gt;标记仓15&lt;/i&gt;", html);
+        Assert.DoesNotContain("<i>标记仓15</i>", html);
+        Assert.Contains("GC15-2", html); // the warehouse's goods are still listed
+    }
 }
