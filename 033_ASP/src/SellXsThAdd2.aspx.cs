@@ -138,11 +138,13 @@ public partial class Shop_SellXsThAdd2 : CommonFunction
 
                 SqlCommand cmd, cmd1;
                 #region 保存销售订单
-                string strSql = "insert into SellReturn(仓库,职员业务,客户,日期,退货单号,备注,审核,商品编号,商品名称,规格,单位,数量,销售价,销售成本价,金额) values (@Store,@Date,@Co,@Memo,@Audit,@GoodsNo,@GoodsName,@Spec,@Label14,@Sn,@Price,@Label16,@OrderPrice)";
+                string strSql = "insert into SellReturn(仓库,职员业务,客户,日期,退货单号,备注,审核,商品编号,商品名称,规格,单位,数量,销售价,销售成本价,金额) values (@Store,@User,@Co,@Date,@ThNo,@Memo,@Audit,@GoodsNo,@GoodsName,@Spec,@Label14,@Sn,@Price,@Label16,@OrderPrice)";
                 cmd = new SqlCommand(strSql, Con);
                 cmd.Parameters.AddWithValue("@Store", Session["销售仓库"].ToString());
+                cmd.Parameters.AddWithValue("@User", Session["UserName"].ToString());
                 cmd.Parameters.AddWithValue("@Date", tbDate.Text.Trim());
                 cmd.Parameters.AddWithValue("@Co", tbCo.Text.Trim());
+                cmd.Parameters.AddWithValue("@ThNo", iOrderNo.ToString());
                 cmd.Parameters.AddWithValue("@Memo", tbMemo.Text.Trim());
                 cmd.Parameters.AddWithValue("@Audit", "否");
                 cmd.Parameters.AddWithValue("@GoodsNo", 商品编号.Text.Trim());
