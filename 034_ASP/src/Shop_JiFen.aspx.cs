@@ -106,6 +106,7 @@ public class Shop_JiFen : FunClass
         string state = (sender as ImageButton).CommandArgument;
 
         DataRow Dr = base.RunDataRow("Select * From 积分兑换 Where ID=" + SqlId((sender as ImageButton).CommandName) + "");
+        if (Dr["State"].ToString() != state) { GetInfo(); return; }
 
         if (state == "0")
         {

@@ -36,6 +36,21 @@ public class Part034Tests
         Assert.Equal(3.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='JF-GIFT'"));
     }
 
+    [Fact]
+    public void GiftExchangeApprovedTwiceFromOnePageTakesTheGiftOnce()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('JF-TWICE', '积分礼品', '积分仓', 5)");
+        site.Exec("INSERT INTO 积分兑换 (日期, 客户名称, 商品编号, 商品名称, 数量, 积分, 仓库, State) VALUES ('2099-01-04 10:00:00', '重复审核客户', 'JF-TWICE', '积分礼品', 2, 200, '积分仓', 0)");
+        var b = Staff(site);
+        var page = b.Get("ShopAdmin/JiFen.aspx");
+        var row = Row(page, "重复审核客户");
+        b.Post("ShopAdmin/JiFen.aspx", new() { [row + "$buttState.x"] = "1", [row + "$buttState.y"] = "1" });
+        b.Html = page; // the second post comes from the same page state (a double click)
+        b.Post("ShopAdmin/JiFen.aspx", new() { [row + "$buttState.x"] = "1", [row + "$buttState.y"] = "1" });
+        Assert.Equal(3.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='JF-TWICE'"));
+        Assert.Equal(1L, site.Scalar("SELECT CAST(State AS INTEGER) FROM 积分兑换 WHERE 客户名称='重复审核客户'"));
+    }
+
     [Theory]
     [InlineData("JF-LOW", 1.0, "库存数不足")]
     [InlineData("JF-NONE", null, "兑换礼品不存在")]
