@@ -73,6 +73,7 @@ public partial class Shop_JiFenMx : FunClass
         DataRow dr = RunDataRow("Select * From 积分明细 Where ID=" + id);
         string ck = dr["仓库"].ToString().Replace("'", "''");
         string bh = dr["商品编号"].ToString().Replace("'", "''");
+        if (dr["State"].ToString() != (sender as ImageButton).CommandArgument) { GetInfo(); return; }
         if ((sender as ImageButton).CommandArgument == "0")
         {//兑换
             DataRow dr0 = RunDataRow("Select ID,库存数 From S_商品库存  Where 仓库='" + ck + "' And 商品编号='" + bh + "'");

@@ -70,6 +70,22 @@ public class Part039Tests
     }
 
     [Fact]
+    public void PointsGiftApprovedTwiceFromOnePageTakesTheGiftOnce()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('JFMX-TWICE', '积分礼品', '积分仓039', 5)");
+        site.Exec("INSERT INTO 积分明细 (日期, 客户名称, 积分, 类别, 商品编号, 商品名称, 数量, 仓库, State) VALUES ('2099-03-03 10:00:00', '重复兑换客户039', -200, '积分兑换', 'JFMX-TWICE', '积分礼品', 2, '积分仓039', 0)");
+        var b = Staff(site);
+        b.Get("ShopAdmin/JiFenMx.aspx");
+        var page = b.Post("ShopAdmin/JiFenMx.aspx", new() { ["tbCo"] = "重复兑换客户039", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("GvData$ctl02$buttState", page);
+        b.Post("ShopAdmin/JiFenMx.aspx", new() { ["tbCo"] = "重复兑换客户039", ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
+        b.Html = page; // the second post comes from the same page state (a double click)
+        b.Post("ShopAdmin/JiFenMx.aspx", new() { ["tbCo"] = "重复兑换客户039", ["GvData$ctl02$buttState.x"] = "1", ["GvData$ctl02$buttState.y"] = "1" });
+        Assert.Equal(3.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='JFMX-TWICE'"));
+        Assert.Equal(1L, site.Scalar("SELECT State FROM 积分明细 WHERE 客户名称='重复兑换客户039'"));
+    }
+
+    [Fact]
     public void PointsDetailIsSearchedByClientAndExported()
     {
         site.Exec("INSERT INTO 积分明细 (日期, 客户名称, 积分, 类别) VALUES ('2099-03-01 10:00:00', '积分客户甲', 120, '消费'), ('2099-03-02 10:00:00', '积分客户乙', 80, '推荐')");
