@@ -1423,10 +1423,11 @@ namespace ASP {
                         "      \r\n                </td>\r\n              </tr>\r\n            </ta" +
                     "ble>\r\n          </div></td>\r\n      </tr>\r\n    </table>\r\n\t");
 
-				// The fixed banner row reads Rows[0] to Rows[3] directly. The query must therefore
-				// return at least four rows, or rendering throws an index error partway through
-				// the page.
+				// The fixed banner row reads Rows[0] to Rows[3] directly, so missing rows are made up
+				// with blank ones: a slot without its row gets an empty link and picture instead of
+				// an index error partway through the page.
 				System.Data.DataTable dt1= RunDataTable("Select * From 广告图片 Where 排序 in (10,11,12,13) Order By ID");
+				while (dt1.Rows.Count < 4) dt1.Rows.Add(dt1.NewRow());
 			
             @__w.Write("\r\n\t<table width=\"980\" border=\"0\" cellpadding=\"0\" cellspacing=\"0\" style=\"" +
                     "margin-top:8px;\" >\r\n      <tr>\r\n        <td width=\"25%\"><a href=\"");
