@@ -27,6 +27,7 @@ public class Product_CommClient : FunClass, System.Web.SessionState.IRequiresSes
         Response.CacheControl = "no-cache";
 
         ChkBraveroLogin();
+        UserAuthorized("库存添加");
 
         if (!IsPostBack)
         {

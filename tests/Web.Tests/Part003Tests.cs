@@ -167,6 +167,20 @@ public class Part003Tests
     }
 
     [Fact]
+    public void ClientPricesOfAProductAreNotAddedByStaffWithoutTheStockRight()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('CP-3', '无权指定价商品', '总仓')");
+        var id = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='CP-3'");
+        site.Exec("INSERT INTO Client (公司) VALUES ('无权指定价客户')");
+        Staff().AddStaff("003库存部", "E003", "003无库存权");
+        var b = new Browser(site).Staff("003无库存权");
+        b.Html = "";
+        b.Post("Product/CommClient.aspx?ID=" + id, new() { ["tbCo"] = "无权指定价客户", ["tbPrice"] = "9", ["__EVENTTARGET"] = "LinkButton1" });
+        Assert.Contains("没有使用权限", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_商品指定价 WHERE CommID=$1", id));
+    }
+
+    [Fact]
     public void ClientProductPricesAreSetFromTheClientsList()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 销售价格) VALUES ('CCP-1', '客户价商品', '总仓', 12)");
