@@ -76,11 +76,10 @@ public partial class System_Brand : System.Web.UI.Page
         {
             if (Session["UserLevel"].ToString() == "9")
             {
-                SqlCommand cmd = new SqlCommand("Update t_Color Set Color=@Color,Class=@Class,OrderBy=@OrderBy, Pic=@Pic where ID=@ID", Conn);
-                cmd.Parameters.AddWithValue("@Color", ((TextBox)GvData.Rows[i].Cells[2].FindControl("tbColor")).Text.Trim());
+                SqlCommand cmd = new SqlCommand("Update t_Brand Set Name=@Name,Class=@Class,OrderBy=@OrderBy where ID=@ID", Conn);
+                cmd.Parameters.AddWithValue("@Name", ((TextBox)GvData.Rows[i].Cells[2].FindControl("tbColor")).Text.Trim());
                 cmd.Parameters.AddWithValue("@Class", ((TextBox)GvData.Rows[i].Cells[3].FindControl("tbClass")).Text.Trim());
                 cmd.Parameters.AddWithValue("@OrderBy", ((TextBox)GvData.Rows[i].Cells[4].FindControl("tbOrderBy")).Text.Trim());
-                cmd.Parameters.AddWithValue("@Pic", ((TextBox)GvData.Rows[i].Cells[1].FindControl("tbPic")).Text.Trim());
                 cmd.Parameters.AddWithValue("@ID", btn.CommandArgument);
                 Conn.Open();
                 cmd.ExecuteNonQuery();
@@ -175,10 +174,10 @@ public partial class System_Brand : System.Web.UI.Page
         string FilePath, fileName;
         fileName = MarkName + "." + FileExtName;
         FilePath = Server.MapPath("~/UploadFiles/Brand/") + fileName;
-        fu.PostedFile.SaveAs(FilePath);
         SqlCommand cmd;
         if (Session["UserLevel"].ToString() == "9")
         {
+            fu.PostedFile.SaveAs(FilePath);
             cmd = new SqlCommand("Update t_Brand set Pic=@Pic,PicType=@PicType where ID=@ID", Conn);
             cmd.Parameters.AddWithValue("@Pic", fileName);
             cmd.Parameters.AddWithValue("@PicType", FileExtName);
