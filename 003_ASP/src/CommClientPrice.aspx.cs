@@ -35,6 +35,7 @@ public class Product_CommClientPrice : FunClass, System.Web.SessionState.IRequir
             Response.End();
         }
         ChkBraveroLogin();
+        UserAuthorized("库存添加");
         if (!IsPostBack)
         {
             GetXmlTreeDDL(ddlGroup);

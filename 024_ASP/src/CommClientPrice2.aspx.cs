@@ -103,6 +103,7 @@ public partial class Product_CommClientPrice2 : FunClass
         }
 
         ChkBraveroLogin();
+        UserAuthorized("库存添加");
         if (!Page.IsPostBack)
         {
             GetXmlTreeDDL(ddlGroup);

@@ -167,7 +167,7 @@ public class Part003Tests
     }
 
     [Fact]
-    public void ClientPricesOfAProductAreNotAddedByStaffWithoutTheStockRight()
+    public void ClientPricesAreNotSetByStaffWithoutTheStockRight()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('CP-3', '无权指定价商品', '总仓')");
         var id = site.Scalar("SELECT ID FROM S_商品库存 WHERE 商品编号='CP-3'");
@@ -178,6 +178,12 @@ public class Part003Tests
         b.Post("Product/CommClient.aspx?ID=" + id, new() { ["tbCo"] = "无权指定价客户", ["tbPrice"] = "9", ["__EVENTTARGET"] = "LinkButton1" });
         Assert.Contains("没有使用权限", b.Html);
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_商品指定价 WHERE CommID=$1", id));
+        foreach (var page in new[] { "Product/CommClientPrice.aspx", "Product/CommClientPrice2.aspx" })
+        {
+            b.Html = "";
+            b.Post(page, new() { ["tbCo"] = "无权指定价客户", ["__EVENTTARGET"] = "LinkButton2" });
+            Assert.Contains("没有使用权限", b.Html);
+        }
     }
 
     [Fact]
