@@ -76,8 +76,8 @@ public partial class System_Brand : System.Web.UI.Page
         {
             if (Session["UserLevel"].ToString() == "9")
             {
-                SqlCommand cmd = new SqlCommand("Update t_Brand Set Name=@Name,Class=@Class,OrderBy=@OrderBy where ID=@ID", Conn);
-                cmd.Parameters.AddWithValue("@Name", ((TextBox)GvData.Rows[i].Cells[2].FindControl("tbColor")).Text.Trim());
+                SqlCommand cmd = new SqlCommand("Update t_Brand Set 品牌=@Color,分类=@Class,排序=@OrderBy where ID=@ID", Conn);
+                cmd.Parameters.AddWithValue("@Color", ((TextBox)GvData.Rows[i].Cells[2].FindControl("tbColor")).Text.Trim());
                 cmd.Parameters.AddWithValue("@Class", ((TextBox)GvData.Rows[i].Cells[3].FindControl("tbClass")).Text.Trim());
                 cmd.Parameters.AddWithValue("@OrderBy", ((TextBox)GvData.Rows[i].Cells[4].FindControl("tbOrderBy")).Text.Trim());
                 cmd.Parameters.AddWithValue("@ID", btn.CommandArgument);
