@@ -18,7 +18,7 @@ public partial class Product_GetBuyComm2 : FunClass
         {
             string[] Cp = Convert.ToString(Session["SelectCp"]).Split(Convert.ToChar("|"));
             Button4.Text = "添加已选(" + (Cp.Length - 1).ToString() + ")";
-            lbChck.Text = Convert.ToString(Request["CK"]);
+            lbChck.Text = Server.HtmlEncode(Convert.ToString(Request["CK"]));
             ViewState["SortOrder"] = "商品编号";
             ViewState["OrderDire"] = " Desc";
             GetXmltvTree(tvTree);
@@ -33,7 +33,7 @@ public partial class Product_GetBuyComm2 : FunClass
 
     protected void GetInfo()
     {
-        string sql = "Select ID,商品编号,商品名称,规格,计量单位,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + SqlStr(lbChck.Text) + "'";
+        string sql = "Select ID,商品编号,商品名称,规格,计量单位,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + SqlStr(Server.HtmlDecode(lbChck.Text)) + "'";
         if (tvTree.SelectedValue.Trim() != "")
             sql += " And InStr(1,LCase(商品类别),LCase('|" + SqlStr(tvTree.SelectedValue) + "'),0)<>0";
         if (tbKey.Text.Trim() != "")
@@ -140,7 +140,7 @@ public partial class Product_GetBuyComm2 : FunClass
     {
         string user = SqlStr(Convert.ToString(Session["UserName"]));
         if (RunDataTrue("Select ID From T_进货明细 Where 商品编号='" + SqlStr(code) + "' And 经手人='" + user + "'")) return false;
-        DataRow dr = RunDataRow("Select * From S_商品库存 Where 商品编号='" + SqlStr(code) + "' And 仓库='" + SqlStr(lbChck.Text) + "'");
+        DataRow dr = RunDataRow("Select * From S_商品库存 Where 商品编号='" + SqlStr(code) + "' And 仓库='" + SqlStr(Server.HtmlDecode(lbChck.Text)) + "'");
         if (dr == null) return false;
         string strSql = "Select * From T_进货明细 Where ID=0";
         DataRow line = RunDataTable(strSql).NewRow();

@@ -115,5 +115,11 @@ public class Part004Tests
         b.Post(url, new() { ["GvData$ctl02$chkSelect"] = "on", ["GvData$ctl03$chkSelect"] = "on", ["Button4"] = "添加已选(2)" });
         Assert.Equal(2L, site.Scalar("SELECT COUNT(*) FROM T_进货明细 WHERE 经手人='管理员'")); // GB-1 once
         site.Exec("DELETE FROM T_进货明细 WHERE 经手人='管理员'");
+        // a warehouse whose name holds markup is shown as text, and its goods still list
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数, 成本价格, 计量单位) VALUES ('GB-M', '标记商品04', '<i>标记仓04</i>', 1, 2, '个')");
+        var marked = b.Get("Product/GetBuyComm2.aspx?CK=" + Uri.EscapeDataString("<i>标记仓04</i>"));
+        Assert.Contains("&lt;i&gt;标记仓04&lt;/i&gt;", marked);
+        Assert.DoesNotContain("<i>标记仓04</i>", marked);
+        Assert.Contains("GB-M", marked);
     }
 }
