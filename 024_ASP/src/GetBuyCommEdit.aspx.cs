@@ -24,7 +24,7 @@ public partial class Product_GetBuyCommEdit : FunClass
             tbKey.Attributes["onkeypress"] = "if(window.event.keyCode == 13){document.all('LinkButton2').click();return false;} ";
             // CK names the warehouse whose stock is listed; every stock query filters on this
             // label, so the page only works when it is opened with CK set.
-            lbChck.Text = Request["CK"].ToString();
+            lbChck.Text = Server.HtmlEncode(Request["CK"].ToString());
             lbPrice.Visible = Convert.ToBoolean(Session["ShowCpjg"]);
             //排序默认项
             ViewState["SortOrder"] = "商品编号";
@@ -41,7 +41,7 @@ public partial class Product_GetBuyCommEdit : FunClass
         {
             // With no category chosen, at most 500 rows come back. The warehouse value has its
             // single quotes doubled before it goes into the SQL text.
-            queryStr = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + lbChck.Text.Replace("'", "''") + "' And 组装=false Order By "
+            queryStr = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + Server.HtmlDecode(lbChck.Text).Replace("'", "''") + "' And 组装=false Order By "
             + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
         else
@@ -51,7 +51,7 @@ public partial class Product_GetBuyCommEdit : FunClass
             // separator.
             queryStr = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|"
             + tvTree.SelectedValue.Replace("'", "''") +
-            "'),0)<>0 And 仓库='" + lbChck.Text.Replace("'", "''") + "' And 组装=false Order By "
+            "'),0)<>0 And 仓库='" + Server.HtmlDecode(lbChck.Text).Replace("'", "''") + "' And 组装=false Order By "
             + ViewState["SortOrder"] + ViewState["OrderDire"];
 
         }
@@ -230,7 +230,7 @@ public partial class Product_GetBuyCommEdit : FunClass
         }
         // Unlike GetInfo, this search ignores the selected category and the 组装 filter and has no
         // row limit.
-        queryStr = "Select * From S_商品库存 Where " + key + "仓库='" + lbChck.Text.Replace("'", "''") + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+        queryStr = "Select * From S_商品库存 Where " + key + "仓库='" + Server.HtmlDecode(lbChck.Text).Replace("'", "''") + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         this.MyPage.Total = 1;
         this.MyPage.Query = queryStr;
     }

@@ -27,6 +27,12 @@ public class Part024Tests
         var html = Staff(site).Get("Product/GetBuyCommEdit.aspx?CK=" + Uri.EscapeDataString("分仓24"));
         Assert.Contains("分仓品二四", html);
         Assert.DoesNotContain("总仓品二四", html);
+        // a warehouse whose name holds markup is shown as text, and its goods still list
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('G24-M', '标记品二四', '<i>标记仓24</i>')");
+        html = Staff(site).Get("Product/GetBuyCommEdit.aspx?CK=" + Uri.EscapeDataString("<i>标记仓24</i>"));
+        Assert.Contains("&lt;i&gt;标记仓24&lt;/i&gt;", html);
+        Assert.DoesNotContain("<i>标记仓24</i>", html);
+        Assert.Contains("标记品二四", html);
     }
 
     [Fact]
