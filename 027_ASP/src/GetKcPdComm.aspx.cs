@@ -39,7 +39,7 @@ public partial class Product_GetKcPdComm : FunClass
             string[] cpJh; 
             cpJh = cp.Split(Convert.ToChar("|"));
             Button4.Text="添加已选(" + (cpJh.Length - 1).ToString() + ")";
-            lbChck.Text=Request["CK"].ToString();
+            lbChck.Text=Server.HtmlEncode(Request["CK"].ToString());
             // Sort state lives in ViewState so it survives postbacks; GvData_Sorting reads both
             // keys.
             ViewState["SortOrder"] = "ID";
@@ -54,9 +54,9 @@ public partial class Product_GetKcPdComm : FunClass
         string strSql = "";
         // With no category node chosen the list is capped at 500 rows.
         if (tvTree.SelectedValue.Trim() == "")
-            strSql = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + SqlText(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            strSql = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + SqlText(Server.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         else
-            strSql = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlText(tvTree.SelectedValue) + "'),0)<>0 And 仓库='" + SqlText(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            strSql = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlText(tvTree.SelectedValue) + "'),0)<>0 And 仓库='" + SqlText(Server.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         // MyPage runs the query and does the paging; Total and Query are set together on each
         // rebind.
         MyPage.Total=1;
@@ -162,7 +162,7 @@ public partial class Product_GetKcPdComm : FunClass
         {
             cond = " ((商品编号 like ('%" + SqlText(tbKey.Text) + "%')) or (商品名称 like ('%" + SqlText(tbKey.Text) + "%')) or (规格 like ('%" + SqlText(tbKey.Text) + "%')) or (拼音 like ('%" + SqlText(tbKey.Text) + "%'))) And ";
         }
-        strSql = "Select * From S_商品库存 Where " + cond + "仓库='" + SqlText(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+        strSql = "Select * From S_商品库存 Where " + cond + "仓库='" + SqlText(Server.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         GvData.DataSource =RunDataTable(strSql);
         GvData.DataBind();
         MyPage.Total=1;

@@ -193,6 +193,12 @@ public class Part027Tests
         html = b.Get(page);
         b.Post(page, new() { [RowButton(html, "G27-2", "chkSelect")] = "on", ["Button4"] = "x" });
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_盘点单_明细 WHERE 商品编号='G27-2'"));
+        // a warehouse whose name holds markup is shown as text, and its goods still list
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('G27-M', '标记品二七', '<i>标记仓27</i>', 1)");
+        html = b.Get("Product/GetKcPdComm.aspx?CK=" + Uri.EscapeDataString("<i>标记仓27</i>") + "&OrderNo=PD27-1");
+        Assert.Contains("&lt;i&gt;标记仓27&lt;/i&gt;", html);
+        Assert.DoesNotContain("<i>标记仓27</i>", html);
+        Assert.Contains("G27-M", html);
     }
 
     [Fact]
