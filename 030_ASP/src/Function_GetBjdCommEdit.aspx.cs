@@ -26,7 +26,7 @@ public partial class Function_GetBjdCommEdit : FunClass, System.Web.SessionState
         if (!IsPostBack)
         {
             //说明：绑定序号
-            lbChck.Text = Request["CK"].ToString();
+            lbChck.Text = HttpUtility.HtmlEncode(Request["CK"].ToString());
             //说明：初始化排序
             this.ViewState["SortOrder"] = "ID";
             this.ViewState["OrderDire"] = " Desc";
@@ -83,15 +83,15 @@ public partial class Function_GetBjdCommEdit : FunClass, System.Web.SessionState
         //说明【搜索是否有选择二级分类】
         if (Request.QueryString["Code"] == null)
         {
-            strSQL = "Select Top 500 * From S_商品库存 Where " + strWhere + "仓库='" + SqlText(lbChck.Text) + "' Order By " + this.ViewState["SortOrder"] + this.ViewState["OrderDire"];
+            strSQL = "Select Top 500 * From S_商品库存 Where " + strWhere + "仓库='" + SqlText(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + this.ViewState["SortOrder"] + this.ViewState["OrderDire"];
         }
         else if (Request.QueryString["Code"] == "")
         {
-            strSQL = "Select Top 500 * From S_商品库存 Where " + strWhere + "仓库='" + SqlText(lbChck.Text) + "' Order By " + this.ViewState["SortOrder"] + this.ViewState["OrderDire"];
+            strSQL = "Select Top 500 * From S_商品库存 Where " + strWhere + "仓库='" + SqlText(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + this.ViewState["SortOrder"] + this.ViewState["OrderDire"];
         }
         else
         {
-            strSQL = "Select * From S_商品库存 Where " + strWhere + "InStr(1,LCase(商品类别),LCase('|" + SqlText(Request.QueryString["Code"]) + "'),0)<>0 And 仓库='" + SqlText(lbChck.Text) + "' Order By " + this.ViewState["SortOrder"] + this.ViewState["OrderDire"];
+            strSQL = "Select * From S_商品库存 Where " + strWhere + "InStr(1,LCase(商品类别),LCase('|" + SqlText(Request.QueryString["Code"]) + "'),0)<>0 And 仓库='" + SqlText(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + this.ViewState["SortOrder"] + this.ViewState["OrderDire"];
         }
         //说明【数据源】
         GvData.DataSource = RunDataTable(strSQL);
@@ -111,14 +111,14 @@ public partial class Function_GetBjdCommEdit : FunClass, System.Web.SessionState
         MyTree.Append("d = new dTree('d');");
 
         //说明：结点ID，父ID(根节点的父结点iD为-1)，结点显示 
-        MyTree.Append("d.add(0,-1,'所有商品','?OrderNo=" + JsText(Request["OrderNo"]) + "&CK=" + JsText(lbChck.Text) + "','../www.vendor.example/01/29.gif');");
+        MyTree.Append("d.add(0,-1,'所有商品','?OrderNo=" + JsText(Request["OrderNo"]) + "&CK=" + JsText(HttpUtility.HtmlDecode(lbChck.Text)) + "','../www.vendor.example/01/29.gif');");
         //大类展开  
         DataTable table = RunDataTable("Select * From A_商品类别 Where Len(编号)=2 Order By 排序");
         foreach (DataRow dr in table.Rows)
         {
             mark = mark + 1;
             //构建dTree                                                                                                                       
-            MyTree.Append("d.add(" + mark + "," + mark1 + ",'" + JsText(dr["类别名称"]) + "','?Code=" + JsText(dr["编号"]) + "&OrderNo=" + JsText(Request["OrderNo"]) + "&CK=" + JsText(lbChck.Text) + "');");
+            MyTree.Append("d.add(" + mark + "," + mark1 + ",'" + JsText(dr["类别名称"]) + "','?Code=" + JsText(dr["编号"]) + "&OrderNo=" + JsText(Request["OrderNo"]) + "&CK=" + JsText(HttpUtility.HtmlDecode(lbChck.Text)) + "');");
             //第二层节点
             DataTable table1 = RunDataTable("Select * From A_商品类别 Where Len(编号)=4 And Left(编号,2)='" + dr["编号"].ToString() + "' Order By 排序");
             foreach (DataRow dr1 in table1.Rows)
@@ -129,7 +129,7 @@ public partial class Function_GetBjdCommEdit : FunClass, System.Web.SessionState
                 }
                 mark = mark + 1;
                 //构建dTree                                                                                                                       
-                MyTree.Append("d.add(" + mark + "," + mark1 + ",'" + JsText(dr1["类别名称"]) + "','?Code=" + JsText(dr1["编号"]) + "&OrderNo=" + JsText(Request["OrderNo"]) + "&CK=" + JsText(lbChck.Text) + "');");
+                MyTree.Append("d.add(" + mark + "," + mark1 + ",'" + JsText(dr1["类别名称"]) + "','?Code=" + JsText(dr1["编号"]) + "&OrderNo=" + JsText(Request["OrderNo"]) + "&CK=" + JsText(HttpUtility.HtmlDecode(lbChck.Text)) + "');");
                 //第三层节点
                 DataTable table2 = RunDataTable("Select * From A_商品类别 Where Len(编号)=6 And Left(编号,4)='" + dr1["编号"].ToString() + "' Order By 排序");
                 foreach (DataRow dr2 in table2.Rows)
@@ -140,7 +140,7 @@ public partial class Function_GetBjdCommEdit : FunClass, System.Web.SessionState
                     }
                     mark = mark + 1;
                     //构建dTree                                                                                                                       
-                    MyTree.Append("d.add(" + mark + "," + mark2 + ",'" + JsText(dr2["类别名称"]) + "','?Code=" + JsText(dr2["编号"]) + "&OrderNo=" + JsText(Request["OrderNo"]) + "&CK=" + JsText(lbChck.Text) + "');");
+                    MyTree.Append("d.add(" + mark + "," + mark2 + ",'" + JsText(dr2["类别名称"]) + "','?Code=" + JsText(dr2["编号"]) + "&OrderNo=" + JsText(Request["OrderNo"]) + "&CK=" + JsText(HttpUtility.HtmlDecode(lbChck.Text)) + "');");
                 }
                 mark2 = 0;
             }
@@ -157,7 +157,7 @@ public partial class Function_GetBjdCommEdit : FunClass, System.Web.SessionState
         //说明：放入缓存
         Session["MyTree"] = MyTree;
         //说明：记忆仓库名
-        Session["MySetRegTree"] = lbChck.Text;
+        Session["MySetRegTree"] = HttpUtility.HtmlDecode(lbChck.Text);
         //说明：记住销售表序号
         Session["OrderNo"] = Request["OrderNo"];
     }
@@ -307,7 +307,7 @@ public partial class Function_GetBjdCommEdit : FunClass, System.Web.SessionState
         {
             strWhere = " ((商品编号 like ('%" + SqlText(tbKey.Text) + "%')) or (商品名称 like ('%" + SqlText(tbKey.Text) + "%')) or (规格 like ('%" + SqlText(tbKey.Text) + "%'))) And ";
         }
-        strSQL = "Select * From S_商品库存 Where " + strWhere + "仓库='" + SqlText(lbChck.Text) + "' Order By " + this.ViewState["SortOrder"] + this.ViewState["OrderDire"];
+        strSQL = "Select * From S_商品库存 Where " + strWhere + "仓库='" + SqlText(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + this.ViewState["SortOrder"] + this.ViewState["OrderDire"];
         //说明【数据源】
         GvData.DataSource = RunDataTable(strSQL);
         GvData.DataBind();

@@ -90,6 +90,12 @@ public class Part030Tests
         Assert.Equal(60.0, site.Scalar("SELECT 成本价 FROM S_报价单_明细 WHERE 报价单号='BJ-3002' AND 商品编号='P3002'"));
         b.Post(page, new() { ["lbCount"] = "4", ["lbPrice"] = "100", ["lbZq"] = "1", ["__EVENTTARGET"] = "LinkButton3" });
         Assert.Equal("该型号商品已添加过", Alert(b.Html));
+        // a warehouse whose name holds markup is shown as text, and its goods still list
+        site.Exec("INSERT INTO S_商品库存 (仓库, 商品编号, 商品名称) VALUES ('<i>标记仓30</i>', 'P30-M', '标记品三十')");
+        var html = b.Get("Function/GetBjdCommEdit.aspx?CK=" + Uri.EscapeDataString("<i>标记仓30</i>") + "&OrderNo=BJ-3002");
+        Assert.Contains("&lt;i&gt;标记仓30&lt;/i&gt;", html);
+        Assert.DoesNotContain("<i>标记仓30</i>", html);
+        Assert.Contains("P30-M", html);
     }
 
     [Fact]
