@@ -59,7 +59,7 @@ public class Product_GetBuyCommEdit2 : FunClass, System.Web.SessionState.IRequir
             tbKey.Attributes["onkeypress"] = "if(window.event.keyCode == 13){document.all('LinkButton2').click();return false;} ";   //搜索框文本回车 连接单击
             // The warehouse name from the query string limits every listing and search on this
             // page.
-            lbChck.Text = Request["CK"].ToString(); //窗口传过来的仓库名
+            lbChck.Text = Server.HtmlEncode(Request["CK"].ToString()); //窗口传过来的仓库名
             // Default order is product code, newest first; GvData_Sorting changes these values.
             ViewState["SortOrder"] = "商品编号";      //排序字段
             ViewState["OrderDire"] = " DESC"; //排序升降
@@ -85,12 +85,12 @@ public class Product_GetBuyCommEdit2 : FunClass, System.Web.SessionState.IRequir
         if (tvTree.SelectedValue.Trim() == "")  //如果树的ID为空 也就是没有类别
         {
             // With no category chosen the list is capped at 500 rows.
-            tmpSql = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + SqlText(lbChck.Text) + "' And 组装=false Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            tmpSql = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where 仓库='" + SqlText(Server.HtmlDecode(lbChck.Text)) + "' And 组装=false Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
         else
         {
             // Matches the category anywhere in 商品类别 preceded by "|", ignoring case.
-            tmpSql = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlText(tvTree.SelectedValue) + "'),0)<>0 And 仓库='" + SqlText(lbChck.Text) + "' And 组装=false Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];//按照选中的树类别查出该类别下的记录 按 商品编号排序
+            tmpSql = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + SqlText(tvTree.SelectedValue) + "'),0)<>0 And 仓库='" + SqlText(Server.HtmlDecode(lbChck.Text)) + "' And 组装=false Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];//按照选中的树类别查出该类别下的记录 按 商品编号排序
         }
         // Total is set before Query, as in LinkButton2_Click.
         MyPage.Total = 1;       //调用usercontrol_PageNavigator.Total属性
@@ -280,7 +280,7 @@ public class Product_GetBuyCommEdit2 : FunClass, System.Web.SessionState.IRequir
         }
 
         // With no keywords kk is empty and only the warehouse filter applies.
-        string[] key1 ={ "Select * From S_商品库存 Where ", kk, "仓库='", SqlText(lbChck.Text), "' Order By ", ViewState["SortOrder"].ToString(), ViewState["OrderDire"].ToString() };
+        string[] key1 ={ "Select * From S_商品库存 Where ", kk, "仓库='", SqlText(Server.HtmlDecode(lbChck.Text)), "' Order By ", ViewState["SortOrder"].ToString(), ViewState["OrderDire"].ToString() };
         tmpSql = String.Concat(key1);
         MyPage.Total = 1;
         MyPage.Query = tmpSql;

@@ -26,7 +26,7 @@ public partial class Product_GetQiTaCuKuEdit : FunClass
             Button4.Text = "添加已选(" + (temp1.Length - 1).ToString() + ")";
 
             tbKey.Attributes["onkeypress"] = "if(window.event.keyCode == 13){document.all('LinkButton2').click();return false;} ";
-            lbChck.Text = Request["CK"].ToString();
+            lbChck.Text = Server.HtmlEncode(Request["CK"].ToString());
             ViewState["SortOrder"] = "ID";
             ViewState["OrderDire"] = " Desc";
             GetTree();
@@ -69,11 +69,11 @@ public partial class Product_GetQiTaCuKuEdit : FunClass
             // Without a selected category the list is capped at 500 rows; choosing a category
             // filters on the code prefix of the node's length, e.g. value "0102" compares
             // Left(商品类别,4).
-            Query = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where " + tjstr + "仓库='" + SqlText(lbChck.Text) + "' And 组装=false Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            Query = "Select Top 500 ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where " + tjstr + "仓库='" + SqlText(Server.HtmlDecode(lbChck.Text)) + "' And 组装=false Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
         else
         {
-            Query = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where " + tjstr + "Left(商品类别," + tvTree.SelectedValue.Length.ToString() + ")='" + SqlText(tvTree.SelectedValue) + "' And 仓库='" + SqlText(lbChck.Text) + "' And 组装=false Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            Query = "Select ID,商品编号,商品名称,规格,计量单位,销售价格,成本价格,库存数,仓库 From S_商品库存 Where " + tjstr + "Left(商品类别," + tvTree.SelectedValue.Length.ToString() + ")='" + SqlText(tvTree.SelectedValue) + "' And 仓库='" + SqlText(Server.HtmlDecode(lbChck.Text)) + "' And 组装=false Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
 
         MyPage.Total = 1;
@@ -222,7 +222,7 @@ public partial class Product_GetQiTaCuKuEdit : FunClass
             tjstr = " ((商品编号 like ('%" + key + "%')) or (商品名称 like ('%" + key + "%')) or (规格 like ('%" + key + "%')) or (拼音 like ('%" + key + "%')) or (库存位置 like ('%" + key + "%'))) And ";
         }
         // Keyword search leaves out the Top 500 and 组装 filters that GetInfo applies.
-        Query = "Select * From S_商品库存 Where " + tjstr + "仓库='" + SqlText(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+        Query = "Select * From S_商品库存 Where " + tjstr + "仓库='" + SqlText(Server.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
 
         GvData.DataSource = RunDataTable(Query);
         GvData.DataBind();

@@ -180,5 +180,11 @@ public class Part032Tests
         Assert.Equal(1L, site.Scalar($"SELECT COUNT(*) FROM {table} WHERE 商品编号=$1 AND {orderColumn}=$2", code, "O32-" + picker));
         Assert.Equal(2.5, site.Scalar($"SELECT {priceColumn} FROM {table} WHERE 商品编号=$1", code));
         Assert.Equal("个", site.Scalar($"SELECT 单位 FROM {table} WHERE 商品编号=$1", code));
+        // a warehouse whose name holds markup is shown as text, and its goods still list
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ($1, '标记品三二', $2)", code + "-M", "<i>标记仓" + picker + "</i>");
+        var html = b.Get("Product/" + picker + ".aspx?CK=" + Uri.EscapeDataString("<i>标记仓" + picker + "</i>") + "&OrderNo=O32-" + picker);
+        Assert.Contains("&lt;i&gt;标记仓" + picker + "&lt;/i&gt;", html);
+        Assert.DoesNotContain("<i>标记仓" + picker + "</i>", html);
+        Assert.Contains(code + "-M", html);
     }
 }
