@@ -72,7 +72,7 @@ public class Shop_GetSellCommTh : FunClass, System.Web.SessionState.IRequiresSes
 
             tbKey.Attributes["onkeypress"] = "if(window.event.keyCode == 13){document.all('LinkButton2').click();return false;} ";//回车键事件
 
-            lbChck.Text = Request["CK"].ToString();
+            lbChck.Text = Server.HtmlEncode(Request["CK"].ToString());
             if (Request["CK"] == "")
             {
                 lbChck.Text = "所有仓库";
@@ -93,7 +93,7 @@ public class Shop_GetSellCommTh : FunClass, System.Web.SessionState.IRequiresSes
     protected void GetInfo()
     {
         string myquery = "";
-        string ck = lbChck.Text.Replace("'", "''");
+        string ck = Server.HtmlDecode(lbChck.Text).Replace("'", "''");
         if (tvTree.SelectedValue.Trim() == "")
         {
             if (lbChck.Text == "所有仓库")
@@ -328,7 +328,7 @@ public class Shop_GetSellCommTh : FunClass, System.Web.SessionState.IRequiresSes
                 }
             }
         }
-        myquery = "Select * From S_商品库存 Where " + mysearch + "仓库='" + lbChck.Text.Replace("'", "''") + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+        myquery = "Select * From S_商品库存 Where " + mysearch + "仓库='" + Server.HtmlDecode(lbChck.Text).Replace("'", "''") + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
 
         MyPage.Total = 1;
         MyPage.Query = myquery;

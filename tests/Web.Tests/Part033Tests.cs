@@ -44,6 +44,12 @@ public class Part033Tests
         Assert.Equal(3.0, site.Scalar("SELECT 订单金额 FROM S_销售退货 WHERE 订单号=$1", no));
         Assert.Equal("TH-P", site.Scalar("SELECT 商品编号 FROM S_销售退货_明细 WHERE 订单号=$1", no));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_销售明细 WHERE 客户ID=1"));
+        // a warehouse whose name holds markup is shown as text, and its goods still list
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库) VALUES ('TH-M', '标记品三三', '<i>标记仓33</i>')");
+        html = picker.Get("Shop/GetSellCommTh.aspx?CK=" + Uri.EscapeDataString("<i>标记仓33</i>"));
+        Assert.Contains("&lt;i&gt;标记仓33&lt;/i&gt;", html);
+        Assert.DoesNotContain("<i>标记仓33</i>", html);
+        Assert.Contains("标记品三三", html);
     }
 
     [Fact]
