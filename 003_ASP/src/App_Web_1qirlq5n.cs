@@ -609,7 +609,7 @@ public class Product_GetXsThComm : global::FunClass, global::System.Web.SessionS
         ChkBraveroLogin();
         if (!IsPostBack) {
             tbKey.Attributes["onkeypress"] = "if(window.event.keyCode == 13){document.all('LinkButton2').click();return false;} ";
-            lbChck.Text = Request["CK"].ToString();
+            lbChck.Text = HttpUtility.HtmlEncode(Request["CK"].ToString());
             ViewState["SortOrder"] = "ID";
             ViewState["OrderDire"] = " Desc";
             GetInfo();
@@ -632,9 +632,9 @@ public class Product_GetXsThComm : global::FunClass, global::System.Web.SessionS
     protected void GetInfo() {
         string sql = "";
         if (Request.QueryString["Code"] == null) {
-            sql = "Select Top 500 * From S_商品库存 Where 仓库='" + EscapeSql(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            sql = "Select Top 500 * From S_商品库存 Where 仓库='" + EscapeSql(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         } else {
-            sql = "Select * From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + EscapeSql(Request.QueryString["Code"]) + "'),0)<>0 And 仓库='" + EscapeSql(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+            sql = "Select * From S_商品库存 Where InStr(1,LCase(商品类别),LCase('|" + EscapeSql(Request.QueryString["Code"]) + "'),0)<>0 And 仓库='" + EscapeSql(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         }
         MyPage.Total = 1;
         MyPage.Query = sql;
@@ -649,7 +649,7 @@ public class Product_GetXsThComm : global::FunClass, global::System.Web.SessionS
         int parentId = 0;
         int subParentId = 0;
         string orderNoParam = TreeUrlValue(Request["OrderNo"]);
-        string ckParam = TreeUrlValue(lbChck.Text);
+        string ckParam = TreeUrlValue(HttpUtility.HtmlDecode(lbChck.Text));
         MyTree.Append("<script type='text/javascript'>");
         MyTree.Append("d = new dTree('d');");
         MyTree.Append("d.add(0,-1,'所有商品','?OrderNo=" + orderNoParam + "&CK=" + ckParam + "','../www.sample-shop.example/01/29.gif');");
@@ -682,7 +682,7 @@ public class Product_GetXsThComm : global::FunClass, global::System.Web.SessionS
         }
         MyTree.Append("</script>");
         Session["MyTree"] = MyTree;
-        Session["MySetFgsTree"] = lbChck.Text;
+        Session["MySetFgsTree"] = HttpUtility.HtmlDecode(lbChck.Text);
         Session["OrderNo"] = Request["OrderNo"];
     }
     
@@ -725,7 +725,7 @@ public class Product_GetXsThComm : global::FunClass, global::System.Web.SessionS
             string key = EscapeSql(tbKey.Text);
             where = " ((商品编号 like ('%" + key + "%')) or (商品名称 like ('%" + key + "%')) or (规格 like ('%" + key + "%')) or (拼音 like ('%" + key + "%'))) And ";
         }
-        sql = "Select * From S_商品库存 Where " + where + "仓库='" + EscapeSql(lbChck.Text) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
+        sql = "Select * From S_商品库存 Where " + where + "仓库='" + EscapeSql(HttpUtility.HtmlDecode(lbChck.Text)) + "' Order By " + ViewState["SortOrder"] + ViewState["OrderDire"];
         GvData.DataSource = RunDataTable(sql);
         GvData.DataBind();
         MyPage.Total = 1;
@@ -746,7 +746,7 @@ public class Product_GetXsThComm : global::FunClass, global::System.Web.SessionS
         detail["数量"] = "1";
         detail["价格"] = product["成本价格"].ToString();
         detail["合计"] = product["成本价格"].ToString();
-        detail["仓库"] = lbChck.Text;
+        detail["仓库"] = HttpUtility.HtmlDecode(lbChck.Text);
         RunDataAdapterInsert(detailSql, detail);
         Response.Write("<script language=JavaScript>window.returnValue = 1; window.close();</script> ");
     }
