@@ -132,10 +132,9 @@ public partial class Shop_Default : System.Web.UI.Page
             if (objCookie == null)
                 objCookie = new HttpCookie("MyQgCart");
             Server.HtmlEncode(objCookie.Value);
-            // The flash-sale cookie holds one entry only, "ID,qty|", taken from the page's ID
-            // query value. Any earlier entry is replaced, not added to. A missing ID converts to
-            // 0.
-            objCookie.Value = Convert.ToInt32(Request.QueryString["ID"]).ToString() + "," + sn.ToString() + "|";
+            // The flash-sale cookie holds one entry only, "ID,qty|", where ID is the chosen
+            // sale's product (CommID). Any earlier entry is replaced, not added to.
+            objCookie.Value = drXsQg["CommID"].ToString() + "," + sn.ToString() + "|";
             // The flash-sale and standard cart cookies both last one day from the moment of
             // writing.
             objCookie.Expires = DateTime.Now.AddDays(1);
@@ -181,7 +180,7 @@ public partial class Shop_Default : System.Web.UI.Page
             if (objCookie == null)
                 objCookie = new HttpCookie("MyQgCart");
             Server.HtmlEncode(objCookie.Value);
-            objCookie.Value = Convert.ToInt32(Request.QueryString["ID"]).ToString() + "," + sn.ToString() + "|";
+            objCookie.Value = drXsQg["CommID"].ToString() + "," + sn.ToString() + "|";
             objCookie.Expires = DateTime.Now.AddDays(1);
             Response.Cookies.Add(objCookie);
 
@@ -226,7 +225,7 @@ public partial class Shop_Default : System.Web.UI.Page
             if (objCookie == null)
                 objCookie = new HttpCookie("MyQgCart");
             Server.HtmlEncode(objCookie.Value);
-            objCookie.Value = Convert.ToInt32(Request.QueryString["ID"]).ToString() + "," + sn.ToString() + "|";
+            objCookie.Value = drXsQg["CommID"].ToString() + "," + sn.ToString() + "|";
             objCookie.Expires = DateTime.Now.AddDays(1);
             Response.Cookies.Add(objCookie);
 
@@ -269,7 +268,7 @@ public partial class Shop_Default : System.Web.UI.Page
             if (objCookie == null)
                 objCookie = new HttpCookie("MyQgCart");
             Server.HtmlEncode(objCookie.Value);
-            objCookie.Value = Convert.ToInt32(Request.QueryString["ID"]).ToString() + "," + sn.ToString() + "|";
+            objCookie.Value = drXsQg["CommID"].ToString() + "," + sn.ToString() + "|";
             objCookie.Expires = DateTime.Now.AddDays(1);
             Response.Cookies.Add(objCookie);
 
