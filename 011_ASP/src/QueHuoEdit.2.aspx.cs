@@ -211,11 +211,18 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
 
     private void SaveRemarkText(int itemNo, string warehouseTime, string goodsContent)
     {
-        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, itemNo);
+        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(itemNo));
         if (tb_Shop_OrderRemark_itemMod != null)
         {
-            tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, itemNo, warehouseTime, goodsContent, tb_Shop_OrderRemark_itemMod.UpLoadFileName);
+            tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(itemNo), warehouseTime, goodsContent, tb_Shop_OrderRemark_itemMod.UpLoadFileName);
         }
+    }
+
+    //第itemNo行缺货明细的Id（与Page_Load读取备注时所用的Id相同）；无此行时为0
+    private int ItemId(int itemNo)
+    {
+        DataTable dt = tb_ShopMallOrderBLL.GetOrderDetailQueHuo(int.Parse(hdOrderNo.Value)).Tables[0];
+        return dt.Rows.Count >= itemNo ? int.Parse(dt.Rows[itemNo - 1]["Id"].ToString()) : 0;
     }
 
     protected void Button1_Click(object sender, EventArgs e)
@@ -247,7 +254,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (type.Contains(fileType))
                     {
                         string fileName = hdOrderNo.Value + "-quehuo-1-" + DateTime.Now.ToString("yyyyMMddhhmmss")+ fileType;
-                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 1);
+                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(1));
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
                             if (tb_Shop_OrderRemark_itemMod.UpLoadFileName != "")
@@ -260,7 +267,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie1.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 1, 到货时间1.Text.Trim(), 备注1.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(1), 到货时间1.Text.Trim(), 备注1.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
@@ -274,7 +281,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (type.Contains(fileType))
                     {
                         string fileName = hdOrderNo.Value + "-quehuo-2-" + DateTime.Now.ToString("yyyyMMddhhmmss")+ fileType;
-                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 2);
+                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(2));
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
                             if (tb_Shop_OrderRemark_itemMod.UpLoadFileName != "")
@@ -287,7 +294,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie2.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 2, 到货时间2.Text.Trim(), 备注2.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(2), 到货时间2.Text.Trim(), 备注2.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
@@ -301,7 +308,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (type.Contains(fileType))
                     {
                         string fileName = hdOrderNo.Value + "-quehuo-3-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
-                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 3);
+                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(3));
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
                             if (tb_Shop_OrderRemark_itemMod.UpLoadFileName != "")
@@ -314,7 +321,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie3.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 3, 到货时间3.Text.Trim(), 备注3.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(3), 到货时间3.Text.Trim(), 备注3.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
@@ -328,7 +335,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (type.Contains(fileType))
                     {
                         string fileName = hdOrderNo.Value + "-quehuo-4-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
-                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 4);
+                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(4));
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
                             if (tb_Shop_OrderRemark_itemMod.UpLoadFileName != "")
@@ -341,7 +348,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie4.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 4, 到货时间4.Text.Trim(), 备注4.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(4), 到货时间4.Text.Trim(), 备注4.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
@@ -355,7 +362,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (type.Contains(fileType))
                     {
                         string fileName = hdOrderNo.Value + "-quehuo-5-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
-                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 5);
+                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(5));
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
                             if (tb_Shop_OrderRemark_itemMod.UpLoadFileName != "")
@@ -368,7 +375,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie5.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 5, 到货时间5.Text.Trim(), 备注5.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(5), 到货时间5.Text.Trim(), 备注5.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
@@ -382,7 +389,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (type.Contains(fileType))
                     {
                         string fileName = hdOrderNo.Value + "-quehuo-6-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
-                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 6);
+                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(6));
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
                             if (tb_Shop_OrderRemark_itemMod.UpLoadFileName != "")
@@ -395,7 +402,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie6.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 6, 到货时间6.Text.Trim(), 备注6.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(6), 到货时间6.Text.Trim(), 备注6.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
@@ -409,7 +416,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (type.Contains(fileType))
                     {
                         string fileName = hdOrderNo.Value + "-quehuo-7-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
-                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 7);
+                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(7));
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
                             if (tb_Shop_OrderRemark_itemMod.UpLoadFileName != "")
@@ -422,7 +429,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie7.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 7, 到货时间7.Text.Trim(), 备注7.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(7), 到货时间7.Text.Trim(), 备注7.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
@@ -436,7 +443,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (type.Contains(fileType))
                     {
                         string fileName = hdOrderNo.Value + "-quehuo-8-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
-                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 8);
+                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(8));
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
                             if (tb_Shop_OrderRemark_itemMod.UpLoadFileName != "")
@@ -449,7 +456,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie8.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 8, 到货时间8.Text.Trim(), 备注8.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(8), 到货时间8.Text.Trim(), 备注8.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
@@ -463,7 +470,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (type.Contains(fileType))
                     {
                         string fileName = hdOrderNo.Value + "-quehuo-9-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
-                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, 9);
+                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(9));
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
                             if (tb_Shop_OrderRemark_itemMod.UpLoadFileName != "")
@@ -476,7 +483,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie9.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 9, 到货时间9.Text.Trim(), 备注9.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(9), 到货时间9.Text.Trim(), 备注9.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
@@ -490,7 +497,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                     if (type.Contains(fileType))
                     {
                         string fileName = hdOrderNo.Value + "-quehuo-10-" + DateTime.Now.ToString("yyyyMMddhhmmss") + fileType;
-                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value,10);
+                        tb_Shop_OrderRemark_item tb_Shop_OrderRemark_itemMod = tb_Shop_OrderRemark_itemBll.GetModel(hdOrderNo.Value, ItemId(10));
                         if (tb_Shop_OrderRemark_itemMod != null)
                         {
                             if (tb_Shop_OrderRemark_itemMod.UpLoadFileName != "")
@@ -503,7 +510,7 @@ public partial class Shop_QueHuoEdit : System.Web.UI.Page
                             upflie10.SaveAs(savePath);
                             tb_Shop_OrderRemark_itemMod.UpLoadFileName = "/Mall/upload/" + fileName;
                         }
-                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, 10, 到货时间10.Text.Trim(), 备注10.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
+                        if (tb_Shop_OrderRemark_itemMod != null && tb_Shop_OrderRemark_itemBll.UpdateOrderRemark(hdOrderNo.Value, ItemId(10), 到货时间10.Text.Trim(), 备注10.Text.Trim(), tb_Shop_OrderRemark_itemMod.UpLoadFileName))
                         {
                         }
                     }     
