@@ -67,6 +67,13 @@ public partial class Product_KcByAdd : FunClass
             return;
         }
 
+        // 该仓库没有此商品的库存行时，报溢无处可加
+        if (Dal.SqlHelper.Query("Select 库存数 From S_商品库存 Where 仓库=? And 商品编号=?", ddlCk.SelectedValue, tbCommBh.Text).Rows.Count == 0)
+        {
+            MsgBox("该仓库未找到报溢商品");
+            return;
+        }
+
         // 写入报溢信息
         string Sql = "Select * From S_报溢 Where ID=0";
         DataRow dr = RunDataTable(Sql).NewRow();

@@ -89,11 +89,16 @@ public class Part024Tests
     public void StockOverflowIsAddedAndRaisesTheStock()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('Y24-1', '报溢品二四', '总仓', 3)");
+        site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('报溢仓24')");
         var b = Staff(site);
         b.Get("Product/KcByAdd.aspx");
         var form = new Dictionary<string, string> { ["tbCommBh"] = "Y24-1", ["tbCommMc"] = "报溢品二四", ["tbSn"] = "2", ["tbMemo"] = "盘盈", ["ddlCk"] = "", ["Button1"] = "x" };
         b.Post("Product/KcByAdd.aspx", form);
         Assert.Contains("请选择商品仓库", b.Html);
+        form["ddlCk"] = "报溢仓24"; // the goods have no stock row there: nothing is booked
+        b.Post("Product/KcByAdd.aspx", form);
+        Assert.Contains("该仓库未找到报溢商品", b.Html);
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_报溢 WHERE 商品编号='Y24-1' AND 仓库='报溢仓24'"));
         form["ddlCk"] = "总仓";
         b.Post("Product/KcByAdd.aspx", form);
         Assert.Equal(5.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='Y24-1'"));
