@@ -216,8 +216,8 @@ public partial class Product_GetBuyCommEdit : System.Web.UI.Page
             newEntry.日期 = DateTime.Parse(mBdDate);
 			newEntry.采购价=q1.采购价;
 			newEntry.经销价_结 = q1.经销价_结;
-	  if(q1.经销价_结=="折") newEntry.会员价= (int?)(newEntry.商品金额 * double.Parse(q1.经销价_结.Replace("折", "")) / 100 - double.Parse(q1.额外备注));
-	  if(q1.经销价_结=="减") newEntry.会员价=(int?)(newEntry.商品金额 * double.Parse(q1.经销价_结.Replace("折", "")) - double.Parse(q1.额外备注));
+	  if(q1.经销价_结!=null && q1.经销价_结.Contains("折")) newEntry.会员价= (int?)(newEntry.商品金额 * double.Parse(q1.经销价_结.Replace("折", "")) / 100 - double.Parse(q1.额外备注));
+	  if(q1.经销价_结!=null && q1.经销价_结.Contains("减")) newEntry.会员价=(int?)(newEntry.商品金额 * double.Parse(q1.经销价_结.Replace("减", "")) - double.Parse(q1.额外备注));
 	  newEntry.账期支持=q1.账期支持;
 	  newEntry.箱包价_结=q1.箱包价_结;
 	  newEntry.采购金额=newEntry.数量 * q1.采购价;
