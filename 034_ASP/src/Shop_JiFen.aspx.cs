@@ -84,6 +84,7 @@ public class Shop_JiFen : FunClass
             if (Cb.Checked)
             {
                 DataRow DrDetail = base.RunDataRow("Select * From 积分兑换 Where ID=" + SqlId(Cb.CssClass.ToString()) + "");
+                if (DrDetail == null) continue;
                 // The points are refunded before the delete, because the amount and customer are
                 // read from the row about to be removed.
                 base.RunSql("Update Client Set 会员积分=会员积分+" + DrDetail["积分"] + " Where 公司='" + SqlText(DrDetail["客户名称"]) + "'");
@@ -106,7 +107,7 @@ public class Shop_JiFen : FunClass
         string state = (sender as ImageButton).CommandArgument;
 
         DataRow Dr = base.RunDataRow("Select * From 积分兑换 Where ID=" + SqlId((sender as ImageButton).CommandName) + "");
-        if (Dr["State"].ToString() != state) { GetInfo(); return; }
+        if (Dr == null || Dr["State"].ToString() != state) { GetInfo(); return; }
 
         if (state == "0")
         {

@@ -51,6 +51,21 @@ public class Part034Tests
         Assert.Equal(1L, site.Scalar("SELECT CAST(State AS INTEGER) FROM 积分兑换 WHERE 客户名称='重复审核客户'"));
     }
 
+    [Fact]
+    public void GiftExchangesDeletedAgainFromAnOldPageRefundEachOnce()
+    {
+        site.Exec("INSERT INTO Client (公司, 会员积分) VALUES ('删兑换客户', 0)");
+        site.Exec("INSERT INTO 积分兑换 (日期, 客户名称, 商品名称, 数量, 积分, State) VALUES ('2099-01-06 10:00:00', '删兑换客户', '旧兑换', 1, 200, 0), ('2099-01-07 10:00:00', '删兑换客户', '新兑换', 1, 100, 0)");
+        var b = Staff(site);
+        var page = b.Get("ShopAdmin/JiFen.aspx");
+        string older = Row(page, "旧兑换"), newer = Row(page, "新兑换");
+        b.Post("ShopAdmin/JiFen.aspx", new() { [newer + "$chkDelete"] = "on", ["Button4"] = "删除" });
+        b.Html = page; // the same page posted again, now with both rows checked
+        b.Post("ShopAdmin/JiFen.aspx", new() { [newer + "$chkDelete"] = "on", [older + "$chkDelete"] = "on", ["Button4"] = "删除" });
+        Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 积分兑换 WHERE 客户名称='删兑换客户'"));
+        Assert.Equal(300.0, site.Scalar("SELECT 会员积分 FROM Client WHERE 公司='删兑换客户'"));
+    }
+
     [Theory]
     [InlineData("JF-LOW", 1.0, "库存数不足")]
     [InlineData("JF-NONE", null, "兑换礼品不存在")]
