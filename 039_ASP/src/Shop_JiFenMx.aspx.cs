@@ -71,6 +71,7 @@ public partial class Shop_JiFenMx : FunClass
     {
         int id = StrToInt((sender as ImageButton).CommandName);
         DataRow dr = RunDataRow("Select * From 积分明细 Where ID=" + id);
+        if (dr == null) { GetInfo(); return; }
         string ck = dr["仓库"].ToString().Replace("'", "''");
         string bh = dr["商品编号"].ToString().Replace("'", "''");
         if (dr["State"].ToString() != (sender as ImageButton).CommandArgument) { GetInfo(); return; }
