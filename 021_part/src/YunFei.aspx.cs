@@ -42,6 +42,12 @@ public partial class Shop_YunFei : FunClass
 
     protected void Button4_Click(object sender, EventArgs e)//保存省内
     {
+        if (lbSF.SelectedValue == "")
+        {
+            MsgBox("未选择省份");
+            lbSF.Focus();
+            return;
+        }
         string msql = "Update 配送方式_省 Set 首重=" + StrToFloat(首重.Text, 1) + ",首重费用=" + StrToFloat(首重费用.Text, 0) + ",续重=" + StrToFloat(续重.Text, 1)
             + ",续重费用=" + StrToFloat(续重费用.Text, 0) + ",备注='" + SqlText(备注.Text.Trim()) + "' Where 快递公司='" + SqlText(Request["T"]) + "' And 省份='" + SqlText(lbSF.SelectedValue) + "'";
         RunSql(msql);

@@ -58,6 +58,8 @@ void Page_Load(object sender, EventArgs e)
         b.Post(page, new() { ["省份"] = "浙江", ["Button1"] = "x" });
         b.Post(page, new() { ["省份"] = "浙江", ["Button1"] = "x" });
         Assert.Contains("省份已经存在", b.Html);
+        b.Post(page, new() { ["首重"] = "1", ["首重费用"] = "8", ["Button4"] = "x" }); // no province chosen: nothing is saved
+        Assert.Contains("未选择省份", b.Html);
         b.Post(page, new() { ["lbSF"] = "浙江", ["__EVENTTARGET"] = "lbSF" }); // choosing the province loads its rates
         b.Post(page, new() { ["lbSF"] = "浙江", ["首重"] = "1", ["首重费用"] = "8", ["续重"] = "1", ["续重费用"] = "2", ["备注"] = "江浙", ["Button4"] = "x" });
         Assert.Contains("保存成功", b.Html);
