@@ -101,6 +101,7 @@ public partial class Shop_OrderFKList : FunClass
         string Key = tbKey.Text.Replace("'", "''");
         if (tbKey.Text.Trim() != "") Tj += " And ((订单号 like ('%" + Key + "%')) or (流水账号 like ('%" + Key + "%')))  ";
         if (ddlType.SelectedIndex > 0) Tj += " And 收付方式='" + ddlType.SelectedValue.Replace("'", "''") + "' ";
+        Tj += " And (日期>=#" + tbBeginDate.Text.Replace("#", "") + "# And 日期<=#" + tbEndDate.Text.Replace("#", "") + "#) ";
         DataTable DataTable = RunDataTable("Select * From M_收付款 Where 客户名称='" + Convert.ToString(Session["公司"]).Replace("'", "''") + "'" + Tj + " Order By 日期 Desc,ID Desc");
         PagedDataSource ps = new PagedDataSource();
         ps.DataSource = DataTable.DefaultView;
