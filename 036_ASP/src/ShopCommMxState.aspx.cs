@@ -14,9 +14,16 @@ public partial class Shop_ShopCommMxState : FunClass
         ChkShopLogin();
         if (!IsPostBack)
         {
-            // Set defaults only on first load so postbacks keep the dates the user entered.
+            // Set defaults only on first load so postbacks keep the dates the user entered;
+            // a pager link (?Page=) keeps the search in force.
             tbBeginDate.Text = DateTime.Today.AddDays(-30).ToShortDateString();
             tbEndDate.Text = GetDate();
+            if (Request.QueryString["Page"] != null && Session["tbBeginDate"] != null)
+            {
+                tbBeginDate.Text = Session["tbBeginDate"].ToString();
+                tbEndDate.Text = Session["tbEndDate"].ToString();
+                tbKey.Text = Convert.ToString(Session["tbKey"]);
+            }
             GetInfo();
         }
     }
@@ -46,6 +53,9 @@ public partial class Shop_ShopCommMxState : FunClass
         #region 查询订单信息
 
         if (!DatesValid()) return;
+        Session["tbBeginDate"] = tbBeginDate.Text;
+        Session["tbEndDate"] = tbEndDate.Text;
+        Session["tbKey"] = tbKey.Text;
         string wStr = "";
         if (tbKey.Text.Trim() != "")
         {

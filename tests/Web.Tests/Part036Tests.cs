@@ -38,6 +38,23 @@ public class Part036Tests
     }
 
     [Fact]
+    public void PagerLinkKeepsTheSearchedKeyAndDates()
+    {
+        MallControls(site);
+        site.Exec("INSERT INTO S_订购单_明细 (订单号, 日期, 客户, 商品编号, 商品名称, 数量, 销售价, 折扣, 合计) VALUES ('MX-P', $1, '散客', 'MX-PA', '翻页扳手', 1, 5, 1, 5), ('MX-P', $1, '散客', 'MX-PB', '翻页钳子', 1, 7, 1, 7), ('MX-P', $2, '散客', 'MX-PC', '翻页旧扳手', 1, 9, 1, 9)",
+            DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd 00:00:00"), DateTime.Today.AddDays(-20).ToString("yyyy-MM-dd 00:00:00"));
+        var b = new Browser(site);
+        b.Get("Mall/ShopCommMxState.aspx");
+        b.Get("Mall/ShopCommMxState.aspx");
+        b.Post("Mall/ShopCommMxState.aspx", new() { ["tbKey"] = "扳手", ["tbBeginDate"] = DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd"), ["__EVENTTARGET"] = "LinkButton2" });
+        var html = b.Get("Mall/ShopCommMxState.aspx?page=1");
+        site.Exec("DELETE FROM S_订购单_明细 WHERE 订单号='MX-P'");
+        Assert.Contains("翻页扳手", html);
+        Assert.DoesNotContain("翻页旧扳手", html); // before the begin date
+        Assert.DoesNotContain("翻页钳子", html); // the key is kept
+    }
+
+    [Fact]
     public void BulkPurchaseViewShowsTheQuantityTiersAndHidesPricesFromTheGuest()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 品牌, 计量单位, 仓库, 销售价格) VALUES ('LC-P', '量采螺栓', '量采牌', '箱', '总仓', 4)");
