@@ -17,7 +17,7 @@ public partial class Shop_CartDr : FunClass
         {
             this.Button4.Enabled = SysTrue;
             ViewState["SortOrder"] = "ID";
-            ViewState["OrderDire"] = " Desc";
+            ViewState["OrderDire"] = " DESC";
 
             GetInfo();
         }
@@ -42,7 +42,7 @@ public partial class Shop_CartDr : FunClass
 
         // 颜色尺码 holds colour and size joined by '、'; for "A、B" colour is "A" and size "B". A value
         // without '、' is taken whole as the colour.
-        sql = "Select 购物车.*,Left(颜色尺码, InStr(1,颜色尺码 & '、','、')-1) As 颜色,Right(颜色尺码,Len(颜色尺码)-InStr(1,颜色尺码,'、')) As 尺码,S_商品库存.商品编号,S_商品库存.商品名称,S_商品库存.计量单位,S_商品库存.缩略图,S_商品库存.销售价格,(Select 公司 From Client Where ID=购物车.客户ID) As 客户 From 购物车,S_商品库存 Where " + WhereSQL + " S_商品库存.ID=购物车.产品ID Order By 购物车.客户ID,购物车.颜色尺码";
+        sql = "Select 购物车.*,Left(颜色尺码, InStr(1,颜色尺码 & '、','、')-1) As 颜色,Right(颜色尺码,Len(颜色尺码)-InStr(1,颜色尺码,'、')) As 尺码,S_商品库存.商品编号,S_商品库存.商品名称,S_商品库存.计量单位,S_商品库存.缩略图,S_商品库存.销售价格,(Select 公司 From Client Where ID=购物车.客户ID) As 客户 From 购物车,S_商品库存 Where " + WhereSQL + " S_商品库存.ID=购物车.产品ID Order By 购物车." + ViewState["SortOrder"] + ViewState["OrderDire"] + ",购物车.颜色尺码";
 
         MyPage.Total = 1;
         MyPage.Query = sql;

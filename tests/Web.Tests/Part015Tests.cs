@@ -45,6 +45,21 @@ public class Part015Tests
     }
 
     [Fact]
+    public void CartListSortsByTheClickedColumnAndFlipsOnTheNextClick()
+    {
+        site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 计量单位, 销售价格) VALUES ('C15S', '排序商品', '件', 3)");
+        site.Exec("INSERT INTO Client (公司) VALUES ('排序客户甲'), ('排序客户乙')");
+        site.Exec("INSERT INTO 购物车 (客户ID, 产品ID, 数量, 颜色尺码) SELECT c.ID, s.ID, 1, c.公司 || '、M' FROM Client c, S_商品库存 s WHERE c.公司 IN ('排序客户甲', '排序客户乙') AND s.商品编号='C15S'");
+        var b = Staff(site);
+        b.Get("Shop/CartDr.aspx");
+        b.Post("Shop/CartDr.aspx", new() { ["__EVENTTARGET"] = "GvData", ["__EVENTARGUMENT"] = "Sort$客户ID" });
+        Assert.True(b.Html.IndexOf("<td>排序客户乙</td>") < b.Html.IndexOf("<td>排序客户甲</td>")); // newest client first
+        b.Post("Shop/CartDr.aspx", new() { ["__EVENTTARGET"] = "GvData", ["__EVENTARGUMENT"] = "Sort$客户ID" });
+        Assert.True(b.Html.IndexOf("<td>排序客户甲</td>") < b.Html.IndexOf("<td>排序客户乙</td>"));
+        site.Exec("DELETE FROM 购物车 WHERE 颜色尺码 LIKE '排序客户%'");
+    }
+
+    [Fact]
     public void GuestChangesPasswordOnlyWithTheOldOneAndTwoEqualNewOnes()
     {
         var old = site.Scalar("SELECT 密码 FROM Client WHERE ID=1");
