@@ -160,7 +160,7 @@ public partial class Stat_CommSellStat : FunClass
             //分页数量情况下，调出库存
             if (e.Row.DataItemIndex <= (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - 1 && e.Row.DataItemIndex >= (GvData.PageIndex + 1) * Convert.ToInt16(Session["PageSize"]) - Convert.ToInt16(Session["PageSize"]))
             {
-                DataRow dr = RunDataRow("Select sum(数量) From S_销售单_明细 Where State=1 And 换货=False And 仓库='" + SqlText(ddlCk.SelectedValue) + "' And 商品编号='" + SqlText(e.Row.Cells[1].Text) + "'");
+                DataRow dr = RunDataRow("Select sum(数量) From S_销售单_明细 Where State=1 And 换货=False" + (ddlCk.SelectedIndex > 0 ? " And 仓库='" + SqlText(ddlCk.SelectedValue) + "'" : "") + " And 商品编号='" + SqlText(e.Row.Cells[1].Text) + "'");
                 e.Row.Cells[9].Text = FunClass.StrToFloat(dr[0].ToString(), 0).ToString();
             }
         }

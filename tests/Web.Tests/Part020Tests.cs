@@ -80,6 +80,15 @@ public class Part020Tests
     }
 
     [Fact]
+    public void GoodsSalesStatsShowTheSoldCountOfAllWarehouses()
+    {
+        site.Exec(SaleCols + Sale("2020-09-05 00:00:00", "P020累客", "P020-9", "P020壬", 3, 30, 1));
+        var b = Staff();
+        b.Post("Stat/CommSellStat.aspx", new() { ["tbBeginDate"] = "2020-09-01", ["tbEndDate"] = "2020-09-30", ["tbCo"] = "P020壬", ["ddlCk"] = "", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Matches("P020壬</td>(<t[dh][^>]*>[^<]*</t[dh]>){6}<t[dh][^>]*>3</t[dh]>", b.Html); // 累计销售数, not 0
+    }
+
+    [Fact]
     public void TransferStatsNeedBothWarehousesAndFollowTheDirection()
     {
         site.Exec("INSERT INTO A_仓库 (仓库名称) VALUES ('P020分仓')");
