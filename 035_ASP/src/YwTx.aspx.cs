@@ -27,6 +27,7 @@ public class Client_YwTx : FunClass
             ddlUser.DataBind();
             ddlUser.Items.Insert(0, new ListItem(" - 所有员工 - ", ""));
             ddlUser.Visible = Convert.ToBoolean(Session["AllClient"]);
+            if (!ddlUser.Visible) ddlUser.SelectedValue = Convert.ToString(Session["UserName"]);
             GetInfo();
         }
     }

@@ -149,4 +149,18 @@ public class Part035Tests
         var html = Staff("部门主管").Get("Client/YwTx.aspx");
         Assert.Contains("久未交易公司", html);
     }
+
+    [Fact]
+    public void BusinessReminderShowsOnlyTheirOwnClientsToStaffWithoutTheAllClientsRight()
+    {
+        site.Exec("INSERT INTO A_人事 (姓名, 密码, 部门管理员, 管理所有客户) VALUES ('提醒主管', 'e10adc3949ba59abbe56e057f20f883e', 1, 0)");
+        site.Exec("INSERT INTO Client (公司, 姓名, 经手人, 录入日期) VALUES ('提醒自己的公司', '甲', '提醒主管', '2025-01-01 00:00:00'), ('提醒别人的公司', '乙', '管理员', '2025-01-01 00:00:00')");
+        var b = Staff("提醒主管");
+        b.Get("Client/YwTx.aspx");
+        Assert.Contains("提醒自己的公司", b.Html);
+        Assert.DoesNotContain("提醒别人的公司", b.Html);
+        b.Post("Client/YwTx.aspx", new() { ["tbDays"] = "30", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("提醒自己的公司", b.Html);
+        Assert.DoesNotContain("提醒别人的公司", b.Html);
+    }
 }
