@@ -118,7 +118,7 @@ public class Client_GetGys : FunClass, System.Web.SessionState.IRequiresSessionS
         else
         {
             string MyKey = tbSo.Text.Replace("'", "''");
-            MyQuery = "Select * From 供应商 Where (公司 like ('%" + MyKey + "%')) or (姓名 like ('%" + MyKey + "%')) or (拼音 like ('%" + MyKey + "%')) or (拼音 like ('%" + MyKey + "%')) Order By ID Desc";
+            MyQuery = "Select * From 供应商 Where (公司 like ('%" + MyKey + "%')) or (姓名 like ('%" + MyKey + "%')) or (拼音 like ('%" + MyKey + "%')) or (地址 like ('%" + MyKey + "%')) Order By ID Desc";
         }
         GvData.DataSource = RunDataTable(MyQuery);
         GvData.DataBind();

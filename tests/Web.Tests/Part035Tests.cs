@@ -141,6 +141,16 @@ public class Part035Tests
     }
 
     [Fact]
+    public void SupplierPickerFindsBySupplierAddress()
+    {
+        site.Exec("INSERT INTO 供应商 (公司, 姓名, 地址) VALUES ('地址供应商', '钱一', '梧桐巷九号')");
+        var b = Staff();
+        b.Get("Client/GetGys.aspx");
+        b.Post("Client/GetGys.aspx", new() { ["tbSo"] = "梧桐巷", ["__EVENTTARGET"] = "LinkButton2" });
+        Assert.Contains("地址供应商", b.Html);
+    }
+
+    [Fact]
     public void BusinessReminderIsForDepartmentAdmins()
     {
         site.Exec("INSERT INTO A_人事 (姓名, 密码, 部门管理员) VALUES ('部门主管', 'e10adc3949ba59abbe56e057f20f883e', 1)");
