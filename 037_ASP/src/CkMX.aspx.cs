@@ -200,20 +200,9 @@ public partial class Stat_CkMX : FunClass
     {
         string cmd = "仓库='" + SqlStr(ddlCk.SelectedValue) + "' And ";
 
-        if (tbCo.Text.Trim() != "")
+        if (tbKey.Text.Trim() != "")
         {
-            if (ddlType.SelectedValue == "销售")
-            {
-                cmd = cmd + "(客户 like ('%" + SqlStr(tbCo.Text) + "%') or 商品编号 like ('%" + SqlStr(tbCo.Text) + "%') or 商品名称 like ('%" + SqlStr(tbCo.Text) + "%')) And ";
-            }
-            else if (ddlType.SelectedValue == "进货")
-            {
-                cmd = cmd + "(供应商 like ('%" + SqlStr(tbCo.Text) + "%') or 商品编号 like ('%" + SqlStr(tbCo.Text) + "%') or 商品名称 like ('%" + SqlStr(tbCo.Text) + "%')) And ";
-            }
-            else
-            {
-                cmd = cmd + "(商品编号 like ('%" + SqlStr(tbCo.Text) + "%') or 商品名称 like ('%" + SqlStr(tbCo.Text) + "%')) And ";
-            }
+            cmd = cmd + "(商品编号 like ('%" + SqlStr(tbKey.Text) + "%') or 商品名称 like ('%" + SqlStr(tbKey.Text) + "%')) And ";
         }   
 
         if (tbCo.Text.Trim() != "")

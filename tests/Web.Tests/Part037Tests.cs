@@ -55,6 +55,17 @@ public class Part037Tests
     }
 
     [Fact]
+    public void StockMovementsExportKeepsToTheGoodsKeyword()
+    {
+        site.Exec("INSERT INTO S_销售单_明细 (日期, 客户, 商品编号, 商品名称, 数量, 合计, 仓库, 经手人, State) VALUES ('2021-08-05 00:00:00','P037键客','P037K-1','P037键甲',1,10,'总仓','管理员',1), ('2021-08-05 00:00:00','P037键客','P037K-2','P037键乙',1,10,'总仓','管理员',1)");
+        var b = Staff();
+        b.Get("Stat/CkMX.aspx");
+        var xls = Export(b, "Stat/CkMX.aspx", Form("2021-08", "LinkButton7", ("ddlCk", "总仓"), ("ddlType", "销售"), ("tbKey", "P037键甲")));
+        Assert.Contains("P037键甲", xls);
+        Assert.DoesNotContain("P037键乙", xls);
+    }
+
+    [Fact]
     public void OrderSheetCrossesGoodsWithClients()
     {
         site.Exec("INSERT INTO S_订购单_明细 (订单号, 日期, 客户, 商品编号, 商品名称, 单位, 数量, 销售价, 仓库, 状态) VALUES ('P037-D1','2021-02-03 00:00:00','P037表甲','P037-2','P037乙','个',4,10,'总仓','已审核'), ('P037-D2','2021-02-04 00:00:00','P037表乙','P037-2','P037乙','个',1,10,'总仓','待处理')");
