@@ -211,7 +211,7 @@ public partial class Stat_CkMX : FunClass
             {
                 cmd = cmd + "(客户 like ('%" + SqlStr(tbCo.Text) + "%')) And ";
             }
-            else
+            else if (ddlType.SelectedValue == "进货")
             {
                 cmd = cmd + "(供应商 like ('%" + SqlStr(tbCo.Text) +"%')) And " ;
             }

@@ -66,6 +66,16 @@ public class Part037Tests
     }
 
     [Fact]
+    public void StockMovementsExportOfOtherInboundIgnoresThePartnerText()
+    {
+        site.Exec("INSERT INTO C_其它入库_明细 (订单号, 日期, 商品编号, 商品名称, 数量, 合计, 仓库, 经手人, State) VALUES ('P037-QR','2021-08-07 00:00:00','P037K-3','P037键丙',2,20,'总仓','管理员',1)");
+        var b = Staff();
+        b.Get("Stat/CkMX.aspx");
+        var xls = Export(b, "Stat/CkMX.aspx", Form("2021-08", "LinkButton7", ("ddlCk", "总仓"), ("ddlType", "其它入库"), ("tbCo", "P037某供")));
+        Assert.Contains("P037键丙", xls);
+    }
+
+    [Fact]
     public void OrderSheetCrossesGoodsWithClients()
     {
         site.Exec("INSERT INTO S_订购单_明细 (订单号, 日期, 客户, 商品编号, 商品名称, 单位, 数量, 销售价, 仓库, 状态) VALUES ('P037-D1','2021-02-03 00:00:00','P037表甲','P037-2','P037乙','个',4,10,'总仓','已审核'), ('P037-D2','2021-02-04 00:00:00','P037表乙','P037-2','P037乙','个',1,10,'总仓','待处理')");
