@@ -52,7 +52,7 @@ public partial class Stat_TcSellStat:FunClass
     {
         string sql = "";
 
-        sql = "select N.上级推荐 as 推荐客户,N.会员类型,N.电话,N.手机,M.推荐客户,sum(M.订单金额) as 下级订货金额,count(*) as 下级推荐数量,sum(M.订单金额)*0.05 as 提成金额 from" +
+        sql = "select N.上级推荐 as 推荐客户,N.会员类型,N.电话,N.手机,M.推荐客户,sum(M.订单金额) as 下级订货金额,count(*) as 下级推荐数量,sum(M.订单金额)*" + (StrToFloat(tbTc.Text, 0) / 100).ToString(System.Globalization.CultureInfo.InvariantCulture) + " as 提成金额 from" +
         " MS推荐 M left join MS推荐  N on M.推荐客户=N.推荐客户" +
         " Where M.上级推荐<>'' and M.状态 = '正常'" +
         " group by N.上级推荐,M.推荐客户,N.会员类型,N.电话,N.手机";
@@ -117,7 +117,7 @@ public partial class Stat_TcSellStat:FunClass
         String SelectSql = "";
 
 
-        SelectSql = "select N.上级推荐 as 推荐客户,N.会员类型,N.电话,N.手机,M.推荐客户,sum(M.订单金额) as 下级订货金额,count(*) as 下级推荐数量,sum(M.订单金额)*0.05 as 提成金额 from" +
+        SelectSql = "select N.上级推荐 as 推荐客户,N.会员类型,N.电话,N.手机,M.推荐客户,sum(M.订单金额) as 下级订货金额,count(*) as 下级推荐数量,sum(M.订单金额)*" + (StrToFloat(tbTc.Text, 0) / 100).ToString(System.Globalization.CultureInfo.InvariantCulture) + " as 提成金额 from" +
         " MS推荐 M left join MS推荐  N on M.推荐客户=N.推荐客户" +
         " Where M.上级推荐<>'' and M.状态 = '正常'" +
         " group by N.上级推荐,M.推荐客户,N.会员类型,N.电话,N.手机";

@@ -139,6 +139,15 @@ public class Part037Tests
     }
 
     [Fact]
+    public void ReferrerCommissionFollowsTheRateBox()
+    {
+        site.Exec("INSERT INTO MS推荐 (推荐客户, 上级推荐, 会员类型, 订单金额, 状态) VALUES ('P037率下级','P037率上级','VIP',300,'正常'), ('P037率上级','','VIP',0,'正常')");
+        var b = Staff();
+        b.Post("Stat/TcSellStat.aspx", Form("2021-04", "LinkButton2", ("tbTc", "10")));
+        Assert.Matches("P037率上级</td><td[^>]*>1</td><td[^>]*>￥300.00</td><td[^>]*>￥30.00</td>", b.Html);
+    }
+
+    [Fact]
     public void PurchaseStatsByOrderAndByGoods()
     {
         site.Exec("INSERT INTO S_进货单 (进货单号, 进货日期, 供应商, 数量, 订单金额, 已付款, 费用, 仓库, 经手人, State) VALUES ('P037-J1','2021-05-05 00:00:00','P037进供',3,90,40,5,'总仓','管理员',1)");
