@@ -143,8 +143,9 @@ public class Part035Tests
     [Fact]
     public void SupplierPickerFindsBySupplierAddress()
     {
-        site.Exec("INSERT INTO 供应商 (公司, 姓名, 地址) VALUES ('地址供应商', '钱一', '梧桐巷九号')");
         var b = Staff();
+        b.Get("Client/GysAdd.aspx");
+        b.Post("Client/GysAdd.aspx", new() { ["tbCoName"] = "地址供应商", ["tbName"] = "钱一", ["tbAddr"] = "梧桐巷九号", ["tbMoveTel"] = "139", ["ddlCk"] = "总仓", ["Button1"] = " 保 存 " });
         b.Get("Client/GetGys.aspx");
         b.Post("Client/GetGys.aspx", new() { ["tbSo"] = "梧桐巷", ["__EVENTTARGET"] = "LinkButton2" });
         Assert.Contains("地址供应商", b.Html);
