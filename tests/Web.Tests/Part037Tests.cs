@@ -55,7 +55,7 @@ public class Part037Tests
     }
 
     [Fact]
-    public void StockMovementsExportKeepsToTheGoodsKeyword()
+    public void StockMovementsExportKeepsToTheListsFilters()
     {
         site.Exec("INSERT INTO S_销售单_明细 (日期, 客户, 商品编号, 商品名称, 数量, 合计, 仓库, 经手人, State) VALUES ('2021-08-05 00:00:00','P037键客','P037K-1','P037键甲',1,10,'总仓','管理员',1), ('2021-08-05 00:00:00','P037键客','P037K-2','P037键乙',1,10,'总仓','管理员',1)");
         var b = Staff();
@@ -63,15 +63,9 @@ public class Part037Tests
         var xls = Export(b, "Stat/CkMX.aspx", Form("2021-08", "LinkButton7", ("ddlCk", "总仓"), ("ddlType", "销售"), ("tbKey", "P037键甲")));
         Assert.Contains("P037键甲", xls);
         Assert.DoesNotContain("P037键乙", xls);
-    }
-
-    [Fact]
-    public void StockMovementsExportOfOtherInboundIgnoresThePartnerText()
-    {
+        // other inbound lines have no supplier: the partner text doesn't filter them
         site.Exec("INSERT INTO C_其它入库_明细 (订单号, 日期, 商品编号, 商品名称, 数量, 合计, 仓库, 经手人, State) VALUES ('P037-QR','2021-08-07 00:00:00','P037K-3','P037键丙',2,20,'总仓','管理员',1)");
-        var b = Staff();
-        b.Get("Stat/CkMX.aspx");
-        var xls = Export(b, "Stat/CkMX.aspx", Form("2021-08", "LinkButton7", ("ddlCk", "总仓"), ("ddlType", "其它入库"), ("tbCo", "P037某供")));
+        xls = Export(b, "Stat/CkMX.aspx", Form("2021-08", "LinkButton7", ("ddlCk", "总仓"), ("ddlType", "其它入库"), ("tbCo", "P037某供")));
         Assert.Contains("P037键丙", xls);
     }
 
