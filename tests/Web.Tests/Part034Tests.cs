@@ -37,7 +37,7 @@ public class Part034Tests
     }
 
     [Fact]
-    public void GiftExchangeApprovedTwiceFromOnePageTakesTheGiftOnce()
+    public void GiftExchangesPostedAgainFromAnOldPageActOnce()
     {
         site.Exec("INSERT INTO S_商品库存 (商品编号, 商品名称, 仓库, 库存数) VALUES ('JF-TWICE', '积分礼品', '积分仓', 5)");
         site.Exec("INSERT INTO 积分兑换 (日期, 客户名称, 商品编号, 商品名称, 数量, 积分, 仓库, State) VALUES ('2099-01-04 10:00:00', '重复审核客户', 'JF-TWICE', '积分礼品', 2, 200, '积分仓', 0)");
@@ -49,15 +49,10 @@ public class Part034Tests
         b.Post("ShopAdmin/JiFen.aspx", new() { [row + "$buttState.x"] = "1", [row + "$buttState.y"] = "1" });
         Assert.Equal(3.0, site.Scalar("SELECT 库存数 FROM S_商品库存 WHERE 商品编号='JF-TWICE'"));
         Assert.Equal(1L, site.Scalar("SELECT CAST(State AS INTEGER) FROM 积分兑换 WHERE 客户名称='重复审核客户'"));
-    }
-
-    [Fact]
-    public void GiftExchangesDeletedAgainFromAnOldPageRefundEachOnce()
-    {
+        // deleting again from an old page passes over the exchange already gone and refunds each once
         site.Exec("INSERT INTO Client (公司, 会员积分) VALUES ('删兑换客户', 0)");
         site.Exec("INSERT INTO 积分兑换 (日期, 客户名称, 商品名称, 数量, 积分, State) VALUES ('2099-01-06 10:00:00', '删兑换客户', '旧兑换', 1, 200, 0), ('2099-01-07 10:00:00', '删兑换客户', '新兑换', 1, 100, 0)");
-        var b = Staff(site);
-        var page = b.Get("ShopAdmin/JiFen.aspx");
+        page = b.Get("ShopAdmin/JiFen.aspx");
         string older = Row(page, "旧兑换"), newer = Row(page, "新兑换");
         b.Post("ShopAdmin/JiFen.aspx", new() { [newer + "$chkDelete"] = "on", ["Button4"] = "删除" });
         b.Html = page; // the same page posted again, now with both rows checked
