@@ -68,7 +68,7 @@ public partial class Shop_CartDr : PageBase
         {
             string strCo = tbCo.Text.Trim().Replace("'", "''");
             if (strWhere.Trim() != "") strWhere += " and ";
-            strWhere += "(CartData.客户='" + strCo + "' or Custom.编号='" + strCo + "' or Custom.名称 like '%" + strCo + "%')";
+            strWhere += "(z.客户='" + strCo + "' or z.客户名称 like '%" + strCo + "%')";
         }
         if (strWhere.Trim() != "") strWhere = " where " + strWhere;
         string strSql = "";

@@ -56,6 +56,7 @@ public class Wap_NewsShow : FunClass
         int.TryParse(id, out newsId);
         string mySql = "SELECT * from ShopNews WHERE  ID=" + newsId;
         DataTable tb = DbHelperSQL.GetTable(mySql);
+        if (tb.Rows.Count == 0) { MsgBox("内容不存在！"); return; }
         // PostTime is reparsed and reformatted so the time shows as, for example, 2024-03-05
         // 14:07:09.
         lbTitle.Text = tb.Rows[0]["Title"].ToString() + "<div class=\"title_content\">时间:" + DateTime.Parse(tb.Rows[0]["PostTime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss") + " </div>";
