@@ -73,7 +73,7 @@ public class Part046Tests
     }
 
     [Fact]
-    public void ExpressTrackingShowsTheOrdersCarrierAndNumber()
+    public void ExpressTrackingShowsTheOrdersCarrierAndNumberAndNoOrderOfAnotherClient()
     {
         site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态, 订单金额, 快递公司, 快递单号) VALUES ('KD-46', '2026-06-01 10:00:00', '散客', '已发货', 88.5, '顺丰', 'SF46')");
         var b = Guest(site, "Mall/OrderKuaiDi.aspx?OrderNo=KD-46");
@@ -81,14 +81,8 @@ public class Part046Tests
         Assert.Contains("SF46", b.Html);
         Assert.Contains("88.50", b.Html);
         Assert.Contains("订单号不存在", b.Get("Mall/OrderKuaiDi.aspx?OrderNo=KD-NONE"));
-    }
-
-    [Fact]
-    public void ExpressTrackingFindsNoOrderOfAnotherClient()
-    {
         site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态, 订单金额, 快递公司, 快递单号) VALUES ('KD-46B', '2026-06-01 10:00:00', '别家M46', '已发货', 77.25, '圆通', 'YT46')");
-        var b = Guest(site, "Mall/OrderKuaiDi.aspx?OrderNo=KD-46B");
-        Assert.Contains("订单号不存在", b.Html);
+        Assert.Contains("订单号不存在", b.Get("Mall/OrderKuaiDi.aspx?OrderNo=KD-46B"));
         Assert.DoesNotContain("YT46", b.Html);
         Assert.DoesNotContain("别家M46", b.Html);
     }
