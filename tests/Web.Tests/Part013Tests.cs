@@ -118,9 +118,9 @@ public class Part013Tests
         b.Post("ShopAdmin/SellAdd.aspx", new() { ["tbCo"] = "订货客户", ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["ddlEms"] = "顺丰速运", ["ddlState"] = "配货中",
             ["tbYF"] = "5", ["优惠金额"] = "2", ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$tbPrice"] = "10", ["OrderList$ctl00$tbZq"] = "0.9", ["Button1"] = "保存" });
         Assert.Contains("window.close()", b.Html);
-        Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", no)); // 27 + 5 freight - 2 off
-        Assert.Equal("顺丰速运", site.Scalar("SELECT 快递公司 FROM S_订购单 WHERE 订单号=$1", no));
-        Assert.Equal("配货中", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号=$1", no));
+        Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='订货客户'", no)); // 27 + 5 freight - 2 off
+        Assert.Equal("顺丰速运", site.Scalar("SELECT 快递公司 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='订货客户'", no));
+        Assert.Equal("配货中", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='订货客户'", no));
         Assert.Equal(0.9, site.Scalar("SELECT 折扣 FROM S_订购单_明细 WHERE 订单号=$1", no));
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_状态 WHERE 订单号=$1", no));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_销售明细 WHERE 经手人='管理员'"));

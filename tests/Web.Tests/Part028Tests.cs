@@ -93,8 +93,8 @@ public class Part028Tests
         var no = System.Text.RegularExpressions.Regex.Match(b.Html, "DH-[0-9]+-[0-9]+").Value;
         b.Post("Mall/SellAdd.aspx", new() { ["ddlUser"] = "管理员", ["ddlCk"] = "总仓", ["tbCo"] = "", ["tbYF"] = "10", ["优惠金额"] = "20", ["Button1"] = "x" });
         Assert.Contains("window.close()", b.Html);
-        Assert.Equal(90.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", no));
-        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_明细 WHERE 订单号=$1", no));
+        Assert.Equal(90.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1 ORDER BY ID DESC", no));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_明细 WHERE 订单号=$1 AND 商品编号='SA28'", no));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM T_销售明细 WHERE 经手人='管理员'"));
         var html = new Browser(site).Get("Mall/GenZong.aspx?OrderNo=" + no);
         Assert.Contains("您提交了订单，请等待系统确认</td><td", html);

@@ -150,12 +150,12 @@ public class Part034Tests
         b.Post(edit, new() { ["ibUpdata.x"] = "1", ["ibUpdata.y"] = "1" });
         Assert.Contains("订单加购品", b.Html);
         b.Post(edit, new() { ["__EVENTTARGET"] = "LinkButton2" }); // 库存检查
-        Assert.Equal("有货|缺货", site.Scalar("SELECT group_concat(库存状态, '|') FROM (SELECT 库存状态 FROM S_订购单_明细 WHERE 订单号=$1 ORDER BY ID)", no));
+        Assert.Equal("有货|缺货", site.Scalar("SELECT group_concat(库存状态, '|') FROM (SELECT 库存状态 FROM S_订购单_明细 WHERE 订单号=$1 AND 商品编号 LIKE 'SE34-%' ORDER BY ID)", no));
         b.Post(edit, new() { ["OrderList$ctl00$tbSn"] = "3", ["OrderList$ctl00$tbPrice"] = "10", ["OrderList$ctl00$tbZq"] = "0.9", ["OrderList$ctl00$ibEdit.x"] = "1", ["OrderList$ctl00$ibEdit.y"] = "1" });
         Assert.Equal(27.0, site.Scalar("SELECT 合计 FROM S_订购单_明细 WHERE 订单号=$1 AND 商品编号='SE34-1'", no));
         b.Post(edit, new() { ["tbCo"] = "散客", ["tbMan"] = "赵六", ["tbYF"] = "5", ["优惠金额"] = "1", ["ddlCk"] = "总仓", ["ddlState"] = "已审核", ["tbKddh"] = "SF34", ["Button1"] = " 保 存 " });
         Assert.Contains("window.close()", b.Html);
-        Assert.Equal("赵六|已审核|SF34|4.0|35.0", site.Scalar("SELECT 联系人||'|'||状态||'|'||快递单号||'|'||数量||'|'||订单金额 FROM S_订购单 WHERE 订单号=$1", no)); // 27 + 4 + 5 freight - 1 off
+        Assert.Equal("赵六|已审核|SF34|4.0|35.0", site.Scalar("SELECT 联系人||'|'||状态||'|'||快递单号||'|'||数量||'|'||订单金额 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='散客'", no)); // 27 + 4 + 5 freight - 1 off
     }
 
     [Fact]

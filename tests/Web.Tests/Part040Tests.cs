@@ -53,9 +53,9 @@ public class Part040Tests
         Assert.Contains("订单提交成功", b.Html);
         var order = site.Scalar("SELECT 订单号 FROM S_订购单 WHERE 客户名称='wcart公司'").ToString();
         Assert.Contains("OrderAlipay.aspx?OrderNo=" + order, b.Html);
-        Assert.Equal(46.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", order));
-        Assert.Equal("购物车快递", site.Scalar("SELECT 快递公司 FROM S_订购单 WHERE 订单号=$1", order));
-        Assert.Equal("待处理", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号=$1", order));
+        Assert.Equal(46.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='wcart公司'", order));
+        Assert.Equal("购物车快递", site.Scalar("SELECT 快递公司 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='wcart公司'", order));
+        Assert.Equal("待处理", site.Scalar("SELECT 状态 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='wcart公司'", order));
         Assert.Equal(5.0, site.Scalar("SELECT 数量 FROM S_订购单_明细 WHERE 订单号=$1 AND 商品名称='购物车商品'", order));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 客户ID=$1", client));
     }

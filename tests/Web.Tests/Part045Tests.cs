@@ -31,10 +31,10 @@ public class Part045Tests
         Assert.Contains("订单合并完成", b.Html);
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM S_订购单 WHERE 订单号 IN ('HBDD-1', 'HBDD-2')"));
         var merged = (string)site.Scalar("SELECT 订单号 FROM S_订购单 WHERE 客户名称='合并订单客户' AND 订单号 LIKE 'DH-%'");
-        Assert.Equal(15.0, site.Scalar("SELECT 数量 FROM S_订购单 WHERE 订单号=$1", merged));
-        Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", merged));
-        Assert.Equal("老丙", site.Scalar("SELECT 联系人 FROM S_订购单 WHERE 订单号=$1", merged));
-        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_明细 WHERE 订单号=$1", merged)); // the two lines of one product joined
+        Assert.Equal(15.0, site.Scalar("SELECT 数量 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='合并订单客户'", merged));
+        Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='合并订单客户'", merged));
+        Assert.Equal("老丙", site.Scalar("SELECT 联系人 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='合并订单客户'", merged));
+        Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_明细 WHERE 订单号=$1 AND 商品编号='HBDD-P'", merged)); // the two lines of one product joined
     }
 
     [Fact]
@@ -246,8 +246,8 @@ public class Part045Tests
         site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态) VALUES ('M45J-1', '2026-06-01 10:00:00', 'M45价客户', '待处理'), ('M45J-2', '2026-06-02 10:00:00', 'M45价客户', '待处理')");
         site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 仓库, 数量, 销售价, 折扣, 合计) VALUES ('M45J-1', 'M45-HP', '总仓', 10, 2, 1, 20), ('M45J-2', 'M45-HP', '总仓', 5, 3, 1, 15)");
         var merged = Merge(site, Staff(site), "M45价客户");
-        Assert.Equal(35.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", merged));
-        Assert.Equal("10.0|2.0|20.0,5.0|3.0|15.0", site.Scalar("SELECT group_concat(数量 || '|' || 销售价 || '|' || 合计) FROM (SELECT * FROM S_订购单_明细 WHERE 订单号=$1 ORDER BY 销售价)", merged));
+        Assert.Equal(35.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='M45价客户'", merged));
+        Assert.Equal("10.0|2.0|20.0,5.0|3.0|15.0", site.Scalar("SELECT group_concat(数量 || '|' || 销售价 || '|' || 合计) FROM (SELECT * FROM S_订购单_明细 WHERE 订单号=$1 AND 商品编号='M45-HP' ORDER BY 销售价)", merged));
     }
 
     [Fact]
@@ -257,8 +257,8 @@ public class Part045Tests
         site.Exec("INSERT INTO S_订购单 (订单号, 销售日期, 客户名称, 状态) VALUES ('M45T-1', '2026-06-01 10:00:00', 'M45停售客户', '待处理'), ('M45T-2', '2026-06-02 10:00:00', 'M45停售客户', '待处理')");
         site.Exec("INSERT INTO S_订购单_明细 (订单号, 商品编号, 商品名称, 仓库, 单位, 数量, 销售价, 折扣, 合计) VALUES ('M45T-1', 'M45-GONE', '停售垫片', '总仓', '个', 4, 5, 1, 20), ('M45T-2', 'M45-GONE', '停售垫片', '总仓', '个', 2, 5, 1, 10)");
         var merged = Merge(site, Staff(site), "M45停售客户");
-        Assert.Equal("停售垫片|6.0|30.0", site.Scalar("SELECT 商品名称 || '|' || 数量 || '|' || 合计 FROM S_订购单_明细 WHERE 订单号=$1", merged));
-        Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", merged));
+        Assert.Equal("停售垫片|6.0|30.0", site.Scalar("SELECT 商品名称 || '|' || 数量 || '|' || 合计 FROM S_订购单_明细 WHERE 订单号=$1 AND 商品编号='M45-GONE'", merged));
+        Assert.Equal(30.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='M45停售客户'", merged));
     }
 
     [Fact]

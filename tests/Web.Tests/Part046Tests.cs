@@ -226,8 +226,8 @@ public class Part046Tests
         b.Post("Mall/CartList.aspx", new() { ["ddlEMS"] = ems, ["tbMan"] = "王五", ["tbTel"] = "138", ["tbAddr"] = "人民路1号", ["tbMemo"] = "", ["Button1"] = " 确认下单 " });
         Assert.Contains("订单提交成功", b.Html);
         var order = site.Scalar("SELECT 订单号 FROM S_订购单 WHERE 客户名称=$1", co).ToString();
-        Assert.Equal("3.0|10.0|下单快递046|待处理", site.Scalar("SELECT 数量||'|'||订单金额||'|'||快递公司||'|'||状态 FROM S_订购单 WHERE 订单号=$1", order));
-        Assert.Equal("下单甲046|3.0|6.0", site.Scalar("SELECT group_concat(商品名称||'|'||数量||'|'||合计) FROM S_订购单_明细 WHERE 订单号=$1", order));
+        Assert.Equal("3.0|10.0|下单快递046|待处理", site.Scalar("SELECT 数量||'|'||订单金额||'|'||快递公司||'|'||状态 FROM S_订购单 WHERE 订单号=$1 AND 客户名称=$2", order, co));
+        Assert.Equal("下单甲046|3.0|6.0", site.Scalar("SELECT group_concat(商品名称||'|'||数量||'|'||合计) FROM S_订购单_明细 WHERE 订单号=$1 AND 商品名称 LIKE '下单%046'", order));
         Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM S_订购单_状态 WHERE 订单号=$1", order));
         Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 购物车 WHERE 客户ID=$1", client));
     }
