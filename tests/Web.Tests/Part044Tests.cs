@@ -163,6 +163,9 @@ public class Part044Tests
         site.Exec("UPDATE 销售设置 SET 免运费金额=50 WHERE ID=1");
         try
         {
+            // the cart draws a number of the minute at random, which an order of an earlier test may hold
+            site.Exec("UPDATE S_订购单 SET 订单号='old-'||订单号 WHERE 订单号 LIKE 'DH-%'");
+            site.Exec("UPDATE S_订购单_明细 SET 订单号='old-'||订单号 WHERE 订单号 LIKE 'DH-%'");
             var b = Wap.Member(site, "wfreight");
             b.Get($"Wap/ProductShow.aspx?ID={id}");
             b.Post($"Wap/ProductShow.aspx?ID={id}", new() { ["prosum"] = "2", ["__EVENTTARGET"] = "toCart_goods" });
