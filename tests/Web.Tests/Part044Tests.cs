@@ -172,17 +172,17 @@ public class Part044Tests
             b.Get("Wap/CartList.aspx");
             b.Post("Wap/CartList.aspx", new() { ["ddlEMS"] = ems, ["tbMan"] = "王五", ["tbTel"] = "138", ["tbAddr"] = "人民路1号", ["Button1"] = "确认提交订单" });
             var order = site.Scalar("SELECT 订单号 FROM S_订购单 WHERE 客户名称='wfreight公司'").ToString();
-            Assert.Equal(28.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='wfreight公司'", order));
+            Assert.Equal(28.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", order));
 
             Assert.Contains("订单满(50)元免运费", b.Get($"Wap/OrderEdit.aspx?OrderNo={order}"));
             b.Post($"Wap/OrderEdit.aspx?OrderNo={order}", new() { ["OrderList$ctl00$tbSn"] = "3", ["__EVENTTARGET"] = "OrderList$ctl00$ibEdit" });
             Assert.Contains("修改成功", b.Html);
-            Assert.Equal(38.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='wfreight公司'", order));
+            Assert.Equal(38.0, site.Scalar("SELECT 订单金额 FROM S_订购单 WHERE 订单号=$1", order));
 
             b.Post($"Wap/OrderEdit.aspx?OrderNo={order}", new() { ["OrderList$ctl00$tbSn"] = "6", ["__EVENTTARGET"] = "OrderList$ctl00$ibEdit" });
             b.Post($"Wap/OrderEdit.aspx?OrderNo={order}", new() { ["tbMan"] = "王五", ["tbTel"] = "138", ["tbAddr"] = "人民路1号", ["ddlEMS"] = ems, ["Button1"] = "x" });
             Assert.Contains("订单修改成功", b.Html);
-            Assert.Equal("0.0|60.0", site.Scalar("SELECT 运费 || '|' || 订单金额 FROM S_订购单 WHERE 订单号=$1 AND 客户名称='wfreight公司'", order));
+            Assert.Equal("0.0|60.0", site.Scalar("SELECT 运费 || '|' || 订单金额 FROM S_订购单 WHERE 订单号=$1", order));
         }
         finally { site.Exec("UPDATE 销售设置 SET 免运费金额=$1 WHERE ID=1", free); }
     }
